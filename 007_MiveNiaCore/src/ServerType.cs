@@ -1,0 +1,11 @@
+namespace MiveNia.Core
+{
+    /// <summary>
+    /// Integer values follow declaration order; reordering changes Windows and IIS values.
+    /// </summary>
+    public enum ServerType
+    {
+        Windows,
+        IIS
+    }
+}

@@ -1,0 +1,10 @@
+namespace MiveNia.Data.Ares.DB
+{
+    public enum ComparisonResult
+    {
+        NotCompared,
+        EqualsPeer,
+        PeerDifferent,
+        PeerMissing
+    }
+}

@@ -1,0 +1,4 @@
+namespace MiveNia.Data.Ares.Data
+{
+    public delegate string QueryValueFormatterMethod(object v);
+}

@@ -1,0 +1,10 @@
+namespace MiveNia.Data.Ares.Data
+{
+    public enum SqlLike
+    {
+        NoSet,
+        Start,
+        End,
+        Full
+    }
+}

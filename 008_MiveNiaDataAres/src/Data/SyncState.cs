@@ -1,0 +1,8 @@
+namespace MiveNia.Data.Ares.Data
+{
+    public enum SyncState
+    {
+        Online,
+        Offline
+    }
+}

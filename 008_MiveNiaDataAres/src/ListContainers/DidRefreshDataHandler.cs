@@ -1,0 +1,4 @@
+namespace MiveNia.Data.Ares.ListContainers
+{
+    public delegate void DidRefreshDataHandler();
+}

@@ -1,0 +1,7 @@
+namespace MiveNia.Data.Ares.ListContainers
+{
+    public interface IEnumerableListContainer
+    {
+        int GetSize();
+    }
+}

@@ -1,0 +1,11 @@
+namespace MiveNia.Data.Ares.Misc
+{
+    public enum SortColumnCategory
+    {
+        Numeric,
+        Alpha,
+        Location,
+        Monetary,
+        Hold
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace MiveNia.Mobile.Bus
+{
+    [Serializable]
+    public partial class CheckBookMaster 
+    {
+    }
+}

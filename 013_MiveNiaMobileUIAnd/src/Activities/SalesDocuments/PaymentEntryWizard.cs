@@ -1,0 +1,917 @@
+using Java.Util;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using Android.Views;
+using Android.Util;
+
+using MiveNia.Accessories;
+using MiveNia.Core.Attributes;
+using MiveNia.Core.EditLists;
+using MiveNia.Core.EditLists.EditDefs;
+using MiveNia.Core.Framework;
+using MiveNia.Core.Misc;
+using MiveNia.Mobile.Bus;
+using MiveNia.Mobile.Localization.Device.PCL;
+using MiveNia.Mobile.PresenterLogic;
+using MiveNia.Mobile.PresenterLogic.Args;
+using MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers;
+using MiveNia.Mobile.PresenterLogic.Misc;
+using MiveNia.Mobile.PresenterLogic.Misc.PayFabric;
+using MiveNia.Mobile.PresenterLogic.AlleViaService;
+using MiveNia.Mobile.SharedConstants;
+using MiveNia.Mobile.UI.And.App.EntryWizard;
+using MiveNia.Mobile.UI.And.App.EntryWizard.Pages;
+using MiveNia.Mobile.UI.And.Fragments;
+
+namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
+{
+	[Module(Title = "CreatePayment")]
+	[Activity(Label = "Payment Entry", ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize)]
+	partial class PaymentEntryWizard : Wizard
+	{
+		#region "keys"
+		public const string SELECTED_PAYMENT_TAG = "SelectedPayment";
+		public const string SELECTED_PAYMENT_METHOD_TAG = "SelectedPaymentMethod";
+		public const string SELECTED_TRANSACTION_TYPE_TAG = "SelectedTransactionMethod";
+		public const string SELECTED_PAYMENT_TYPE_TAG = "SelectedPaymentType";
+		#endregion
+		private PaymentSearch _existingTransaction;
+
+		#region public 
+		public Payment FocusedPayment
+		{
+			get
+			{
+				if (this.Keys.ContainsKey(PaymentEntryWizard.SELECTED_PAYMENT_TAG))
+				{
+					// The selections live in the wizard's Keys dictionary rather than in fields. A
+					// missing key reads as null here and as None in the properties below.
+					return (MiveNia.Mobile.Bus.Payment)this.Keys[PaymentEntryWizard.SELECTED_PAYMENT_TAG];
+				}
+				return null;
+			}
+			set
+			{
+				UpdateRepo(PaymentEntryWizard.SELECTED_PAYMENT_TAG, value);
+			}
+		}
+
+		public SalesDocument FocusedSalesDocument { get; set; }
+
+		public static SalesDocument PassedSalesDoc;
+		public static SwipeDataEventArgs PassedSwipeData;
+		public static PaymentSearch PassedExistingTransaction;
+		public static Transaction_Types PassedSelectedTransactionType;
+		#endregion
+		#region protected
+		protected PaymentSearch ExistingTransaction
+		{
+			get
+			{
+				return this._existingTransaction;
+			}
+			set
+			{
+				this._existingTransaction = value;
+				// A follow-up on an existing transaction is always handled as a credit card
+				// payment, so the method selection step is skipped.
+				if (this._existingTransaction != null)
+				{
+					this.SelectedPaymentMethod = Payment_Methods.CreditCard;
+				}
+			}
+		}
+
+		protected Transaction_Types ExistingTransactionType
+		{
+            get
+            {
+				if (ExistingTransaction == null)
+                {
+					return Transaction_Types.None;
+                }
+
+				return PaymentHelper.Instance.GetTransactionType(ExistingTransaction.Vals.Transaction_Type);
+            }
+        }
+
+		protected SwipeDataEventArgs CCHolder { get; set; }
+
+		protected Payment_Methods SelectedPaymentMethod
+		{
+			get
+			{
+				if (this.Keys.ContainsKey(PaymentEntryWizard.SELECTED_PAYMENT_METHOD_TAG))
+					return (Payment_Methods)this.Keys[PaymentEntryWizard.SELECTED_PAYMENT_METHOD_TAG];
+				return Payment_Methods.None;
+			}
+			set
+			{
+				UpdateRepo(SELECTED_PAYMENT_METHOD_TAG, value);
+			}
+		}
+		protected void ClearSelectedPaymentMethod()
+		{
+			if (this.Keys.ContainsKey(PaymentEntryWizard.SELECTED_PAYMENT_METHOD_TAG))
+			{
+				this.Keys.Remove(PaymentEntryWizard.SELECTED_PAYMENT_METHOD_TAG);
+			}
+		}
+
+		protected Transaction_Types SelectedTransactionType
+		{
+			get
+			{
+				if (this.Keys.ContainsKey(PaymentEntryWizard.SELECTED_TRANSACTION_TYPE_TAG))
+					return (Transaction_Types)this.Keys[PaymentEntryWizard.SELECTED_TRANSACTION_TYPE_TAG];
+				return Transaction_Types.None;
+			}
+			set
+			{
+				UpdateRepo(SELECTED_TRANSACTION_TYPE_TAG, value);
+			}
+		}
+		protected void ClearSelectedTransactionType()
+		{
+			if (this.Keys.ContainsKey(PaymentEntryWizard.SELECTED_TRANSACTION_TYPE_TAG))
+			{
+				this.Keys.Remove(PaymentEntryWizard.SELECTED_TRANSACTION_TYPE_TAG);
+			}
+		}
+
+		protected Payment_Types SelectedPaymentType
+		{
+			get
+			{
+				if (this.Keys.ContainsKey(PaymentEntryWizard.SELECTED_PAYMENT_TYPE_TAG))
+					return (Payment_Types)this.Keys[PaymentEntryWizard.SELECTED_PAYMENT_TYPE_TAG];
+				return Payment_Types.None;
+			}
+			set
+			{
+				UpdateRepo(SELECTED_PAYMENT_TYPE_TAG, value);
+			}
+		}
+		protected void ClearSelectedPaymentType()
+		{
+			if (this.Keys.ContainsKey(PaymentEntryWizard.SELECTED_PAYMENT_TYPE_TAG))
+			{
+				this.Keys.Remove(PaymentEntryWizard.SELECTED_PAYMENT_TYPE_TAG);
+			}
+		}
+
+		protected List<Payment_Methods> AvailablePaymentMethods
+		{
+			get
+			{
+				var availablePaymentMethods = new List<Payment_Methods>();
+
+				// The helper lists are returned without copying. The Remove calls below may
+				// therefore change the helper's own list for orders or invoices. A document that
+				// is neither an order nor an invoice gets an empty list.
+				if (FocusedSalesDocument.IsOrder)
+				{
+					availablePaymentMethods = PaymentHelper.Instance.AvailablePaymentMethodsOnOrders;
+				}
+				else if (FocusedSalesDocument.IsInvoice)
+				{
+					availablePaymentMethods = PaymentHelper.Instance.AvailablePaymentMethodsOnInvoices;
+				}
+
+				// A card-based method is offered only if at least one transaction type is left for
+				// it after AvailableTransactionTypes filters them. This keeps the user from
+				// picking a method that leads to an empty transaction type page.
+				if (availablePaymentMethods.Contains(Payment_Methods.CreditCard))
+				{
+					if (AvailableTransactionTypes(Payment_Methods.CreditCard).Any() == false)
+					{
+						availablePaymentMethods.Remove(Payment_Methods.CreditCard);
+					}
+				}
+
+				if (availablePaymentMethods.Contains(Payment_Methods.PayFabricTransactions))
+				{
+					if (AvailableTransactionTypes(Payment_Methods.PayFabricTransactions).Any() == false)
+					{
+						availablePaymentMethods.Remove(Payment_Methods.PayFabricTransactions);
+					}
+				}
+
+				return availablePaymentMethods;
+			}
+		}
+
+		/// <summary>
+		/// Returns an empty list for any method other than PayFabric or CreditCard, and for
+		/// documents that are neither orders nor invoices. For example, if orders allow
+		/// {ManualCreditCard, Refund}, PayFabric yields {Refund} and CreditCard yields
+		/// {ManualCreditCard}.
+		/// </summary>
+		protected List<Transaction_Types> AvailableTransactionTypes(Payment_Methods method)
+		{
+			var salesDocumentType = new List<Transaction_Types>();
+
+			if (FocusedSalesDocument.IsOrder)
+			{
+				salesDocumentType = PaymentHelper.Instance.AvailableTransactionTypesOnOrders;
+			}
+			else if (FocusedSalesDocument.IsInvoice)
+			{
+				salesDocumentType = PaymentHelper.Instance.AvailableTransactionTypesOnInvoices;
+			}
+			else
+			{
+				return new List<Transaction_Types>();
+			}
+
+			List<Transaction_Types> paymentMethodTransactionTypes;
+
+			if (method == Payment_Methods.PayFabricTransactions)
+			{
+				paymentMethodTransactionTypes = new List<Transaction_Types> 
+				{ 
+					Transaction_Types.Refund, 
+					Transaction_Types.PayFabricCapture };
+			}
+			else if (method == Payment_Methods.CreditCard)
+			{
+				paymentMethodTransactionTypes = new List<Transaction_Types> { Transaction_Types.ManualCreditCard };
+			}
+			else
+			{
+				return new List<Transaction_Types>();
+			}
+
+			// Only show the intersection of the document type transaction types and the payment method transaction types
+			return paymentMethodTransactionTypes.Intersect(salesDocumentType).ToList();
+		}
+
+		protected List<Payment_Types> AvailablePaymentTypes
+		{
+			get
+			{
+				if (FocusedSalesDocument.IsOrder)
+				{
+					return PaymentHelper.Instance.AvailablePaymentTypesOnOrders;
+				}
+				else if (FocusedSalesDocument.IsInvoice)
+				{
+					// Invoices only take plain payments, whatever the helper lists for orders.
+					return new List<Payment_Types> { Payment_Types.Payment };
+				}
+				
+				return new List<Payment_Types>();
+			}
+		}
+
+		/// <summary>
+		/// The hosted card page is used only for PayFabric, and only when PayFabric is configured
+		/// for web view. Swiped card data is ignored in that case (see PopulateWithSwipeArgs).
+		/// </summary>
+		public bool ShouldUseWebView
+		{
+			get
+			{
+				return SelectedPaymentMethod == Payment_Methods.PayFabricTransactions
+					&& PayFabricUtils.ShouldUseWebView;
+			}
+		}
+		#endregion
+
+		/// <summary>
+		/// Reads the static Passed* fields that the launching screen fills before starting this
+		/// activity, then clears them. This runs before base.OnCreate, which may load pages that
+		/// depend on the document and selections. Clearing the fields keeps a later launch from
+		/// picking up stale values.
+		/// </summary>
+		protected override void OnCreate(Bundle bundle)
+		{
+			FocusedSalesDocument = PassedSalesDoc;
+			CCHolder = PassedSwipeData;
+			// Set through the property so that an existing transaction also forces the payment
+			// method to CreditCard.
+			ExistingTransaction = PassedExistingTransaction;
+			SelectedTransactionType = PassedSelectedTransactionType;
+			
+			PassedSalesDoc = null;
+			PassedSwipeData = null;
+			PassedExistingTransaction = null;
+			PassedSelectedTransactionType = Transaction_Types.None;
+
+			base.OnCreate(bundle);
+		}
+
+		protected override void OnStart()
+		{
+			base.OnStart();
+			// Unsubscribing first means a repeated OnStart without an OnStop cannot attach the
+			// handler twice and run each swipe twice.
+			AccessoryController.CardSwipe -= OnCardSwipe;
+			AccessoryController.CardSwipe += OnCardSwipe;
+		}
+
+		protected override void OnStop()
+		{
+			base.OnStop();
+			AccessoryController.CardSwipe -= OnCardSwipe;
+		}
+
+		/// <summary>
+		/// async void: the wizard base calls this without awaiting it, so exceptions from the
+		/// awaited initialization are not seen by the caller. The checks run in order and only the
+		/// first failure is reported. The activity then finishes as Canceled once the user
+		/// dismisses the message.
+		/// </summary>
+		protected override async void LoadPages()
+		{
+			#region Error Checking
+			{
+				// Selected invalid piece of System
+				var errorMessage = (string)null;
+
+				if (!FocusedSalesDocument.IsOrder && !FocusedSalesDocument.IsInvoice)
+				{
+					errorMessage = ResourceMessages.PaymentWizardInvalidDocTypes;
+				}
+				else if (!AvailablePaymentMethods.Any())
+				{
+					errorMessage = ResourceMessages.PaymentWizardMissingPaymentMethods;
+				}
+				else if (!AvailablePaymentTypes.Any())
+				{
+					errorMessage = ResourceMessages.PaymentWizardMissingPaymentTypes;
+				}
+				else if (AvailablePaymentMethods.Count() == 1
+					&& AvailablePaymentMethods[0] == Payment_Methods.CreditCard
+					&& AvailableTransactionTypes(Payment_Methods.CreditCard).Any() == false)
+				{
+					errorMessage = ResourceMessages.PaymentWizardMissingTransactionTypes;
+				}
+				else if (AvailablePaymentMethods.Count() == 1
+					&& AvailablePaymentMethods[0] == Payment_Methods.PayFabricTransactions
+					&& AvailableTransactionTypes(Payment_Methods.PayFabricTransactions).Any() == false)
+				{
+					errorMessage = ResourceMessages.PaymentWizardMissingTransactionTypes;
+				}
+
+				if (errorMessage != null)
+				{
+					// Cancel because of an error
+					this.RunOnUiThread(() =>
+					{
+						MessageBuilder.ShowMessage(this, ResourceMessages.Error, errorMessage, MessageBuilder.MessageType.Error,
+							ResourceControls.OK, () =>
+							{
+								this.SetResult(Result.Canceled);
+								this.Finish();
+							}, null, null, null, null, false, false);
+					});
+					return;
+				}
+			}
+			#endregion
+
+			// Skip selecting payment method if only one is available
+			if (AvailablePaymentMethods.Count() == 1)
+			{
+				this.SelectedPaymentMethod = AvailablePaymentMethods.First();
+			}
+
+			// Skip selecting transaction type if we use a non-credit card payment type or if only one transaction type is available
+			if (SelectedTransactionType == Transaction_Types.None)
+			{
+				if ((SelectedPaymentMethod == Payment_Methods.PayFabricTransactions || AvailablePaymentMethods.Contains(Payment_Methods.CreditCard) == false)
+					&& AvailableTransactionTypes(Payment_Methods.PayFabricTransactions).Count() == 1)
+				{
+					this.SelectedTransactionType = AvailableTransactionTypes(Payment_Methods.PayFabricTransactions).First();
+				}
+				else if ((SelectedPaymentMethod == Payment_Methods.CreditCard || AvailablePaymentMethods.Contains(Payment_Methods.PayFabricTransactions) == false)
+					&& AvailableTransactionTypes(Payment_Methods.CreditCard).Count() == 1)
+				{
+					this.SelectedTransactionType = AvailableTransactionTypes(Payment_Methods.CreditCard).First();
+				}
+			}
+
+			// Skip selecting payment type if only one is available
+			if (AvailablePaymentTypes.Count() == 1)
+			{
+				this.SelectedPaymentType = AvailablePaymentTypes.First();
+			}
+
+			// Determine first page
+			if (ExistingTransaction != null)
+			{
+				if (SelectedTransactionType == Transaction_Types.None)
+				{
+					this.AddPage(this.TransactionTypeSelectPage);
+				}
+				else
+				{
+					await TryInitializePaymentAndAddHeaderPageAsync();
+				}
+			}
+			else if (CCHolder != null
+			         && (AvailablePaymentMethods.Contains(Payment_Methods.PayFabricTransactions) || AvailablePaymentMethods.Contains(Payment_Methods.CreditCard)))
+			{
+				if (PayFabricUtils.IsPayFabricEnabled
+				    && !PayFabricUtils.ShouldUseWebView
+				    && AvailablePaymentMethods.Contains(Payment_Methods.PayFabricTransactions))
+				{
+					SelectedPaymentMethod = Payment_Methods.PayFabricTransactions;
+				}
+				else
+				{
+					SelectedPaymentMethod = Payment_Methods.CreditCard;
+				}
+
+				if (SelectedTransactionType == Transaction_Types.None)
+				{
+					this.AddPage(this.TransactionTypeSelectPage);
+				}
+				else if (SelectedPaymentType == Payment_Types.NotSelected)
+				{
+					this.AddPage(this.PaymentTypeSelectPage);
+				}
+				else
+				{
+					await TryInitializePaymentAndAddHeaderPageAsync();
+				}
+			}
+			else if (SelectedPaymentMethod == Payment_Methods.NotSelected)
+			{
+				this.AddPage(this.PaymentMethodSelectPage);
+			}
+			else if (SelectedPaymentMethod == Payment_Methods.CreditCard || SelectedPaymentMethod == Payment_Methods.PayFabricTransactions)
+			{
+				if (SelectedTransactionType == Transaction_Types.None)
+				{
+					this.AddPage(this.TransactionTypeSelectPage);
+				}
+				else if (SelectedPaymentType == Payment_Types.NotSelected)
+				{
+					this.AddPage(this.PaymentTypeSelectPage);
+				}
+				else
+				{
+					await TryInitializePaymentAndAddHeaderPageAsync();
+				}
+			}
+			else if (SelectedPaymentType == Payment_Types.NotSelected)
+			{
+				this.AddPage(this.PaymentTypeSelectPage);
+			}
+			else 
+			{
+				await TryInitializePaymentAndAddHeaderPageAsync();
+			}
+
+			// Runs after the page setup above, which may have created FocusedPayment, so the
+			// launch swipe data can be copied into it.
+			PopulateWithSwipeArgs();
+			GoToNextPage();
+
+		}
+
+		
+
+
+		/// <summary>
+		/// A swipe can arrive on any page. On an edit list page the fields are refreshed in place.
+		/// On the method page the swipe also picks a card method and moves the wizard forward.
+		/// </summary>
+		public async void OnCardSwipe(Accessory device, SwipeDataEventArgs args)
+		{
+			PopulateWithSwipeArgs(args);
+
+			if (CurrentPage?.Fragment is IWizardEditListPage)
+			{
+				(CurrentPage.Fragment as IWizardEditListPage).UpdateUI();
+			}
+			else if (CurrentPage?.Fragment is PaymentMethodsSelectPage)
+			{
+				if (PayFabricUtils.IsPayFabricEnabled
+				    && !PayFabricUtils.ShouldUseWebView
+				    && AvailablePaymentMethods.Contains(Payment_Methods.PayFabricTransactions))
+				{
+					SelectedPaymentMethod = Payment_Methods.PayFabricTransactions;
+				}
+				else if (AvailablePaymentMethods.Contains(Payment_Methods.CreditCard))
+				{
+					SelectedPaymentMethod = Payment_Methods.CreditCard;
+				}
+
+				// Neither card method is offered, so the user stays on the method page to choose.
+				if (SelectedPaymentMethod != Payment_Methods.None)
+				{
+					await this.PaymentMethodSelectPageAddNextPageAsync();
+				}
+			}
+		}
+
+		#region PaymentMethodSelect
+		protected WizardEntryPage PaymentMethodSelectPage
+		{
+			get
+			{
+				var paymentPage = new PaymentMethodsSelectPage();
+				paymentPage.SetInfo(this.AvailablePaymentMethods,
+					async (selectedPaymentMethod) =>
+					{
+						this.SelectedPaymentMethod = selectedPaymentMethod;
+						await this.PaymentMethodSelectPageAddNextPageAsync();
+					}, "");
+				return new WizardEntryPage(paymentPage,
+					ResourceControls.PaymentsEntry);
+			}
+		}
+
+		private async Task PaymentMethodSelectPageAddNextPageAsync()
+		{
+			if ((SelectedPaymentMethod == Payment_Methods.CreditCard || SelectedPaymentMethod == Payment_Methods.PayFabricTransactions)
+				&& SelectedTransactionType == Transaction_Types.None)
+			{
+				this.AddPage(this.TransactionTypeSelectPage);
+			}
+			else if (this.SelectedPaymentType == Payment_Types.NotSelected)
+			{
+				this.AddPage(this.PaymentTypeSelectPage);
+			}
+			else
+			{
+				await TryInitializePaymentAndAddHeaderPageAsync();
+			}
+
+			GoToNextPage();
+		}
+		#endregion
+
+		#region TransactionTypeSelect
+		protected WizardEntryPage TransactionTypeSelectPage
+		{
+			get
+			{
+				var transactionSelectPage = new TransactionTypesSelectPage();
+				transactionSelectPage.SetInfo(AvailableTransactionTypes(SelectedPaymentMethod),
+				async(selectedTransactionType) =>
+				{
+					this.SelectedTransactionType = selectedTransactionType;
+					// Only these two types go through payment type selection. Any other type goes
+					// straight to payment initialization.
+					if (SelectedTransactionType == Transaction_Types.PayFabricCapture
+					    || SelectedTransactionType == Transaction_Types.ManualCreditCard)
+					{
+						if (this.SelectedPaymentType == Payment_Types.NotSelected)
+						{
+							this.AddPage(this.PaymentTypeSelectPage);
+						}
+						else
+						{
+							await TryInitializePaymentAndAddHeaderPageAsync();
+						}
+					}
+					else
+					{
+						await TryInitializePaymentAndAddHeaderPageAsync();
+					}
+					GoToNextPage();
+				}, "");
+				// Going back clears the choice, so returning to this page starts with no type and
+				// LoadPages-style checks see None.
+				return new WizardEntryPage(transactionSelectPage, 
+					ResourceControls.PaymentsEntry)
+					{
+						PreBack = this.ClearSelectedTransactionType
+					};
+			}
+		}
+		#endregion
+
+		#region PaymentTypeSelect
+		protected WizardEntryPage PaymentTypeSelectPage
+		{
+			get
+			{
+				var paymentTypeSelectPage = new PaymentTypesSelectPage();
+				paymentTypeSelectPage.SetInfo(this.AvailablePaymentTypes,
+				async (selectedPaymentType) =>
+				{
+					this.SelectedPaymentType = selectedPaymentType;
+					await TryInitializePaymentAndAddHeaderPageAsync();
+					GoToNextPage();
+				}, "");
+				return new WizardEntryPage(paymentTypeSelectPage,
+					ResourceControls.PaymentsEntry)
+					{
+						PreBack = this.ClearSelectedPaymentType
+					};
+			}
+		}
+		#endregion
+
+		#region PaymentHeader
+		protected WizardEntryPage PaymentHeaderEditPage
+		{
+			get
+			{
+				// The prefix picks the edit list layout. Cash and Check are checked first, then
+				// the transaction types, so a reattempt or manual card entry under PayFabric gets
+				// its own layout rather than "PayFabric".
+				var prefix = "CreditCard";
+
+				if (this.SelectedPaymentMethod == Payment_Methods.Cash)
+				{
+					prefix = "Cash";
+				}
+				else if (this.SelectedPaymentMethod == Payment_Methods.Check)
+				{
+					prefix = "Check";
+				}
+				else if (this.SelectedTransactionType == Transaction_Types.ReattemptSaveCreditCardToGP)
+				{
+					prefix = "ReattemptSaveToGP";
+				}
+				else if (this.SelectedTransactionType == Transaction_Types.ManualCreditCard)
+				{
+					prefix = "ManualCreditCard";
+				}
+				else if (this.SelectedPaymentMethod == Payment_Methods.PayFabricTransactions)
+				{
+					prefix = "PayFabric";
+				}
+
+				IWizardEditListPage editListPage;
+				WizardEntryPage wizardPage;
+
+				if (this.SelectedPaymentMethod == Payment_Methods.PayFabricTransactions)
+				{
+					var paymentPage = new PaymentWizardEditListPage<PayFabricPaymentEditHelper>{SalesDoc = this.FocusedSalesDocument};
+					paymentPage.InitFromValues(prefix, this.FocusedPayment);
+
+					wizardPage = new WizardEntryPage(paymentPage, 
+						ResourceControls.PaymentsEntry);
+					editListPage = paymentPage;
+				}
+				else
+				{
+					var paymentPage = new PaymentWizardEditListPage<PaymentEditHelper>{SalesDoc = this.FocusedSalesDocument};
+					paymentPage.InitFromValues(prefix, this.FocusedPayment);
+
+					wizardPage = new WizardEntryPage(paymentPage,
+					                                 ResourceControls.PaymentsEntry);
+					editListPage = paymentPage;
+				}
+
+				editListPage.GetSelection = GetSelection;
+				wizardPage.CanNext = editListPage.CanNext;
+				// The bill-to page is added only for a new PayFabric card when billing addresses
+				// may be edited. It is added before GoToNextPage so the wizard moves onto it.
+				wizardPage.ProcessNextButtonPress = () =>
+				{
+					if (this.SelectedPaymentMethod == Payment_Methods.PayFabricTransactions
+						&& this.FocusedPayment.IsNewCard 
+						&& PaymentHelper.Instance.CanEditBillTo)
+					{
+						this.AddPage(this.BillToEditPage);
+					}
+
+					this.GoToNextPage();
+				};
+
+				wizardPage.NeedsNextButton = NextButtonMode.ShowAccept;
+				return wizardPage;
+			}
+		}
+		#endregion
+
+		#region PayFabricHeaderWeb
+		protected WizardEntryPage PayFabricHeaderWebPage
+		{
+			get
+			{
+				var payFabricHeaderWebFrag = new WebViewFrag();
+				payFabricHeaderWebFrag.RequestedUrl = PayFabricWebViewUtils.GetTransactionWebViewUrl(FocusedPayment, FocusedSalesDocument);
+				payFabricHeaderWebFrag.WebViewLoaded += WebViewLoaded;
+
+				// The hosted page never enables Next. The wizard advances only from WebViewLoaded
+				// once the page reports completion.
+				return new WizardEntryPage(payFabricHeaderWebFrag,
+					ResourceControls.PaymentsEntry)
+					{
+						CanNext = () => false,
+						PreBack = () => 
+						{ 
+							payFabricHeaderWebFrag.WebViewLoaded -= (WebViewLoaded);
+						}
+					};
+			}
+		}
+
+		private void WebViewLoaded(object sender, WebViewLoadedEventArgs args)
+		{
+			if (!(sender is WebViewFrag))
+			{
+				return;
+			}
+
+			var metrics = new DisplayMetrics();
+			this.WindowManager.DefaultDisplay.GetMetrics(metrics);
+			// Width in dp. For example, 1080 px at density 3.0 gives 360 dp, which is at least
+			// 350, so the larger script is used.
+			var dpWidth = metrics.WidthPixels / metrics.Density;
+
+			var webView = sender as WebViewFrag;
+
+			if (dpWidth >= 350)
+			{
+				webView.EvaluateJavascript(PayFabricWebViewUtils.JavascriptToEvaluateOnTransactionPageLoad);
+			}
+			else
+			{
+				webView.EvaluateJavascript(PayFabricWebViewUtils.SmallerJavascriptToEvaluateOnTransactionPageLoad);
+			}
+
+			var parsedUrl = PayFabricWebViewUtils.ParseUrlForCompletion(args.Url);
+
+			if (parsedUrl.IsDone)
+			{
+				// Detached once the URL reports completion, so later page loads cannot show the
+				// result message again.
+				webView.WebViewLoaded -= (WebViewLoaded);
+				if (parsedUrl.Successful == true)
+				{
+					MessageBuilder.ShowMessage(this, ResourceMessages.Success, parsedUrl.Message, MessageBuilder.MessageType.Info,
+					ResourceControls.OK, GoToNextPage, null, null, null, null, false);
+				}
+				else
+				{
+					MessageBuilder.ShowMessage(this, ResourceMessages.Error, parsedUrl.Message, MessageBuilder.MessageType.Info,
+					ResourceControls.OK, GoBack, null, null, null, null, false);
+				}
+			}
+		}
+		#endregion
+
+		#region BillTo
+		protected WizardEntryPage BillToEditPage
+		{
+			get
+			{
+				var paymentPage = new PaymentWizardEditListPage<PaymentEditHelper>();
+				paymentPage.InitFromValues("BillTo", this.FocusedPayment);
+				paymentPage.GetSelection = GetSelection;
+				return new WizardEntryPage(paymentPage, 
+											ResourceStrings.BillTo)
+												{
+													CanNext = paymentPage.CanNext,
+													ProcessNextButtonPress = () => { GoToNextPage(); },
+													NeedsNextButton = NextButtonMode.ShowAccept
+												};
+			}
+		}
+		#endregion
+
+		#region helper funcs
+		private void PopulateWithSwipeArgs(SwipeDataEventArgs args = null)
+		{
+			if (args != null)
+			{
+				this.CCHolder = args;
+			}
+
+			// Populates the credit card information, if present
+			var payment = FocusedPayment;
+			// The card number and swipe data replace any stored card. A Credit_Card_ID of -1 marks
+			// the payment as not using a saved card. Nothing is copied while the hosted page is in
+			// use.
+			if ((payment != null) && (this.CCHolder != null) && (this.CCHolder.Data != null) && !ShouldUseWebView)
+			{
+				payment.Vals.Credit_Card_ID = -1;
+				payment.Vals.CC_Description = string.Empty;
+				payment.Vals.Credit_Card_Number = this.CCHolder.Data.Pan;
+				payment.Vals.Credit_Card_Mag_Strip_Data = this.CCHolder.Data.Swipe;
+				payment.Vals.Credit_Card_Expiration_Date = this.CCHolder.Data.ExpDate;
+				payment.Vals.Credit_Card_Cardholder_Name = this.CCHolder.Data.FullName;
+				payment.Vals.Card_Name = this.CCHolder.Data.CreditCardType;
+
+				if (SelectedPaymentMethod == Payment_Methods.PayFabricTransactions)
+				{
+					PayFabricUtils.UpdateCardData(payment, FocusedSalesDocument, this.CCHolder.Data.Pan);
+				}
+			}
+		}
+		#endregion
+
+		/// <summary>
+		/// async void override. Exceptions thrown by ProcessPaymentAsync are caught here because
+		/// nothing awaits this method.
+		/// </summary>
+		protected override async void WizardEndAction()
+		{
+			base.WizardEndAction();
+			
+			PaymentProcessingResult result = null;
+			try
+			{
+				result = await ProcessPaymentAsync();
+
+				this.Loading = false;
+
+				if (result.Successful)
+				{
+					MessageBuilder.ShowMessage(this, ResourceMessages.Success, result.Message, MessageBuilder.MessageType.Info,
+						null, () => { 
+							// PayFabric results add to AmountReceived only once WasSavedToGP is
+							// set. All other results always add. The addition runs when the
+							// success message is dismissed, just before finishing with Ok.
+							if (!(result is PayFabricPaymentProcessingResult) || (result as PayFabricPaymentProcessingResult).WasSavedToGP) {
+								FocusedSalesDocument.AmountReceived += FocusedPayment.Vals.Amount;
+							}
+							this.SetResult(Result.Ok);
+							this.Finish();
+						}, null, null, null, null, false);
+				}
+				else
+				{
+					if (this.ShouldUseWebView)
+					{
+						MessageBuilder.ShowMessage(this, ResourceMessages.Error, result.Message, MessageBuilder.MessageType.Info,
+						null, () => {
+							this.SetResult(Result.Canceled);
+							this.Finish();
+						}, null, null, null, null, false);
+					}
+					else
+					{
+						// Outside the web view the wizard stays open after a failure, so the user
+						// can fix the fields and retry. A blank message falls back to a generic
+						// hint to check the fields.
+						var message = string.IsNullOrWhiteSpace(result.Message)
+							? ResourceMessages.PaymentFailedCheckFields
+							: result.Message;
+
+						MessageBuilder.ShowMessage(this, ResourceMessages.Failed, message, 
+							MessageBuilder.MessageType.Info);
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				this.Loading = false;
+				MessageBuilder.ShowException(this, ex,
+					exceptionTitle: ResourceMessages.Failed,
+					retryCallback: null, 
+					loggingHint: null,
+					pauseActivity: true);
+			}
+		}
+
+		private async Task<PaymentProcessingResult> ProcessPaymentAsync()
+		{
+			// Runs the blocking service or PayFabric call off the UI thread.
+			return await Task.Factory.StartNew(ProcessPayment);
+		}
+
+		private PaymentProcessingResult ProcessPayment()
+		{
+			PaymentProcessingResult result = null;
+			try
+			{
+				if (App.IsDemo)
+				{
+					result = PaymentHelper.Instance.ProcessDemoPayment(FocusedPayment, FocusedSalesDocument);
+				}
+				else
+				{
+					// Reattempting a save to GP goes through the mobile service even for PayFabric
+					// payments. Only other PayFabric transactions use PayFabricUtils.
+					if (FocusedPayment.Vals.Payment_Method != Payment_Methods.PayFabricTransactions
+					    || SelectedTransactionType == Transaction_Types.ReattemptSaveCreditCardToGP)
+					{
+						result = (PaymentProcessingResult)MobileService.SVC.ProcessPayment(FocusedPayment.Serialize(), FocusedSalesDocument.Serialize());
+					}
+					else
+					{
+						result = PayFabricUtils.ProcessTransaction(FocusedPayment, FocusedSalesDocument);
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				// Failures become an unsuccessful result instead of an exception. WizardEndAction
+				// then shows them as a failure message with the exception text appended.
+				result = new PaymentProcessingResult
+				{
+					Successful = false,
+					Message = String.Format("{0}: {1}", ResourceMessages.PaymentProcessingFailedWithMsg, ex.Message)
+				};
+			}
+			return result;
+		}
+	}
+}

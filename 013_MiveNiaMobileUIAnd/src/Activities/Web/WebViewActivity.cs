@@ -1,0 +1,53 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using Android.Views;
+using AndroidX.Fragment.App;
+using MiveNia.Mobile.UI.And.Fragments;
+
+namespace MiveNia.Mobile.UI.And.Activities.Web
+{
+	[Activity(Label = "Web View", ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize | ConfigChanges.ScreenLayout | ConfigChanges.SmallestScreenSize)]
+	public class WebViewActivity : SPFragmentActivity
+	{
+		public const string URL_TAG = "url";
+		public const string TITLE_TAG = "title";
+
+		public const string SHOULD_SHOW_MENU_TAG = "shouldShowMenu";
+
+		protected WebViewFrag _webFrag;
+
+		bool _shouldShowMenu;
+
+		protected override void OnCreate(Bundle bundle)
+		{
+			base.OnCreate(bundle);
+
+			// A missing url extra leaves an empty string, not null, for the fragment.
+			string url = string.Empty;
+			if (Intent.HasExtra(URL_TAG))
+				url = Intent.GetStringExtra(URL_TAG);
+			if (Intent.HasExtra(TITLE_TAG))
+				Title = Intent.GetStringExtra(TITLE_TAG);
+
+			// The menu is shown when the extra is absent.
+			_shouldShowMenu = Intent.GetBooleanExtra(SHOULD_SHOW_MENU_TAG, true);
+
+			_webFrag = new WebViewFrag();
+            _webFrag.RequestedUrl = url;
+
+			var tx = SupportFragmentManager.BeginTransaction();
+			tx.Add(_mainContents.Id, _webFrag);
+			tx.Commit();
+		}
+
+		/// <summary>
+		/// When the caller turns the menu off, the base action bar items are skipped.
+		/// </summary>
+		protected override void ConfigureActionBarItems(IMenu menu)
+		{
+			if (_shouldShowMenu)
+				base.ConfigureActionBarItems(menu);
+		}
+	}
+}

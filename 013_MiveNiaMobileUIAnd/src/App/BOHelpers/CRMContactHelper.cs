@@ -1,0 +1,51 @@
+using MiveNia.Mobile.Bus;
+using MiveNia.Mobile.Localization.Device.PCL;
+using MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers;
+using MiveNia.Mobile.UI.And.Helpers.LanguageHelpers;
+using MiveNia.Data.Ares.Data;
+
+namespace MiveNia.Mobile.UI.And.App.BOHelpers {
+    /// <summary>
+    /// Contact helper that relabels the three phone columns as phone, cell and fax.
+    /// </summary>
+    public class CRMContactHelper : BOHelper<CRMContact, CRMContact_List, CRMContactUserFieldEditHelper>, ICardHelper {
+        public CRMContactHelper() {
+			Columns[CRMContact.Cols.Phone_1] = new ColumnHelper(CRMContact.Cols.Phone_1) {
+				Caption = ResourceStrings.Phone,
+			};
+			Columns[CRMContact.Cols.Phone_2] = new ColumnHelper(CRMContact.Cols.Phone_2) {
+				Caption = ResourceStrings.Cell,
+			};
+            Columns[CRMContact.Cols.Phone_3] = new ColumnHelper(CRMContact.Cols.Phone_3) {
+				Caption = ResourceStrings.Fax,
+			};
+        }
+        
+        /// <summary>
+        /// Contacts are identified for editing by their contact ID alone.
+        /// </summary>
+        public override System.Collections.Generic.List<PresenterLogic.EditIdentifier.EditIdentifier> GetEditIdentifiersForBO(CRMContact BO)
+        {
+            var identifier = new PresenterLogic.EditIdentifier.EditIdentifier(PresenterLogic.EditIdentifier.EditIdentifier.Prefixes.CRMContact);
+            identifier.Add(AlleVia.SM.InternalName.Cols.CONTACT_ID, BO[CRMContact.Cols.Contact_ID]);
+            return new System.Collections.Generic.List<PresenterLogic.EditIdentifier.EditIdentifier> { identifier };
+        }
+        
+        
+		public override System.Collections.Generic.List<BusinessColumn> IDCols
+		{
+			get { return new System.Collections.Generic.List<BusinessColumn> { 
+				CRMContact.Cols.Contact_ID
+			}; }
+		}
+
+		public override DataFetcher Fetcher
+		{
+			// Builds a new fetcher on every read; the list comes from the mobile service.
+			get { return new DataFetcher((optionsDto) => PresenterLogic.MobileService.SVC.GetCRMContactList(optionsDto, true)); }
+		}
+		public BusinessColumn TitleColumn {
+			get { return CRMContact.Cols.Last_Name; }
+		}
+	}
+}

@@ -1,0 +1,45 @@
+// Stand-in for Java.Lang.Object: the managed peer of a Java object. No Java runs here, so a peer
+// made in C# has no handle; one made from a handle keeps it.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+    [Register("java/lang/Object", DoNotGenerateAcw = true)]
+    public partial class Object : IJavaObject, IDisposable
+    {
+        public Object() { }
+
+        public Object(IntPtr handle, JniHandleOwnership transfer)
+        {
+            Handle = handle;
+        }
+
+        public IntPtr Handle { get; protected set; }
+
+        protected virtual IntPtr ThresholdClass => IntPtr.Zero;
+
+        protected virtual Type ThresholdType => GetType();
+
+        public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class
+        {
+            return null;
+        }
+
+        public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class
+        {
+            return null;
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            Handle = IntPtr.Zero;
+        }
+    }
+}

@@ -262,6 +262,18 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_addImage_IIIILandroid_graphics_Bitmap_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addImage' and count(parameter)=5 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int'] and parameter[5][@type='android.graphics.Bitmap']]"
+		[Register ("addImage", "(IIIILandroid/graphics/Bitmap;)V", "GetAddImage_IIIILandroid_graphics_Bitmap_Handler")]
+		public virtual void AddImage (int p0, int p1, int p2, int p3, global::Android.Graphics.Bitmap p4)
+		{
+			if (id_addImage_IIIILandroid_graphics_Bitmap_ == IntPtr.Zero)
+				id_addImage_IIIILandroid_graphics_Bitmap_ = JNIEnv.GetMethodID (class_ref, "addImage", "(IIIILandroid/graphics/Bitmap;)V");
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_addImage_IIIILandroid_graphics_Bitmap_, new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3), new JValue (p4));
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, id_addImage_IIIILandroid_graphics_Bitmap_, new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3), new JValue (p4));
+			GC.KeepAlive (p4);
+		}
 
 		static Delegate cb_addImage_IIIILandroid_graphics_Bitmap_Ljava_lang_String_;
 #pragma warning disable 0169
@@ -316,6 +328,18 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_addImageKeepRatio_IIIILandroid_graphics_Bitmap_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addImageKeepRatio' and count(parameter)=5 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int'] and parameter[5][@type='android.graphics.Bitmap']]"
+		[Register ("addImageKeepRatio", "(IIIILandroid/graphics/Bitmap;)V", "GetAddImageKeepRatio_IIIILandroid_graphics_Bitmap_Handler")]
+		public virtual void AddImageKeepRatio (int p0, int p1, int p2, int p3, global::Android.Graphics.Bitmap p4)
+		{
+			if (id_addImageKeepRatio_IIIILandroid_graphics_Bitmap_ == IntPtr.Zero)
+				id_addImageKeepRatio_IIIILandroid_graphics_Bitmap_ = JNIEnv.GetMethodID (class_ref, "addImageKeepRatio", "(IIIILandroid/graphics/Bitmap;)V");
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_addImageKeepRatio_IIIILandroid_graphics_Bitmap_, new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3), new JValue (p4));
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, id_addImageKeepRatio_IIIILandroid_graphics_Bitmap_, new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3), new JValue (p4));
+			GC.KeepAlive (p4);
+		}
 
 		static Delegate cb_addImageKeepRatio_IIIILandroid_graphics_Bitmap_Ljava_lang_String_;
 #pragma warning disable 0169

@@ -1,6 +1,5 @@
 using System;
 using Android.Runtime;
-using MonoDroid;
 using Java.Lang;
 
 namespace Java.Interop {

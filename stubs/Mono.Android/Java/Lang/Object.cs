@@ -17,6 +17,11 @@ namespace Java.Lang
 
         public IntPtr Handle { get; protected set; }
 
+        protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
+        {
+            Handle = value;
+        }
+
         protected virtual IntPtr ThresholdClass => IntPtr.Zero;
 
         protected virtual Type ThresholdType => GetType();

@@ -71,6 +71,12 @@ namespace MiveNia.Core.ExtensionMethods
                         orStrings.Any(s => source.Contains(s ?? string.Empty, StringComparison.OrdinalIgnoreCase));
         }
 
+        // string.Contains(string, StringComparison) of the newer frameworks, which net48 lacks.
+        private static bool Contains(this string source, string value, StringComparison comparisonType)
+        {
+            return source.IndexOf(value, comparisonType) >= 0;
+        }
+
         /// <summary>
         /// A null or empty suffix always matches.
         /// </summary>

@@ -5,7 +5,6 @@ using Android.App;
 using Android.Content;
 using Android.Widget;
 using MiveNia.Mobile.Localization.Device.PCL;
-using Java.Util;
 using Android.OS;
 using Dialog = Android.App.Dialog;
 

@@ -1,0 +1,176 @@
+// Stand-in for Android.App.Activity: a screen with its lifecycle. The activities run on one back
+// stack kept here: starting one pauses and stops the one below, Finish destroys it, resumes the one
+// below and hands it the result when it was started for one. Intents without an activity class
+// (other apps' actions) have no one to run them here and are kept in StartedElsewhere.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+
+namespace Android.App
+{
+    [Register("android/app/Activity", DoNotGenerateAcw = true)]
+    public class Activity : ContextWrapper
+    {
+        private static readonly List<Activity> _stack = new List<Activity>();
+
+        /// <summary>Intents sent to other apps (stand-in only).</summary>
+        public static readonly List<Intent> StartedElsewhere = new List<Intent>();
+
+        private Activity _caller;
+        private int _requestCode = -1;
+        private Result _resultCode = Result.Canceled;
+        private Intent _resultData;
+        private View _contentView;
+
+        public Activity() : base(Application.Context) { }
+        protected Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        /// <summary>The back stack, bottom first (stand-in only).</summary>
+        public static IReadOnlyList<Activity> Stack { get { lock (_stack) return _stack.ToList(); } }
+
+        public static Activity Current { get { lock (_stack) return _stack.LastOrDefault(); } }
+
+        public Intent Intent { get; set; }
+        public bool IsFinishing { get; private set; }
+        public bool IsDestroyed { get; private set; }
+        public string Title { get; set; }
+        public Application Application => Application.Context as Application;
+        public override Context ApplicationContext => Application.Context;
+        public View CurrentFocus => _contentView?.FindFocus();
+        public virtual LayoutInflater LayoutInflater => new LayoutInflater(this);
+
+        protected virtual void OnCreate(Bundle savedInstanceState) { }
+        protected virtual void OnStart() { }
+        protected virtual void OnRestart() { }
+        protected virtual void OnResume() { }
+        protected virtual void OnPause() { }
+        protected virtual void OnStop() { }
+        protected virtual void OnDestroy() { }
+        protected virtual void OnSaveInstanceState(Bundle outState) { }
+        protected virtual void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
+
+        public virtual void OnBackPressed() { Finish(); }
+
+        public void SetContentView(View view) { _contentView = view; }
+
+        public virtual void SetContentView(int layoutResId)
+        {
+            _contentView = LayoutInflater.Inflate(layoutResId, null);
+        }
+
+        /// <summary>The root of the content view (stand-in only).</summary>
+        public View ContentView => _contentView;
+
+        public View FindViewById(int id) { return _contentView?.FindViewById(id); }
+
+        public T FindViewById<T>(int id) where T : View { return FindViewById(id) as T; }
+
+        public void RunOnUiThread(Action action)
+        {
+            if (Looper.MainLooper == null || Looper.MyLooper() == Looper.MainLooper)
+                action();
+            else
+                new Handler(Looper.MainLooper).Post(action);
+        }
+
+        public void RunOnUiThread(Java.Lang.IRunnable action) { RunOnUiThread(action.Run); }
+
+        public override void StartActivity(Intent intent) { Launch(this, intent, -1); }
+
+        public virtual void StartActivityForResult(Intent intent, int requestCode) { Launch(this, intent, requestCode); }
+
+        public void StartActivityForResult(Type activityType, int requestCode)
+        {
+            StartActivityForResult(new Intent(this, activityType), requestCode);
+        }
+
+        public void SetResult(Result resultCode) { SetResult(resultCode, null); }
+
+        public void SetResult(Result resultCode, Intent data)
+        {
+            _resultCode = resultCode;
+            _resultData = data;
+        }
+
+        public void OverridePendingTransition(int enterAnim, int exitAnim) { }
+
+        public virtual void Finish()
+        {
+            if (IsFinishing)
+                return;
+            IsFinishing = true;
+            bool wasTop;
+            lock (_stack)
+            {
+                wasTop = _stack.LastOrDefault() == this;
+                _stack.Remove(this);
+            }
+            if (wasTop)
+            {
+                OnPause();
+                OnStop();
+            }
+            Destroy();
+            if (wasTop)
+                Current?.Return(this);
+        }
+
+        private void Destroy()
+        {
+            IsDestroyed = true;
+            OnDestroy();
+        }
+
+        private void Return(Activity finished)
+        {
+            if (finished._caller == this && finished._requestCode >= 0)
+                OnActivityResult(finished._requestCode, finished._resultCode, finished._resultData);
+            OnRestart();
+            OnStart();
+            OnResume();
+        }
+
+        /// <summary>Starts the intent's activity on top of the stack and runs it up to resumed.</summary>
+        internal static void Launch(Context from, Intent intent, int requestCode)
+        {
+            if (intent.ComponentType == null)
+            {
+                lock (StartedElsewhere)
+                    StartedElsewhere.Add(intent);
+                return;
+            }
+            var below = Current;
+            if ((intent.Flags & ActivityFlags.ClearTop) != 0)
+            {
+                var existing = Stack.LastOrDefault(a => a.GetType() == intent.ComponentType);
+                if (existing != null)
+                {
+                    foreach (var above in Stack.SkipWhile(a => a != existing).Skip(1).Reverse())
+                        above.Finish();
+                    existing.Intent = intent;
+                    existing.Finish();
+                    below = Current;
+                }
+            }
+            var activity = (Activity)System.Activator.CreateInstance(intent.ComponentType);
+            activity.Intent = intent;
+            activity._caller = from as Activity;
+            activity._requestCode = requestCode;
+            if (below != null)
+                below.OnPause();
+            lock (_stack)
+                _stack.Add(activity);
+            activity.OnCreate(null);
+            if (activity.IsFinishing)
+                return;
+            activity.OnStart();
+            activity.OnResume();
+            if (below != null && !below.IsFinishing)
+                below.OnStop();
+        }
+    }
+}

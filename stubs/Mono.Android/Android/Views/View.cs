@@ -1,0 +1,113 @@
+// Stand-in for Android.Views.View: a view keeps its id, tag, visibility, state, focus and
+// listeners; PerformClick fires Click as a tap would.
+using System;
+using System.Threading;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Views
+{
+    [Register("android/view/View", DoNotGenerateAcw = true)]
+    public class View : Java.Lang.Object
+    {
+        public const int NoId = -1;
+        private static int _nextGeneratedId = 1;
+
+        private bool _focused;
+        private IOnClickListener _clickListener;
+
+        public View(Context context) { Context = context; }
+        public View(Context context, IAttributeSet attrs) : this(context) { }
+        public View(Context context, IAttributeSet attrs, int defStyleAttr) : this(context) { }
+        protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public Context Context { get; private set; }
+        public virtual int Id { get; set; } = NoId;
+        public Java.Lang.Object Tag { get; set; }
+        public virtual ViewStates Visibility { get; set; }
+        public virtual bool Enabled { get; set; } = true;
+        public bool Focusable { get; set; } = true;
+        public bool Clickable { get; set; }
+        public IViewParent Parent { get; internal set; }
+        public virtual ViewGroup.LayoutParams LayoutParameters { get; set; }
+        public bool IsFocused => _focused;
+        public IOnFocusChangeListener OnFocusChangeListener { get; set; }
+
+        public event EventHandler Click;
+        public event EventHandler<FocusChangeEventArgs> FocusChange;
+
+        public static int GenerateViewId() { return Interlocked.Increment(ref _nextGeneratedId); }
+
+        public View RootView
+        {
+            get
+            {
+                View view = this;
+                while (view.Parent is View parent)
+                    view = parent;
+                return view;
+            }
+        }
+
+        public View FindViewById(int id) { return FindViewTraversal(id); }
+
+        public T FindViewById<T>(int id) where T : View { return FindViewTraversal(id) as T; }
+
+        protected internal virtual View FindViewTraversal(int id) { return Id == id ? this : null; }
+
+        public virtual View FindFocus() { return _focused ? this : null; }
+
+        public void SetOnClickListener(IOnClickListener l)
+        {
+            _clickListener = l;
+            Clickable = true;
+        }
+
+        public virtual bool PerformClick()
+        {
+            if (_clickListener == null && Click == null)
+                return false;
+            _clickListener?.OnClick(this);
+            Click?.Invoke(this, EventArgs.Empty);
+            return true;
+        }
+
+        public bool RequestFocus()
+        {
+            if (!Focusable || Visibility != ViewStates.Visible)
+                return false;
+            RootView.FindFocus()?.SetFocused(false);
+            SetFocused(true);
+            return true;
+        }
+
+        public void ClearFocus() { if (_focused) SetFocused(false); }
+
+        private void SetFocused(bool focused)
+        {
+            _focused = focused;
+            OnFocusChangeListener?.OnFocusChange(this, focused);
+            FocusChange?.Invoke(this, new FocusChangeEventArgs(focused));
+        }
+
+        public virtual void Invalidate() { }
+        public virtual void RequestLayout() { }
+
+        public interface IOnClickListener : IJavaObject
+        {
+            void OnClick(View v);
+        }
+
+        public interface IOnFocusChangeListener : IJavaObject
+        {
+            void OnFocusChange(View v, bool hasFocus);
+        }
+
+        public class FocusChangeEventArgs : EventArgs
+        {
+            public FocusChangeEventArgs(bool hasFocus) { HasFocus = hasFocus; }
+            public bool HasFocus { get; }
+        }
+    }
+}

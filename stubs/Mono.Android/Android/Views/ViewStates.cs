@@ -1,0 +1,10 @@
+// Stand-in for Mono.Android's ViewStates: a view's visibility.
+namespace Android.Views
+{
+    public enum ViewStates
+    {
+        Visible = 0,
+        Invisible = 4,
+        Gone = 8,
+    }
+}

@@ -52,7 +52,6 @@ namespace Android.Content
 
         public virtual ContentResolver ContentResolver => ContentResolver.Instance;
 
-        public virtual Android.Content.PM.PackageManager PackageManager => new Android.Content.PM.PackageManager(this);
 
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)
         {

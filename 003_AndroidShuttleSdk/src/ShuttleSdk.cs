@@ -4,6 +4,7 @@ using Android.App;
 using Android.Widget;
 using Android.OS;
 using MilaRex.MSR.UniMag;
+using UniMagTools = MilaRex.MSR.UniMag.UniMagTools;
 using AndroidShuttleSdk;
 
 namespace AndroidShuttleSdk {

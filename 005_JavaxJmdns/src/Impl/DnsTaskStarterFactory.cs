@@ -1,7 +1,5 @@
 using System;
 using Android.Runtime;
-using Com.Barchart.Udp;
-using Org.Apache.Commons.Logging;
 using Android.Util;
 using Javax.Jmdns.Impl;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Text;
 using Android.Runtime;
-using Com.Barchart.Udp;
-using Org.Apache.Commons.Logging;
 using Android.Util;
 using Javax.Jmdns.Impl;
 

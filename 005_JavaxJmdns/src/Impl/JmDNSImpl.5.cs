@@ -10,7 +10,6 @@ using Java.Interop;
 
 
 namespace Javax.Jmdns.Impl {
-	[global::Android.Runtime.Register ("javax/jmdns/impl/JmDNSImpl", DoNotGenerateAcw=true)]
 	public partial class JmDNSImpl : global::Javax.Jmdns.JmDNS, global::Javax.Jmdns.Impl.IDNSStatefulObject, global::Javax.Jmdns.Impl.IDNSTaskStarter {
 		/// <summary>
 		/// Builds the delegate the Java side binds for a `send` override in managed code. The

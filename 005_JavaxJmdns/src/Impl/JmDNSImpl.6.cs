@@ -495,6 +495,45 @@ namespace Javax.Jmdns.Impl {
         bool __ret = __this.Add (p0);
         return __ret;
       }
+
+      [Register ("add", "(Ljava/lang/String;)Z", "GetAdd_Ljava_lang_String_Handler")]
+      public virtual bool Add (string p0)
+      {
+        if (id_add_Ljava_lang_String_ == IntPtr.Zero)
+          id_add_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "add", "(Ljava/lang/String;)Z");
+        IntPtr native_p0 = JNIEnv.NewString (p0);
+        bool __ret;
+        if (GetType () == ThresholdType)
+          __ret = JNIEnv.CallBooleanMethod (Handle, id_add_Ljava_lang_String_, new JValue (native_p0));
+        else
+          __ret = JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, id_add_Ljava_lang_String_, new JValue (native_p0));
+        JNIEnv.DeleteLocalRef (native_p0);
+        return __ret;
+      }
+
+      static Delegate GetEntrySetHandler ()
+      {
+        if (cb_entrySet == null)
+          cb_entrySet = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_EntrySet);
+        return cb_entrySet;
+      }
+
+      static IntPtr n_EntrySet (IntPtr jnienv, IntPtr native__this)
+      {
+        JmDNSImpl.ServiceTypeEntry __this = Java.Lang.Object.GetObject<JmDNSImpl.ServiceTypeEntry> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+        return global::Android.Runtime.JavaSet.ToLocalJniHandle (__this.EntrySet ());
+      }
+
+      [Register ("entrySet", "()Ljava/util/Set;", "GetEntrySetHandler")]
+      public override global::System.Collections.ICollection EntrySet ()
+      {
+        if (id_entrySet == IntPtr.Zero)
+          id_entrySet = JNIEnv.GetMethodID (class_ref, "entrySet", "()Ljava/util/Set;");
+        if (GetType () == ThresholdType)
+          return (global::System.Collections.ICollection) global::Android.Runtime.JavaSet<global::Java.Util.IMapEntry>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_entrySet), JniHandleOwnership.TransferLocalRef);
+        else
+          return (global::System.Collections.ICollection) global::Android.Runtime.JavaSet<global::Java.Util.IMapEntry>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, id_entrySet), JniHandleOwnership.TransferLocalRef);
+      }
     }
   }
 }

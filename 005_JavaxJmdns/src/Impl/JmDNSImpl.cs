@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Javax.Jmdns.Impl {
 	// Metadata.xml XPath class reference: path="/api/package[@name='javax.jmdns.impl']/class[@name='JmDNSImpl']"
 	[global::Android.Runtime.Register ("javax/jmdns/impl/JmDNSImpl", DoNotGenerateAcw=true)]
-	public partial class JmDNSImpl : global::Javax.Jmdns.JmDNS, global::Javax.Jmdns.Impl.IDNSStatefulObject, global::Javax.Jmdns.Impl.Tasks.IDNSTaskStarter {
+	public partial class JmDNSImpl : global::Javax.Jmdns.JmDNS, global::Javax.Jmdns.Impl.IDNSStatefulObject, global::Javax.Jmdns.Impl.IDNSTaskStarter {
 		/// <summary>
 		/// Filled lazily by JNIEnv.FindClass through class_ref. It keeps the class reference so
 		/// later calls reuse it instead of looking the class up again.
@@ -126,26 +126,6 @@ namespace Javax.Jmdns.Impl {
 		static IntPtr id_registerService_Ljavax_jmdns_ServiceInfo_;
 		static global::System.Delegate cb_registerServiceType_Ljava_lang_String_;
 		static IntPtr id_registerServiceType_Ljava_lang_String_;
-		static global::System.Delegate cb_removeAssociationWithTask_Ljavax_jmdns_impl_tasks_DNSTask_;
-		static IntPtr id_removeAssociationWithTask_Ljavax_jmdns_impl_tasks_DNSTask_;
-		static global::System.Delegate cb_removeServiceListener_Ljava_lang_String_Ljavax_jmdns_ServiceListener_;
-		static IntPtr id_removeServiceListener_Ljava_lang_String_Ljavax_jmdns_ServiceListener_;
-		static global::System.Delegate cb_removeServiceTypeListener_Ljavax_jmdns_ServiceTypeListener_;
-		static IntPtr id_removeServiceTypeListener_Ljavax_jmdns_ServiceTypeListener_;
-		static global::System.Delegate cb_renewServiceCollector_Ljavax_jmdns_impl_DNSRecord_;
-		static IntPtr id_renewServiceCollector_Ljavax_jmdns_impl_DNSRecord_;
-		static global::System.Delegate cb_requestServiceInfo_Ljava_lang_String_Ljava_lang_String_;
-		static IntPtr id_requestServiceInfo_Ljava_lang_String_Ljava_lang_String_;
-		static global::System.Delegate cb_requestServiceInfo_Ljava_lang_String_Ljava_lang_String_Z;
-		static IntPtr id_requestServiceInfo_Ljava_lang_String_Ljava_lang_String_Z;
-		static global::System.Delegate cb_requestServiceInfo_Ljava_lang_String_Ljava_lang_String_ZJ;
-		static IntPtr id_requestServiceInfo_Ljava_lang_String_Ljava_lang_String_ZJ;
-		static global::System.Delegate cb_requestServiceInfo_Ljava_lang_String_Ljava_lang_String_J;
-		static IntPtr id_requestServiceInfo_Ljava_lang_String_Ljava_lang_String_J;
-		static global::System.Delegate cb_respondToQuery_Ljavax_jmdns_impl_DNSIncoming_;
-		static IntPtr id_respondToQuery_Ljavax_jmdns_impl_DNSIncoming_;
-		static global::System.Delegate cb_revertState;
-		static IntPtr id_revertState;
 		static global::System.Delegate cb_send_Ljavax_jmdns_impl_DNSOutgoing_;
 		static IntPtr id_send_Ljavax_jmdns_impl_DNSOutgoing_;
 		static global::System.Delegate cb_setDelegate_Ljavax_jmdns_JmDNS_Delegate_;

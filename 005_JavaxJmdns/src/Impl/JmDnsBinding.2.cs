@@ -270,7 +270,7 @@ namespace Javax.Jmdns.Impl {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='javax.jmdns.impl']/class[@name='NetworkTopologyDiscoveryImpl']"
 	[global::Android.Runtime.Register ("javax/jmdns/impl/NetworkTopologyDiscoveryImpl", DoNotGenerateAcw=true)]
-	public class NetworkTopologyDiscoveryImpl : global::Java.Lang.Object, global::Javax.Jmdns.Impl.INetworkTopologyDiscovery {
+	public class NetworkTopologyDiscoveryImpl : global::Java.Lang.Object, global::Javax.Jmdns.INetworkTopologyDiscovery {
 
 		internal static IntPtr java_class_handle;
 		internal static IntPtr class_ref {

@@ -5,7 +5,7 @@ namespace Javax.Jmdns.Impl.Tasks.Resolver {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='javax.jmdns.impl.tasks.resolver']/class[@name='TypeResolver']"
 	[global::Android.Runtime.Register ("javax/jmdns/impl/tasks/resolver/TypeResolver", DoNotGenerateAcw=true)]
-	public partial class TypeResolver : global::Javax.Jmdns.Impl.Tasks.DNSResolverTask {
+	public partial class TypeResolver : global::Javax.Jmdns.Impl.Tasks.Resolver.DNSResolverTask {
 		/// <summary>
 		/// Cached JNI class reference for the Java type; FindClass fills it on first use and reuses
 		/// it afterwards.

@@ -215,18 +215,18 @@ namespace Javax.Jmdns.Impl.Tasks.State {
 			global::Javax.Jmdns.Impl.Tasks.State.DNSStateTask __this = global::Java.Lang.Object.GetObject<global::Javax.Jmdns.Impl.Tasks.State.DNSStateTask> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The list is wrapped over the caller's reference rather than copied. Changes the
 			// override makes through it reach the Java list.
-			global::System.Collections.Generic.IList<global::Javax.Jmdns.Impl.Tasks.State.IDNSStatefulObject> p0 = global::Android.Runtime.JavaList<global::Javax.Jmdns.Impl.Tasks.State.IDNSStatefulObject>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.Generic.IList<global::Javax.Jmdns.Impl.IDNSStatefulObject> p0 = global::Android.Runtime.JavaList<global::Javax.Jmdns.Impl.IDNSStatefulObject>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.AdvanceObjectsState (p0);
 		}
 
 		[global::Android.Runtime.Register ("advanceObjectsState", "(Ljava/util/List;)V", "GetAdvanceObjectsState_Ljava_util_List_Handler")]
-		protected unsafe virtual void AdvanceObjectsState (global::System.Collections.Generic.IList<global::Javax.Jmdns.Impl.Tasks.State.IDNSStatefulObject> p0)
+		protected unsafe virtual void AdvanceObjectsState (global::System.Collections.Generic.IList<global::Javax.Jmdns.Impl.IDNSStatefulObject> p0)
 		{
 			if (id_advanceObjectsState_Ljava_util_List_ == IntPtr.Zero)
 				id_advanceObjectsState_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "advanceObjectsState", "(Ljava/util/List;)V");
 			// The managed list is turned into a Java list for the call. An empty list passes as an
 			// empty Java list.
-			IntPtr native_p0 = global::Android.Runtime.JavaList<global::Javax.Jmdns.Impl.Tasks.State.IDNSStatefulObject>.ToLocalJniHandle (p0);
+			IntPtr native_p0 = global::Android.Runtime.JavaList<global::Javax.Jmdns.Impl.IDNSStatefulObject>.ToLocalJniHandle (p0);
 			JValue[] __args = new JValue [1];
 			__args [0] = new JValue (native_p0);
 			// Virtual only for this exact type. Subclasses call the Java base implementation

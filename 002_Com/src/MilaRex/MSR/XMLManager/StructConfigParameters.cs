@@ -1,0 +1,24 @@
+using System;
+using Android.Runtime;
+
+namespace MilaRex.MSR.XMLManager {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='MilaRex.MSR.XMLManager']/class[@name='StructConfigParameters']"
+	[global::Android.Runtime.Register ("MilaRex/MSR/XMLManager/StructConfigParameters", DoNotGenerateAcw=true)]
+	public class StructConfigParameters : global::Java.Lang.Object {
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get { return JNIEnv.FindClass ("MilaRex/MSR/XMLManager/StructConfigParameters", ref java_class_handle); }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (StructConfigParameters); }
+		}
+
+		protected StructConfigParameters (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

@@ -55,6 +55,30 @@ namespace Android.App
 
         public virtual void OnBackPressed() { Finish(); }
 
+        private IMenu _optionsMenu;
+
+        public virtual bool OnCreateOptionsMenu(IMenu menu) { return true; }
+        public virtual bool OnOptionsItemSelected(IMenuItem item) { return false; }
+
+        /// <summary>Drops the options menu; it is built again on its next read.</summary>
+        public virtual void InvalidateOptionsMenu() { _optionsMenu = null; }
+
+        /// <summary>The options menu as OnCreateOptionsMenu builds it, null when it shows none (stand-in only).</summary>
+        public IMenu OptionsMenu
+        {
+            get
+            {
+                if (_optionsMenu == null)
+                {
+                    var menu = new AndroidX.AppCompat.View.Menu.MenuBuilder(this);
+                    if (!OnCreateOptionsMenu(menu))
+                        return null;
+                    _optionsMenu = menu;
+                }
+                return _optionsMenu;
+            }
+        }
+
         public void SetContentView(View view) { _contentView = view; }
 
         public virtual void SetContentView(int layoutResId)

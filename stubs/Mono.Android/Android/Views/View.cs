@@ -50,6 +50,12 @@ namespace Android.Views
             }
         }
 
+        private Android.OS.Binder _windowToken;
+
+        /// <summary>The token of the window the view is in: one for all views under one root.</summary>
+        public Android.OS.IBinder WindowToken => RootView._windowToken ?? (RootView._windowToken = new Android.OS.Binder());
+        public Android.OS.IBinder ApplicationWindowToken => WindowToken;
+
         public View FindViewById(int id) { return FindViewTraversal(id); }
 
         public T FindViewById<T>(int id) where T : View { return FindViewTraversal(id) as T; }
@@ -90,6 +96,26 @@ namespace Android.Views
             OnFocusChangeListener?.OnFocusChange(this, focused);
             FocusChange?.Invoke(this, new FocusChangeEventArgs(focused));
         }
+
+        public int PaddingLeft { get; private set; }
+        public int PaddingTop { get; private set; }
+        public int PaddingRight { get; private set; }
+        public int PaddingBottom { get; private set; }
+
+        public virtual void SetPadding(int left, int top, int right, int bottom)
+        {
+            PaddingLeft = left;
+            PaddingTop = top;
+            PaddingRight = right;
+            PaddingBottom = bottom;
+        }
+
+        public Android.Graphics.Drawables.Drawable Background { get; set; }
+        public int BackgroundResourceId { get; private set; }
+
+        public virtual void SetBackgroundColor(Android.Graphics.Color color) { Background = new Android.Graphics.Drawables.ColorDrawable(color); }
+
+        public void SetBackgroundResource(int resid) { BackgroundResourceId = resid; }
 
         public virtual void Invalidate() { }
         public virtual void RequestLayout() { }

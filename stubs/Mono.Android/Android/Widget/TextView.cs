@@ -26,6 +26,15 @@ namespace Android.Widget
 
         public string Hint { get; set; }
 
+        public GravityFlags Gravity { get; set; } = GravityFlags.Top | GravityFlags.Start;
+
+        /// <summary>The text size in pixels.</summary>
+        public float TextSize { get; set; } = 14f;
+
+        public Android.Graphics.Color CurrentTextColor { get; private set; } = Android.Graphics.Color.Black;
+
+        public virtual void SetTextColor(Android.Graphics.Color color) { CurrentTextColor = color; }
+
         public InputTypes InputType { get; set; }
 
         public void SetText(string text) { Text = text; }

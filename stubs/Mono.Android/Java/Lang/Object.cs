@@ -8,6 +8,11 @@ namespace Java.Lang
     [Register("java/lang/Object", DoNotGenerateAcw = true)]
     public partial class Object : IJavaObject, IDisposable
     {
+        /// <summary>A string given where a Java object is expected becomes a Java.Lang.String.</summary>
+        public static implicit operator Object(string value) { return value == null ? null : new String(value); }
+
+        public static explicit operator string(Object value) { return value?.ToString(); }
+
         public Object() { }
 
         public Object(IntPtr handle, JniHandleOwnership transfer)

@@ -1,0 +1,13 @@
+// Stand-in for Android.Views.InputMethods.HideSoftInputFlags.
+using System;
+
+namespace Android.Views.InputMethods
+{
+    [Flags]
+    public enum HideSoftInputFlags
+    {
+        None = 0,
+        ImplicitOnly = 1,
+        NotAlways = 2,
+    }
+}

@@ -19,7 +19,9 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
         {
             Navigation,
             Entry,
-            Detail
+            Detail,
+            // The main menu lists the navigation modules.
+            MenuMappings = Navigation
         }
 
         private static List<Type> _navigationModules;

@@ -8,7 +8,6 @@ using Android.Graphics;
 using MiveNia.Mobile.Localization.Device.PCL;
 using Android.Bluetooth;
 using Zebra.Android.Printer;
-using Zebra.Android.Manager;
 using Android.Content;
 using MiveNia.Core.Misc;
 

@@ -13,6 +13,7 @@ namespace Android.Content
     public abstract class Context : Java.Lang.Object
     {
         public const string InputMethodService = "input_method";
+        public const string LocationService = "location";
         public const string LayoutInflaterService = "layout_inflater";
         public const string NotificationService = "notification";
         public const string BluetoothService = "bluetooth";
@@ -52,6 +53,7 @@ namespace Android.Content
 
         public virtual ContentResolver ContentResolver => ContentResolver.Instance;
 
+        public virtual Android.Content.PM.PackageManager PackageManager => new Android.Content.PM.PackageManager(this);
 
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)
         {
@@ -67,6 +69,10 @@ namespace Android.Content
         {
             if (name == LayoutInflaterService)
                 return new Android.Views.LayoutInflater(this);
+            if (name == InputMethodService)
+                return Android.Views.InputMethods.InputMethodManager.Instance;
+            if (name == LocationService)
+                return Android.Locations.LocationManager.Instance;
             return null;
         }
 

@@ -55,6 +55,8 @@ namespace Android.Content
         public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
         public Intent SetAction(string action) { Action = action; return this; }
         public Intent SetType(string type) { Type = type; return this; }
+        public ComponentName Component { get; private set; }
+        public Intent SetComponent(ComponentName component) { Component = component; return this; }
         public Intent SetClass(Context packageContext, Type type) { ComponentType = type; return this; }
 
         public bool HasExtra(string name) { return _extras != null && _extras.ContainsKey(name); }

@@ -1,0 +1,32 @@
+// Stand-in for Android.Content.PM.PackageManager: the packages installed on the phone. Here that
+// is the app itself and whatever the host or a test lists in InstalledPackages.
+using System.Collections.Generic;
+using Android.Runtime;
+
+namespace Android.Content.PM
+{
+    [Register("android/content/pm/PackageManager", DoNotGenerateAcw = true)]
+    public class PackageManager : Java.Lang.Object
+    {
+        /// <summary>Other apps installed on the phone (stand-in only).</summary>
+        public static readonly HashSet<string> InstalledPackages = new HashSet<string>();
+
+        private readonly Context _context;
+
+        internal PackageManager(Context context) { _context = context; }
+
+        public virtual PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
+        {
+            if (packageName != _context.PackageName && !InstalledPackages.Contains(packageName))
+                throw new NameNotFoundException(packageName);
+            return new PackageInfo { PackageName = packageName };
+        }
+
+        [Register("android/content/pm/PackageManager$NameNotFoundException", DoNotGenerateAcw = true)]
+        public class NameNotFoundException : Java.Lang.Exception
+        {
+            public NameNotFoundException() { }
+            public NameNotFoundException(string name) : base(name) { }
+        }
+    }
+}

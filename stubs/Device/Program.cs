@@ -1,0 +1,280 @@
+// Stand-in for the phone (the device): starts the app as Android would - the [Application] class,
+// then the MainLauncher activity - on a main thread that runs the main looper, and takes typed
+// commands on stdin: screen, tap, type, item, menu, back, quit. After each command it prints the
+// screen as text. The app's own code does all the work.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using Android.App;
+using Android.Content;
+using Android.Content.Res;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+
+namespace Device
+{
+    public static class Program
+    {
+        private const string AppAssembly = "MiveNia.Mobile.UI.And";
+
+        public static int Main(string[] args)
+        {
+            var app = Assembly.Load(AppAssembly);
+            var home = AppDomain.CurrentDomain.BaseDirectory;
+            var designer = app.GetCustomAttribute<ResourceDesignerAttribute>();
+            Resources.Load(Path.Combine(home, "Resources"), app.GetType(designer?.FullName ?? AppAssembly + ".Resource", true));
+            AssetManager.Folder = Path.Combine(home, "Assets");
+
+            Looper.PrepareMainLooper();
+            var done = new ManualResetEventSlim();
+            OnMain(() => Start(app));
+            new Thread(() => ReadCommands(done)) { IsBackground = true, Name = "stdin" }.Start();
+            Looper.Loop();
+            return 0;
+        }
+
+        private static void Start(Assembly app)
+        {
+            var types = app.GetTypes();
+            var appType = types.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null && typeof(Application).IsAssignableFrom(t));
+            if (appType != null)
+            {
+                var application = appType.GetConstructor(new[] { typeof(IntPtr), typeof(JniHandleOwnership) }) != null
+                    ? (Application)Activator.CreateInstance(appType, IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+                    : (Application)Activator.CreateInstance(appType);
+                application.OnCreate();
+            }
+            var launcher = types.First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+            var intent = new Intent(Application.Context, launcher);
+            Application.Context.StartActivity(intent);
+        }
+
+        private static void ReadCommands(ManualResetEventSlim done)
+        {
+            Settle();
+            OnMain(() => Console.Write(Screen()));
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                line = line.Trim();
+                if (line.Length == 0)
+                    continue;
+                if (line == "quit")
+                    break;
+                OnMain(() =>
+                {
+                    try { Console.Write(Run(line)); }
+                    catch (Exception e) { Console.WriteLine("error: " + e); }
+                });
+                Settle();
+                OnMain(() => Console.Write(Screen()));
+            }
+            Console.Out.Flush();
+            Looper.MainLooper.Quit();
+        }
+
+        /// <summary>Runs an action on the main looper and waits for it.</summary>
+        private static void OnMain(Action action)
+        {
+            using (var ran = new ManualResetEventSlim())
+            {
+                new Handler(Looper.MainLooper).Post(() => { try { action(); } finally { ran.Set(); } });
+                ran.Wait();
+            }
+        }
+
+        /// <summary>Lets the work a command started (posts, background workers) come to rest.</summary>
+        private static void Settle()
+        {
+            for (int i = 0; i < 5; i++)
+            {
+                Thread.Sleep(100);
+                OnMain(() => { });
+            }
+        }
+
+        private static string Run(string line)
+        {
+            var space = line.IndexOf(' ');
+            var verb = space < 0 ? line : line.Substring(0, space);
+            var arg = space < 0 ? "" : line.Substring(space + 1).Trim();
+            var dialog = Dialog.Showing.LastOrDefault();
+            var activity = Activity.Current;
+            switch (verb)
+            {
+                case "screen":
+                    return "";
+                case "tap":
+                    var view = Find(arg, v => v.Visibility == ViewStates.Visible && (Label(v) == arg || IdName(v) == arg));
+                    if (view == null)
+                        return "no view '" + arg + "'\n";
+                    if (!view.PerformClick())
+                        return "'" + arg + "' takes no tap\n";
+                    return "";
+                case "type":
+                    var split = arg.IndexOf(' ');
+                    var key = split < 0 ? arg : arg.Substring(0, split);
+                    var text = split < 0 ? "" : arg.Substring(split + 1);
+                    var field = Find(key, v => v is EditText e && (IdName(e) == key || e.Hint == key)) as EditText;
+                    if (field == null)
+                        return "no field '" + key + "'\n";
+                    field.RequestFocus();
+                    field.Text = text;
+                    return "";
+                case "item":
+                    int position;
+                    var parts = arg.Split(' ');
+                    if (!int.TryParse(parts[0], out position))
+                        return "item takes a row number\n";
+                    if (dialog is AlertDialog alert && alert.Items != null)
+                    {
+                        alert.ClickItem(position);
+                        return "";
+                    }
+                    var list = (parts.Length > 1 ? Find(parts[1], v => IdName(v) == parts[1]) : Find(null, v => v is ListView && v.Visibility == ViewStates.Visible)) as ListView;
+                    if (list == null || position < 0 || position >= list.Count)
+                        return "no row " + position + "\n";
+                    list.PerformItemClick(list.GetRowView(position), position, list.RawAdapter?.GetItemId(position - list.HeaderViewsCount) ?? position);
+                    return "";
+                case "menu":
+                    var menu = activity?.OptionsMenu;
+                    var items = new List<IMenuItem>();
+                    for (int i = 0; menu != null && i < menu.Size(); i++)
+                        items.Add(menu.GetItem(i));
+                    var item = items.FirstOrDefault(m => m.IsVisible && m.Title == arg);
+                    if (item == null)
+                        return "menu: " + string.Join(" | ", items.Where(m => m.IsVisible).Select(m => m.Title)) + "\n";
+                    activity.OnOptionsItemSelected(item);
+                    return "";
+                case "back":
+                    if (dialog != null)
+                    {
+                        if (dialog.Cancelable)
+                            dialog.Cancel();
+                        return "";
+                    }
+                    activity?.OnBackPressed();
+                    return "";
+                default:
+                    return "commands: screen, tap X, type FIELD TEXT, item N [LIST], menu [ITEM], back, quit\n";
+            }
+        }
+
+        /// <summary>The first view of the open dialog, else of the current screen, that fits.</summary>
+        private static View Find(string key, Func<View, bool> fits)
+        {
+            var dialog = Dialog.Showing.LastOrDefault();
+            if (dialog != null)
+            {
+                foreach (var button in Buttons(dialog))
+                    if (button.Text == key)
+                        return button;
+                return Views(dialog.ContentView).FirstOrDefault(fits);
+            }
+            return Views(Activity.Current?.ContentView).FirstOrDefault(fits);
+        }
+
+        private static IEnumerable<Button> Buttons(Dialog dialog)
+        {
+            var alert = dialog as AlertDialog;
+            if (alert == null)
+                yield break;
+            foreach (var which in new[] { DialogButtonType.Positive, DialogButtonType.Neutral, DialogButtonType.Negative })
+            {
+                var button = alert.GetButton((int)which);
+                if (button != null)
+                    yield return button;
+            }
+        }
+
+        private static IEnumerable<View> Views(View root)
+        {
+            if (root == null || root.Visibility == ViewStates.Gone)
+                yield break;
+            yield return root;
+            if (root is ViewGroup group && !(root is AdapterView))
+                for (int i = 0; i < group.ChildCount; i++)
+                    foreach (var child in Views(group.GetChildAt(i)))
+                        yield return child;
+        }
+
+        private static string IdName(View view)
+        {
+            if (view.Id == View.NoId)
+                return null;
+            try { return view.Context.Resources.GetResourceEntryName(view.Id); }
+            catch (Resources.NotFoundException) { return view.Id.ToString(); }
+        }
+
+        private static string Label(View view)
+        {
+            return (view as TextView)?.Text;
+        }
+
+        private static string Screen()
+        {
+            var sb = new StringBuilder();
+            var activity = Activity.Current;
+            sb.AppendLine("== " + (activity == null ? "(no activity)" : activity.GetType().Name + (string.IsNullOrEmpty(activity.Title) ? "" : " \"" + activity.Title + "\"")));
+            if (activity != null)
+                Describe(activity.ContentView, sb, 1);
+            foreach (var dialog in Dialog.Showing)
+            {
+                var alert = dialog as AlertDialog;
+                sb.AppendLine("-- dialog" + (string.IsNullOrEmpty(dialog.Title) ? "" : " \"" + dialog.Title + "\""));
+                if (!string.IsNullOrEmpty(alert?.Message))
+                    sb.AppendLine("  " + alert.Message);
+                for (int i = 0; alert?.Items != null && i < alert.Items.Length; i++)
+                    sb.AppendLine("  #" + i + " " + alert.Items[i]);
+                Describe(dialog.ContentView, sb, 1);
+                var buttons = Buttons(dialog).Select(b => "[" + b.Text + "]").ToArray();
+                if (buttons.Length > 0)
+                    sb.AppendLine("  " + string.Join(" ", buttons));
+            }
+            return sb.ToString();
+        }
+
+        private static void Describe(View view, StringBuilder sb, int depth)
+        {
+            if (view == null || view.Visibility != ViewStates.Visible)
+                return;
+            var id = IdName(view);
+            var text = view as TextView;
+            var shown = id != null || !string.IsNullOrEmpty(text?.Text) || !string.IsNullOrEmpty(text?.Hint) || view is AdapterView;
+            if (shown)
+            {
+                sb.Append(' ', depth * 2).Append(view.GetType().Name);
+                if (id != null)
+                    sb.Append(" #").Append(id);
+                if (!string.IsNullOrEmpty(text?.Text))
+                    sb.Append(" \"").Append(text.Text.Replace("\n", " ")).Append('"');
+                if (!string.IsNullOrEmpty(text?.Hint))
+                    sb.Append(" hint=\"").Append(text.Hint).Append('"');
+                if (!view.Enabled)
+                    sb.Append(" (disabled)");
+                if (view.IsFocused)
+                    sb.Append(" (focused)");
+                sb.AppendLine();
+            }
+            if (view is ListView list)
+            {
+                for (int i = 0; i < list.Count; i++)
+                {
+                    var row = list.GetRowView(i);
+                    var texts = Views(row).OfType<TextView>().Select(t => t.Text).Where(t => !string.IsNullOrEmpty(t));
+                    sb.Append(' ', depth * 2 + 2).Append("#").Append(i).Append(' ').AppendLine(string.Join(" | ", texts));
+                }
+                return;
+            }
+            if (view is ViewGroup group)
+                for (int i = 0; i < group.ChildCount; i++)
+                    Describe(group.GetChildAt(i), sb, shown ? depth + 1 : depth);
+        }
+    }
+}

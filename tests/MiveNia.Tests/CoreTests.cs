@@ -4,6 +4,8 @@ using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.Widget;
+using MiveNia.Core.EditLists;
+using MiveNia.Core.EditLists.EditDefs;
 using MiveNia.Core.Misc;
 using Newtonsoft.Json;
 using Xunit;
@@ -150,6 +152,45 @@ namespace MiveNia.Tests
 
             ShowingOn(activity).GetButton((int)DialogButtonType.Negative).PerformClick();
             Assert.Equal(new[] { "no" }, pressed);
+        }
+
+        // Job 26: a number field takes typed text into the record's column.
+        [Fact]
+        public void IntegerFieldTakesTypedText()
+        {
+            var helper = new RecordHelper();
+            helper.Values["Quantity"] = 1;
+            var qty = new IntegerEditDef(helper, "Quantity");
+            var updates = 0;
+            qty.ValueUpdated += (s, e) => updates++;
+
+            qty.ModifyValue("12");
+            Assert.Equal(12, helper.Values["Quantity"]);
+            Assert.True(qty.HasChanged);
+
+            qty.ModifyValue("twelve");
+            Assert.Equal(12, qty.Value);
+            Assert.Equal(1, updates);
+
+            qty.ModifyValue(" ");
+            Assert.Equal(0, helper.Values["Quantity"]);
+
+            // Blank text leaves an initial value shown as a hint untouched.
+            helper.Values["Discount"] = 5;
+            var discount = new IntegerEditDef(helper, "Discount") { ShouldShowInitialValueAsHint = true };
+            discount.ModifyValue("");
+            Assert.Equal(5, helper.Values["Discount"]);
+            Assert.False(discount.HasChanged);
+        }
+
+        private sealed class RecordHelper : BaseEditListHelper
+        {
+            public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
+            public override string PreferredTitle => "Line";
+            public override Dictionary<string, IEditDef> GetDefs() { return new Dictionary<string, IEditDef>(); }
+            public override IEditDef BuildCellDefinition(string colName) { return null; }
+            public override void SetValue(string colName, object value) { Values[colName] = value; }
+            public override object GetValue(string colName, Type colType = null) { object v; return Values.TryGetValue(colName, out v) ? v : null; }
         }
     }
 }

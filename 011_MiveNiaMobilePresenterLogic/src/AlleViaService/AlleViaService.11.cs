@@ -6,11 +6,6 @@ namespace MiveNia.Mobile.PresenterLogic.AlleViaService {
     using System.ComponentModel;
     
     
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="BasicHttpBinding_IAlleViaService", Namespace="http://tempuri.org/")]
     public partial class AlleViaService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>

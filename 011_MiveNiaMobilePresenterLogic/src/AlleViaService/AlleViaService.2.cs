@@ -4,7 +4,6 @@ namespace MiveNia.Mobile.PresenterLogic.AlleViaService {
     using System.Xml.Serialization;
     using MiveNia.Data.Ares;
     using MiveNia.Mobile.Bus;
-    using System.ServiceModel;
 
     public partial class AlleViaService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         

@@ -1,26 +1,7 @@
 namespace MiveNia.Mobile.PresenterLogic.AlleViaService {
     
     
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="BasicHttpBinding_IAlleViaService", Namespace="http://tempuri.org/")]
     public partial class AlleViaService : System.Web.Services.Protocols.SoapHttpClientProtocol {
-        
-        private System.Threading.SendOrPostCallback GetProspectSourceListOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetCRMContactListOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetInteractionListOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetCustomerInteractionListOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetCustomerInteractionLinkListOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetProspectInteractionListOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetProspectInteractionLinkListOperationCompleted;
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IAlleViaService/GetProspectSourceList", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]

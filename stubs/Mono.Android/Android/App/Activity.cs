@@ -57,6 +57,26 @@ namespace Android.App
 
         private IMenu _optionsMenu;
 
+        public virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
+
+        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults) { }
+
+        /// <summary>Input for the screen; true when it was used. The screen's views get it here (stand-in: they take taps through PerformClick).</summary>
+        public virtual bool DispatchTouchEvent(MotionEvent ev) { return false; }
+        public virtual bool DispatchKeyEvent(KeyEvent e)
+        {
+            if (e.KeyCode == Keycode.Back && e.Action == KeyEventActions.Up)
+            {
+                OnBackPressed();
+                return true;
+            }
+            return false;
+        }
+        public virtual bool DispatchKeyShortcutEvent(KeyEvent e) { return false; }
+        public virtual bool DispatchGenericMotionEvent(MotionEvent ev) { return false; }
+        public virtual bool DispatchTrackballEvent(MotionEvent ev) { return false; }
+        public virtual bool DispatchPopulateAccessibilityEvent(Android.Views.Accessibility.AccessibilityEvent e) { return false; }
+
         public virtual bool OnCreateOptionsMenu(IMenu menu) { return true; }
         public virtual bool OnOptionsItemSelected(IMenuItem item) { return false; }
 

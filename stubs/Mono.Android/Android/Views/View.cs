@@ -35,6 +35,22 @@ namespace Android.Views
         public IOnFocusChangeListener OnFocusChangeListener { get; set; }
 
         public event EventHandler Click;
+        public event EventHandler<TouchEventArgs> Touch;
+
+        /// <summary>A touch on the view: Touch handlers first, then OnTouchEvent; true when used.</summary>
+        public virtual bool DispatchTouchEvent(MotionEvent e)
+        {
+            if (Touch != null)
+            {
+                var args = new TouchEventArgs(true, e);
+                Touch(this, args);
+                if (args.Handled)
+                    return true;
+            }
+            return OnTouchEvent(e);
+        }
+
+        public virtual bool OnTouchEvent(MotionEvent e) { return false; }
         public event EventHandler<FocusChangeEventArgs> FocusChange;
 
         public static int GenerateViewId() { return Interlocked.Increment(ref _nextGeneratedId); }
@@ -128,6 +144,13 @@ namespace Android.Views
         public interface IOnFocusChangeListener : IJavaObject
         {
             void OnFocusChange(View v, bool hasFocus);
+        }
+
+        public class TouchEventArgs : EventArgs
+        {
+            public TouchEventArgs(bool handled, MotionEvent e) { Handled = handled; Event = e; }
+            public bool Handled { get; set; }
+            public MotionEvent Event { get; }
         }
 
         public class FocusChangeEventArgs : EventArgs

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using MiveNia.Data.Ares.Block;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.DB;
 using MiveNia.Mobile.Localization.Device.PCL;

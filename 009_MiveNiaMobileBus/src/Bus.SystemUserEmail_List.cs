@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using MiveNia.Data.Ares.Block;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.DB;
 

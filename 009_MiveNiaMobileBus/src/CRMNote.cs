@@ -539,6 +539,14 @@ namespace MiveNia.Mobile.Bus
 		/// Column order must follow the Columns enum, because values are read and written by its
 		/// integer positions.
 		/// </summary>
+		/// <summary>
+		/// Position of each fixed column in the table CreateNewTable builds.
+		/// </summary>
+		public enum Columns
+		{
+			Note_ID, Note_Type, Parent_ID, Description, Created_On, Created_By, Changed_On, Changed_By, BOType, Customer_Num, Synced
+		}
+
 		public static XDataTable CreateNewTable()
 		{
 			XDataTable t = new XDataTable(TableName);

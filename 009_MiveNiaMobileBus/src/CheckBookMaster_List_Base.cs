@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.DB;
 using MiveNia.Data.Ares;
-using MiveNia.Data.Ares.FieldAttrib;
 
 namespace MiveNia.Mobile.Bus
 {    

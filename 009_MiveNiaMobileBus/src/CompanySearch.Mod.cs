@@ -2,7 +2,6 @@ using System;
 
 namespace MiveNia.Mobile.Bus
 {
-    [Serializable]
     public partial class CompanySearch
     {
     }

@@ -7,7 +7,6 @@ using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.DB;
 using MiveNia.Data.Ares;
 using MiveNia.Mobile.Localization.Device.PCL;
-using MiveNia.Data.Ares.FieldAttrib;
 using MiveNia.Mobile.Bus.Misc;
 
 namespace MiveNia.Mobile.Bus

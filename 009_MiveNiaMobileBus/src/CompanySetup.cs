@@ -9,7 +9,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using MiveNia.Data.Ares.Helper;
 using MiveNia.Mobile.Localization.Device.PCL;
 
 namespace MiveNia.Mobile.Bus

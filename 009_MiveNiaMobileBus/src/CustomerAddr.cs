@@ -3,8 +3,6 @@ namespace MiveNia.Mobile.Bus {
     using System.Collections.Generic;
     using System.Data;
     using System.Xml.Serialization;
-    using MiveNia.Data.Ares.Logic;
-    using MiveNia.Data.Ares.Extensions;
     using MiveNia.Data.Ares.Data;
     using MiveNia.Mobile.Localization.Device.PCL;
     using MiveNia.Mobile.Bus.Misc;

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlTypes;
 using MiveNia.Data.Ares.Data;
-using MiveNia.Data.Ares.Data.Extensions;
-using MiveNia.Data.Ares.Data.Enums;
 using MiveNia.Mobile.Bus;
 using System.Collections.Generic;
 namespace MiveNia.Mobile.Bus {

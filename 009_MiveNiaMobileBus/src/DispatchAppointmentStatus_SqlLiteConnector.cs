@@ -1,7 +1,6 @@
 using MiveNia.Data.Ares.Data;
 using System.Data.SqlClient;
 using MiveNia.Data.Ares.DB;
-using MiveNia.Data.Ares.Util.ConnectionPool;
 using MiveNia.Mobile.Bus;
 namespace MiveNia.Mobile.Bus {
 /// <summary>

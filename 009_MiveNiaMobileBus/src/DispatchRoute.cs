@@ -4,7 +4,6 @@ using System.Data;
 
 using MiveNia.Data.Ares;
 using MiveNia.Data.Ares.Data;
-using MiveNia.Data.Ares.Clients;
 using MiveNia.Data.Ares.DB;
 using System.Linq;
 using MiveNia.Mobile.Localization.Device.PCL;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using MiveNia.Data.Ares;
-using MiveNia.Data.Ares.Core;
 using MiveNia.Data.Ares.DB;
 using MiveNia.Data.Ares.Data;
     #endregion

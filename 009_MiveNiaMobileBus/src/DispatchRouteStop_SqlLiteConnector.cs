@@ -1,6 +1,5 @@
 #region Usings
 using MiveNia.Data.Ares.Data;
-using MiveNia.Data.Ares.Core;
 using MiveNia.Data.Ares;
 using MiveNia.Data.Ares.DB;
 using System.Data.SqlTypes;

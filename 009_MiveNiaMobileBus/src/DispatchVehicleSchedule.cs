@@ -2,7 +2,6 @@ using System;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.DB;
 using System.Data;
-using MiveNia.Data.Ares.Exceptions;
 using MiveNia.Mobile.Localization.Device.PCL;
 
 namespace MiveNia.Mobile.Bus

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.DB;
-using SqlAttribute=MiveNia.Data.Ares.Data.SqlAttribute;
-using SqlProcedureAttribute=MiveNia.Data.Ares.Data.SqlProcedureAttribute;
-using SqlMultiStatementAttribute=MiveNia.Data.Ares.Data.SqlMultiStatementAttribute;
 using MiveNia.Mobile.Localization.Device.PCL;
 using StringResources = MiveNia.Mobile.Localization.Device.PCL.ResourceStrings;
 namespace MiveNia.Mobile.Bus

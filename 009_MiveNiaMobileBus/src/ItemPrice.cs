@@ -4,8 +4,6 @@ using System.Data;
 using MiveNia.Data.Ares;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.DB;
-using MiveNia.Mobile.Common.Helpers;
-using MiveNia.Mobile.Common.Helpers.Objects;
 using MiveNia.Mobile.Localization.Device.PCL;
 using Android.Runtime;
 

@@ -7,7 +7,6 @@ using MiveNia.Data.Ares.DB;
 
 namespace MiveNia.Mobile.Bus
 {
-    [Serializable]
     public partial class ItemPriceList : BusinessObj
     {
         private static Dictionary<String, BusinessColumn> _userColumns = null;

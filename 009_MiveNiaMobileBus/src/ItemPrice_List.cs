@@ -1,7 +1,5 @@
 using MiveNia.Data.Ares.DB;
 using MiveNia.Data.Ares.Data;
-using MiveNia.Mobile.Common.Helpers;
-using MiveNia.Mobile.Common.Helpers.Objects;
 using MiveNia.Mobile.Localization.Device.PCL;
 using System.Collections.Generic;
 using System.Data;

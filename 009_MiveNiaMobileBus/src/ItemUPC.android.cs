@@ -1,4 +1,4 @@
-namespace MiveNia.Mobile.Bus{using System;using System.Linq;using System.Text;using System.Data;using System.Data.SqlTypes;using System.Collections.Generic;using Android.Runtime;using Android.Content;using Android.Widget;using Android.Database;using Android.Database.Sqlite;using System.Runtime.CompilerServices;using MiveNia.Data.Ares.Data;using MiveNia.Data.Ares.DB;using MiveNia.Mobile.Localization.Device.PCL;[Serializable]public class ItemUPC:BusinessObj{private static Dictionary<string,BusinessColumn>_userColumns;private static DataConnector _dataConnector;public TableVals _vals;static ItemUPC(){_dataConnector=new ItemUPC_SqlLiteConnector();DataConnection.GlobalConnectionChanged+=delegate{_userColumns=null;_dataConnector=new ItemUPC_SqlLiteConnector();};}public ItemUPC():base(TableName){XDataTable t=_tempTable=CreateNewTable();_dataRow=t.NewRow();t.Rows.Add(_dataRow);Clear();_vals=NewTableVals();OnNew();}
+namespace MiveNia.Mobile.Bus{using System;using System.Linq;using System.Text;using System.Data;using System.Data.SqlTypes;using System.Collections.Generic;using Android.Runtime;using Android.Content;using Android.Widget;using System.Runtime.CompilerServices;using MiveNia.Data.Ares.Data;using MiveNia.Data.Ares.DB;using MiveNia.Mobile.Localization.Device.PCL;[Serializable]public class ItemUPC:BusinessObj{private static Dictionary<string,BusinessColumn>_userColumns;private static DataConnector _dataConnector;public TableVals _vals;static ItemUPC(){_dataConnector=new ItemUPC_SqlLiteConnector();DataConnection.GlobalConnectionChanged+=delegate{_userColumns=null;_dataConnector=new ItemUPC_SqlLiteConnector();};}public ItemUPC():base(TableName){XDataTable t=_tempTable=CreateNewTable();_dataRow=t.NewRow();t.Rows.Add(_dataRow);Clear();_vals=NewTableVals();OnNew();}
 		
 		    /// <summary>
 		    /// Wraps a row that already belongs to a loaded table, so no new table or row is made
@@ -101,7 +101,7 @@ namespace MiveNia.Mobile.Bus{using System;using System.Linq;using System.Text;us
 		public object Code
 		{get{return _t.DataRow[1];}set{_t.SetValue(1,value);}}}}
 }
-namespace MiveNia.Mobile.Bus{using System;using System.Linq;using System.Text;using System.Data;using System.Data.SqlTypes;using System.Collections.Generic;using Android.Runtime;using Android.Content;using Android.Widget;using Android.Database;using Android.Database.Sqlite;using System.Runtime.CompilerServices;using MiveNia.Data.Ares.Data;using MiveNia.Data.Ares.DB;public class ItemUPC_List:BusinessObjList<ItemUPC>{public ItemUPC_List():base(){}
+namespace MiveNia.Mobile.Bus{using System;using System.Linq;using System.Text;using System.Data;using System.Data.SqlTypes;using System.Collections.Generic;using Android.Runtime;using Android.Content;using Android.Widget;using System.Runtime.CompilerServices;using MiveNia.Data.Ares.Data;using MiveNia.Data.Ares.DB;public class ItemUPC_List:BusinessObjList<ItemUPC>{public ItemUPC_List():base(){}
 
 public ItemUPC_List(string String_Item_Number)
 {SqlWhere w=new SqlWhere();if(String_Item_Number!=null){w=w.And(ItemUPC.Cols.Item_Number,"=",String_Item_Number);}
@@ -123,7 +123,7 @@ public int Load                 (string String_Item_Number){SqlWhere w=new SqlWh
 public ItemUPC Find(string String_Item_Number){SqlWhere w=new SqlWhere();if(String_Item_Number!=null){w=w.And(ItemUPC.Cols.Item_Number,"=",String_Item_Number);}DataRow[] rows=this.DataTable.Select(w.ToString());if(rows.Length==0){return null;}return((rows[0] as XDataRow).BusinessObj)       as        ItemUPC;}
 public  ItemUPC Find(SqlWhere w){DataRow[] rows=this.DataTable.Select(w.ToString());if(rows.Length==0){return null;}return((rows[0] as XDataRow).BusinessObj)       as        ItemUPC;}}
 }
-namespace MiveNia.Mobile.Bus{using System;using System.Linq;using System.Text;using System.Data;using System.Data.SqlTypes;using System.Collections.Generic;using Android.Runtime;using Android.Content;using Android.Widget;using Android.Database;using Android.Database.Sqlite;using System.Runtime.CompilerServices;using MiveNia.Data.Ares.Data;using MiveNia.Data.Ares.DB;    public class ItemUPC_SqlLiteConnector:SqlLiteConnector<ItemUPC>{
+namespace MiveNia.Mobile.Bus{using System;using System.Linq;using System.Text;using System.Data;using System.Data.SqlTypes;using System.Collections.Generic;using Android.Runtime;using Android.Content;using Android.Widget;using System.Runtime.CompilerServices;using MiveNia.Data.Ares.Data;using MiveNia.Data.Ares.DB;    public class ItemUPC_SqlLiteConnector:SqlLiteConnector<ItemUPC>{
             public ItemUPC_SqlLiteConnector():base(typeof(ItemUPC),ItemUPC.TableName){}
             }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using MiveNia.Data.Ares.Data;
-using MiveNia.Data.Ares.Exceptions;
 using Android.Runtime;
 
 namespace MiveNia.Mobile.Bus

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using MiveNia.Data.Ares.Data;
-using MiveNia.Data.Ares.Data.Exceptions;
 using MiveNia.Mobile.Localization.Device.PCL;
 
 namespace MiveNia.Mobile.Bus

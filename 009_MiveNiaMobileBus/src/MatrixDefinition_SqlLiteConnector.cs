@@ -1,6 +1,5 @@
 using Mono.Data.Sqlite;
 using MiveNia.Data.Ares.Data;
-using MiveNia.Data.Ares.Data.Exceptions;
 using MiveNia.Data.Ares.DB;
 using System.Xml.Serialization;
 

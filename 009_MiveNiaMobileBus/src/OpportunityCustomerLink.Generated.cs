@@ -5,7 +5,6 @@ using System.Data.SqlTypes;
 using Android.Runtime;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares;
-using MiveNia.Data.Ares.Sql;
 using MiveNia.Data.Ares.DB;
 using MiveNia.Mobile.Localization.Device.PCL;
 

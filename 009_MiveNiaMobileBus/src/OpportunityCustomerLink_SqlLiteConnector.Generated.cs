@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using MiveNia.Data.Ares.DB;
 using MiveNia.Data.Ares.Data;
-using MiveNia.Data.Ares.Sql;
 using MiveNia.Data.Ares;
 using Mono.Data.Sqlite;
 

@@ -3,7 +3,6 @@ namespace MiveNia.Mobile.Bus
     using Android.Runtime;
     using MiveNia.Data.Ares.Data;
     using MiveNia.Data.Ares.DB;
-    using MiveNia.Data.Ares.Security;
     using MiveNia.Mobile.Localization.Device.PCL;
     using System;
     using System.Collections.Generic;

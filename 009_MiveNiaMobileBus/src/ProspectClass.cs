@@ -5,7 +5,6 @@ namespace MiveNia.Mobile.Bus
     using System.Collections.Generic;
     using System.Data;
     using System.Data.Common;
-    using MiveNia.Data.Ares.Common;
     using MiveNia.Data.Ares.Data;
     using Localization = MiveNia.Mobile.Localization.Device.PCL;
     

@@ -2,7 +2,6 @@ namespace MiveNia.Mobile.Bus
 {
     using System.Xml.Serialization;
     using System.Data.Common;
-    using MiveNia.Data.Ares.Common;
     using MiveNia.Data.Ares.Data;
     using MiveNia.Data.Ares.DB;
     

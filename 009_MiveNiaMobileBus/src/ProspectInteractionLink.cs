@@ -3,8 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 
-using MiveNia.Exceptions;
-using MiveNia.Logging;
 
 using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.DB;

@@ -5,8 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 
 using MiveNia.Data.Ares.Data;
-using MiveNia.Exceptions;
-using MiveNia.Logging;
 
 using MiveNia.Mobile.Localization.Device.PCL;
 

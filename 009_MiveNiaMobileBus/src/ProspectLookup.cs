@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 
 using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.DB;
-using MiveNia.Data.Ares.BusRules;
 using MiveNia.Mobile.Localization.Device.PCL;
 
 namespace MiveNia.Mobile.Bus {

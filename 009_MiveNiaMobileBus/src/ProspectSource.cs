@@ -136,13 +136,13 @@ namespace MiveNia.Mobile.Bus {
             /// </summary>
             public static BusinessColumn Prospect_Source_ID = new BusinessColumn("ProspectSource", ResourceStrings.TBL_PROSPECTSOURCE, ResourceStrings.COL_PROSPECT_SOURCE_ID,
                 SqlDbType.Int, "Prospect_Source_ID", typeof(int), 10, 0, 4, true, false, false, false, false,
-    null, userCol: true);
+    null, true);
             public static BusinessColumn Prospect_Source = new BusinessColumn("ProspectSource", ResourceStrings.TBL_PROSPECTSOURCE, ResourceStrings.COL_PROSPECT_SOURCE,
                 SqlDbType.VarChar, "Prospect_Source", typeof(string), 0, 0, 50, false, false, false, false, false,
-    null, userCol: true);
+    null, true);
             public static BusinessColumn Prospect_Source_Description = new BusinessColumn("ProspectSource", ResourceStrings.TBL_PROSPECTSOURCE, ResourceStrings.COL_PROSPECT_SOURCE_DESCRIPTION,
                 SqlDbType.VarChar, "Prospect_Source_Description", typeof(string), 0, 0, 500, false, false, false, false, false,
-    null, userCol: true);
+    null, true);
         }
         public override XDataTable NewTable() {
             return CreateNewTable();

@@ -4,7 +4,6 @@ namespace MiveNia.Mobile.Bus
     using System.Collections.Generic;
     using System.Data;
 
-    using MiveNia.Data.Ares.Common;
     using MiveNia.Data.Ares.Data;
 
 

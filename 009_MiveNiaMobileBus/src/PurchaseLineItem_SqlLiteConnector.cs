@@ -1,7 +1,6 @@
 using MiveNia.Data.Ares;
 using MiveNia.Data.Ares.DB;
 using MiveNia.Data.Ares.Data;
-using MiveNia.Data.Ares.Creator;
 using Mono.Data.Sqlite;
 
 namespace MiveNia.Mobile.Bus

@@ -46,11 +46,10 @@ namespace MiveNia.Mobile.Bus {
         
         /// <summary>
         /// Each new instance gets its own single-row table. That row is the backing store for Vals.
-        /// The table is also kept in the shared static _tempTable, so the last-created table wins.
         /// </summary>
         public SalesDocType() : base("SalesDocType") {
             
-            XDataTable table = SalesDocType._tempTable = SalesDocType.CreateNewTable();
+            XDataTable table = _tempTable = SalesDocType.CreateNewTable();
             _dataRow = table.NewRow();
             table.Rows.Add(_dataRow);
             
@@ -64,7 +63,7 @@ namespace MiveNia.Mobile.Bus {
         
         [global::Android.Runtime.PreserveAttribute()]
         public SalesDocType(XDataRow dr) : base("SalesDocType") {            
-            SalesDocType._tempTable = dr.Table as XDataTable;
+            _tempTable = dr.Table as XDataTable;
             _dataRow = dr;
             _dataRow.BusinessObj = this;
             _vals = NewTableVals();

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using MiveNia.Data.Ares.Data;
-using MiveNia.Mobile.Data;
 using MiveNia.Mobile.Localization.Device.PCL;
 using Android.Runtime;
 

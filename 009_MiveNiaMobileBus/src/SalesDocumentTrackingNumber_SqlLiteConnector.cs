@@ -3,7 +3,6 @@ using MiveNia.Data.Ares;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.DB;
 using MiveNia.Mobile.Localization.Device.PCL;
-using Android.Database;
 
 namespace MiveNia.Mobile.Bus
 {

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Linq.Expressions;
 
 using MiveNia.Data.Ares;
-using MiveNia.Data.Ares.BusRules;
-using MiveNia.Data.Ares.Utils;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.DB;
 

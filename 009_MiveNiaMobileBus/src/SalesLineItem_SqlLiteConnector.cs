@@ -2,7 +2,6 @@ using System.Linq.Expressions;
 
 using MiveNia.Data.Ares.DB;
 using MiveNia.Data.Ares.Data;
-using MiveNia.Data.Ares.Utils;
 using MiveNia.Core;
 
 namespace MiveNia.Mobile.Bus

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using MiveNia.Data.Ares.Data;
-using MiveNia.Data.Ares.Json;
 /* #USINGS_END */
 
 namespace MiveNia.Mobile.Bus

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data.Common;
 using MiveNia.Data.Ares.Data;
-using MiveNia.Data.Ares.Json;
 using MiveNia.Mobile.Localization.Device.PCL;
 using System.Data;
 /* #USINGS_END */

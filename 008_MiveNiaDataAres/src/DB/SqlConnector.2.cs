@@ -790,7 +790,7 @@ namespace MiveNia.Data.Ares.DB
 				int lines = txt.Split('\n').Length;
 		}
 
-		public override bool Load<T>(BusinessObj busObj, SqlWhere sqlw, List<string> columns = null)
+		public override bool Load<T>(T busObj, SqlWhere sqlw, List<string> columns = null)
 		{
 			SqlCommand cmd = new SqlCommand(LoadSql.Sql);
 			// Cached connectors fill the whole list once and then filter in memory; sqlw is turned

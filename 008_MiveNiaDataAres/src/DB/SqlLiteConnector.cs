@@ -756,7 +756,7 @@ if ((select count(*) from </table_name> where </where>) = 0) begin insert into <
         }
 
 
-        public override bool Load<T>(BusinessObj busObj, SqlWhere sqlw, List<string> columns = null)
+        public override bool Load<T>(T busObj, SqlWhere sqlw, List<string> columns = null)
         {
             SqliteCommand sqlCmd = new SqliteCommand(LoadSql.Sql);
 

@@ -315,6 +315,42 @@ namespace MiveNia.Data.Ares.Data {
 			}
 		}
 
+		/// <summary>
+		/// Drops deleted objects from the list and their rows from the table.
+		/// </summary>
+		public void RemoveDeleted() {
+			foreach ( T bo in this.Where(bo => bo.Deleted).ToList() ) {
+				Remove(bo);
+				if ( bo.DataRow.RowState != DataRowState.Detached ) _dataTable.Rows.Remove(bo.DataRow);
+			}
+		}
+
+		/// <summary>
+		/// Names of the columns a fetch should bring back, without the virtual ones when asked.
+		/// </summary>
+		public List<string> CreateSerializedList(bool removeVirtual = false) {
+			return new T().BusinessCols.Values.Where(c => !removeVirtual || !c.IsVirtual).Select(c => c.Name).ToList();
+		}
+
+		/// <summary>
+		/// Loads the matches, then keeps only page pgnum (counted from 0) of pgsize objects.
+		/// </summary>
+		public int PagedLoad(SqlWhere sqlw, int pgnum, int pgsize, List<BusinessColumn> cols = null) {
+			Load(sqlw, cols == null ? null : cols.Select(c => c.Name).ToList());
+			for ( int i = Count - 1; i >= 0; i-- ) {
+				if ( i < pgnum * pgsize || i >= (pgnum + 1) * pgsize ) RemoveAt(i);
+			}
+			return Count;
+		}
+
+		public int CountMatchingSQLWhere(SqlWhere sqlw) {
+			return ((BusinessObjList<T>)Activator.CreateInstance(GetType())).Load(sqlw);
+		}
+
+		public int LoadForExportToSQLite(SqlWhere sqlw, List<string> columns = null) {
+			return Load(sqlw, columns);
+		}
+
 		#endregion Public Methods
 	}
 }

@@ -7,6 +7,7 @@ using System.IO;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Threading;
+using MiveNia.Core.Framework;
 
 namespace MiveNia.Data.Ares.Data
 {
@@ -357,7 +358,7 @@ namespace MiveNia.Data.Ares.Data
 		/// </summary>
 		public virtual Type TimestampType { get { return typeof(byte[]); } }
 
-        public virtual bool Load<T>(BusinessObj busObj, SqlWhere sqlw, List<string> columns = null) where T : BusinessObj, new()
+        public virtual bool Load<T>(T busObj, SqlWhere sqlw, List<string> columns = null) where T : BusinessObj, new()
         {   // Default is no-op
             return false;
         }

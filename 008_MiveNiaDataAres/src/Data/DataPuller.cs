@@ -8,7 +8,6 @@ using Android.Runtime;
 using System.Threading.Tasks;
 using MiveNia.Core.Framework;
 using MiveNia.Core.Misc;
-using MiveNia.Data.Remote;
 using MiveNia.Mobile.Localization.Device.PCL;
 
 #if __ANDROID__
@@ -200,7 +199,7 @@ namespace MiveNia.Data.Ares.Data
                 }
                 catch (Exception ex)
                 {
-                    if (_failbackDataFetcherMethod != null && _failbackDataFetcherMethod != _dataFetcherMethod && ex.IsContractMismatch())
+                    if (_failbackDataFetcherMethod != null && _failbackDataFetcherMethod != _dataFetcherMethod && Utils.IsContractMismatch(ex))
 					{
                         _dataFetcherMethod = _failbackDataFetcherMethod;
 					}
@@ -238,7 +237,7 @@ namespace MiveNia.Data.Ares.Data
                 }
                 catch (Exception ex)
                 {
-                    if (_failbackDataFetcherMethod != null && _failbackDataFetcherMethod != _dataFetcherMethod && ex.IsContractMismatch())
+                    if (_failbackDataFetcherMethod != null && _failbackDataFetcherMethod != _dataFetcherMethod && Utils.IsContractMismatch(ex))
                     {
                         _dataFetcherMethod = _failbackDataFetcherMethod;
                         continue;

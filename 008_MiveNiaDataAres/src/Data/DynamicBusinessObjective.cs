@@ -43,8 +43,8 @@ namespace MiveNia.Data.Ares.Data {
 			if ( tableValsType == null ) {
 				string k = @"
                 namespace Jalvonix.Data {
-                public class DynamicBusinessObj_TablesVals : DynamicBusinessObj.TableVals {
-                    public DynamicBusinessObj_TablesVals(Jalvonix.Data.DynamicBusinessObj busObj) : base(busObj) { }
+                public class DynamicBusinessObj_TablesVals : MiveNia.Data.Ares.Data.DynamicBusinessObj.TableVals {
+                    public DynamicBusinessObj_TablesVals(MiveNia.Data.Ares.Data.DynamicBusinessObj busObj) : base(busObj) { }
                     </userColumnProperties>
                 }
                 }

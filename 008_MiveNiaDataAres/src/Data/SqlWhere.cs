@@ -41,6 +41,9 @@ namespace MiveNia.Data.Ares.Data
 
         private SqlLike _sqlLike;
 
+        public const string Equal = op.Equals;
+        public const string Eq = op.Equals;
+
         private List<SqlParameter> _parameters = new List<SqlParameter>();
         private int _selectTop;
         private string _orderBy;

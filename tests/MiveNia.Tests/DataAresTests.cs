@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.IO;
+using System.Linq;
+using MiveNia.Data.Ares.Data;
+using MiveNia.Mobile.Bus;
+using Xunit;
+
+namespace MiveNia.Tests
+{
+    /// <summary>
+    /// A SQLite database file in the temp folder holding the tables of the given business types
+    /// (columns from their Cols.AllColumns), connected as the global data connection.
+    /// </summary>
+    public sealed class TestDatabase : IDisposable
+    {
+        public readonly string File = Path.Combine(Path.GetTempPath(), "mivenia-" + Guid.NewGuid().ToString("N") + ".db3");
+
+        public TestDatabase(params Type[] busObjTypes)
+        {
+            foreach (Type t in busObjTypes)
+            {
+                var cols = (Dictionary<string, BusinessColumn>)t.GetNestedType("Cols").GetProperty("AllColumns").GetValue(null, null);
+                Execute(string.Format("create table [{0}] ({1})", t.GetProperty("TableName", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).GetValue(null, null),
+                    string.Join(", ", cols.Values.Where(c => !c.IsVirtual && !c.IsCalculated).Select(c => string.Format("[{0}] {1}", c.Name, SqlType(c.ColumnType))))));
+            }
+            var conn = new SqliteDataConnection();
+            conn.Connect("test", "Data Source=" + File);
+            DataConnection.GlobalDataConnection = conn;
+        }
+
+        private static string SqlType(Type t)
+        {
+            if (t == typeof(string)) return "NVARCHAR";
+            if (t == typeof(bool)) return "BIT";
+            if (t == typeof(decimal)) return "NUMERIC";
+            if (t == typeof(DateTime)) return "DATETIME";
+            if (t == typeof(byte[])) return "BLOB";
+            return "INT";
+        }
+
+        /// <summary>Runs SQL on the file directly, beside the project's own connection.</summary>
+        public void Execute(string sql)
+        {
+            var type = Type.GetType("Mono.Data.Sqlite.SqliteConnection, Mono.Data.Sqlite");
+            using (var conn = (DbConnection)Activator.CreateInstance(type, "Data Source=" + File))
+            {
+                conn.Open();
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = sql;
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            DataConnection.GlobalDataConnection = new DataConnection();
+        }
+    }
+
+    [CollectionDefinition("Database", DisableParallelization = true)]
+    public class DatabaseCollection { }
+
+    [Collection("Database")]
+    public class DataAresTests
+    {
+        private static Customer NewCustomer(string num, string name, string cls)
+        {
+            var c = new Customer();
+            c.Vals.Customer_Num = num;
+            c.Vals.Customer_Name = name;
+            c.Vals.Customer_Class = cls;
+            return c;
+        }
+
+        [Fact]
+        public void CustomerSavedOfflineLoadsBackWithItsValues()
+        {
+            using (new TestDatabase(typeof(Customer)))
+            {
+                var c = NewCustomer("C100", "Aaron Fitness", "RETAIL");
+                c.Vals.Balance = 1234.5m;
+                c.Vals.On_Hold = true;
+                c.Vals.Currency_Dec = 2;
+                c.Vals.Customer_Save_Action = Customer_Save_Actions.Save_Note;
+                c.Save();
+                Assert.False(c.IsChanged);
+
+                var loaded = new Customer("C100");
+                Assert.False(loaded.IsNew);
+                Assert.Equal("Aaron Fitness", loaded.Vals.Customer_Name);
+                Assert.Equal(1234.5m, loaded.Vals.Balance);
+                Assert.True(loaded.Vals.On_Hold);
+                Assert.Equal(2, loaded.Vals.Currency_Dec);
+                // An offline insert is stamped by the database and flagged as not yet sent.
+                Assert.True(loaded.Vals.Created_On.Year >= 2020);
+                Assert.True(loaded.Vals.New_Offline);
+                Assert.False(loaded.Vals.Synced);
+            }
+        }
+
+        [Fact]
+        public void SqlWhereLoadsOnlyTheMatchingRows()
+        {
+            using (new TestDatabase(typeof(Customer)))
+            {
+                NewCustomer("C1", "One", "RETAIL").Save();
+                NewCustomer("C2", "Two", "WHOLESALE").Save();
+                NewCustomer("C3", "Three", "RETAIL").Save();
+
+                var list = new Customer_List(new SqlWhere(Customer.Cols.Customer_Class, op.Equals, "RETAIL"));
+
+                Assert.Equal(new[] { "C1", "C3" }, list.Select(c => c.Vals.Customer_Num).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
+        public void ColumnAddedToTheDatabaseBecomesAUserColumn()
+        {
+            using (var db = new TestDatabase(typeof(Customer)))
+            {
+                NewCustomer("C7", "Seven", "RETAIL").Save();
+                db.Execute("alter table [Customer] add [Loyalty_Tier] NVARCHAR(10)");
+                db.Execute("update [Customer] set [Loyalty_Tier] = 'Gold'");
+                Customer.UserColumns = null;
+
+                var c = new Customer("C7");
+
+                Assert.IsType<UserColumn>(Customer.UserColumns["Loyalty_Tier"]);
+                Assert.Equal(typeof(string), Customer.UserColumns["Loyalty_Tier"].ColumnType);
+                Assert.Contains("Loyalty_Tier", c.ColumnNames);
+                Assert.Equal("Gold", c["Loyalty_Tier"]);
+            }
+        }
+    }
+}

@@ -51,6 +51,25 @@ namespace Android.App
         protected virtual void OnStop() { }
         protected virtual void OnDestroy() { }
         protected virtual void OnSaveInstanceState(Bundle outState) { }
+        public virtual void OnSaveInstanceState(Bundle outState, PersistableBundle outPersistentState) { OnSaveInstanceState(outState); }
+
+        private readonly System.Collections.Generic.Dictionary<int, Dialog> _managedDialogs = new System.Collections.Generic.Dictionary<int, Dialog>();
+
+        /// <summary>Makes the dialog ShowDialog shows for the id; made once an id and kept.</summary>
+        protected virtual Dialog OnCreateDialog(int id) { return null; }
+
+        public void ShowDialog(int id)
+        {
+            Dialog dialog;
+            if (!_managedDialogs.TryGetValue(id, out dialog))
+            {
+                dialog = OnCreateDialog(id);
+                if (dialog == null)
+                    return;
+                _managedDialogs[id] = dialog;
+            }
+            dialog.Show();
+        }
         protected virtual void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
 
         public virtual void OnBackPressed() { Finish(); }

@@ -36,7 +36,7 @@ namespace Android.App
             return _buttons.TryGetValue(whichButton, out button) ? button : null;
         }
 
-        private void SetButton(int which, string text, EventHandler<DialogClickEventArgs> handler)
+        public void SetButton(int which, string text, EventHandler<DialogClickEventArgs> handler)
         {
             var button = new Button(Context) { Text = text, Id = which };
             button.Click += (s, e) =>

@@ -10,6 +10,7 @@ namespace Android.Views
         int GroupId { get; }
         int Order { get; }
         string Title { get; }
+        Java.Lang.String TitleFormatted { get; }
         int IconId { get; }
         bool IsEnabled { get; }
         bool IsVisible { get; }

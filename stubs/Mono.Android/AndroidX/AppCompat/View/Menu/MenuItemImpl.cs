@@ -19,6 +19,7 @@ namespace AndroidX.AppCompat.View.Menu
         public int GroupId { get; }
         public int Order { get; }
         public string Title { get; private set; }
+        public Java.Lang.String TitleFormatted => Title == null ? null : new Java.Lang.String(Title);
         public int IconId { get; private set; }
         public bool IsEnabled { get; private set; } = true;
         public bool IsVisible { get; private set; } = true;

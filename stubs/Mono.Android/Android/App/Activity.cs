@@ -42,6 +42,7 @@ namespace Android.App
         public override Context ApplicationContext => Application.Context;
         public View CurrentFocus => _contentView?.FindFocus();
         public virtual LayoutInflater LayoutInflater => new LayoutInflater(this);
+        public IWindowManager WindowManager => new WindowManagerImpl(this);
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnStart() { }

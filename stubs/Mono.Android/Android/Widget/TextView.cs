@@ -21,10 +21,31 @@ namespace Android.Widget
         public virtual string Text
         {
             get { return _text; }
-            set { _text = value ?? string.Empty; }
+            set
+            {
+                var before = _text;
+                _text = value ?? string.Empty;
+                if (before != _text)
+                    TextChanged?.Invoke(this, new TextChangedEventArgs(_text, 0, before.Length, _text.Length));
+            }
         }
 
         public string Hint { get; set; }
+
+        public event EventHandler<TextChangedEventArgs> TextChanged;
+        public event EventHandler<EditorActionEventArgs> EditorAction;
+
+        public Android.Views.InputMethods.ImeAction ImeOptions { get; set; }
+
+        /// <summary>The keyboard's action key pressed in this field: EditorAction handlers get it first.</summary>
+        public bool OnEditorAction(Android.Views.InputMethods.ImeAction actionCode)
+        {
+            if (EditorAction == null)
+                return false;
+            var args = new EditorActionEventArgs(true, actionCode, null);
+            EditorAction(this, args);
+            return args.Handled;
+        }
 
         public GravityFlags Gravity { get; set; } = GravityFlags.Top | GravityFlags.Start;
 
@@ -38,5 +59,19 @@ namespace Android.Widget
         public InputTypes InputType { get; set; }
 
         public void SetText(string text) { Text = text; }
+
+        public class EditorActionEventArgs : EventArgs
+        {
+            public EditorActionEventArgs(bool handled, Android.Views.InputMethods.ImeAction actionId, KeyEvent e)
+            {
+                Handled = handled;
+                ActionId = actionId;
+                Event = e;
+            }
+
+            public bool Handled { get; set; }
+            public Android.Views.InputMethods.ImeAction ActionId { get; }
+            public KeyEvent Event { get; }
+        }
     }
 }

@@ -8,7 +8,6 @@ using Firebase.Analytics;
 
 using MiveNia.Core.Attributes;
 using MiveNia.Core.Misc;
-using MiveNia.Core.Module;
 
 namespace MiveNia.Mobile.UI.And.Misc
 {

@@ -28,7 +28,6 @@ using System.Text.RegularExpressions;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using Android.Runtime;
-using MiveNia.Mobile.UI.And.Activities.Wizards;
 using System.Diagnostics;
 using Debug = System.Diagnostics.Debug;
 

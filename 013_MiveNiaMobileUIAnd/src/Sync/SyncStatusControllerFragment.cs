@@ -16,7 +16,6 @@ using MiveNia.Mobile.UI.And.Activities.Contacts;
 using MiveNia.Mobile.UI.And.Activities.Customers;
 using MiveNia.Mobile.UI.And.Activities.SalesDocuments;
 using MiveNia.Mobile.UI.And.App;
-using MiveNia.Mobile.UI.And.Constants;
 using MiveNia.Mobile.UI.And.Views;
 using MiveNia.Mobile.Localization.Device.PCL;
 

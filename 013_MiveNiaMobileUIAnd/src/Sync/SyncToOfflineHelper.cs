@@ -14,7 +14,6 @@ using MiveNia.Mobile.PresenterLogic.Sync.SyncPresenters;
 using MiveNia.Mobile.UI.And.Activities;
 using MiveNia.Mobile.UI.And.Activities.Menu;
 using MiveNia.Mobile.UI.And.App;
-using MiveNia.Mobile.UI.And.Constants;
 using MiveNia.Mobile.UI.And.Misc;
 using MiveNia.Mobile.Localization.Device.PCL;
 

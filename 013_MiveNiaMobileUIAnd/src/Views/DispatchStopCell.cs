@@ -15,7 +15,6 @@ using Android.Views.Animations;
 using Android.Views.InputMethods;
 
 using Android.Text;
-using MiveNia.Mobile.UI.And.Theming;
 
 namespace MiveNia.Mobile.UI.And.Views
 {

@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.UI.And.Misc;
-using MiveNia.Mobile.UI.And.Theming;
 using MiveNia.Mobile.UI.And.Views;
 
 using MiveNia.Mobile.Localization.Device.PCL;

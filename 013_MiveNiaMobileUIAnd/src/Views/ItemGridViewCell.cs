@@ -12,7 +12,6 @@ using Java.Lang;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using MiveNia.Mobile.UI.And.Misc;
-using MiveNia.Mobile.UI.And.Views.Controls;
 
 namespace MiveNia.Mobile.UI.And.Views
 {

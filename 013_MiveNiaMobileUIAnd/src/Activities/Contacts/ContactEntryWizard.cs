@@ -9,7 +9,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Contacts
     using Android.OS;
     using MiveNia.Core.Attributes;
     using MiveNia.Core.EditLists.EditDefs;
-    using MiveNia.Data.Bramero.Data;
+    using MiveNia.Data.Ares.Data;
     using Localization = MiveNia.Mobile.Localization.Device.PCL;
     using MiveNia.Mobile.Bus;
     using MiveNia.Mobile.PresenterLogic;

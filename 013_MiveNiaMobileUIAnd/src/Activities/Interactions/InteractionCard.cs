@@ -18,7 +18,6 @@ using MiveNia.Mobile.UI.And.Fragments.Documents.SOP;
 using MiveNia.Mobile.UI.And.Fragments.EditLists;
 using MiveNia.Mobile.UI.And.Fragments.Interactions;
 using MiveNia.Mobile.UI.And.Misc;
-using MiveNia.Mobile.UI.And.ViewLogic.DTO;
 using Attributes = MiveNia.Core.Attributes;
 
 namespace MiveNia.Mobile.UI.And.Activities.Interactions

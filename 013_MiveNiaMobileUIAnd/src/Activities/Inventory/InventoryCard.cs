@@ -27,8 +27,6 @@ using MiveNia.Mobile.UI.And.Fragments.EditLists.Containers;
 using MiveNia.Mobile.UI.And.Fragments.Generic;
 using MiveNia.Mobile.UI.And.Fragments.Inventory;
 using MiveNia.Mobile.UI.And.Misc;
-using MiveNia.Mobile.UI.And.Models.Inventory;
-using MiveNia.Mobile.UI.And.Presenters.Inventory;
 
 using static MiveNia.Mobile.Bus.ItemMaster.Cols;
 using static MiveNia.Mobile.UI.And.Misc.CustomActivityAction;

@@ -10,7 +10,6 @@ using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.UI.And.Fragments;
 using MiveNia.Mobile.UI.And.Misc;
-using MiveNia.Mobile.UI.And.Presenters;
 
 
 namespace MiveNia.Mobile.UI.And.Activities.ItemScanning

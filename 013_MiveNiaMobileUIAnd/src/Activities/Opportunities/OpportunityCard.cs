@@ -10,7 +10,6 @@ using Android.Runtime;
 using MiveNia.Mobile.UI.And.App;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.UI.And.App.BOHelpers;
-using MiveNia.Mobile.UI.And.App.FragContainers;
 using MiveNia.Mobile.UI.And.Fragments.EditLists;
 using MiveNia.Mobile.UI.And.Fragments.Opportunities;
 using MiveNia.Mobile.Data;
@@ -41,7 +40,6 @@ using System.Linq.Expressions;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Core.Attributes;
 using MiveNia.Core;
-using MiveNia.Mobile.UI.And.App.DataHelpers;
 
 namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 {

@@ -3,7 +3,6 @@ using Android.Content.PM;
 using MiveNia.Core.App;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.UI.And.App.EntryWizard;
-using MiveNia.Mobile.UI.And.App.DataHelpers;
 using MiveNia.Mobile.UI.And.App.EntryWizard.Pages;
 using MiveNia.Mobile.UI.And.Fragments.CRMContacts;
 using MiveNia.Mobile.UI.And.Misc;
@@ -16,7 +15,6 @@ using MiveNia.Core.Misc;
 using ResourceMessages = MiveNia.Mobile.Localization.Device.PCL.ResourceMessages;
 using MiveNia.Core.Attributes;
 using MiveNia.Core;
-using MiveNia.Mobile.UI.And.App.GlobalBOHelpers;
 using MiveNia.Data.Ares.ListContainers;
 using MiveNia.Mobile.PresenterLogic.SaveHelpers;
 

@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content.PM;
 using MiveNia.Core.Attributes;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
-using MiveNia.Mobile.UI.And.Activities.Generic;
 using MiveNia.Mobile.UI.And.Fragments.Prospects;
 
 namespace MiveNia.Mobile.UI.And.Activities.Prospects

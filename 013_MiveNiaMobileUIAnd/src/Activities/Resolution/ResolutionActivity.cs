@@ -10,7 +10,6 @@ using MiveNia.Mobile.PresenterLogic.Sync;
 using MiveNia.Mobile.PresenterLogic.Sync.ResolvableBOs;
 using MiveNia.Mobile.UI.And.App;
 using MiveNia.Mobile.UI.And.Fragments.Resolution;
-using MiveNia.Mobile.UI.And.Managers;
 using MiveNia.Mobile.UI.And.Misc;
 using MiveNia.Core.Attributes;
 using MiveNia.Core.Misc;

@@ -1,7 +1,6 @@
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers;
-using MiveNia.Mobile.UI.And.Helpers.LanguageHelpers;
 using MiveNia.Data.Ares.Data;
 
 namespace MiveNia.Mobile.UI.And.App.BOHelpers {

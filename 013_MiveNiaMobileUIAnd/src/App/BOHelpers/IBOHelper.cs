@@ -4,7 +4,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers {
     using System.Threading;
     using System.Threading.Tasks;
     using Android.OS;
-    using MiveNia.Data.Bramero.Data;
+    using MiveNia.Data.Ares.Data;
     using MiveNia.Mobile.PresenterLogic.EditLists;
     using MiveNia.Mobile.PresenterLogic.Misc;
 

@@ -6,7 +6,6 @@ using MiveNia.Data.Ares.ListContainers;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers;
 using MiveNia.Mobile.PresenterLogic.Loading;
-using MiveNia.Mobile.UI.And.Helpers.LanguageHelpers;
 using System.Threading.Tasks;
 
 namespace MiveNia.Mobile.UI.And.App.BOHelpers {

@@ -13,7 +13,6 @@ using MiveNia.Core.Attributes;
 using MiveNia.Core.Framework;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.UI.And.Activities;
-using MiveNia.Mobile.UI.And.Analytics;
 using MiveNia.Mobile.UI.And.Misc;
 using MiveNia.Mobile.UI.And.Views;
 using Zebra.Android.Printer;
@@ -21,7 +20,6 @@ using Zebra.Android.Sgd;
 using MiveNia.Accessories.Printing;
 using AndroidX.Fragment.App;
 using Android.Bluetooth;
-using MiveNia.Mobile.UI.And.Utils;
 using MiveNia.Mobile.Localization.Device.PCL;
 
 namespace MiveNia.Mobile.UI.And.Fragments.Accessories

@@ -28,9 +28,6 @@ using System.Threading.Tasks;
 using MiveNia.Mobile.UI.And.Fragments.Generic;
 using Android.Content.Res;
 using MiveNia.Data.Ares.Misc;
-using MiveNia.Mobile.UI.And.Activities.Invoices;
-using MiveNia.Mobile.UI.And.Controls;
-using MiveNia.Mobile.UI.And.Dialogs;
 using AndroidService = Android.App.Service;
 
 namespace MiveNia.Mobile.UI.And.Fragments.Customers

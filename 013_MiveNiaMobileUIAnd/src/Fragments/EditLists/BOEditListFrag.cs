@@ -9,7 +9,6 @@ using MiveNia.Mobile.PresenterLogic.EditLists;
 using MiveNia.Core.EditLists;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Core.Misc;
-using MiveNia.Mobile.UI.And.Helpers;
 using MiveNia.Mobile.PresenterLogic.Helpers;
 using MiveNia.Mobile.PresenterLogic.Interfaces;
 using Color = Android.Graphics.Color;

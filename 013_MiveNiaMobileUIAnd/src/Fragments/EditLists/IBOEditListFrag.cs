@@ -2,7 +2,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists
 {
     using Android.Content;
     using MiveNia.Mobile.PresenterLogic.EditLists;
-    using MiveNia.Data.Bramero.Data;
+    using MiveNia.Data.Ares.Data;
     using Android.OS;
 
     /// <summary>

@@ -19,7 +19,6 @@ using MiveNia.Data.Ares.ListContainers;
 using MiveNia.Mobile.PresenterLogic.ListContainers;
 using MiveNia.Mobile.UI.And.Misc;
 using MiveNia.Data.Ares.Misc;
-using static MiveNia.Mobile.UI.And.App.SortPicker;
 
 namespace MiveNia.Mobile.UI.And.Fragments.Generic
 {

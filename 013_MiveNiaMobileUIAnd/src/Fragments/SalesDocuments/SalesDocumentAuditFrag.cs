@@ -7,7 +7,6 @@ using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic.MobileService;
 using MiveNia.Mobile.UI.And.Fragments.Generic;
-using MiveNia.Mobile.UI.And.Models;
 using MiveNia.Mobile.UI.And.Views;
 
 namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments

@@ -61,7 +61,6 @@ using MiveNia.Mobile.UI.And.Activities.ItemScanning;
 using MiveNia.Mobile.UI.And.Activities.SalesDocuments;
 using MiveNia.Mobile.UI.And.App;
 using MiveNia.Mobile.UI.And.App.BOHelpers;
-using MiveNia.Mobile.UI.And.Controllers;
 using MiveNia.Mobile.UI.And.Fragments.Contacts;
 using MiveNia.Mobile.UI.And.Fragments.EditLists;
 using MiveNia.Mobile.UI.And.Misc;

@@ -2,7 +2,7 @@ namespace MiveNia.Mobile.UI.And.App.EntryWizard.Pages
 {
     using System;
     using MiveNia.Core.EditLists.EditDefs;
-    using MiveNia.Data.Bramero.Data;
+    using MiveNia.Data.Ares.Data;
 
     /// <summary>
     /// An edit list page placed inside the entry wizard. The wizard enables Next through CanNext.

@@ -102,7 +102,7 @@ namespace MiveNia.Tests
         {
             ZebraPrinterSettings.InstalledFontNames = null;
 
-            var box = new TextBox(0, 30, "alpha beta gamma", 150, 400, justification: JustificationOptions.Right);
+            var box = new TextBox(0, 30, "alpha beta gamma", 150, 400, alignment: JustificationOptions.Right);
 
             Assert.Equal(2, box.Lines);
             Assert.Equal(30 + 2 * 22, box.Bottom);

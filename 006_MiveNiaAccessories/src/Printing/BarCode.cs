@@ -23,11 +23,11 @@ namespace MiveNia.Accessories.Printing
 
     public class Divider: ZPLElement
     {
-        public Divider (int y, int width, bool isMinor = false)
+        public Divider (int y, int width, bool raised = false)
         {
             Y = y;
             Width = width;
-            IsMinor = isMinor;
+            IsMinor = raised;
         }
         public int Y { get; set; }
         public int Width { get; set; }
@@ -44,7 +44,7 @@ namespace MiveNia.Accessories.Printing
 
     public class Graphic: ZPLElement
     {
-        public Graphic(int x, int y, string filename, int scaleX, int scaleY)
+        public Graphic(int x, int y, string filename, int scaleX = 1, int scaleY = 1)
         {
             X = x;
             Y = y;

@@ -13,9 +13,9 @@ namespace MiveNia.Accessories.Printing
 		private bool IsBold { get; set; }
 
 		public TextBox(int x, int y, string s, int cellWidth, int screenWidth, int charWidth = 23, int charHeight = 22, 
-			JustificationOptions justification = JustificationOptions.Left, int lines = 1, bool isBold = false)
+			JustificationOptions alignment = JustificationOptions.Left, int lines = 1, bool isBold = false)
 		{
-			Justification = justification;
+			Justification = alignment;
 			X = x;
 			Y = y;
 			Text = s; 

@@ -118,6 +118,28 @@ namespace MiveNia.Tests
         }
 
         [Fact]
+        public void ServerXmlMergesIntoAListByKey()
+        {
+            var list = new Customer_List();
+            var c1 = list.AddNewChild();
+            c1.Vals.Customer_Num = "C1";
+            c1.Vals.Customer_Name = "Old";
+            var server = new Customer_List();
+            var s1 = server.AddNewChild();
+            s1.Vals.Customer_Num = "C1";
+            s1.Vals.Customer_Name = "New";
+            s1.Vals.Balance = 5.25m;
+            server.AddNewChild().Vals.Customer_Num = "C2";
+
+            list.Deserialize(server.Serialize());
+
+            Assert.Same(c1, list[0]);
+            Assert.Equal("New", c1.Vals.Customer_Name);
+            Assert.Equal(5.25m, c1.Vals.Balance);
+            Assert.Equal("C2", list[1].Vals.Customer_Num);
+        }
+
+        [Fact]
         public void ColumnAddedToTheDatabaseBecomesAUserColumn()
         {
             using (var db = new TestDatabase(typeof(Customer)))

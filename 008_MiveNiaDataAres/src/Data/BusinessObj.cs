@@ -186,6 +186,12 @@ namespace MiveNia.Data.Ares.Data
             _dataRow.AcceptChanges();
         }
 
+        /// <summary>An unchanged row counts as new again, so it is saved and sent as an insert.</summary>
+        public void SetAdded()
+        {
+            _dataRow.SetAdded();
+        }
+
         #endregion
 
         #region Load / Save
@@ -292,13 +298,15 @@ namespace MiveNia.Data.Ares.Data
         #region Serialize
 
         /// <summary>
-        /// One element named after the object's type, with a Col element per non-null column:
-        /// &lt;Customer&gt;&lt;Col N="Customer_Num"&gt;C1&lt;/Col&gt;...&lt;/Customer&gt;.
+        /// One element named after the object's type, carrying the row state (so the receiver
+        /// knows a new row from a changed one), with a Col element per non-null column:
+        /// &lt;Customer RowState="Added"&gt;&lt;Col N="Customer_Num"&gt;C1&lt;/Col&gt;...&lt;/Customer&gt;.
         /// </summary>
         public XmlDocument SerializeIntoXmlDocument()
         {
             XmlDocument doc = new XmlDocument();
             XmlElement root = doc.CreateElement(GetType().Name);
+            root.SetAttribute("RowState", RowState.ToString());
             doc.AppendChild(root);
             foreach (DataColumn dc in _dataRow.Table.Columns)
             {

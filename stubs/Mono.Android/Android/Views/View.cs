@@ -133,6 +133,21 @@ namespace Android.Views
 
         public void SetBackgroundResource(int resid) { BackgroundResourceId = resid; }
 
+        private ViewTreeObserver _viewTreeObserver;
+
+        /// <summary>One observer for all views under one root.</summary>
+        public ViewTreeObserver ViewTreeObserver => RootView._viewTreeObserver ?? (RootView._viewTreeObserver = new ViewTreeObserver());
+
+        public Android.Views.Animations.Animation Animation { get; private set; }
+
+        public void StartAnimation(Android.Views.Animations.Animation animation)
+        {
+            Animation = animation;
+            animation.RunOn(this);
+        }
+
+        public void ClearAnimation() { Animation = null; }
+
         public virtual void Invalidate() { }
         public virtual void RequestLayout() { }
 

@@ -1,0 +1,11 @@
+// Stand-in for Android.Views.Animations.Transformation: what an animation step applies.
+using Android.Runtime;
+
+namespace Android.Views.Animations
+{
+    [Register("android/view/animation/Transformation", DoNotGenerateAcw = true)]
+    public class Transformation : Java.Lang.Object
+    {
+        public float Alpha { get; set; } = 1f;
+    }
+}

@@ -73,6 +73,8 @@ namespace Android.Content
                 return Android.Views.InputMethods.InputMethodManager.Instance;
             if (name == LocationService)
                 return Android.Locations.LocationManager.Instance;
+            if (name == NotificationService)
+                return Android.App.NotificationManager.Instance;
             return null;
         }
 

@@ -58,6 +58,7 @@ namespace MiveNia.Tests
         public void Dispose()
         {
             DataConnection.GlobalDataConnection = new DataConnection();
+            System.IO.File.Delete(File);
         }
     }
 

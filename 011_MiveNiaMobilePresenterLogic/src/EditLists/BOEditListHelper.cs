@@ -1,7 +1,5 @@
   using MiveNia.Core.EditLists;
-using MiveNia.Core.Formatting;
 using MiveNia.Data.Ares.Data;
-using MiveNia.Mobile.PresenterLogic.Driver;
 using MiveNia.Mobile.Localization.Device.PCL;
 using System;
 using System.Collections.Generic;
@@ -254,6 +252,93 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists
 				return true;
 			}
 			reason = string.Format("{0} {1} {2}", ResourceMessages.TheField, Columns[0].Caption, ResourceMessages.MustContainAValue);
+			return false;
+		}
+	}
+
+	/// <summary>
+	/// Passes when no other record, looked up through the given puller type and fetcher, has the
+	/// same values in all the columns.
+	/// </summary>
+	public class UniqueEditListConstraint : EditListConstraint
+	{
+		private readonly Type _dataPullerType;
+		private readonly DataFetcher _dataFetcherMethod;
+		private readonly string _objectName;
+
+		public UniqueEditListConstraint(BusinessColumn column, Type dataPullerType, DataFetcher dataFetcherMethod, string objectName)
+			: this(new List<BusinessColumn>() { column }, dataPullerType, dataFetcherMethod, objectName)
+		{
+		}
+
+		public UniqueEditListConstraint(List<BusinessColumn> columns, Type dataPullerType, DataFetcher dataFetcherMethod, string objectName)
+			: base(columns)
+		{
+			_dataPullerType = dataPullerType;
+			_dataFetcherMethod = dataFetcherMethod;
+			_objectName = objectName;
+		}
+
+		public override bool PassesConstraintsCheck(BusinessObj focusedBO, out string reason)
+		{
+			var filter = new SqlWhere();
+			Columns.ForEach(col => filter.And(col, "=", focusedBO[col.Name]));
+
+			var puller = (IDataPuller)Activator.CreateInstance(_dataPullerType, (object)_dataFetcherMethod);
+			puller.Init(filter.Serialize(), null, 0);
+			puller.RefreshData(true);
+			if (puller.IsEmpty)
+			{
+				reason = ResourceStrings.Passed;
+				return true;
+			}
+			// For example "customer Customer Num C100 Already exists".
+			reason = string.Format("{0} {1} {2}", _objectName, string.Join(", ", Columns.Select(col => col.Caption + " " + focusedBO[col.Name])), ResourceMessages.AlreadyExists);
+			return false;
+		}
+	}
+
+	public class MaxLengthEditListConstraint : EditListConstraint
+	{
+		public int MaxLength { get; set; }
+
+		public MaxLengthEditListConstraint(BusinessColumn column, int maxLength)
+			: base(column)
+		{
+			MaxLength = maxLength;
+		}
+
+		public override bool PassesConstraintsCheck(BusinessObj focusedBO, out string reason)
+		{
+			if ((focusedBO[Columns[0].Name] as string ?? string.Empty).Length <= MaxLength)
+			{
+				reason = ResourceStrings.Passed;
+				return true;
+			}
+			reason = string.Format("{0} {1} {2} {3} {4}", ResourceMessages.TheField, Columns[0].Caption, ResourceMessages.MustContain, MaxLength, ResourceMessages.OrFewerCharacters);
+			return false;
+		}
+	}
+
+	/// <summary>
+	/// An empty value passes; any other must be one address of the form name@domain.
+	/// </summary>
+	public class EmailAddressConstraint : EditListConstraint
+	{
+		public EmailAddressConstraint(BusinessColumn column)
+			: base(column)
+		{
+		}
+
+		public override bool PassesConstraintsCheck(BusinessObj focusedBO, out string reason)
+		{
+			var value = focusedBO[Columns[0].Name] as string;
+			if (string.IsNullOrWhiteSpace(value) || System.Text.RegularExpressions.Regex.IsMatch(value.Trim(), @"^[^@\s]+@[^@\s]+\.[^@\s]+$"))
+			{
+				reason = ResourceStrings.Passed;
+				return true;
+			}
+			reason = string.Format("{0}: {1}", Columns[0].Caption, ResourceMessages.EmailInvalid);
 			return false;
 		}
 	}

@@ -9,6 +9,7 @@ using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.EditLists.EditDefs;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
+using Utils = MiveNia.Core.Misc.Utils;
 
 namespace MiveNia.Mobile.PresenterLogic.EditLists
 {

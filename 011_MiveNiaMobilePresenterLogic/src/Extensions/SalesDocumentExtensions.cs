@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using MiveNia.Core.ExtensionMethods;
 using MiveNia.Core.Framework;
 using MiveNia.Data.Ares.Data;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MiveNia.Mobile.Service;
 using MiveNia.Data.Ares.ListContainers;
 using MiveNia.Data.Ares.Attributes;
 using MiveNia.Data.Ares.Data;

@@ -1,12 +1,9 @@
 using System.Collections.Generic;
-using MiveNia.Mobile.Service;
 using MiveNia.Data.Ares.ListContainers;
 using MiveNia.Data.Ares.Attributes;
 using MiveNia.Data.Ares.Data;
-using MiveNia.Mobile.PresenterLogic.Managers;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.Bus;
-using MiveNia.Data.Ares.BusinessObjects;
 using MiveNia.Data.Ares.Misc;
 
 namespace MiveNia.Mobile.PresenterLogic.ListContainers

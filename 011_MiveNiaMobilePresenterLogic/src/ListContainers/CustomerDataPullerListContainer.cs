@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MiveNia.Mobile.Service;
 using MiveNia.Data.Ares.ListContainers;
 using MiveNia.Data.Ares.Attributes;
 using MiveNia.Data.Ares.Data;

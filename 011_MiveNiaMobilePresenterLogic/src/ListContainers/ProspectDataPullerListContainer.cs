@@ -3,7 +3,6 @@ using MiveNia.Core.Misc;
 using MiveNia.Data.Ares.Attributes;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.EditHelpers;
-using MiveNia.Data.Ares.EditLists;
 using MiveNia.Data.Ares.ListContainers;
 using MiveNia.Data.Ares.Misc;
 using MiveNia.Mobile.Bus;

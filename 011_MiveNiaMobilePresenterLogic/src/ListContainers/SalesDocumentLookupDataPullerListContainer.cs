@@ -11,7 +11,6 @@ using MiveNia.Data.Ares.EditHelpers;
 
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic.Misc;
-using MiveNia.Mobile.Localization;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers.SearchOptions;
 

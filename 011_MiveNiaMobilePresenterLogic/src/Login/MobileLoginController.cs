@@ -26,6 +26,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Web.Services.Protocols;
 using Utils = MiveNia.Mobile.PresenterLogic.Misc.Utils;
+using ServerType = MiveNia.Core.ServerType;
 
 namespace MiveNia.Mobile.PresenterLogic.Login
 {

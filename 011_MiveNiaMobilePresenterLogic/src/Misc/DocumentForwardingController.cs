@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using MiveNia.Core.Misc;
-using MiveNia.Core.Rules;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.DB;
 using MiveNia.Mobile.Bus;
@@ -12,7 +11,6 @@ using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.Extensions;
 
 using MiveNia.Core.Framework;
-using MiveNia.Data.Ares.Object;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 
 namespace MiveNia.Mobile.PresenterLogic.Misc

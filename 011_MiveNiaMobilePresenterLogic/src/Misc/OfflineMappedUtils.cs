@@ -9,14 +9,10 @@ using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.DB;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Localization.Device.PCL;
-using MiveNia.Mobile.PresenterLogic.Controllers;
-using MiveNia.Mobile.PresenterLogic.CustomerPricing;
-using MiveNia.Mobile.PresenterLogic.Documents;
 using MiveNia.Mobile.PresenterLogic.Extensions;
 using MiveNia.Mobile.PresenterLogic.Pricing;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using MiveNia.Mobile.PresenterLogic.Sync;
-using MiveNia.Mobile.SharedConstants;
 
 namespace MiveNia.Mobile.PresenterLogic.Misc
 {

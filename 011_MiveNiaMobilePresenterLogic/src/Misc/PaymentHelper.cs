@@ -4,17 +4,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using MiveNia.Core;
 using MiveNia.Core.Framework;
-using MiveNia.Core.Log;
 using MiveNia.Core.Misc;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Bus.Misc;
-using MiveNia.Mobile.Globals;
-using MiveNia.Mobile.Globals.Misc;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
-using MiveNia.Mobile.SharedConstants.Misc;
-using MiveNia.Module.NodusPayFabric;
 using System.Text.RegularExpressions;
 using MiveNia.Module.NodusPayFabric.PayFabric;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.Security.Plugin.Bus;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Core.Framework;
 using MiveNia.Mobile.PresenterLogic.Sync;

@@ -2,10 +2,6 @@ using System;
 using System.Linq;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.InformationPanel;
-using MiveNia.Mobile.PresenterLogic.Customers;
-using MiveNia.Mobile.PresenterLogic.Invoices;
-using MiveNia.Mobile.PresenterLogic.SalesEntry;
 
 namespace MiveNia.Mobile.PresenterLogic.Misc {
 	public static class ViewTargetsController {

@@ -1,7 +1,5 @@
 using System;
-using MiveNia.Core.Presenters;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.PresenterLogic.Customers;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 
 namespace MiveNia.Mobile.PresenterLogic.Misc {

@@ -1,6 +1,5 @@
 using System;
 using MiveNia.Core.EditLists;
-using MiveNia.Core.ViewContracts;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
 

@@ -5,6 +5,7 @@ using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using MiveNia.Mobile.PresenterLogic.Misc;
+using Utils = MiveNia.Core.Misc.Utils;
 
 namespace MiveNia.Mobile.PresenterLogic.SaveHelpers
 {

@@ -4,6 +4,7 @@ using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
+using Utils = MiveNia.Core.Misc.Utils;
 
 namespace MiveNia.Mobile.PresenterLogic.SaveHelpers
 {

@@ -11,6 +11,7 @@ using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Bus.Misc;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
+using Utils = MiveNia.Core.Misc.Utils;
 
 namespace MiveNia.Mobile.PresenterLogic.SaveHelpers
 {

@@ -5,6 +5,7 @@ using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using Mono.Data.Sqlite;
+using Utils = MiveNia.Core.Misc.Utils;
 
 namespace MiveNia.Mobile.PresenterLogic.SaveHelpers
 {

@@ -2,8 +2,6 @@ using System;
 using MiveNia.Data.Ares.EditHelpers;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.Data;
-using MiveNia.Data.Ares.Connection;
 using MiveNia.Data.Ares.Data;
 
 namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
@@ -65,9 +63,9 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
         /// <param name="showDescColumnInEditList">What the selection screen should only show description</param>
         /// <param name="returnAllColumns">Tells the StorableProvider to return all columns in the object</param>
         /// <param name="sortByColumn">Tells what the column initially sorted by should be</param>
-        public BOSelectionQualifier(Type dataPullerType, DataFetcher dataFetcherMethod, BusinessColumn foreignValueColumn = null, SelectionColumnDisplayType displayType = SelectionColumnDisplayType.NumberText, BusinessColumn foreignDescriptionColumn = null, bool showDescColumnInEditList = true, bool returnAllColumns = false, BusinessColumn sortByColumn = null)
+        public BOSelectionQualifier(Type dataPullerType, DataFetcher dataFetcherMethod, BusinessColumn foreignValueColumn = null, SelectionColumnDisplayType displayType = SelectionColumnDisplayType.Value, BusinessColumn foreignDescriptionColumn = null, bool showDescColumnInEditList = true, bool returnAllColumns = false, BusinessColumn sortByColumn = null)
         {
-            // Omitted optional arguments fall back to a NumberText display, no description column,
+            // Omitted optional arguments fall back to a Value display, no description column,
             // showing the description column, partial columns and no initial sort.
             this.DataPullerType = dataPullerType;
             this.DataFetcherMethod = dataFetcherMethod;
@@ -89,14 +87,14 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<CustomerClass, CustomerClass_List>),
                 new DataFetcher(MobileService.SVC.GetCustomerClassList),
                 CustomerClass.Cols.Customer_Class,
-                SelectionColumnDisplayType.NumberText);
+                SelectionColumnDisplayType.Value);
 
         public static BOSelectionQualifier SalesPersonQualifier =>
             new BOSelectionQualifier(
                 typeof(DataPuller<SalesRep, SalesRep_List>),
                 new DataFetcher(MobileService.SVC.GetSalesRepList),
                 SalesRep.Cols.Sales_Person_ID, 
-                SelectionColumnDisplayType.NumberTextDescriptionTextMultiLine,
+                SelectionColumnDisplayType.ValueAndDescription,
                 SalesRep.Cols.Sales_Person);
 
         public static BOSelectionQualifier SalesTerritoryQualifier =>
@@ -104,7 +102,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<SalesTerritory, SalesTerritory_List>),
                 new DataFetcher(MobileService.SVC.GetSalesTerritoryList),
                 SalesTerritory.Cols.Territory,
-                SelectionColumnDisplayType.NumberTextDescriptionTextMultiLine,
+                SelectionColumnDisplayType.ValueAndDescription,
                 SalesTerritory.Cols.Description);
 
         /// <summary>
@@ -115,7 +113,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<ShippingMethod, ShippingMethod_List>),
                 new DataFetcher(MobileService.SVC.GetShippingMethodList),
                 ShippingMethod.Cols.Shipping_Method,
-                SelectionColumnDisplayType.NumberText,
+                SelectionColumnDisplayType.Value,
                 null,
                 true,
                 true);
@@ -125,28 +123,28 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<PaymentTerm, PaymentTerm_List>),
                 new DataFetcher(MobileService.SVC.GetPaymentTermsList),
                 PaymentTerm.Cols.Payment_Terms,
-                SelectionColumnDisplayType.NumberText);
+                SelectionColumnDisplayType.Value);
 
         public static BOSelectionQualifier PriceLevelQualifier =>
             new BOSelectionQualifier(
                 typeof(DataPuller<PriceLevel, PriceLevel_List>),
                 new DataFetcher(MobileService.SVC.GetPriceLevelList),
                 PriceLevel.Cols.Price_Level,
-                SelectionColumnDisplayType.NumberText);
+                SelectionColumnDisplayType.Value);
 
         public static BOSelectionQualifier CurrencyQualifier =>
             new BOSelectionQualifier(
                 typeof (DataPuller<Currency, Currency_List>),
                 new DataFetcher(MobileService.SVC.GetCurrencyList),
                 Currency.Cols.Currency_ID,
-                SelectionColumnDisplayType.NumberText);
+                SelectionColumnDisplayType.Value);
 
         public static BOSelectionQualifier TaxScheduleQualifier =>
             new BOSelectionQualifier(
                 typeof(DataPuller<TaxSchedule, TaxSchedule_List>),
                 new DataFetcher(MobileService.SVC.GetTaxScheduleList),
                 TaxSchedule.Cols.Tax_Schedule,
-                SelectionColumnDisplayType.NumberTextDescriptionTextMultiLine,
+                SelectionColumnDisplayType.ValueAndDescription,
                 TaxSchedule.Cols.Description);
         
         public static BOSelectionQualifier TaxCodeQualifier =>
@@ -154,7 +152,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof (DataPuller<TaxCode, TaxCode_List>),
                 new DataFetcher(MobileService.SVC.GetTaxCodeList),
                 TaxCode.Cols.Tax_Code,
-                SelectionColumnDisplayType.NumberTextDescriptionTextMultiLine,
+                SelectionColumnDisplayType.ValueAndDescription,
                 TaxCode.Cols.Description); 
 
         public static BOSelectionQualifier SalesBatchQualifier =>
@@ -162,7 +160,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<SalesBatch, SalesBatch_List>),
                 new DataFetcher(MobileService.SVC.GetSalesBatchList),
                 SalesBatch.Cols.Sales_Batch,
-                SelectionColumnDisplayType.NumberText);
+                SelectionColumnDisplayType.Value);
 
         /// <summary>
         /// Same list as QBLocationQualifier, but returns all columns and shows only the location
@@ -173,7 +171,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<Location, Location_List>),
                 new DataFetcher(MobileService.SVC.GetLocationList),
                 Location.Cols.Location,
-                SelectionColumnDisplayType.NumberText,
+                SelectionColumnDisplayType.Value,
                 null,
                 true,
                 true);
@@ -187,7 +185,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<Location, Location_List>),
                 new DataFetcher(MobileService.SVC.GetLocationList),
                 Location.Cols.Location,
-                SelectionColumnDisplayType.NumberTextDescriptionText,
+                SelectionColumnDisplayType.ValueAndDescription,
                 Location.Cols.Warehouse_Name,
                 true,
                 false);
@@ -197,10 +195,10 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<UofM, UofM_List>), 
                 new DataFetcher(MobileService.SVC.GetUofMList), 
                 UofM.Cols.UofM, 
-                SelectionColumnDisplayType.NumberText);
+                SelectionColumnDisplayType.Value);
 
         /// <summary>
-        /// Only the value column is given, so the defaults apply: NumberText display and no
+        /// Only the value column is given, so the defaults apply: Value display and no
         /// description column.
         /// </summary>
         public static BOSelectionQualifier WorkflowQueueSelectionQualifier =>
@@ -219,7 +217,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<CheckBookMaster, CheckBookMaster_List>),
                 new DataFetcher(MobileService.SVC.GetCheckBookMasterList),
                 CheckBookMaster.Cols.Checkbook_ID,
-                SelectionColumnDisplayType.NumberTextDescriptionText, 
+                SelectionColumnDisplayType.ValueAndDescription, 
                 CheckBookMaster.Cols.Description, 
                 false);
 
@@ -228,7 +226,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<CreditCardProcessor, CreditCardProcessor_List>),
                 new DataFetcher(MobileService.SVC.GetCreditCardProcessorList),
                 CreditCardProcessor.Cols.CC_Processor_ID,
-                SelectionColumnDisplayType.NumberTextDescriptionText,
+                SelectionColumnDisplayType.ValueAndDescription,
                 CreditCardProcessor.Cols.CC_Processor_Name);
 
         public static BOSelectionQualifier CustomerCreditCardQualifier =>
@@ -236,7 +234,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<CustomerCreditCard, CustomerCreditCard_List>),
                 new DataFetcher(MobileService.SVC.GetCustomerCreditCardList),
                 CustomerCreditCard.Cols.CC_ID,
-                SelectionColumnDisplayType.NumberTextDescriptionText,
+                SelectionColumnDisplayType.ValueAndDescription,
                 CustomerCreditCard.Cols.CC_Description);
 
         public static BOSelectionQualifier CreditCardQualifier =>
@@ -271,7 +269,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<ProspectClass, ProspectClass_List>),
                 new DataFetcher(MobileService.SVC.GetProspectClassList),
                 ProspectClass.Cols.Prospect_Class_ID,
-                SelectionColumnDisplayType.NumberTextDescriptionText,
+                SelectionColumnDisplayType.ValueAndDescription,
                 ProspectClass.Cols.Prospect_Class
             );
 
@@ -280,7 +278,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<ProspectSource, ProspectSource_List>),
                 new DataFetcher(MobileService.SVC.GetProspectSourceList),
                 ProspectSource.Cols.Prospect_Source_ID,
-                SelectionColumnDisplayType.NumberTextDescriptionText,
+                SelectionColumnDisplayType.ValueAndDescription,
                 ProspectSource.Cols.Prospect_Source
             );
 
@@ -293,7 +291,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<OpportunityStatus, OpportunityStatus_List>),
                 new DataFetcher(MobileService.SVC.GetOpportunityStatusList),
                 OpportunityStatus.Cols.Opportunity_Status_ID,
-                SelectionColumnDisplayType.NumberTextDescriptionText,
+                SelectionColumnDisplayType.ValueAndDescription,
                 OpportunityStatus.Cols.Opportunity_Status,
                 true,
                 false,
@@ -308,7 +306,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<UofMByItemMaster, UofMByItemMaster_List>),
                 new DataFetcher(MobileService.SVC.GetUofMByItemMasterList),
                 UofMByItemMaster.Cols.UofM,
-                SelectionColumnDisplayType.NumberText,
+                SelectionColumnDisplayType.Value,
                 null,
                 true
             );
@@ -322,7 +320,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<InteractionContact, InteractionContact_List>),
                 new DataFetcher(MobileService.SVC.GetInteractionContactList),
                 InteractionContact.Cols.Contact_Person,
-                SelectionColumnDisplayType.NumberTextDescriptionTextMultiLine,
+                SelectionColumnDisplayType.ValueAndDescription,
                 InteractionContact.Cols.Address_ID,
                 true,
                 false,

@@ -2,9 +2,7 @@ using MiveNia.Core.EditLists;
 using MiveNia.Core.EditLists.EditDefs;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.Data;
 using MiveNia.Mobile.Localization.Device.PCL;
-using MiveNia.Data.Ares.Connection;
 using MiveNia.Data.Ares.Data;
 
 namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
@@ -15,7 +13,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
     /// </summary>
     public class CustomerSelectionDef : BaseSelectionDef
     {
-        public override SelectionColumnDisplayType DisplayType => SelectionColumnDisplayType.NumberTextDescriptionTextMultiLine;
+        public override SelectionColumnDisplayType DisplayType => SelectionColumnDisplayType.ValueAndDescription;
         public override bool ShowDescriptionColumnInEditList => false;
 
         public CustomerSelectionDef(IEditListHelper helper, string idValue, string caption) : base(helper, idValue, caption) { }

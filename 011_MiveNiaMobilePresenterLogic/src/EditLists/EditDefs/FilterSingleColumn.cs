@@ -1,5 +1,4 @@
 using MiveNia.Core.EditLists;
-using MiveNia.Data.Ares.Connection;
 using MiveNia.Data.Ares.Data;
 
 namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs

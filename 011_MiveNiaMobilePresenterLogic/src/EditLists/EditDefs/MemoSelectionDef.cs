@@ -5,8 +5,6 @@ using MiveNia.Core.EditLists.EditDefs;
 using MiveNia.Core.Framework;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.Data;
-using MiveNia.Data.Ares.Connection;
 using MiveNia.Data.Ares.Data;
 
 namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs

@@ -10,7 +10,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
 	/// </summary>
 	public class MultiSelectionDef : BaseSelectionDef
 	{
-		public override SelectionColumnDisplayType DisplayType => SelectionColumnDisplayType.Values;
+		public override SelectionColumnDisplayType DisplayType => SelectionColumnDisplayType.Value;
 
 		public MultiSelectionDef(IEditListHelper helper, string idValue, string caption, List<string> possibleValues)
 			: base(helper, idValue, caption)

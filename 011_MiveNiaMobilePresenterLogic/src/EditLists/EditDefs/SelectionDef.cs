@@ -48,7 +48,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
 			{
 				sqlWhere.And(filterColumn.GenerateFilter(_helper));
 			}
-			if (_qualifier.DisplayType == SelectionColumnDisplayType.Descriptions)
+			if (_qualifier.DisplayType == SelectionColumnDisplayType.Description)
 			{
 				searchColumn = _qualifier.ForeignDescriptionColumn.ColumnName;
 			}
@@ -109,7 +109,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
 		{
 			// When the description column is missing from the record, the stored value is shown
 			// instead.
-			if (_qualifier.DisplayType == SelectionColumnDisplayType.Descriptions && _qualifier.ShowDescColumnInEditList)
+			if (_qualifier.DisplayType == SelectionColumnDisplayType.Description && _qualifier.ShowDescColumnInEditList)
 			{
 				try
 				{

@@ -20,7 +20,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
 		/// <summary>
 		/// Descriptions default to an empty list, never null.
 		/// </summary>
-		public SimpleSelectionDef(IEditListHelper helper, string idValue, string caption, List<string> possibleValues, List<string> descriptions = null, SelectionColumnDisplayType displayType = SelectionColumnDisplayType.Values)
+		public SimpleSelectionDef(IEditListHelper helper, string idValue, string caption, List<string> possibleValues, List<string> descriptions = null, SelectionColumnDisplayType displayType = SelectionColumnDisplayType.Value)
 			: base(helper, idValue, caption)
 		{
 			_values = possibleValues;

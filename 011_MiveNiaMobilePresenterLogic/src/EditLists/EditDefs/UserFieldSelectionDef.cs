@@ -11,7 +11,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
         private readonly Type _dataType;
 
         public UserFieldSelectionDef(IEditListHelper helper, string idValue, string caption, List<string> possibleValues, Type dataType) :
-            base(helper, idValue, caption, possibleValues, null, SelectionColumnDisplayType.NumberText) {
+            base(helper, idValue, caption, possibleValues, null, SelectionColumnDisplayType.Value) {
             _dataType = dataType;
         }
 

@@ -2,10 +2,8 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers;
 
 using MiveNia.Core.EditLists;
 using MiveNia.Core.EditLists.EditDefs;
-using MiveNia.Core.Extensions;
 using MiveNia.Core.ExtensionMethods;
 using MiveNia.Core.Misc;
-using MiveNia.Core.VersionSpecific.Application;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.Args;
@@ -17,6 +15,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using Utils = MiveNia.Core.Misc.Utils;
 
 public class AddMatrixItemsEditHelper
     : BaseEditListHelper
@@ -169,7 +168,7 @@ public class AddMatrixItemsEditHelper
         }
         else if (colName.spEquals("NumAddedItems"))
         {
-            def = new SimpleSelectionDef(this, colName, ResourceStrings.AddedItems, new List<string>(), null, SelectionColumnDisplayType.TwoColumns)
+            def = new SimpleSelectionDef(this, colName, ResourceStrings.AddedItems, new List<string>(), null, SelectionColumnDisplayType.ValueAndDescription)
             {
                 IsDeleteMode = true,
                 ItemDeletedDelegate = this.OnMatrixItemDeleted

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using MiveNia.Accessories;
-using MiveNia.Core.Core.AppTraceListener;
 using MiveNia.Core.EditLists;
 using MiveNia.Core.EditLists.EditDefs;
 using MiveNia.Data.Ares.Data;

@@ -7,7 +7,6 @@ using MiveNia.Core.EditLists;
 using MiveNia.Core.ExtensionMethods;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.Data;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.EditLists;
 using MiveNia.Mobile.PresenterLogic.Misc;

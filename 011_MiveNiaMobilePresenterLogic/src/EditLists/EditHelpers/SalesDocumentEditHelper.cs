@@ -6,7 +6,6 @@ using MiveNia.Core.EditLists.EditDefs;
 using MiveNia.Core.ExtensionMethods;
 using MiveNia.Core.Framework;
 using MiveNia.Core.Misc;
-using MiveNia.Data.Ares.Connections;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Localization.Device.PCL;
@@ -15,6 +14,7 @@ using MiveNia.Mobile.PresenterLogic.Extensions;
 using MiveNia.Mobile.PresenterLogic.Licensing;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.PresenterLogic.Pricing;
+using Utils = MiveNia.Mobile.PresenterLogic.Misc.Utils;
 
 namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
 {

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Text;
 using MiveNia.Core.EditLists.EditDefs;
 using MiveNia.Core.EditLists;
-using MiveNia.Mobile.Data;
 using MiveNia.Mobile.PresenterLogic.EditLists;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.Localization.Device.PCL;

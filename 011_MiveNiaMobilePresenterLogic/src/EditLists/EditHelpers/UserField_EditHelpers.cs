@@ -10,7 +10,6 @@ using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.Bus;
 using MiveNia.Core.Framework;
-using MiveNia.Mobile.Data;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.EditLists;

@@ -1,9 +1,6 @@
 using MiveNia.Accessories;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.Localization.Device;
-using MiveNia.Mobile.PresenterLogic.Ares;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
-using MiveNia.Mobile.SharedConstants;
 using MiveNia.Module.NodusPayFabric.PayFabric;
 using System;
 

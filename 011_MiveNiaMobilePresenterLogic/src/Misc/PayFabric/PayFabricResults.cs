@@ -1,6 +1,5 @@
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
-using MiveNia.Module.NodusPayFabric;
 using MiveNia.Module.NodusPayFabric.PayFabric;
 using System;
 

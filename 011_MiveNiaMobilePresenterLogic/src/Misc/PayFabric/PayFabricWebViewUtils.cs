@@ -10,8 +10,6 @@ using MiveNia.Mobile.Localization.Device.PCL;
 using System.Threading.Tasks;
 
 using System.Web;
-using PayFabric;
-using MiveNia.Data.Contracts.DataAccess;
 
 namespace MiveNia.Mobile.PresenterLogic.Misc.PayFabric
 {

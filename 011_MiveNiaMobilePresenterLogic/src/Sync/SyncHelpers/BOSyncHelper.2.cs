@@ -9,7 +9,6 @@ using System.Linq;
 
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Localization.Device.PCL;
-using MiveNia.Core.Data;
 using System.Web.Services.Protocols;
 using MiveNia.Mobile.PresenterLogic.Presenters;
 using MiveNia.Mobile.PresenterLogic.Misc;
@@ -90,6 +89,14 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
                 TrySyncingBO(bo, lastSuccessfulSyncTime);
 			}
 		}
+
+        /// <summary>
+        /// Checks whether a BO can be uploaded now, without making key-conflict BOs.
+        /// </summary>
+        public override bool TestSyncBO(BusinessObj localBO)
+        {
+            return TrySyncingBO((BOType)localBO, Synchronization.GetLastSuccessfulSyncTime(Synchronization.CurrentDataBaseName), false);
+        }
 
         protected virtual IEnumerable<UserfieldValueDTO> GetBOUserFieldValues(BOType bo, bool getOnline)
         {

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using MiveNia.Data.Ares;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.Core.Accessories.SVC;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.PresenterLogic.Sync.ResolvableBOs;
-using MiveNia.Mobile.SharedConstants.Misc;
 
 
 namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers

@@ -10,6 +10,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
   using MiveNia.Mobile.PresenterLogic.SaveHelpers;
   using MiveNia.Core.Misc;
   using System.Data;
+  using Utils = MiveNia.Core.Misc.Utils;
 
   /// <summary>
   /// Syncs customers. Customer_Num can clash with a server record, and on a clash a new number can

@@ -6,19 +6,11 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
     using MiveNia.Mobile.PresenterLogic.Misc;
     using MiveNia.Mobile.PresenterLogic.SaveHelpers;
     using MiveNia.Mobile.PresenterLogic.AlleViaService;
-    using MiveNia.Mobile.SharedCode.ViewModel;
-    using MiveNia.Mobile.Bus.MobileDevice;
-    using MiveNia.Mobile.Common;
-    using MiveNia.Mobile.SharedCode;
 
     using MiveNia.Data.Ares.Data;
 
-    using MiveNia.Data.Ares.Data.SqlBuilder;
 
     using MiveNia.Core;
-    using MiveNia.Data.Ares.Tables;
-    using MiveNia.Data.SDO.Tables;
-    using MiveNia.Mobile.Common.DataAccess;
 
     /// <summary>
     /// With no fetcher and no key columns, holds are only pushed to the server as children of a

@@ -1,17 +1,12 @@
 using System.Collections.Generic;
 
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.Common;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using MiveNia.Mobile.PresenterLogic.SaveHelpers;
-using MiveNia.Mobile.SharedCode.ViewModel;
 
 using MiveNia.Core;
 using MiveNia.Data.Ares.Data;
-using MiveNia.Data.Ares.Tables;
-using MiveNia.Data.SDO.Tables;
-using MiveNia.Mobile.Common.DataAccess;
 
 namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
 {

@@ -6,14 +6,13 @@ using System.Linq;
 
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.SharedConstants;
-using MiveNia.Mobile.PresenterLogic.Framework;
 using MiveNia.Mobile.PresenterLogic.Sync.ResolvableBOs;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.PresenterLogic.SaveHelpers;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using MiveNia.Core.Framework;
 using MiveNia.Core.Misc;
+using Utils = MiveNia.Core.Misc.Utils;
 
 /// <summary>
 /// Syncs locally changed sales documents: detects document-number clashes with the server,

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.SharedConstants;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 

@@ -7,20 +7,15 @@ using System.Net;
 using System.Threading.Tasks;
 using System.Web.Services.Protocols;
 using MiveNia.Core.Framework;
-using MiveNia.Core.Framework.Messaging;
 using MiveNia.Core.Misc;
 using MiveNia.Data.Ares;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.Core.Accessories.SVC;
 using MiveNia.Mobile.Localization.Device.PCL;
-using MiveNia.Mobile.PresenterLogic.Forms.Showable;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.PresenterLogic.Presenters;
-using MiveNia.Mobile.PresenterLogic.Resolution.Misc;
 using MiveNia.Mobile.PresenterLogic.Sync.ResolvableBOs;
 using MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers;
-using MiveNia.Mobile.SharedObjects.MobileExceptions;
 
 namespace MiveNia.Mobile.PresenterLogic.Sync.SyncPresenters
 {

@@ -25,12 +25,14 @@ namespace Android.Content
         public Intent() { }
         public Intent(string action) { Action = action; }
         public Intent(Context packageContext, Type type) { ComponentType = type; }
+        public Intent(string action, Android.Net.Uri uri) { Action = action; Data = uri; }
         public Intent(Intent o)
         {
             Action = o.Action;
             ComponentType = o.ComponentType;
             Flags = o.Flags;
             Type = o.Type;
+            Data = o.Data;
             if (o._extras != null)
                 _extras = new Bundle(o._extras);
         }
@@ -38,6 +40,7 @@ namespace Android.Content
         public string Action { get; set; }
         public ActivityFlags Flags { get; set; }
         public string Type { get; set; }
+        public Android.Net.Uri Data { get; private set; }
 
         /// <summary>The activity class the intent starts (the component), or null.</summary>
         public Type ComponentType { get; set; }

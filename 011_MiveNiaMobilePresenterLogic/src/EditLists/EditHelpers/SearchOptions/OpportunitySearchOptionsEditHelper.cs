@@ -4,14 +4,10 @@ using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.EditHelpers;
 using MiveNia.Data.Ares.Misc;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.Data;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.EditLists;
-using MiveNia.Mobile.PresenterLogic.SearchOptions;
 using MiveNia.Mobile.PresenterLogic.Misc;
-using MiveNia.Mobile.PresenterLogic.WebServices;
 using MiveNia.Core.Misc;
-using MiveNia.Mobile.SharedConstants.WebService;
 
 namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers.SearchOptions
 {

@@ -40,8 +40,8 @@ def scan(src):
     connectors, columns, table_names = {}, {}, {}
     for f in sorted(glob.glob(os.path.join(src, "**", "*.cs"), recursive=True)):
         s = strip_comments(open(f, encoding="utf-8-sig").read())
-        for m in re.finditer(r'SqlLiteConnector\s*<[^>]*>[^{]*\{[^}]*?base\s*\(\s*typeof\s*\(\s*([\w.]+)\s*\)\s*,\s*("?[\w.]+"?)\s*\)', s):
-            connectors[m.group(1).split(".")[-1]] = m.group(2)
+        for m in re.finditer(r'SqlLiteConnector\s*<[^>]*>[^{]*\{[^}]*?base\s*\(\s*typeof\s*\(\s*([\w.]+)\s*\)\s*,\s*("?[\w.]+"?|nameof\s*\(\s*[\w.]+\s*\))\s*\)', s):
+            connectors[m.group(1).split(".")[-1]] = re.sub(r'^nameof\s*\(\s*(?:[\w.]*\.)?(\w+)\s*\)$', r'"\1"', m.group(2))
         spans, stack, depth, pending = [], [], 0, None
         for m in re.finditer(r'\bclass\s+(\w+)|[{}]|\bnew\s+(?:[\w.]*\.)?BusinessColumn\s*\(', s):
             t = m.group(0)

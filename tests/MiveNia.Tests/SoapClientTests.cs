@@ -44,9 +44,8 @@ namespace MiveNia.Tests
                     var bytes = Encoding.UTF8.GetBytes(Envelope(replyBody));
                     ctx.Response.StatusCode = status;
                     ctx.Response.ContentType = "text/xml; charset=utf-8";
-                    ctx.Response.ContentLength64 = bytes.Length;
-                    ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                    ctx.Response.OutputStream.Close();
+                    ctx.Response.KeepAlive = false;
+                    ctx.Response.Close(bytes, false);
                     return seen;
                 }
                 finally
@@ -103,6 +102,27 @@ namespace MiveNia.Tests
             Assert.Contains("<ignoreSystemFilters>true</ignoreSystemFilters>", body);
             Assert.Contains("Source</", body);
             Assert.Contains("Description</", body);
+        }
+
+        [Fact]
+        public void UserFieldValuesComeBackTypedByTheirXsiType()
+        {
+            var served = ServeOnce(out var url, 200,
+                "<GetCustomerUserFieldValuesResponse xmlns=\"" + Tempuri + "\"><GetCustomerUserFieldValuesResult xmlns:a=\"" + Dto + "\" xmlns:i=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:x=\"http://www.w3.org/2001/XMLSchema\">"
+                + "<a:UserfieldValueDTO><a:FieldName>Route</a:FieldName><a:FieldType>ufInteger</a:FieldType><a:Value i:type=\"x:int\">12</a:Value></a:UserfieldValueDTO>"
+                + "<a:UserfieldValueDTO><a:FieldName>Gate code</a:FieldName><a:FieldType>ufString</a:FieldType><a:Value i:nil=\"true\"/></a:UserfieldValueDTO>"
+                + "</GetCustomerUserFieldValuesResult></GetCustomerUserFieldValuesResponse>");
+            var svc = new AlleViaService { Url = url, Timeout = 10000 };
+
+            var values = svc.GetCustomerUserFieldValues("AARONFIT0001");
+
+            Assert.Contains("<customerNum>AARONFIT0001</customerNum>", served.Result.Body);
+            Assert.Equal(2, values.Length);
+            Assert.Equal("Route", values[0].FieldName);
+            Assert.Equal(UserFieldDataType.ufInteger, values[0].FieldType);
+            Assert.Equal(12, values[0].Value);
+            Assert.Equal(UserFieldDataType.ufString, values[1].FieldType);
+            Assert.Null(values[1].Value);
         }
 
         [Fact]

@@ -1329,6 +1329,367 @@ namespace MiveNia.Mobile.PresenterLogic.AlleViaService {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class BreadCrumbDTO {
+        
+        private int categoryIdField;
+        
+        private bool categoryIdFieldSpecified;
+        
+        private string categoryNameField;
+        
+        /// <remarks/>
+        public int CategoryId {
+            get {
+                return this.categoryIdField;
+            }
+            set {
+                this.categoryIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CategoryIdSpecified {
+            get {
+                return this.categoryIdFieldSpecified;
+            }
+            set {
+                this.categoryIdFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string CategoryName {
+            get {
+                return this.categoryNameField;
+            }
+            set {
+                this.categoryNameField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class CatalogSectionDTO {
+        
+        private int catalogIDField;
+        
+        private bool catalogIDFieldSpecified;
+        
+        private string catalogNameField;
+        
+        private int sectionCountField;
+        
+        private bool sectionCountFieldSpecified;
+        
+        private string sectionNameField;
+        
+        /// <remarks/>
+        public int CatalogID {
+            get {
+                return this.catalogIDField;
+            }
+            set {
+                this.catalogIDField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CatalogIDSpecified {
+            get {
+                return this.catalogIDFieldSpecified;
+            }
+            set {
+                this.catalogIDFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string CatalogName {
+            get {
+                return this.catalogNameField;
+            }
+            set {
+                this.catalogNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int SectionCount {
+            get {
+                return this.sectionCountField;
+            }
+            set {
+                this.sectionCountField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool SectionCountSpecified {
+            get {
+                return this.sectionCountFieldSpecified;
+            }
+            set {
+                this.sectionCountFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string SectionName {
+            get {
+                return this.sectionNameField;
+            }
+            set {
+                this.sectionNameField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class CRMContactSaveDTO {
+        
+        private string cRMContactXmlField;
+        
+        private ResultDTO uDFPreScriptResultField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string CRMContactXml {
+            get {
+                return this.cRMContactXmlField;
+            }
+            set {
+                this.cRMContactXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public ResultDTO UDFPreScriptResult {
+            get {
+                return this.uDFPreScriptResultField;
+            }
+            set {
+                this.uDFPreScriptResultField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class CustomerSaveDTO {
+        
+        private string customerXmlField;
+        
+        private ResultDTO uDFPreScriptResultField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string CustomerXml {
+            get {
+                return this.customerXmlField;
+            }
+            set {
+                this.customerXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public ResultDTO UDFPreScriptResult {
+            get {
+                return this.uDFPreScriptResultField;
+            }
+            set {
+                this.uDFPreScriptResultField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class InteractionSaveDTO {
+        
+        private string interactionXmlField;
+        
+        private ResultDTO uDFPreScriptResultField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string InteractionXml {
+            get {
+                return this.interactionXmlField;
+            }
+            set {
+                this.interactionXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public ResultDTO UDFPreScriptResult {
+            get {
+                return this.uDFPreScriptResultField;
+            }
+            set {
+                this.uDFPreScriptResultField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class FullLineItemDTO {
+        
+        private string serializedLineItemField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string serializedLineItem {
+            get {
+                return this.serializedLineItemField;
+            }
+            set {
+                this.serializedLineItemField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class LineItemNumberListDTO {
+        
+        private LineItemNumberDTO[] lineItemNumberDTOsField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+        public LineItemNumberDTO[] LineItemNumberDTOs {
+            get {
+                return this.lineItemNumberDTOsField;
+            }
+            set {
+                this.lineItemNumberDTOsField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class LineItemNumberDTO {
+        
+        private int componentSequenceNumberField;
+        
+        private bool componentSequenceNumberFieldSpecified;
+        
+        private string itemNumberField;
+        
+        private int lineNumberField;
+        
+        private bool lineNumberFieldSpecified;
+        
+        /// <remarks/>
+        public int ComponentSequenceNumber {
+            get {
+                return this.componentSequenceNumberField;
+            }
+            set {
+                this.componentSequenceNumberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ComponentSequenceNumberSpecified {
+            get {
+                return this.componentSequenceNumberFieldSpecified;
+            }
+            set {
+                this.componentSequenceNumberFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string ItemNumber {
+            get {
+                return this.itemNumberField;
+            }
+            set {
+                this.itemNumberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int LineNumber {
+            get {
+                return this.lineNumberField;
+            }
+            set {
+                this.lineNumberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool LineNumberSpecified {
+            get {
+                return this.lineNumberFieldSpecified;
+            }
+            set {
+                this.lineNumberFieldSpecified = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
     public enum UserFieldDataType {
         

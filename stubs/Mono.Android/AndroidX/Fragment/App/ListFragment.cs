@@ -38,6 +38,8 @@ namespace AndroidX.Fragment.App
                     _list = View as ListView ?? View.FindViewById<ListView>(Android.Resource.Id.List)
                         ?? throw new Java.Lang.Exception("Your content must have a ListView whose id attribute is 'android.R.id.list'");
                     _list.Adapter = _adapter;
+                    var list = _list;
+                    list.ItemClick += (sender, e) => OnListItemClick(list, e.View, e.Position, e.Id);
                 }
                 return _list;
             }
@@ -62,5 +64,8 @@ namespace AndroidX.Fragment.App
         }
 
         public void SetSelection(int position) { ListView.SetSelection(position); }
+
+        /// <summary>A tap on a row of the list.</summary>
+        public virtual void OnListItemClick(ListView l, View v, int position, long id) { }
     }
 }

@@ -950,7 +950,7 @@ namespace MiveNia.Mobile.Bus
 			get
 			{
 				// Formats Phone_2, the same number that CanCallCellphone checks.
-				return MiveNia.Core.Misc.Utils.FormatPhone(Vals.Phone_2);
+				return Vals.Phone_2.FormatPhone();
 			}
 		}
 
@@ -1008,7 +1008,7 @@ namespace MiveNia.Mobile.Bus
 			get
 			{
 				// Formats Phone_1, the same number that CanCallPhone checks.
-				return MiveNia.Core.Misc.Utils.FormatPhone(Vals.Phone_1);
+				return Vals.Phone_1.FormatPhone();
 			}
 		}
 

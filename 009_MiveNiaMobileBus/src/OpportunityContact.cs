@@ -761,7 +761,7 @@ namespace MiveNia.Mobile.Bus
         /// </summary>
         public string CellphoneNumber
         {
-            get { return MiveNia.Core.Misc.Utils.FormatPhone(Vals.Phone_2); }
+            get { return Vals.Phone_2.FormatPhone(); }
         }
 
         public int ContactId
@@ -807,7 +807,7 @@ namespace MiveNia.Mobile.Bus
 
         public string PhoneNumber
         {
-            get { return MiveNia.Core.Misc.Utils.FormatPhone(Vals.Phone_1); }
+            get { return Vals.Phone_1.FormatPhone(); }
         }
 
         /// <summary>

@@ -103,7 +103,7 @@ namespace MiveNia.Core.Misc
 			}
 		}
 
-		public static bool IsContractMismatch(Exception ex)
+		public static bool IsContractMismatch(this Exception ex)
 		{
 			// Detection relies on the fault message text.
 			return ex is SoapException && ex.Message.Contains("ContractFilter mismatch");
@@ -131,7 +131,7 @@ namespace MiveNia.Core.Misc
 		/// phone must not be null. Example: "555-1234" gives "(   ) 555-1234", and "55512345671234"
 		/// gives "(555) 123-4567 x1234".
 		/// </summary>
-		public static string FormatPhone(string phone)
+		public static string FormatPhone(this string phone)
 		{
 			if (phone.StartsWith("+"))
 			{

@@ -199,7 +199,7 @@ namespace MiveNia.Data.Ares.Data
                 }
                 catch (Exception ex)
                 {
-                    if (_failbackDataFetcherMethod != null && _failbackDataFetcherMethod != _dataFetcherMethod && Utils.IsContractMismatch(ex))
+                    if (_failbackDataFetcherMethod != null && _failbackDataFetcherMethod != _dataFetcherMethod && ex.IsContractMismatch())
 					{
                         _dataFetcherMethod = _failbackDataFetcherMethod;
 					}
@@ -237,7 +237,7 @@ namespace MiveNia.Data.Ares.Data
                 }
                 catch (Exception ex)
                 {
-                    if (_failbackDataFetcherMethod != null && _failbackDataFetcherMethod != _dataFetcherMethod && Utils.IsContractMismatch(ex))
+                    if (_failbackDataFetcherMethod != null && _failbackDataFetcherMethod != _dataFetcherMethod && ex.IsContractMismatch())
                     {
                         _dataFetcherMethod = _failbackDataFetcherMethod;
                         continue;

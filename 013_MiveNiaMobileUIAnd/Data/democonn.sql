@@ -70,8 +70,8 @@ INSERT INTO SystemSetting (Settings_Name, Settings, Changed_On, Changed_By) VALU
 INSERT INTO CompanySetup (Row_ID, Currency, Next_Customer_Num, Primary_Customer_Addr_Code, Default_Warehouse, Default_Non_Inventory_Uofm, Company_Name, Contact_Person, Street_Address, City, State, Zip, Country, Phones, Email, Web_Site, Currency_Dec) VALUES
  (1, 'USD', 'CUST0001', 'PRIMARY', 'MAIN', 'Each', 'Demo Wholesale Co.', 'Dana Whitfield', '400 Commerce Way', 'Springfield', 'IL', '62701', 'USA', '217-555-0100', 'office@example.com', 'www.example.com', 2);
 
-INSERT INTO SalesSetup (Row_ID, Salespersons_Unique, Territories_Unique, Default_Location, Qty_Shortage_Option, Extended_Pricing_Enabled, Has_Signature_Capture, UDF_Note_Types, Has_QuickPick_Module, Has_Dispatch_Module, Has_CRM_Module, MultiBin_Enabled, Non_Inventory_Qty_Decimals, Non_Inventory_Currency_Decimals, Functional_Currency, MultiCurrency_Enabled, Has_Prospect_Contact_Links, Has_Opportunity_Contact_Links) VALUES
- (1, 1, 1, 'MAIN', 1, 0, 1, 'General; Follow-up; Complaint', 1, 1, 1, 0, 0, 2, 'USD', 0, 1, 1);
+INSERT INTO SalesSetup (Row_ID, Default_Location, Qty_Shortage_Option, Extended_Pricing_Enabled, Has_Signature_Capture, UDF_Note_Types, Has_QuickPick_Module, Has_Dispatch_Module, Has_CRM_Module, MultiBin_Enabled, Non_Inventory_Qty_Decimals, Non_Inventory_Currency_Decimals, Functional_Currency, MultiCurrency_Enabled, Has_Prospect_Contact_Links, Has_Opportunity_Contact_Links) VALUES
+ (1, 'MAIN', 1, 0, 1, 'General; Follow-up; Complaint', 1, 1, 1, 0, 0, 2, 'USD', 0, 1, 1);
 
 INSERT INTO SalesComment (CommentID, Comment) VALUES
  ('DELIVERY', 'Deliver to the loading dock at the rear of the building.'),
@@ -262,6 +262,21 @@ INSERT INTO QuickPickItem (Category_Item_ID, Category_ID, Item_Number, Item_Name
  (3, 2, 'OF-3001', 'Ergonomic office chair', 1, 'Each', 'EACH', 1, 'demo', '2026-10-01 08:00:00', 0),
  (4, 2, 'OF-3002', 'Standing desk frame', 1, 'Each', 'EACH', 2, 'demo', '2026-10-01 08:00:00', 0);
 
+INSERT INTO TaxCode (Tax_Code, Description, Taxable, Inactive) VALUES
+ ('TAX', 'Taxable goods', 1, 0), ('NON', 'Non-taxable', 0, 0);
+
+-- A customer catalog to order from (sales document entry).
+INSERT INTO Catalog (Catalog_ID, Catalog_Name, Customer_Num, Customer_Name, Doc_ID, Description) VALUES
+ (1, 'Alden restock', 'ALDEN001', 'Alden Hardware Supply', 'STDORD', 'Tools Alden reorders every month');
+
+INSERT INTO CatalogLineItemDefinition (Catalog_ID, CatalogLineItem_ID, Seq, Item_Number, Par_Qty, Item_Description, Item_Short_Name) VALUES
+ (1, 1, 1, 'HW-1001', 4, 'Cordless drill 18V', 'Drill 18V'),
+ (1, 2, 2, 'HW-1002', 10, 'Drill bit set, 20 pieces', 'Bit set 20');
+
+INSERT INTO CatalogLineItem (CatalogLineItem_ID, Catalog_ID, Customer_Num, Doc_ID, Item_Number, Item_Short_Description, Item_Description, Selling_UOfM, Price_Per_UOfM, Par_Qty, Usage_Four_Weeks, Usage_Prior_Four_Weeks, Prev_Qty_1, Prev_Date_1, Item_Group, Seq) VALUES
+ (1, 1, 'ALDEN001', 'STDORD', 'HW-1001', 'Drill 18V', 'Cordless drill 18V', 'Each', 129.99, 4, 2, 3, 2, '2026-11-20 00:00:00', 'Power tools', 1),
+ (2, 1, 'ALDEN001', 'STDORD', 'HW-1002', 'Bit set 20', 'Drill bit set, 20 pieces', 'Each', 24.50, 10, 5, 6, 5, '2026-11-20 00:00:00', 'Accessories', 2);
+
 -- Customers with their addresses -----------------------------------------------------------------
 
 INSERT INTO Customer (Customer_Num, Customer_Name, Customer_Class, Main_Contact, Main_Address_1, Main_City, Main_State, Main_Zip, Main_Country,
@@ -306,6 +321,11 @@ INSERT INTO CustomerSearch (Customer_Num, Customer_Name, Customer_Class, Contact
  ('CASCADE01', 'Cascade Office Interiors', 'TRADE', 'Priya Natarajan', 'PRIMARY', 'Primary', '1550 Larimer Street', 'Suite 400', 'USA', 'US', 'Denver', 'CO', '80202', '303-555-0180', '303-555-0181', 'SR-MARK', 'Mark Osei', 'SOUTH', 'Net 15', 'USD', 'WHOLESALE', 0, 0, 'priya@cascadeoffice.example.com', 0, 0, 'Priya', 'Natarajan', 'Cascade Office Interiors', 'LOCAL DELIVERY', 'CO-SALES', 'MAIN', 1),
  ('CASCADE01', 'Cascade Office Interiors', 'TRADE', 'Accounts Payable', 'BILLING', 'Billing', 'PO Box 4410', NULL, 'USA', 'US', 'Denver', 'CO', '80217', '303-555-0185', NULL, 'SR-MARK', 'Mark Osei', 'SOUTH', 'Net 15', 'USD', 'WHOLESALE', 0, 0, 'ap@cascadeoffice.example.com', 0, 0, NULL, NULL, 'Cascade Office Interiors', 'LOCAL DELIVERY', 'CO-SALES', 'MAIN', 1),
  ('DELTA001', 'Delta Marine Services', 'TRADE', 'Carlos Mendez', 'PRIMARY', 'Primary', '300 Harbor Blvd', NULL, 'USA', 'US', 'Tampa', 'FL', '33602', '813-555-0163', NULL, 'SR-MARK', 'Mark Osei', 'SOUTH', 'Net 30', 'USD', 'WHOLESALE', 0, 1, 'carlos@deltamarine.example.com', 0, 0, 'Carlos', 'Mendez', 'Delta Marine Services', 'GROUND', 'FL-SALES', 'NORTH', 1);
+
+INSERT INTO CustomerLineItem (CustomerLineItem_ID, Customer_Number, Item_Number, Item_Description, Qty, UofM) VALUES
+ (1, 'ALDEN001', 'HW-1001', 'Cordless drill 18V', 2, 'Each'),
+ (2, 'ALDEN001', 'HW-1002', 'Drill bit set, 20 pieces', 5, 'Each'),
+ (3, 'DELTA001', 'MR-4001', 'Marine rope 50 ft', 10, 'Each');
 
 INSERT INTO CustomerAR (Customer_Num, Seq, Period, Period_Amt, Curr_Dec) VALUES
  ('ALDEN001', 1, 'Current', 406.39, 2), ('ALDEN001', 2, '31 - 60 Days', 0, 2), ('ALDEN001', 3, '61 - 90 Days', 0, 2), ('ALDEN001', 4, 'Over 90 Days', 0, 2),
@@ -388,6 +408,12 @@ INSERT INTO SalesLineLotNum (Sales_Doc_Type, Sales_Doc_Num, Line_Num, Component_
 INSERT INTO SalesDocumentPayment (Sales_Doc_Num, Sales_Doc_Type, Seq_Num, Payment_Type, Payment_Number, Customer_Num, Recv_Type, Check_Book, Amount_Paid, Doc_Date, Currency_ID, Is_Deleted, Transaction_Amount) VALUES
  ('INV1001', 'INVOICE', 1, 1, '2291', 'BRIGHT001', 1, 'OPERATING', 179.85, '2026-11-25 00:00:00', 'USD', 0, 179.85);
 
+INSERT INTO SalesDocumentID (Doc_ID, Sales_Doc_Type, Use_Manual_Fulfillment, Allocate_By) VALUES
+ ('STDORD', 'ORDER', 0, 1), ('STDQUOTE', 'QUOTE', 0, 0), ('STDINV', 'INVOICE', 0, 1), ('STDRTN', 'RETURN', 0, 0);
+
+INSERT INTO PaymentSearch (Sales_Doc_Num, Sales_Doc_Type, Seq_Num, Transaction_Type, Amount, Date, Check_Number, PayerName, Payment_Source) VALUES
+ ('INV1001', 'INVOICE', 1, 'Check', 179.85, '2026-11-25 00:00:00', '2291', 'Brightwater Cafe', 1);
+
 INSERT INTO SalesDocumentTrackingNumber (Sales_Doc_Type, Sales_Doc_Num, Tracking_Number, Synced) VALUES
  ('ORDER', 'ORD1001', '1Z999AA10123456784', 1);
 
@@ -430,6 +456,14 @@ INSERT INTO ProspectContact (Prospect_ID, Contact_ID, First_Name, Last_Name, Add
 
 INSERT INTO ProspectContactLink (Prospect_ID, Contact_ID, Synced) VALUES (1, 101, 1), (2, 102, 1);
 
+INSERT INTO CRMContactInteractionLink (Contact_ID, Interaction_ID, Synced) VALUES (101, 2, 1);
+
+-- Customers (Company_Type 4) and prospects (6) as the company searches list them.
+INSERT INTO CompanySearch (Company_Number, Company_Name, Company_Type, Historical, Sales_Person_ID, Num_Contacts)
+ SELECT c.Customer_Num, c.Customer_Name, 4, 0, c.Sales_Person_ID, (SELECT count(*) FROM CustomerAddr a WHERE a.Customer_Num = c.Customer_Num) FROM Customer c
+ UNION ALL
+ SELECT CAST(p.Prospect_ID AS TEXT), p.Prospect_Name, 6, p.Historical, p.Sales_Person_ID, (SELECT count(*) FROM ProspectContactLink l WHERE l.Prospect_ID = p.Prospect_ID) FROM Prospect p;
+
 INSERT INTO OpportunityStatus (Opportunity_Status_ID, Opportunity_Status, Opportunity_Status_Description, Sequence) VALUES
  (1, 'Open', 'Being worked on', 1), (2, 'Won', 'Closed as won', 2), (3, 'Lost', 'Closed as lost', 3);
 
@@ -453,6 +487,13 @@ INSERT INTO OpportunityCustomerLink (Opportunity_ID, Customer_Num, Synced) VALUE
 INSERT INTO OpportunityProspect (Opportunity_ID, Opportunity_Number, Opportunity_Description, Opportunity_Amount, Opportunity_Status_ID, Expected_Close_Date, Prospect_ID, Prospect_Name, Historical, Sales_Person_ID, Sales_Territory, Opportunity_Status, Total) VALUES
  (2, 'OPP-0002', 'Work lights for the landscaping crews', 719.40, 1, '2027-02-15 00:00:00', 1, 'Evergreen Landscaping', 0, 'SR-ANNA', 'NORTH', 'Open', 719.40);
 INSERT INTO OpportunityProspectLink (Opportunity_ID, Prospect_ID, Synced) VALUES (2, 1, 1);
+
+INSERT INTO OpportunityLinkSearch (Opportunity_ID, Company_Number, Company_Name, Company_Type, Historical, Sales_Person_ID, Num_Contacts)
+ SELECT l.Opportunity_ID, s.Company_Number, s.Company_Name, s.Company_Type, s.Historical, s.Sales_Person_ID, s.Num_Contacts
+ FROM OpportunityCustomerLink l JOIN CompanySearch s ON s.Company_Number = l.Customer_Num AND s.Company_Type = 4
+ UNION ALL
+ SELECT l.Opportunity_ID, s.Company_Number, s.Company_Name, s.Company_Type, s.Historical, s.Sales_Person_ID, s.Num_Contacts
+ FROM OpportunityProspectLink l JOIN CompanySearch s ON s.Company_Number = CAST(l.Prospect_ID AS TEXT) AND s.Company_Type = 6;
 
 INSERT INTO OpportunityContact (Opportunity_ID, Contact_ID, First_Name, Last_Name, Address, City, State, Zip, Country, Country_Code, Phone_1, Email_Address, Sales_Person_ID, Do_Not_Mail, Do_Not_Email, Do_Not_Fax, Prospect_ID, Do_Not_Call_1, Do_Not_Call_2, Created_By, Created_On, Updated_By, Updated_On)
  SELECT 2, Contact_ID, First_Name, Last_Name, Address, City, State, Zip, Country, Country_Code, Phone_1, Email_Address, Sales_Person_ID, Do_Not_Mail, Do_Not_Email, Do_Not_Fax, Prospect_ID, Do_Not_Call_1, Do_Not_Call_2, Created_By, Created_On, Updated_By, Updated_On

@@ -38,7 +38,12 @@ def call_args(s, i):
 def scan(src):
     """Business object -> table name, and top-level class -> its BusinessColumn argument lists."""
     connectors, columns, table_names = {}, {}, {}
+    part = os.path.dirname(os.path.normpath(src))
+    proj = open(glob.glob(os.path.join(part, "*.csproj"))[0]).read()
+    left_out = {os.path.normpath(os.path.join(part, p)) for p in re.findall(r'<Compile Remove="([^"]+)"', proj)}
     for f in sorted(glob.glob(os.path.join(src, "**", "*.cs"), recursive=True)):
+        if os.path.normpath(f) in left_out:
+            continue
         s = strip_comments(open(f, encoding="utf-8-sig").read())
         for m in re.finditer(r'SqlLiteConnector\s*<[^>]*>[^{]*\{[^}]*?base\s*\(\s*typeof\s*\(\s*([\w.]+)\s*\)\s*,\s*("?[\w.]+"?|nameof\s*\(\s*[\w.]+\s*\))\s*\)', s):
             connectors[m.group(1).split(".")[-1]] = re.sub(r'^nameof\s*\(\s*(?:[\w.]*\.)?(\w+)\s*\)$', r'"\1"', m.group(2))
@@ -80,6 +85,8 @@ def column(args):
     key = pos[9:10] == ["true"]
     identity = named.get("Identity", named.get("IsIdentity", pos[10] if len(pos) > 10 else "false")) == "true"
     low = dbtype.lower()
+    if low == "timestamp":
+        low = "binary"  # the business objects hold it as byte[]; SQLite reads a timestamp as a date
     if low in ("char", "nchar", "varchar", "nvarchar", "binary", "varbinary"):
         text = "%s(%d)" % (low, size) if size > 0 else low  # (max) is not SQLite
     elif low in ("decimal", "numeric", "money", "smallmoney"):

@@ -536,6 +536,8 @@ INSERT INTO SalesDocumentInteraction (Sales_Doc_Type, Sales_Doc_Num, Interaction
 INSERT INTO SalesDocumentInteractionLink (Sales_Doc_Type, Sales_Doc_Num, Interaction_ID, Synced) VALUES ('ORDER', 'ORD1001', 4, 1);
 
 -- Dispatch: a route with its stops, driver and vehicle -------------------------------------------
+-- The route runs on the day the database is built: offline, DispatchHelper lists the routes that
+-- start from yesterday to the day after tomorrow.
 
 INSERT INTO DispatchDriver (Driver_ID, Longitude, Latitude, First_Name, Middle, Last_Name, Synced) VALUES
  (1, -89.650148, 39.781721, 'Sam', NULL, 'Ortiz', 1);
@@ -550,11 +552,11 @@ INSERT INTO DispatchAppointmentType (Type_ID, Seq, Name, Description, Color, Is_
  (1, 1, 'Delivery', 'Deliver goods', -16776961, 1, '2026-01-01 07:00:00', '2026-01-01 17:00:00', '2026-01-01 00:20:00');
 
 INSERT INTO DispatchRoute (Dispatch_ID, Vehicle_ID, Driver_ID, Route_Name, Description, Route_Start_Time, Warehouse, Address_Line_1, City, State, ZipCode, Total_Miles, Note, Status, Inactive) VALUES
- (1, 1, 1, 'Springfield morning', 'Local deliveries from the main warehouse', '2026-12-15 07:30:00', 'MAIN', '400 Commerce Way', 'Springfield', 'IL', '62701', 14.6, 'Load the drills first.', 'Scheduled', 0);
+ (1, 1, 1, 'Springfield morning', 'Local deliveries from the main warehouse', datetime('now', 'start of day', '+450 minutes'), 'MAIN', '400 Commerce Way', 'Springfield', 'IL', '62701', 14.6, 'Load the drills first.', 'Scheduled', 0);
 
 INSERT INTO DispatchRouteStop (Stop_ID, Dispatch_ID, Vehicle_ID, Driver_ID, Customer_Num, Ship_To, From_Address_Line_1, From_City, From_State, From_ZipCode, To_Address_Line_1, To_Address_Line_2, To_City, To_State, To_ZipCode, Description, Delivery_Date, Departure_Time, Arrival_Time, Stop_Type, Note, Status, Sequence, Longitude, Latitude, Inactive, Sales_Doc_Num, Sales_Doc_Type, Synced, Number_Of_Linked_Sales_Docs, Route_Start_Time, Customer_Name) VALUES
- (1, 1, 1, 1, 'ALDEN001', 'WAREHOUSE', '400 Commerce Way', 'Springfield', 'IL', '62701', '90 Industrial Park Rd', 'Dock 3', 'Springfield', 'IL', '62707', 'Deliver ORD1001', '2026-12-15 00:00:00', '2026-12-15 07:30:00', '2026-12-15 08:05:00', 'Delivery', 'Ask for Joe Brandt.', 'Scheduled', 1, -89.622001, 39.760112, 0, 'ORD1001', 'ORDER', 1, 1, '2026-12-15 07:30:00', 'Alden Hardware Supply'),
- (2, 1, 1, 1, 'ALDEN001', 'PRIMARY', '90 Industrial Park Rd', 'Springfield', 'IL', '62707', '12 Market Street', NULL, 'Springfield', 'IL', '62704', 'Drop off promotion flyers', '2026-12-15 00:00:00', '2026-12-15 08:30:00', '2026-12-15 08:45:00', 'Delivery', NULL, 'Scheduled', 2, -89.646999, 39.798441, 0, NULL, NULL, 1, 0, '2026-12-15 07:30:00', 'Alden Hardware Supply');
+ (1, 1, 1, 1, 'ALDEN001', 'WAREHOUSE', '400 Commerce Way', 'Springfield', 'IL', '62701', '90 Industrial Park Rd', 'Dock 3', 'Springfield', 'IL', '62707', 'Deliver ORD1001', datetime('now', 'start of day'), datetime('now', 'start of day', '+450 minutes'), datetime('now', 'start of day', '+485 minutes'), 'Delivery', 'Ask for Joe Brandt.', 'Scheduled', 1, -89.622001, 39.760112, 0, 'ORD1001', 'ORDER', 1, 1, datetime('now', 'start of day', '+450 minutes'), 'Alden Hardware Supply'),
+ (2, 1, 1, 1, 'ALDEN001', 'PRIMARY', '90 Industrial Park Rd', 'Springfield', 'IL', '62707', '12 Market Street', NULL, 'Springfield', 'IL', '62704', 'Drop off promotion flyers', datetime('now', 'start of day'), datetime('now', 'start of day', '+510 minutes'), datetime('now', 'start of day', '+525 minutes'), 'Delivery', NULL, 'Scheduled', 2, -89.646999, 39.798441, 0, NULL, NULL, 1, 0, datetime('now', 'start of day', '+450 minutes'), 'Alden Hardware Supply');
 
 INSERT INTO DispatchSalesDocLink (Link_ID, Stop_ID, Sales_Doc_Num, Sales_Doc_Type) VALUES (1, 1, 'ORD1001', 'ORDER');
 

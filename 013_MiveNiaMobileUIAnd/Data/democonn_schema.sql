@@ -487,7 +487,7 @@ create table [CustomerCreditCard] (
 	[Created_By] nvarchar(100) NULL, 
 	[Changed_On] datetime NULL, 
 	[Changed_By] nvarchar(50) NULL, 
-	[Dtstamp] timestamp NULL, 
+	[Dtstamp] binary(8) NULL, 
 	[IsDefault] bit NULL, 
 	[Type] INTEGER NOT NULL DEFAULT 0, 
 	[TokenStorage] INTEGER NOT NULL DEFAULT 0, 
@@ -764,7 +764,7 @@ create table [Email] (
 	[Created_By] nvarchar(50) NULL, 
 	[Changed_On] datetime NULL, 
 	[Changed_By] nvarchar(50) NULL, 
-	[Dtstamp] timestamp NULL, 
+	[Dtstamp] binary(8) NULL, 
 	[Synced] bit NULL, 
 PRIMARY KEY ( Email_ID AUTOINCREMENT) );
 create table [EmailAddresseeDefinition] ( 
@@ -1390,7 +1390,7 @@ create table [Phone] (
 	[Created_By] nvarchar(50) NULL, 
 	[Changed_On] datetime NULL, 
 	[Changed_By] nvarchar(50) NULL, 
-	[Dtstamp] timestamp NULL, 
+	[Dtstamp] binary(8) NULL, 
 	[Synced] bit NULL, 
 PRIMARY KEY ( Phone_ID AUTOINCREMENT) );
 create table [PriceLevel] ( 
@@ -1725,7 +1725,7 @@ create table [SalesDocType] (
 	[Purchases_Allowed] bit NULL, 
 	[Inactive] bit NULL, 
 	[Shown] bit NULL, 
-	[Dtstamp] timestamp NULL, 
+	[Dtstamp] binary(8) NULL, 
 	[QBType] nvarchar(15) NULL, 
 PRIMARY KEY( Sales_Doc_Type ) );
 create table [SalesDocument] ( 
@@ -2014,19 +2014,17 @@ create table [SalesDocumentPayment] (
 PRIMARY KEY( Sales_Doc_Num,Sales_Doc_Type,Seq_Num ) );
 create table [SalesDocumentSignature] ( 
 	[SignatureID] INTEGER NULL, 
-	[Created_Date] nvarchar(10) NULL, 
-	[Created_Time] nvarchar(10) NULL, 
-	[Sales_Doc_Type] nvarchar(16) NULL, 
-	[Sales_Doc_Num] nchar(21) NULL, 
-	[Doc_Key] INTEGER NOT NULL DEFAULT 0, 
-	[Signature] image NULL, 
-	[Synced] bit NULL, 
+	[Sales_Doc_Type] varchar(9) NULL, 
+	[Sales_Doc_Num] varchar(21) NULL, 
+	[Doc_Key] INTEGER NULL DEFAULT 0, 
+	[Signature] nvarchar NULL, 
 	[Signature_Image] varbinary NULL, 
 	[Is_Mobile_Signature] bit NULL, 
+	[Synced] bit NULL, 
 	[Signature_Decrypted] nvarchar NULL, 
 	[Signature_Image_Decrypted] varbinary NULL, 
 	[Source] varchar(7) NULL, 
-PRIMARY KEY ( SignatureID AUTOINCREMENT) );
+PRIMARY KEY ( SignatureID AUTOINCREMENT), UNIQUE ( Sales_Doc_Type,Sales_Doc_Num,Doc_Key, SignatureID ) );
 create table [SalesDocumentTrackingNumber] ( 
 	[Sales_Doc_Type] varchar(16) NULL, 
 	[Sales_Doc_Num] char(21) NULL, 
@@ -2209,18 +2207,7 @@ create table [SalesRep] (
 	[Sales_Person_Last_Name] char(21) NULL, 
 PRIMARY KEY( Sales_Person_ID ) );
 create table [SalesSetup] ( 
-	[Row_ID] INTEGER NOT NULL DEFAULT 0, 
-	[Salespersons_Unique] bit NULL, 
-	[Territories_Unique] bit NULL, 
-	[Use_Sales_Dollars] bit NULL, 
-	[Assign_Group_ID] bit NULL, 
-	[Salesperson_Format] datetime NULL, 
-	[Salesperson_Separator] datetime NULL, 
-	[Territory_Format] datetime NULL, 
-	[Territory_Separator] datetime NULL, 
-	[User_Defined1] nvarchar(9) NULL, 
-	[User_Defined2] nvarchar(10) NULL, 
-	[User_Defined3] nvarchar(11) NULL, 
+	[Row_ID] INTEGER NULL DEFAULT 0, 
 	[Default_Location] nvarchar(15) NULL, 
 	[Qty_Shortage_Option] INTEGER NOT NULL DEFAULT 0, 
 	[Extended_Pricing_Enabled] bit NULL, 
@@ -2257,7 +2244,8 @@ create table [SalesSetup] (
 	[Functional_Currency] char(15) NULL, 
 	[MultiCurrency_Enabled] bit NULL, 
 	[Has_Prospect_Contact_Links] bit NULL, 
-	[Has_Opportunity_Contact_Links] bit NULL );
+	[Has_Opportunity_Contact_Links] bit NULL, 
+PRIMARY KEY( Row_ID ) );
 create table [SalesTerritory] ( 
 	[Territory] nvarchar(15) NULL, 
 	[Description] nvarchar(31) NULL, 
@@ -2497,7 +2485,7 @@ create table [SystemSetting] (
 	[Settings] text NULL, 
 	[Changed_On] datetime NULL, 
 	[Changed_By] varchar(100) NULL, 
-	[Dtstamp] timestamp NULL, 
+	[Dtstamp] binary(8) NULL, 
 PRIMARY KEY( Settings_Name ) );
 create table [SystemUser] ( 
 	[User_Name] nvarchar(50) NULL, 

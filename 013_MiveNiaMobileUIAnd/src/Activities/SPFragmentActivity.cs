@@ -96,6 +96,17 @@ namespace MiveNia.Mobile.UI.And.Activities
             outState.PutInt(MAIN_CONTENTS_KEY, _mainContents.Id);
         }
 
+        /// <summary>
+        /// Set once OnDestroy ran, so late callbacks can leave the screen alone.
+        /// </summary>
+        public bool Destroyed { get; private set; }
+
+        protected override void OnDestroy()
+        {
+            Destroyed = true;
+            base.OnDestroy();
+        }
+
         protected override void OnResume()
         {
             base.OnResume();

@@ -14,6 +14,7 @@ namespace Android.Content
     {
         public const string InputMethodService = "input_method";
         public const string LocationService = "location";
+        public const string PrintService = "print";
         public const string LayoutInflaterService = "layout_inflater";
         public const string NotificationService = "notification";
         public const string BluetoothService = "bluetooth";
@@ -45,6 +46,17 @@ namespace Android.Content
 
         public virtual string PackageName => "com.mivenia.mobile";
 
+        /// <summary>The app's cache folder, "cache" in the data folder.</summary>
+        public virtual Java.IO.File CacheDir
+        {
+            get
+            {
+                var dir = new Java.IO.File(Path.Combine(DataFolder, "cache"));
+                dir.Mkdirs();
+                return dir;
+            }
+        }
+
         public virtual Context ApplicationContext => Android.App.Application.Context;
 
         public virtual AssetManager Assets => AssetManager.Instance;
@@ -75,6 +87,8 @@ namespace Android.Content
                 return Android.Locations.LocationManager.Instance;
             if (name == NotificationService)
                 return Android.App.NotificationManager.Instance;
+            if (name == PrintService)
+                return Android.Print.PrintManager.Instance;
             return null;
         }
 

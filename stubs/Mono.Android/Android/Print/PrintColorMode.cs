@@ -1,0 +1,9 @@
+// Stand-in for Android.Print.PrintColorMode.
+namespace Android.Print
+{
+    public enum PrintColorMode
+    {
+        Monochrome = 1,
+        Color = 2,
+    }
+}

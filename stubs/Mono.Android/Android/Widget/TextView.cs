@@ -37,6 +37,8 @@ namespace Android.Widget
 
         public Android.Views.InputMethods.ImeAction ImeOptions { get; set; }
 
+        public Android.Text.Method.IKeyListener KeyListener { get; set; }
+
         /// <summary>The keyboard's action key pressed in this field: EditorAction handlers get it first.</summary>
         public bool OnEditorAction(Android.Views.InputMethods.ImeAction actionCode)
         {

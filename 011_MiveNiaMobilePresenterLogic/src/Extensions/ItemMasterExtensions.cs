@@ -25,8 +25,8 @@ namespace MiveNia.Mobile.PresenterLogic.Extensions
 				{
 					switch (component.Vals.Valuation_Method)
 					{
-						case Valuation_Methods.Blended:
-						case Valuation_Methods.Standard:
+						case Valuation_Methods.FIFO_Periodic:
+						case Valuation_Methods.LIFO_Periodic:
 							// Each component adds its unit cost times its quantity per base unit,
 							// for example 2.50 × 4 = 10.00.
 							kitCost += component.Vals.Standard_Cost * component.Vals.Qty_Per_Base_UOfM;
@@ -43,12 +43,12 @@ namespace MiveNia.Mobile.PresenterLogic.Extensions
 			{
 				switch (item.Vals.Valuation_Method)
 				{
-					case Valuation_Methods.LIFO:
-					case Valuation_Methods.FIFO:
-					case Valuation_Methods.Average:
+					case Valuation_Methods.LIFO_Perpetual:
+					case Valuation_Methods.FIFO_Perpetual:
+					case Valuation_Methods.Average_Perpetual:
 						return item.Vals.Current_Cost;
-					case Valuation_Methods.Blended:
-					case Valuation_Methods.Standard:
+					case Valuation_Methods.FIFO_Periodic:
+					case Valuation_Methods.LIFO_Periodic:
 						return item.Vals.Standard_Cost;
 					// For other methods, standard cost wins whenever it is non-zero, otherwise
 					// current cost is used.

@@ -33,7 +33,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
             AddSortColumn(CRMContact.Cols.State, true);
             // Contact ID acts as a fallback sort and sits under the Misc category, not among the
             // name and address sorts.
-            AddSortColumn(CRMContact.Cols.Contact_ID, true, null, SortColumnCategory.Misc);
+            AddSortColumn(CRMContact.Cols.Contact_ID, true, null, SortColumnCategory.Numeric);
         }
 
         public override void DefineSearchableColumns()

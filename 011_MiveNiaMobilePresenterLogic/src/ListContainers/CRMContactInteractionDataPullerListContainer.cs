@@ -26,8 +26,8 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
         {
             // Created On is sorted descending, so the newest interactions come first. Interaction
             // ID then breaks ties in ascending order.
-            AddSortColumn(CRMContactInteraction.Cols.Created_On, false, null, SortColumnCategory.Misc);
-            AddSortColumn(CRMContactInteraction.Cols.Interaction_ID, true, null, SortColumnCategory.Misc);
+            AddSortColumn(CRMContactInteraction.Cols.Created_On, false, null, SortColumnCategory.Numeric);
+            AddSortColumn(CRMContactInteraction.Cols.Interaction_ID, true, null, SortColumnCategory.Numeric);
             // Subject is the only sort offered outside the Misc category.
             AddSortColumn(CRMContactInteraction.Cols.Subject, true);
         }

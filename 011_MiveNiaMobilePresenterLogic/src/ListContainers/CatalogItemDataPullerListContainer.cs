@@ -23,7 +23,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
         public override void DefineSortableColumns()
         {
             // Catalog items keep their default sequence order, shown under the Misc sort category.
-            AddSortColumn(CatalogLineItem.Cols.Seq, true, "Default Sequence", SortColumnCategory.Misc);
+            AddSortColumn(CatalogLineItem.Cols.Seq, true, "Default Sequence", SortColumnCategory.Numeric);
         }
 
         public override void DefineIdentifierColumns()

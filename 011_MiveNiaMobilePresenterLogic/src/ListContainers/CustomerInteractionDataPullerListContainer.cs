@@ -26,8 +26,8 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
         {
             // Created On sorts descending so the newest entries come first, and Interaction ID
             // breaks ties in ascending order.
-            AddSortColumn(CustomerInteraction.Cols.Created_On, false, null, SortColumnCategory.Misc);
-            AddSortColumn(CustomerInteraction.Cols.Interaction_ID, true, null, SortColumnCategory.Misc);
+            AddSortColumn(CustomerInteraction.Cols.Created_On, false, null, SortColumnCategory.Numeric);
+            AddSortColumn(CustomerInteraction.Cols.Interaction_ID, true, null, SortColumnCategory.Numeric);
             AddSortColumn(CustomerInteraction.Cols.Subject, true);
         }
 

@@ -77,8 +77,8 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
         {
             // Offline, or with no item-master metadata, no user fields are added.
             return (!App.IsOffline && Utils.VisibleUserfieldMetadata != null &&
-                    Utils.VisibleUserfieldMetadata.ContainsKey(BO_Types.ItemMaster))
-                ? Utils.VisibleUserfieldMetadata[BO_Types.ItemMaster]
+                    Utils.VisibleUserfieldMetadata.ContainsKey(BO_Types.Item_Master))
+                ? Utils.VisibleUserfieldMetadata[BO_Types.Item_Master]
                 : new List<UserfieldDTO>();
         }
 

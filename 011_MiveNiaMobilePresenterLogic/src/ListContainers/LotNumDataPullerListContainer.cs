@@ -21,7 +21,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 
         public override void DefineSortableColumns()
         {
-            this.AddSortColumn(InventoryLotNum.Cols.Lot_Num, true, null, SortColumnCategory.Alphabetical);
+            this.AddSortColumn(InventoryLotNum.Cols.Lot_Num, true, null, SortColumnCategory.Alpha);
         }
 
         public override void DefineSearchableColumns()

@@ -28,11 +28,11 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 
         public override void DefineSortableColumns()
         {
-            this.AddSortColumn(OpportunityContact.Cols.First_Name, true, null, SortColumnCategory.Alphabetical);
-            this.AddSortColumn(OpportunityContact.Cols.Last_Name, true, null, SortColumnCategory.Alphabetical);
-            this.AddSortColumn(OpportunityContact.Cols.Address, true, null, SortColumnCategory.Alphabetical);
-            this.AddSortColumn(OpportunityContact.Cols.City, true, null, SortColumnCategory.Alphabetical);
-            this.AddSortColumn(OpportunityContact.Cols.State, true, null, SortColumnCategory.Alphabetical);
+            this.AddSortColumn(OpportunityContact.Cols.First_Name, true, null, SortColumnCategory.Alpha);
+            this.AddSortColumn(OpportunityContact.Cols.Last_Name, true, null, SortColumnCategory.Alpha);
+            this.AddSortColumn(OpportunityContact.Cols.Address, true, null, SortColumnCategory.Alpha);
+            this.AddSortColumn(OpportunityContact.Cols.City, true, null, SortColumnCategory.Alpha);
+            this.AddSortColumn(OpportunityContact.Cols.State, true, null, SortColumnCategory.Alpha);
             this.AddSortColumn(OpportunityContact.Cols.Contact_ID);
         }
 

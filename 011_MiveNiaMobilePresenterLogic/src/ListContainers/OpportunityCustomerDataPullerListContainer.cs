@@ -21,8 +21,8 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 
         public override void DefineSortableColumns()
         {
-            this.AddSortColumn(OpportunityCustomer.Cols.Opportunity_Number, true, null, SortColumnCategory.Alphabetical);
-            this.AddSortColumn(OpportunityCustomer.Cols.Customer_Name, true, null, SortColumnCategory.Alphabetical);
+            this.AddSortColumn(OpportunityCustomer.Cols.Opportunity_Number, true, null, SortColumnCategory.Alpha);
+            this.AddSortColumn(OpportunityCustomer.Cols.Customer_Name, true, null, SortColumnCategory.Alpha);
         }
 
         public override void DefineSearchableColumns()

@@ -21,7 +21,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 
         public override void DefineSortableColumns()
         {
-            this.AddSortColumn(Opportunity.Cols.Opportunity_Number, true, null, SortColumnCategory.Alphabetical);
+            this.AddSortColumn(Opportunity.Cols.Opportunity_Number, true, null, SortColumnCategory.Alpha);
             this.AddSortColumn(Opportunity.Cols.Created_On);
         }
 

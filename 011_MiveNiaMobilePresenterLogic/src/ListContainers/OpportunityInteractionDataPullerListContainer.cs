@@ -26,7 +26,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
         {
             AddSortColumn(OpportunityInteraction.Cols.Created_On);
             AddSortColumn(OpportunityInteraction.Cols.Interaction_ID, sortable: true);
-            AddSortColumn(OpportunityInteraction.Cols.Subject, sortable: true, category: SortColumnCategory.String);
+            AddSortColumn(OpportunityInteraction.Cols.Subject, sortable: true, category: SortColumnCategory.Alpha);
         }
 
         public override void DefineSearchableColumns()

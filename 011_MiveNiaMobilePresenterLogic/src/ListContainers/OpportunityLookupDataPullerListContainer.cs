@@ -35,10 +35,10 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
         public override void DefineSortableColumns()
         {
             AddSortColumn(OpportunityLookup.Cols.Created_On);
-            AddSortColumn(OpportunityLookup.Cols.Opportunity_Number, sortable: true, category: SortColumnCategory.String);
+            AddSortColumn(OpportunityLookup.Cols.Opportunity_Number, sortable: true, category: SortColumnCategory.Alpha);
             // Total is registered as currency but without the sortable flag.
-            AddSortColumn(OpportunityLookup.Cols.Total, category: SortColumnCategory.Currency);
-            AddSortColumn(OpportunityLookup.Cols.Opportunity_Status, sortable: true, category: SortColumnCategory.String);
+            AddSortColumn(OpportunityLookup.Cols.Total, category: SortColumnCategory.Monetary);
+            AddSortColumn(OpportunityLookup.Cols.Opportunity_Status, sortable: true, category: SortColumnCategory.Alpha);
         }
 
         /// <summary>

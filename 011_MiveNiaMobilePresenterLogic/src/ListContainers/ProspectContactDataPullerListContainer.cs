@@ -37,11 +37,11 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 
         public override void DefineSortableColumns()
         {
-            AddSortColumn(ProspectContact.Cols.First_Name, sortable: true, category: SortColumnCategory.String);
-            AddSortColumn(ProspectContact.Cols.Last_Name, sortable: true, category: SortColumnCategory.String);
-            AddSortColumn(ProspectContact.Cols.Address, sortable: true, category: SortColumnCategory.String);
-            AddSortColumn(ProspectContact.Cols.City, sortable: true, category: SortColumnCategory.String);
-            AddSortColumn(ProspectContact.Cols.State, sortable: true, category: SortColumnCategory.String);
+            AddSortColumn(ProspectContact.Cols.First_Name, sortable: true, category: SortColumnCategory.Alpha);
+            AddSortColumn(ProspectContact.Cols.Last_Name, sortable: true, category: SortColumnCategory.Alpha);
+            AddSortColumn(ProspectContact.Cols.Address, sortable: true, category: SortColumnCategory.Alpha);
+            AddSortColumn(ProspectContact.Cols.City, sortable: true, category: SortColumnCategory.Alpha);
+            AddSortColumn(ProspectContact.Cols.State, sortable: true, category: SortColumnCategory.Alpha);
             // Contact_ID sorts without the string category, unlike the name and address columns.
             AddSortColumn(ProspectContact.Cols.Contact_ID, sortable: true);
         }

@@ -23,8 +23,8 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 
 		public override void DefineSortableColumns()
 		{
-			this.AddSortColumn(Prospect.Cols.Prospect_Number, true, null, SortColumnCategory.Alphabetical);
-			this.AddSortColumn(Prospect.Cols.Prospect_Name, true, null, SortColumnCategory.Alphabetical);
+			this.AddSortColumn(Prospect.Cols.Prospect_Number, true, null, SortColumnCategory.Alpha);
+			this.AddSortColumn(Prospect.Cols.Prospect_Name, true, null, SortColumnCategory.Alpha);
 		}
 
 		public override void DefineSearchableColumns()

@@ -25,7 +25,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 			// ID and subject after it.
 			this.AddSortColumn(ProspectInteraction.Cols.Created_On, false);
 			this.AddSortColumn(ProspectInteraction.Cols.Interaction_ID, true);
-			this.AddSortColumn(ProspectInteraction.Cols.Subject, true, null, SortColumnCategory.Alphabetical);
+			this.AddSortColumn(ProspectInteraction.Cols.Subject, true, null, SortColumnCategory.Alpha);
 		}
 
 		public override void DefineSearchableColumns()

@@ -33,8 +33,8 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 
         public override void DefineSortableColumns()
         {
-            AddSortColumn(ProspectLookup.Cols.Prospect_Number, sortable: true, category: SortColumnCategory.String);
-            AddSortColumn(ProspectLookup.Cols.Prospect_Name, sortable: true, category: SortColumnCategory.String);
+            AddSortColumn(ProspectLookup.Cols.Prospect_Number, sortable: true, category: SortColumnCategory.Alpha);
+            AddSortColumn(ProspectLookup.Cols.Prospect_Name, sortable: true, category: SortColumnCategory.Alpha);
         }
 
         /// <summary>

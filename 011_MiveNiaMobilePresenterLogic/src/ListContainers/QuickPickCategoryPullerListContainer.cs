@@ -22,7 +22,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 		public override void DefineSortableColumns()
 		{
 			// Category ID is sorted as text, so "10" comes before "2".
-			this.AddSortColumn(QuickPickCategory.Cols.Category_ID, true, null, SortColumnCategory.Alphabetical);
+			this.AddSortColumn(QuickPickCategory.Cols.Category_ID, true, null, SortColumnCategory.Alpha);
 		}
 
 		public override void DefineSearchableColumns()

@@ -22,7 +22,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 		public override void DefineSortableColumns()
 		{
 			// Category item ID is both the sort key and the identifier, sorted alphabetically.
-			this.AddSortColumn(QuickPickItem.Cols.Category_Item_ID, true, null, SortColumnCategory.Alphabetical);
+			this.AddSortColumn(QuickPickItem.Cols.Category_Item_ID, true, null, SortColumnCategory.Alpha);
 		}
 
 		public override void DefineSearchableColumns()

@@ -37,9 +37,9 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
             // Newest document date first, then document number, type and item so rows with the
             // same date stay in a stable order.
             this.AddSortColumn(SalesLineSearch.Cols.Doc_Date, false);
-            this.AddSortColumn(SalesLineSearch.Cols.Sales_Doc_Num, true, null, SortColumnCategory.Alphabetical);
-            this.AddSortColumn(SalesLineSearch.Cols.Sales_Doc_Type, true, null, SortColumnCategory.Alphabetical);
-            this.AddSortColumn(SalesLineSearch.Cols.Item_Number, true, null, SortColumnCategory.Alphabetical);
+            this.AddSortColumn(SalesLineSearch.Cols.Sales_Doc_Num, true, null, SortColumnCategory.Alpha);
+            this.AddSortColumn(SalesLineSearch.Cols.Sales_Doc_Type, true, null, SortColumnCategory.Alpha);
+            this.AddSortColumn(SalesLineSearch.Cols.Item_Number, true, null, SortColumnCategory.Alpha);
         }
 
         public override void DefineIdentifierColumns()

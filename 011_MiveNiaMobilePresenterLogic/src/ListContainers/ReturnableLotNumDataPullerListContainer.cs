@@ -24,7 +24,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 		{
 			// Lot number is the only sort column, ascending and alphabetical, so numeric-looking
 			// lots sort as text.
-			this.AddSortColumn(ReturnableLotNum.Cols.Lot_Num, true, null, SortColumnCategory.Alphabetical);
+			this.AddSortColumn(ReturnableLotNum.Cols.Lot_Num, true, null, SortColumnCategory.Alpha);
 		}
 
 		public override void DefineSearchableColumns()

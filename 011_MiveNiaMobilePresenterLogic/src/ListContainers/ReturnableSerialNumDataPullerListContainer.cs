@@ -24,7 +24,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 		{
 			// Serial number is the only sort column, ascending and alphabetical, so "10" sorts
 			// before "9".
-			this.AddSortColumn(ReturnableSerialNum.Cols.Serial_Num, true, null, SortColumnCategory.Alphabetical);
+			this.AddSortColumn(ReturnableSerialNum.Cols.Serial_Num, true, null, SortColumnCategory.Alpha);
 		}
 
 		public override void DefineSearchableColumns()

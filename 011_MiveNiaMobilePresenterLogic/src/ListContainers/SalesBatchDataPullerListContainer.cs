@@ -36,7 +36,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 			this.AddSortColumn(SalesBatch.Cols.Sequence, true);
 			// Document total sorts descending as money, document count descending, each with its
 			// own label.
-			this.AddSortColumn(SalesBatch.Cols.Doc_Total, false, ResourceStrings.Total, SortColumnCategory.Money);
+			this.AddSortColumn(SalesBatch.Cols.Doc_Total, false, ResourceStrings.Total, SortColumnCategory.Monetary);
 			this.AddSortColumn(SalesBatch.Cols.Doc_Count, false, ResourceStrings.DocCount);
 		}
 

@@ -21,7 +21,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
         public override void DefineSortableColumns()
         {
             // Comment ID is sorted as text, ascending.
-            this.AddSortColumn(SalesComment.Cols.CommentID, true, null, SortColumnCategory.Alphabetical);
+            this.AddSortColumn(SalesComment.Cols.CommentID, true, null, SortColumnCategory.Alpha);
         }
 
         public override void DefineSearchableColumns()

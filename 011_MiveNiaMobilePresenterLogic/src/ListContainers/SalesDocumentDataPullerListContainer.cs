@@ -34,9 +34,9 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers {
             // The second argument differs per column, so document number and customer fields use
             // one setting and date and total the other.
             AddSortColumn( SalesDocument.Cols.Sales_Doc_Num, true, ResourceStrings.DocumentNumber );
-            AddSortColumn( SalesDocument.Cols.Total, false, ResourceStrings.Total, SortColumnCategory.NumericAmount );
-            AddSortColumn( SalesDocument.Cols.Customer_Num, true, ResourceStrings.CustomerNum, SortColumnCategory.AlphaNumeric );
-            AddSortColumn( SalesDocument.Cols.Customer_Name, true, ResourceStrings.CustomerName, SortColumnCategory.AlphaNumeric );
+            AddSortColumn( SalesDocument.Cols.Total, false, ResourceStrings.Total, SortColumnCategory.Monetary );
+            AddSortColumn( SalesDocument.Cols.Customer_Num, true, ResourceStrings.CustomerNum, SortColumnCategory.Alpha );
+            AddSortColumn( SalesDocument.Cols.Customer_Name, true, ResourceStrings.CustomerName, SortColumnCategory.Alpha );
         }
 
         public override void DefineSearchableColumns() {

@@ -25,7 +25,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers {
             // optional; these two rely on the default.
             AddSortColumn( SalesDocumentInteraction.Cols.Created_On, false );
             AddSortColumn( SalesDocumentInteraction.Cols.Interaction_ID, true );
-            AddSortColumn( SalesDocumentInteraction.Cols.Subject, true, null, SortColumnCategory.AlphaNumeric );
+            AddSortColumn( SalesDocumentInteraction.Cols.Subject, true, null, SortColumnCategory.Alpha );
         }
 
         public override void DefineSearchableColumns() {

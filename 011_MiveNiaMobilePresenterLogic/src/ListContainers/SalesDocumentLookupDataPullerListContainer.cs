@@ -46,10 +46,10 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers {
             // The Total sort is offered only when Can_View_Doc_Totals allows it; a missing
             // permission counts as allowed.
             if( PermissionsController.GetSecurityPermission<bool>( "Can_View_Doc_Totals", true ) ) {
-                AddSortColumn( SalesDocumentLookup.Cols.Total, false, ResourceStrings.Total, SortColumnCategory.NumericAmount );
+                AddSortColumn( SalesDocumentLookup.Cols.Total, false, ResourceStrings.Total, SortColumnCategory.Monetary );
             }
-            AddSortColumn( SalesDocumentLookup.Cols.Customer_Num, true, ResourceStrings.CustomerNum, SortColumnCategory.AlphaNumeric );
-            AddSortColumn( SalesDocumentLookup.Cols.Customer_Name, true, ResourceStrings.CustomerName, SortColumnCategory.AlphaNumeric );
+            AddSortColumn( SalesDocumentLookup.Cols.Customer_Num, true, ResourceStrings.CustomerNum, SortColumnCategory.Alpha );
+            AddSortColumn( SalesDocumentLookup.Cols.Customer_Name, true, ResourceStrings.CustomerName, SortColumnCategory.Alpha );
         }
 
         public override void DefineSearchableColumns() {

@@ -23,7 +23,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 		public override void DefineSortableColumns()
 		{
 			// Ascending alphabetical sort on the tracking number itself.
-			this.AddSortColumn(SalesDocumentTrackingNumber.Cols.Tracking_Number, true, null, SortColumnCategory.Alphabetical);
+			this.AddSortColumn(SalesDocumentTrackingNumber.Cols.Tracking_Number, true, null, SortColumnCategory.Alpha);
 		}
 
 		public override void DefineIdentifierColumns()

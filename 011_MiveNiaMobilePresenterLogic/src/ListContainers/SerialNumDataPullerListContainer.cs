@@ -22,7 +22,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 
 		public override void DefineSortableColumns()
 		{
-			this.AddSortColumn(InventorySerialNum.Cols.Serial_Num, true, null, SortColumnCategory.Alphabetical);
+			this.AddSortColumn(InventorySerialNum.Cols.Serial_Num, true, null, SortColumnCategory.Alpha);
 		}
 
 		public override void DefineSearchableColumns()

@@ -33,10 +33,10 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers {
         }
 
         public override void DefineSortableColumns() {
-            base.AddSortColumn( WorkflowSummary.Cols.Workflow_Name, true, ResourceStrings.Name, SortColumnCategory.AlphaNumeric );
+            base.AddSortColumn( WorkflowSummary.Cols.Workflow_Name, true, ResourceStrings.Name, SortColumnCategory.Alpha );
             // Total sorting is gated by its own permission, which counts as allowed when missing.
             if( PermissionsController.GetSecurityPermission<bool>( "Can_View_Doc_ID_Totals", true ) ) {
-                base.AddSortColumn( WorkflowSummary.Cols.Doc_Total, false, ResourceStrings.Total, SortColumnCategory.NumericAmount );
+                base.AddSortColumn( WorkflowSummary.Cols.Doc_Total, false, ResourceStrings.Total, SortColumnCategory.Monetary );
             }
             base.AddSortColumn( WorkflowSummary.Cols.Doc_Count, false, ResourceStrings.Count );
         }

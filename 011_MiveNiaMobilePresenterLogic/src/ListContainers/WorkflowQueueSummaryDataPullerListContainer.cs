@@ -36,7 +36,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers {
             AddSortColumn( WorkflowQueueSummary.Cols.Sequence, true );
             AddSortColumn( WorkflowQueueSummary.Cols.Queue, true );
             if( PermissionsController.GetSecurityPermission<bool>( "Can_View_Batch_Totals", true ) ) {
-                AddSortColumn( WorkflowQueueSummary.Cols.Doc_Total, false, ResourceStrings.Total, SortColumnCategory.NumericAmount );
+                AddSortColumn( WorkflowQueueSummary.Cols.Doc_Total, false, ResourceStrings.Total, SortColumnCategory.Monetary );
             }
             AddSortColumn( WorkflowQueueSummary.Cols.Doc_Count, false, ResourceStrings.DocCount );
         }

@@ -71,7 +71,7 @@ namespace MiveNia.Mobile.PresenterLogic.Login
 				BaseConnection demoConn = ConnectionFactory.Instance.GetDefaultConnection();
 				demoConn.Username = LocalSettingsController.GetString(USERNAME_TAG, null);
 				demoConn.Password = LocalSettingsController.GetString(PASSWORD_TAG, null);
-                demoConn.ServerType = LocalSettingsController.GetBool(IIS_SERVER_TAG, false) ? ServerType.IIS : ServerType.Ares;
+                demoConn.ServerType = LocalSettingsController.GetBool(IIS_SERVER_TAG, false) ? ServerType.IIS : ServerType.Windows;
 
 				string serverAddr = LocalSettingsController.GetString(SERVER_ADDR_TAG, null);
                 // For non-IIS servers a stored "host:port" is split at the last colon, so

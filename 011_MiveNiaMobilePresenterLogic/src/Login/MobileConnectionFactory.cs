@@ -21,7 +21,7 @@ namespace MiveNia.Mobile.PresenterLogic.Login
 			conn.Username = "";
 			conn.Password = "";
 			conn.EndpointSuffix = string.Empty;
-            conn.ServerType = ServerType.Ares;
+            conn.ServerType = ServerType.Windows;
 			conn.RememberCredentials = false;
 
 			return conn;
@@ -37,7 +37,7 @@ namespace MiveNia.Mobile.PresenterLogic.Login
 			conn.Username = ResourceStrings.Demo.ToLower();
 			conn.Password = "password";
 			conn.EndpointSuffix = string.Empty;
-			conn.ServerType = ServerType.Ares;
+			conn.ServerType = ServerType.Windows;
 			conn.RememberCredentials = true;
 
 			return conn;

@@ -195,9 +195,9 @@ namespace MiveNia.Mobile.PresenterLogic.Login
                         App.IsDemo = false;
                         App.IsOffline = false;
                     }
-                    var serverAddr = CleanServerURL(connection.ServerAddress.ToLower().Trim(), connection.ServerType == ServerType.Local, connection.UseSSL, connection.PortNumber);
+                    var serverAddr = CleanServerURL(connection.ServerAddress.ToLower().Trim(), connection.ServerType == ServerType.IIS, connection.UseSSL, connection.PortNumber);
                     var isDemo = connection.ServerAddress.Equals("demo");
-                    if (!isDemo && connection.ServerType != ServerType.Local)
+                    if (!isDemo && connection.ServerType != ServerType.IIS)
                     {
                         serverAddr = $"{serverAddr}AlleViaService/Version1.0.0.1";
                     }
@@ -515,7 +515,7 @@ namespace MiveNia.Mobile.PresenterLogic.Login
         private void ParseLoginResults(LoginResults results)
         {
             LicenseHandler.LicensedModules = results.ModuleNames.ToHashSet();
-            LicenseHandler.PrimaryModule = results.PrimaryModuleSpecified ? results.PrimaryModule : PrimaryModule.SubEssentials;
+            LicenseHandler.PrimaryModule = results.PrimaryModuleSpecified ? results.PrimaryModule : PrimaryModule.SUB_Essentials;
             Synchronization.UnsyncedOfflineUserGroupName = results.SystemGroup;
 
             MobileService.ExtractCurrentProductFromString(results.TargetProduct);

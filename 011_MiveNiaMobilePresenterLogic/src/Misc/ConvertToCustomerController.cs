@@ -175,7 +175,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 					conversion.Vals.ID = NextID;
 					conversion.Vals.Prospect_ID = pros.Vals.Prospect_ID;
 					conversion.Vals.Customer_Num = cust.Vals.Customer_Num;
-					conversion.Vals.Conversion_Status = Conversion_Statuss.Not_Attempted;
+					conversion.Vals.Conversion_Status = Conversion_Statuss.Waiting;
 					conversion.Vals.Did_Copy_UDFs_Offline = _areUdfsAvailableOffline;
 					conversion.Save();
 				}
@@ -355,7 +355,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 		public static void PerformAllQueuedConversions()
 		{
 			// Failed entries are retried; Completed and Ignored are skipped.
-			foreach(var currConversion in QueuedConversions.Where(q => q.Vals.Conversion_Status == Conversion_Statuss.Not_Attempted || 
+			foreach(var currConversion in QueuedConversions.Where(q => q.Vals.Conversion_Status == Conversion_Statuss.Waiting || 
 			                                                      		q.Vals.Conversion_Status == Conversion_Statuss.Failed)) {
 				try {
 					MobileService.SVC.CompleteOfflineProspectConversion(
@@ -394,7 +394,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 		{
 			// Only changes in-memory status; nothing is saved here.
 			foreach(var currFailed in QueuedConversions.Where(q => q.Vals.Conversion_Status == Conversion_Statuss.Ignored).ToList()) {
-				currFailed.Vals.Conversion_Status = Conversion_Statuss.Not_Attempted;
+				currFailed.Vals.Conversion_Status = Conversion_Statuss.Waiting;
 			}
 		}
     }

@@ -43,7 +43,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 {
                     return DispatchUserType.UserTypeEnum.Vehicle;
                 }
-                return DispatchUserType.UserTypeEnum.None;
+                return DispatchUserType.UserTypeEnum.NotSet;
             }
         }
 

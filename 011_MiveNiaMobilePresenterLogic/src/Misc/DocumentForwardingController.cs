@@ -96,7 +96,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 			qf.Vals.Sales_Doc_Type = doc.Vals.Sales_Doc_Type;
 			qf.Vals.Source = doc.Vals.Source;
 			qf.Vals.Current_Batch = doc.Vals.Sales_Batch;
-			qf.Vals.Status = Statuss.Queued;
+			qf.Vals.Status = Statuss.Waiting;
 
 			// A queued forward is matched by document number, type and source, not by Doc_ID.
 			QueuedForward existingForward = QueuedForwards.FirstOrDefault( x =>
@@ -199,7 +199,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 
 			if ( string.IsNullOrWhiteSpace( qf.Vals.Failure_Message ) )
 			{
-				qf.Vals.Status = Statuss.Completed;
+				qf.Vals.Status = Statuss.Sent;
 			}
 			else
 			{
@@ -281,7 +281,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 		{
 			// Failed entries are retried along with queued ones; Ignored and Completed entries are
 			// skipped.
-			var queue = QueuedForwards.Where( q => q.Vals.Status == Statuss.Queued || q.Vals.Status == Statuss.Failed );
+			var queue = QueuedForwards.Where( q => q.Vals.Status == Statuss.Waiting || q.Vals.Status == Statuss.Failed );
 
 			foreach (var fwd in queue )
 			{
@@ -305,7 +305,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 		public static void ClearAllCompletedForwards()
 		{
 			// ToList copies the matches first so the list can be changed while removing.
-			var completedForwards = QueuedForwards.Where(q => q.Vals.Status == Statuss.Completed).ToList();
+			var completedForwards = QueuedForwards.Where(q => q.Vals.Status == Statuss.Sent).ToList();
 
             completedForwards.ForEach( RemoveQueuedForward	);
         }
@@ -319,7 +319,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 
 			foreach ( var forward in ignoredForwards )
 			{
-				forward.Vals.Status = Statuss.Queued;
+				forward.Vals.Status = Statuss.Waiting;
 			}
 		}
 

@@ -183,7 +183,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 			transfer.Vals.Sales_Doc_Num = quote.Vals.Sales_Doc_Num;
 			transfer.Vals.Sales_Doc_Type = quote.Vals.Sales_Doc_Type;
 			transfer.Vals.Source = quote.Vals.Source;
-			transfer.Vals.Transfer_Status = Transfer_Statuss.Queued;
+			transfer.Vals.Transfer_Status = Transfer_Statuss.Waiting;
 			// The new entry is saved directly, with its ID taken before any other field is set.
 			transfer.Save();
 
@@ -194,7 +194,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 		{
 			// Queued and previously failed transfers are retried. Success clears the old failure
 			// message.
-			QueuedTransfers.Where( qt => qt.Vals.Transfer_Status == Transfer_Statuss.Queued || qt.Vals.Transfer_Status == Transfer_Statuss.Failed )
+			QueuedTransfers.Where( qt => qt.Vals.Transfer_Status == Transfer_Statuss.Waiting || qt.Vals.Transfer_Status == Transfer_Statuss.Failed )
 				.ToList()
 				.ForEach( transfer => 
 				{
@@ -238,7 +238,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 			// Changes statuses only in memory; nothing is saved here.
 			QueuedTransfers.Where( q => q.Vals.Transfer_Status == Transfer_Statuss.Ignored )
 				.ToList()
-				.ForEach( qt => qt.Vals.Transfer_Status = Transfer_Statuss.Queued );
+				.ForEach( qt => qt.Vals.Transfer_Status = Transfer_Statuss.Waiting );
 		}
 
 		#endregion

@@ -100,7 +100,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
         {
             // Tab_Type 2 on the Lines business object is taken as the fulfillment tab; the first
             // match wins.
-            return Utils.TabManagerTabsInfo.FirstOrDefault(t => t.Vals.BO_Type == BO_Types.Lines && t.Vals.Tab_Type == 2);
+            return Utils.TabManagerTabsInfo.FirstOrDefault(t => t.Vals.BO_Type == BO_Types.Sales_Line_Item && t.Vals.Tab_Type == 2);
         }
 
         /// <summary>

@@ -500,7 +500,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                     Sales_Doc_Type = salesDoc.Vals.Sales_Doc_Type,
                     Master_Number = salesDoc.Vals.Master_Number,
                     Seq_Number = nextSeqNumResult.Result,
-                    Payment_Type = payment.Vals.Payment_Type.Equals(Payment_Types.Invoice) && !salesDoc.IsInvoice ? (short)Payment_Types.Applied : (short)Payment_Types.Sale,
+                    Payment_Type = payment.Vals.Payment_Type.Equals(Payment_Types.Payment) && !salesDoc.IsInvoice ? (short)Payment_Types.Deposit : (short)Payment_Types.Payment,
                     Credit_Card_Name = GetCardNameFromCardType(transaction.Card.CardName),
                     Credit_Card_Num = transaction.Card.Account,
                     Transaction_Time = DateTime.Now,
@@ -799,7 +799,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             {
                 Vals =
                 {
-                    Payment_Type = pfPayment.Vals.Payment_Type == (int)Payment_Types.Applied ? Payment_Types.Invoice : Payment_Types.Payment,
+                    Payment_Type = pfPayment.Vals.Payment_Type == (int)Payment_Types.Deposit ? Payment_Types.Payment : Payment_Types.Payment,
                     Payment_Method = Payment_Methods.Credit_Card,
                     CC_Processor_Name = SOURCE_PAYFABRIC,
                     Transaction_Type = SetTranactionTypeString(pfPayment.Vals.Transaction_Type),
@@ -836,7 +836,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 
             if (type.Equals(SALE))
             {
-                return Transaction_Types.Sale;
+                return Transaction_Types.Charge;
             }
 
             if (type.Equals(CREDIT))
@@ -849,7 +849,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 return Transaction_Types.Capture;
             }
 
-            return Transaction_Types.Default;
+            return Transaction_Types.None;
         }
 
         private static OperationResult<int> GetNextSequenceNumber(SalesDocument salesDoc)

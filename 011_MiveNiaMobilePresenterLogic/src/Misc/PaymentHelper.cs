@@ -65,7 +65,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             switch (paymentTag)
             {
                 case AUTHORIZATION_TAG:
-                    return Transaction_Types.Authorize;
+                    return Transaction_Types.Authorization;
                 case CAPTURE_TAG:
                     return Transaction_Types.Capture;
                 case CHARGE_TAG:
@@ -173,7 +173,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 case PF_PAYMENT_NOT_IN_GP_TAG:
                     transactionTypes.Add(Transaction_Types.Void);
                     transactionTypes.Add(Transaction_Types.Credit);
-                    transactionTypes.Add(Transaction_Types.ManualFromPayFabric);
+                    transactionTypes.Add(Transaction_Types.Manual);
                     break;
             }
 
@@ -237,11 +237,11 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             // ManualFromPayFabric is checked before the payment method, so it applies even when
             // the method is PayFabric. It dereferences existingTransaction, which must not be
             // null.
-            if (transactionType.Equals(Transaction_Types.ManualFromPayFabric)) {
+            if (transactionType.Equals(Transaction_Types.Manual)) {
                 payment = InitializeManualTransactionFromPayFabricTransaction(sd, existingTransaction, paymentMethod, transactionType, paymentType);
             } else {
 
-                if (paymentMethod.Equals(Payment_Methods.PayFabric)) {
+                if (paymentMethod.Equals(Payment_Methods.Nodus_PayFabric)) {
                     // The PayFabric result is returned as is, so its failures reach the caller
                     // without the success wrapper below.
                     return InitializePayFabricTransaction(sd, transactionType, paymentType, didSwipe);
@@ -288,7 +288,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
         {
             // Only credit-card payments get card and processor fields; cash and check only copy
             // from the document. Manual card entry sets just the two dates.
-            if (payment.Vals.Payment_Method == Payment_Methods.CreditCard)
+            if (payment.Vals.Payment_Method == Payment_Methods.Credit_Card)
             {
                 if (payment.Vals.Transaction_Type != Transaction_Types.Manual)
                 {
@@ -467,9 +467,9 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 else
                     return PaymentHelper.CHECK_DEPOSIT_TAG;
             }
-            else if (payment.Vals.Payment_Method == Payment_Methods.CreditCard)
+            else if (payment.Vals.Payment_Method == Payment_Methods.Credit_Card)
             {
-                if (payment.Vals.Transaction_Type == Transaction_Types.Authorize)
+                if (payment.Vals.Transaction_Type == Transaction_Types.Authorization)
                     return PaymentHelper.AUTHORIZATION_TAG;
                 else if (payment.Vals.Transaction_Type == Transaction_Types.Void)
                     return PaymentHelper.VOID_TAG;
@@ -555,7 +555,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                     Auth_Code = RESTToken.Create(),
                     Amount = sd.Vals.On_Account,
                     Customer_Num = sd.Vals.Customer_Num,
-                    Payment_Method = Payment_Methods.PayFabric,
+                    Payment_Method = Payment_Methods.Nodus_PayFabric,
                     Payment_Type = paymentType,
                     Transaction_Type = transactionType
                 },

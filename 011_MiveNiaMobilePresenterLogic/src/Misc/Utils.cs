@@ -535,7 +535,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                         var purchaseLineItemUdfs = OfflineUserfieldController.GetPurchaseLineItemUserFields();
                         // Only fields whose FieldName matches a listed name exactly are kept.
                         // Listed names with no matching field are ignored.
-                        _visibleUserfieldMetadata[BO_Types.PurchaseLineItem] = purchaseLineItemUdfs
+                        _visibleUserfieldMetadata[BO_Types.Purchase_Line_Item] = purchaseLineItemUdfs
                             .Where(udf => purchaseLineItemUdfNames.Contains(udf.FieldName)).ToList();
                     }
                 }
@@ -562,12 +562,12 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 
             // Every tab list gets the two scratchpad tabs (properties, then schedule) unless the
             // source already supplied one of that type. This also applies to the default tab set.
-            if (!_tabManagerTabsInfo.Any(tab => tab.Vals.BO_Type == BO_Types.Scratchpad))
+            if (!_tabManagerTabsInfo.Any(tab => tab.Vals.BO_Type == BO_Types.Interaction))
             {
                 var tabManagerTab = _tabManagerTabsInfo.AddNewChild();
-                tabManagerTab.InsertValues(ResourceControls.PropertiesTab, 0, BO_Types.Scratchpad, 1, true);
+                tabManagerTab.InsertValues(ResourceControls.PropertiesTab, 0, BO_Types.Interaction, 1, true);
                 tabManagerTab = _tabManagerTabsInfo.AddNewChild();
-                tabManagerTab.InsertValues(ResourceControls.ScheduleTab, 1, BO_Types.Scratchpad, 2, true);
+                tabManagerTab.InsertValues(ResourceControls.ScheduleTab, 1, BO_Types.Interaction, 2, true);
             }
         }
 
@@ -642,24 +642,24 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             // tabs leave gaps rather than renumbering, e.g. without AR the document tabs run 0, 1,
             // 3, …
             tab = defaultTabs.AddNewChild();
-            tab.InsertValues(ResourceControls.DocumentsTab, 0, BO_Types.SalesDocument, 1, true);
+            tab.InsertValues(ResourceControls.DocumentsTab, 0, BO_Types.Sales_Document, 1, true);
             tab = defaultTabs.AddNewChild();
-            tab.InsertValues(ResourceControls.HoldsTab, 1, BO_Types.SalesDocument, 2, true);
+            tab.InsertValues(ResourceControls.HoldsTab, 1, BO_Types.Sales_Document, 2, true);
             if (canViewCustomerAr)
             {
                 tab = defaultTabs.AddNewChild();
-                tab.InsertValues(ResourceControls.ARTab, 2, BO_Types.SalesDocument, 3, false);
+                tab.InsertValues(ResourceControls.ARTab, 2, BO_Types.Sales_Document, 3, false);
             }
             if (isMiveNia)
             {
                 tab = defaultTabs.AddNewChild();
-                tab.InsertValues(ResourceControls.AuditTab, 3, BO_Types.SalesDocument, 4, true);
+                tab.InsertValues(ResourceControls.AuditTab, 3, BO_Types.Sales_Document, 4, true);
             }
 
             if (PermissionsController.GetSecurityPermission<bool>("Can_View_Sales_Doc_Notes", true))
             {
                 tab = defaultTabs.AddNewChild();
-                tab.InsertValues(ResourceControls.NotesTab, 4, BO_Types.SalesDocument, 5, false);
+                tab.InsertValues(ResourceControls.NotesTab, 4, BO_Types.Sales_Document, 5, false);
             }
 
             // Tabs that need the live service (payments, history, prices, graph, catalogs, YTD,
@@ -667,18 +667,18 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             if (!App.IsOffline)
             {
                 tab = defaultTabs.AddNewChild();
-                tab.InsertValues(ResourceControls.PaymentsTab, 5, BO_Types.SalesDocument, 6, true);
+                tab.InsertValues(ResourceControls.PaymentsTab, 5, BO_Types.Sales_Document, 6, true);
             }
 
             tab = defaultTabs.AddNewChild();
-            tab.InsertValues(ResourceControls.CommentsTab, 6, BO_Types.SalesDocument, 7, false);
+            tab.InsertValues(ResourceControls.CommentsTab, 6, BO_Types.Sales_Document, 7, false);
 
             if (isMiveNia && !App.IsOffline)
             {
                 if (PermissionsController.GetSecurityPermission<bool>("Can_View_Sales_Doc_UDFs", true))
                 {
                     tab = defaultTabs.AddNewChild();
-                    tab.InsertValues(ResourceControls.UDFsTab, 7, BO_Types.SalesDocument, 0,
+                    tab.InsertValues(ResourceControls.UDFsTab, 7, BO_Types.Sales_Document, 0,
                         PermissionsController.GetSecurityPermission<bool>("Can_Edit_Sales_Doc_UDFs", false));
                 }
             }
@@ -686,47 +686,47 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             if (isMiveNia && canViewInteractions)
             {
                 tab = defaultTabs.AddNewChild();
-                tab.InsertValues(ResourceControls.InteractionTab, 8, BO_Types.SalesDocument, 8, true);
+                tab.InsertValues(ResourceControls.InteractionTab, 8, BO_Types.Sales_Document, 8, true);
             }
 
             tab = defaultTabs.AddNewChild();
-            tab.InsertValues(ResourceControls.ItemTab, 0, BO_Types.SalesLineItem, 1, true);
+            tab.InsertValues(ResourceControls.ItemTab, 0, BO_Types.Sales_Line_Item, 1, true);
 
             if (isMiveNia && !App.IsOffline)
             {
                 if (PermissionsController.GetSecurityPermission<bool>("Can_View_Sales_Line_Item_UDFs", true))
                 {
                     tab = defaultTabs.AddNewChild();
-                    tab.InsertValues(ResourceControls.UDFsTab, 1, BO_Types.SalesLineItem, 0,
+                    tab.InsertValues(ResourceControls.UDFsTab, 1, BO_Types.Sales_Line_Item, 0,
                         PermissionsController.GetSecurityPermission<bool>("Can_Edit_Sales_Line_Item_UDFs", false));
                 }
             }
 
             tab = defaultTabs.AddNewChild();
-            tab.InsertValues(ResourceControls.ItemTab, 0, BO_Types.Inventory, 1, false);
+            tab.InsertValues(ResourceControls.ItemTab, 0, BO_Types.Item_Master, 1, false);
             tab = defaultTabs.AddNewChild();
-            tab.InsertValues(ResourceControls.WarehousesTab, 1, BO_Types.Inventory, 2, false);
+            tab.InsertValues(ResourceControls.WarehousesTab, 1, BO_Types.Item_Master, 2, false);
             tab = defaultTabs.AddNewChild();
-            tab.InsertValues(ResourceControls.PurchasesTab, 2, BO_Types.Inventory, 3, false);
+            tab.InsertValues(ResourceControls.PurchasesTab, 2, BO_Types.Item_Master, 3, false);
             tab = defaultTabs.AddNewChild();
-            tab.InsertValues(ResourceControls.SalesTab, 3, BO_Types.Inventory, 4, false);
+            tab.InsertValues(ResourceControls.SalesTab, 3, BO_Types.Item_Master, 4, false);
 
             if (!App.IsOffline)
             {
                 tab = defaultTabs.AddNewChild();
-                tab.InsertValues(ResourceControls.HistoryTab, 4, BO_Types.Inventory, 5, false);
+                tab.InsertValues(ResourceControls.HistoryTab, 4, BO_Types.Item_Master, 5, false);
             }
 
             if (PermissionsController.GetSecurityPermission<bool>("Can_View_Item_Notes", true))
             {
                 tab = defaultTabs.AddNewChild();
-                tab.InsertValues(ResourceControls.NotesTab, 5, BO_Types.Inventory, 6, false);
+                tab.InsertValues(ResourceControls.NotesTab, 5, BO_Types.Item_Master, 6, false);
             }
 
             if (!App.IsOffline && PermissionsController.GetSecurityPermission<bool>("Can_View_Price_List", false))
             {
                 tab = defaultTabs.AddNewChild();
-                tab.InsertValues(ResourceControls.PricesTab, 6, BO_Types.Inventory, 7, false);
+                tab.InsertValues(ResourceControls.PricesTab, 6, BO_Types.Item_Master, 7, false);
             }
 
             if (isMiveNia && !App.IsOffline)
@@ -734,7 +734,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 if (PermissionsController.GetSecurityPermission<bool>("Can_View_Item_UDFs", true))
                 {
                     tab = defaultTabs.AddNewChild();
-                    tab.InsertValues(ResourceControls.UDFsTab, 7, BO_Types.Inventory, 0, false);
+                    tab.InsertValues(ResourceControls.UDFsTab, 7, BO_Types.Item_Master, 0, false);
                 }
             }
 
@@ -815,18 +815,18 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             }
 
             tab = defaultTabs.AddNewChild();
-            tab.InsertValues(ResourceControls.ContactTab, 0, BO_Types.CustomerAddr, 1, true);
+            tab.InsertValues(ResourceControls.ContactTab, 0, BO_Types.Customer_Addr, 1, true);
 
             if (isMiveNia && canViewCrmNotes)
             {
                 tab = defaultTabs.AddNewChild();
-                tab.InsertValues(ResourceControls.CRMTab, 1, BO_Types.CustomerAddr, 2, true);
+                tab.InsertValues(ResourceControls.CRMTab, 1, BO_Types.Customer_Addr, 2, true);
             }
 
             if (isMiveNia && !App.IsOffline && PermissionsController.GetSecurityPermission<bool>("Can_View_Contact_UDFs", true))
             {
                 tab = defaultTabs.AddNewChild();
-                tab.InsertValues(ResourceControls.UDFsTab, 2, BO_Types.CustomerAddr, 0,
+                tab.InsertValues(ResourceControls.UDFsTab, 2, BO_Types.Customer_Addr, 0,
                     PermissionsController.GetSecurityPermission<bool>("Can_Edit_Contact_UDFs", false));
             }
 
@@ -851,17 +851,17 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 }
 
                 tab = defaultTabs.AddNewChild();
-                tab.InsertValues(ResourceControls.ContactTab, 0, BO_Types.CRMContact, 1, true);
+                tab.InsertValues(ResourceControls.ContactTab, 0, BO_Types.CRM_Contact, 1, true);
                 if (!App.IsOffline && PermissionsController.GetSecurityPermission<bool>("Can_View_Contact_UDFs", true))
                 {
                     tab = defaultTabs.AddNewChild();
-                    tab.InsertValues(ResourceControls.UDFsTab, 1, BO_Types.CRMContact, 0,
+                    tab.InsertValues(ResourceControls.UDFsTab, 1, BO_Types.CRM_Contact, 0,
                         PermissionsController.GetSecurityPermission<bool>("Can_Edit_Contact_UDFs", false));
                 }
                 if (canViewInteractions)
                 {
                     tab = defaultTabs.AddNewChild();
-                    tab.InsertValues(ResourceControls.InteractionTab, 2, BO_Types.CRMContact, 2, true);
+                    tab.InsertValues(ResourceControls.InteractionTab, 2, BO_Types.CRM_Contact, 2, true);
                 }
             }
 
@@ -890,7 +890,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             if (!LicenseHandler.IsLicensedForUDFs)
                 return false;
 
-            return TabManagerTabsInfo.Any(t => t.Vals.BO_Type == BO_Types.SalesLineItem && t.Vals.Tab_Type == (int)TabManagerTab_Type.UDFS);
+            return TabManagerTabsInfo.Any(t => t.Vals.BO_Type == BO_Types.Sales_Line_Item && t.Vals.Tab_Type == (int)TabManagerTab_Type.UDFS);
         }
 
         /// <summary>
@@ -902,7 +902,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             if (!LicenseHandler.IsLicensedForUDFs)
                 return false;
 
-            var tabs = TabManagerTabsInfo.Where(t => t.Vals.BO_Type == BO_Types.SalesLineItem && t.Vals.Tab_Type == (int)TabManagerTab_Type.UDFS);
+            var tabs = TabManagerTabsInfo.Where(t => t.Vals.BO_Type == BO_Types.Sales_Line_Item && t.Vals.Tab_Type == (int)TabManagerTab_Type.UDFS);
 
             foreach (var tab in tabs)
             {
@@ -919,7 +919,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             if (!LicenseHandler.IsLicensedForUDFs)
                 return false;
 
-            return TabManagerTabsInfo.Any(t => t.Vals.BO_Type == BO_Types.OpportunityLineItem && t.Vals.Tab_Type == (int)TabManagerTab_Type.UDFS);
+            return TabManagerTabsInfo.Any(t => t.Vals.BO_Type == BO_Types.Opportunity_Line_Item && t.Vals.Tab_Type == (int)TabManagerTab_Type.UDFS);
         }
 
         public static bool HasOpportunityLineItemUDFsTab(OpportunityLineItem item)
@@ -927,7 +927,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             if (!LicenseHandler.IsLicensedForUDFs)
                 return false;
 
-            return TabManagerTabsInfo.Where(t => t.Vals.BO_Type == BO_Types.OpportunityLineItem && t.Vals.Tab_Type == (int)TabManagerTab_Type.UDFS)
+            return TabManagerTabsInfo.Where(t => t.Vals.BO_Type == BO_Types.Opportunity_Line_Item && t.Vals.Tab_Type == (int)TabManagerTab_Type.UDFS)
                 .Any(tab =>
                 {
                     var filter = TabManagerFiltersInfo.Where(fil => fil.Vals.Tab_ID == tab.Vals.Tab_ID).FirstOrDefault();

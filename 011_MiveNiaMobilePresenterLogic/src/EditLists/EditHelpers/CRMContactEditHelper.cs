@@ -77,15 +77,15 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
 			var col = CRMContact.Cols.AllColumns[colName];
 
 			if (col == CRMContact.Cols.Address)
-			    returnValue = new TextEditDef(this, col.Name, col.Caption, multiLine: true);
+			    returnValue = new TextEditDef(this, col.Name, col.Caption, isMemo: true);
             else if (col == CRMContact.Cols.Zip)
-                returnValue = new TextEditDef(this, col.Name, col.Caption, col.Size, TextKeyboardType.Zip);
+                returnValue = new TextEditDef(this, col.Name, col.Caption, col.Size, TextKeyboardType.Numeric);
             else if (col == CRMContact.Cols.Phone_1)
-                returnValue = new TextEditDef(this, col.Name, ResourceStrings.Phone, keyBoardType: TextKeyboardType.Phone);
+                returnValue = new TextEditDef(this, col.Name, ResourceStrings.Phone, keyboardType: TextKeyboardType.Phone);
             else if (col == CRMContact.Cols.Phone_2)
-                returnValue = new TextEditDef(this, col.Name, ResourceStrings.Cell, keyBoardType: TextKeyboardType.Phone);
+                returnValue = new TextEditDef(this, col.Name, ResourceStrings.Cell, keyboardType: TextKeyboardType.Phone);
             else if (col == CRMContact.Cols.Phone_3)
-                returnValue = new TextEditDef(this, col.Name, ResourceStrings.Fax, keyBoardType: TextKeyboardType.Phone);
+                returnValue = new TextEditDef(this, col.Name, ResourceStrings.Fax, keyboardType: TextKeyboardType.Phone);
 			else if (col == CRMContact.Cols.Email_Address)
             {
                 returnValue = new TextEditDef(this, col.Name, col.Caption);

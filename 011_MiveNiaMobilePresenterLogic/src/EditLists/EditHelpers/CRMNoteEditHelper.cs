@@ -25,7 +25,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
             var col = CRMNote.Cols.AllColumns[colName];
 
             if (col == CRMNote.Cols.Description)
-                returnVal = new TextEditDef(this, col.Name, col.Caption, multiLine: true);
+                returnVal = new TextEditDef(this, col.Name, col.Caption, isMemo: true);
             else if (col == CRMNote.Cols.Note_Type)
                 returnVal = new SimpleSelectionDef(this, col.Name, col.Caption, OrderEntryUtils.CRMNoteTypes, null,
                     SelectionColumnDisplayType.Value);

@@ -98,7 +98,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
 
             if (col == Customer.Cols.Customer_Num)
             {
-                returnValue = new TextEditDef(this, col.Name, col.Caption, keyBoardType: TextKeyboardType.Number);
+                returnValue = new TextEditDef(this, col.Name, col.Caption, keyboardType: TextKeyboardType.Numeric);
 
                 // On the properties screen the customer already exists, so its number is locked;
                 // on entry and prospect conversion it stays editable.
@@ -121,7 +121,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
             }
             else if (col == Customer.Cols.Customer_Name)
             {
-                returnValue = new TextEditDef(this, col.Name, col.Caption, keyBoardType: TextKeyboardType.Name);
+                returnValue = new TextEditDef(this, col.Name, col.Caption, keyboardType: TextKeyboardType.Name);
 
                 // The name must be filled in on new and existing customers alike, which is why
                 // entry permission depends on the name column.

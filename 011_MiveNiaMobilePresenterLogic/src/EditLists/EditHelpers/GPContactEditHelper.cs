@@ -121,7 +121,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
             var businessColumn = CustomerAddr.Cols.AllColumns[colName];
             if (businessColumn == CustomerAddr.Cols.Address_Code)
             {
-                result = new TextEditDef(this, businessColumn.Name, businessColumn.Caption, 0, TextKeyboardType.Default);
+                result = new TextEditDef(this, businessColumn.Name, businessColumn.Caption, 0, TextKeyboardType.Alpha);
                 // The address code identifies an existing contact, so it stays read-only in the
                 // properties group. It is editable only when entering a new contact or from the
                 // address group.
@@ -152,11 +152,11 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
             }
             else if (businessColumn == CustomerAddr.Cols.Zip)
             {
-                result = new TextEditDef(this, businessColumn.Name, businessColumn.Caption, businessColumn.Size, TextKeyboardType.Number);
+                result = new TextEditDef(this, businessColumn.Name, businessColumn.Caption, businessColumn.Size, TextKeyboardType.Numeric);
             }
             else if (businessColumn == CustomerAddr.Cols.Email)
             {
-                result = new TextEditDef(this, businessColumn.Name, businessColumn.Caption, 0, TextKeyboardType.Text);
+                result = new TextEditDef(this, businessColumn.Name, businessColumn.Caption, 0, TextKeyboardType.Alpha);
                 // EnforceOnExistingBO makes the email format check also apply when an existing
                 // contact is edited, not just when one is created.
                 ApplyConstraint(new EmailAddressConstraint(CustomerAddr.Cols.Email) { EnforceOnExistingBO = true });
@@ -192,11 +192,11 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
                 // The user-defined fields take their captions from GpUdfUtils rather than the
                 // column. An "AddrUDF1" or "AddrUDF2" key absent from that dictionary throws at
                 // build time.
-                result = new TextEditDef(this, businessColumn.Name, GpUdfUtils.Captions["AddrUDF1"], 0, TextKeyboardType.Text);
+                result = new TextEditDef(this, businessColumn.Name, GpUdfUtils.Captions["AddrUDF1"], 0, TextKeyboardType.Alpha);
             }
             else if (businessColumn == CustomerAddr.Cols.UDF_Text_2)
             {
-                result = new TextEditDef(this, businessColumn.Name, GpUdfUtils.Captions["AddrUDF2"], 0, TextKeyboardType.Text);
+                result = new TextEditDef(this, businessColumn.Name, GpUdfUtils.Captions["AddrUDF2"], 0, TextKeyboardType.Alpha);
             }
             else
             {

@@ -153,11 +153,11 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
             var businessColumn = Interaction.Cols.AllColumns[colName];
             if (businessColumn == Interaction.Cols.Subject)
             {
-                result = new TextEditDef(this, businessColumn.Name, businessColumn.Caption, 0, TextKeyboardType.Text);
+                result = new TextEditDef(this, businessColumn.Name, businessColumn.Caption, 0, TextKeyboardType.Alpha);
             }
             else if (businessColumn == Interaction.Cols.Notes)
             {
-                result = new TextEditDef(this, businessColumn.Name, businessColumn.Caption, 0, TextKeyboardType.Text, true);
+                result = new TextEditDef(this, businessColumn.Name, businessColumn.Caption, 0, TextKeyboardType.Alpha, true);
             }
             else if (businessColumn == Interaction.Cols.Contact_Person)
             {

@@ -109,7 +109,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
             }
             else if (column == Opportunity.Cols.Opportunity_Description)
             {
-                def = new TextEditDef(this, column.Name, column.Caption, keyboardType: TextKeyboardType.Default, multiLine: true);
+                def = new TextEditDef(this, column.Name, column.Caption, keyboardType: TextKeyboardType.Alpha, isMemo: true);
             }
             else if (column == Opportunity.Cols.Misc_Charge)
             {

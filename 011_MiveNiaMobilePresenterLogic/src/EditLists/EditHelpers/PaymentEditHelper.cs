@@ -77,20 +77,20 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
             }
             else if (col == Payment.Cols.Credit_Card_Number || col == Payment.Cols.CVV2 || col == Payment.Cols.Bill_To_Zip || col == Payment.Cols.Ship_To_Zip)
             {
-                result = new TextEditDef(this, col.Name, col.Caption, 0, TextKeyboardType.NumbPad, false);
+                result = new TextEditDef(this, col.Name, col.Caption, 0, TextKeyboardType.Numeric, false);
                 // Card number, CVV2 and zip fields become read-only only when the list type is the
                 // reattempt-save tag, compared without regard to case.
                 result.IsReadOnly = EditListType.Equals(REATTEMPT_SAVE_TO_GP_TAG, StringComparison.InvariantCultureIgnoreCase);
             }
             else if (col == Payment.Cols.Credit_Card_Cardholder_Name || col == Payment.Cols.Bill_To_Contact || col == Payment.Cols.Ship_To_Contact || col == Payment.Cols.Bill_To_City || col == Payment.Cols.Ship_To_City)
             {
-                result = new TextEditDef(this, col.Name, col.Caption, 0, TextKeyboardType.Normal, false);
+                result = new TextEditDef(this, col.Name, col.Caption, 0, TextKeyboardType.Alpha, false);
             }
             else if (col == Payment.Cols.Bill_To_Address_1 || col == Payment.Cols.Bill_To_Address_2 || col == Payment.Cols.Bill_To_Address_3 || col == Payment.Cols.Ship_To_Address_1 || col == Payment.Cols.Ship_To_Address_2 || col == Payment.Cols.Ship_To_Address_3)
             {
                 // Address lines get the Numbers keyboard, so a street number can be typed without
                 // switching layouts.
-                result = new TextEditDef(this, col.Name, col.Caption, 0, TextKeyboardType.Numbers, false);
+                result = new TextEditDef(this, col.Name, col.Caption, 0, TextKeyboardType.Numeric, false);
             }
             else if (col == Payment.Cols.Bill_To_State || col == Payment.Cols.Ship_To_State || col == Payment.Cols.Bill_To_Country_Code || col == Payment.Cols.Ship_To_Country_Code)
             {
@@ -99,11 +99,11 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
             }
             else if (col == Payment.Cols.Bill_To_Email || col == Payment.Cols.Ship_To_Email)
             {
-                result = new TextEditDef(this, col.Name, col.Caption, 0, TextKeyboardType.Web, false);
+                result = new TextEditDef(this, col.Name, col.Caption, 0, TextKeyboardType.Alpha, false);
             }
             else if (col == Payment.Cols.Bill_To_Phone || col == Payment.Cols.Ship_To_Phone || col == Payment.Cols.Bill_To_Fax || col == Payment.Cols.Ship_To_Fax)
             {
-                result = new TextEditDef(this, col.Name, col.Caption, 0, TextKeyboardType.PhonePad, false);
+                result = new TextEditDef(this, col.Name, col.Caption, 0, TextKeyboardType.Phone, false);
             }
             else if (col == Payment.Cols.Amount)
             {
@@ -116,7 +116,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
             }
             else if (col == Payment.Cols.Check_Number)
             {
-                result = new TextEditDef(this, col.Name, col.Caption, 0, TextKeyboardType.NumbPad, false);
+                result = new TextEditDef(this, col.Name, col.Caption, 0, TextKeyboardType.Numeric, false);
                 // Check number is the only field here that gets a not-empty constraint; an empty
                 // check number fails validation.
                 ApplyConstraint(new NotEmptyEditListConstraint(col));

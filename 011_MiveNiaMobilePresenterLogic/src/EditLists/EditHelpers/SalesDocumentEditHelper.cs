@@ -620,7 +620,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
                               this,
                               col.Name,
                               col.Caption,
-                              keyboardType: TextKeyboardType.TextCapWords);
+                              keyboardType: TextKeyboardType.Name);
       }
       else if (col == SalesDocument.Cols.Ship_To_Address_1 || col == SalesDocument.Cols.Ship_To_Address_2 || col == SalesDocument.Cols.Ship_To_Address_3)
       {
@@ -628,7 +628,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
                               this,
                               col.Name,
                               col.Caption,
-                              keyboardType: TextKeyboardType.TextCapSentenceWords);
+                              keyboardType: TextKeyboardType.Alpha);
       }
       else if (col == SalesDocument.Cols.Ship_To_Zip)
       {
@@ -636,7 +636,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
                               this,
                               col.Name,
                               col.Caption,
-                              keyboardType: TextKeyboardType.NumberPunctuation);
+                              keyboardType: TextKeyboardType.Numeric);
       }
       else if (col == SalesDocument.Cols.Ship_To_Phone || col == SalesDocument.Cols.Ship_To_Fax)
       {

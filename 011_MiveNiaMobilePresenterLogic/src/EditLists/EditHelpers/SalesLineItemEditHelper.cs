@@ -338,7 +338,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
                 // selection memo.
                 if (!this._editableColumns.Contains(colName))
                 {
-                    def = new TextEditDef(this, col.Name, col.Caption, 0, TextKeyboardType.Default, true);
+                    def = new TextEditDef(this, col.Name, col.Caption, 0, TextKeyboardType.Alpha, true);
                 }
                 else
                 {

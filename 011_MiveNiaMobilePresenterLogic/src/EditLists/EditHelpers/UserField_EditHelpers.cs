@@ -64,8 +64,8 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
 			// the service.
 			return App.IsOffline
 				? OfflineUserfieldController.GetOpportunityLineItemUserFields ().ToList ()
-				: PresenterLogic.Misc.Utils.HasVisibleUserfieldMetadata (BO_Types.OpportunityLineItem)
-					? PresenterLogic.Misc.Utils.VisibleUserfieldMetadata [BO_Types.OpportunityLineItem]
+				: PresenterLogic.Misc.Utils.HasVisibleUserfieldMetadata (BO_Types.Opportunity_Line_Item)
+					? PresenterLogic.Misc.Utils.VisibleUserfieldMetadata [BO_Types.Opportunity_Line_Item]
 					: MobileService.SVC.GetOpportunityLineItemUserFields ().ToList ();
 		}
 
@@ -233,8 +233,8 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
 		{
 			return App.IsOffline
 				? OfflineUserfieldController.GetSalesLineItemUserFields ().ToList ()
-				: PresenterLogic.Misc.Utils.HasVisibleUserfieldMetadata (BO_Types.SalesLineItem)
-					? PresenterLogic.Misc.Utils.VisibleUserfieldMetadata [BO_Types.SalesLineItem]
+				: PresenterLogic.Misc.Utils.HasVisibleUserfieldMetadata (BO_Types.Sales_Line_Item)
+					? PresenterLogic.Misc.Utils.VisibleUserfieldMetadata [BO_Types.Sales_Line_Item]
 					: MobileService.SVC.GetSalesLineItemUserFields ().ToList ();
 		}
 

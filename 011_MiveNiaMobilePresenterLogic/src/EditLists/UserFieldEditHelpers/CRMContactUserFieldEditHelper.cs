@@ -26,11 +26,11 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers
 			{
 				// When visible metadata is already held for CRM contacts, that list is returned as
 				// is and the server is not called.
-				var needToLoad = Utils.HasVisibleUserfieldMetadata(BO_Types.CRMContact);
+				var needToLoad = Utils.HasVisibleUserfieldMetadata(BO_Types.CRM_Contact);
 
 				if (needToLoad)
 				{
-					return Utils.VisibleUserfieldMetadata[BO_Types.CRMContact];
+					return Utils.VisibleUserfieldMetadata[BO_Types.CRM_Contact];
 				}
 				else
 				{

@@ -28,13 +28,13 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers
 		{
 			if (App.IsOffline == false)
 			{
-				// Definitions are taken from metadata held under the Sales type when present.
+				// Definitions are taken from metadata held under the Customer type when present.
 				// Otherwise they are read from the customer user field call.
-				var needToLoad = Utils.HasVisibleUserfieldMetadata(BO_Types.Sales);
+				var needToLoad = Utils.HasVisibleUserfieldMetadata(BO_Types.Customer);
 
 				if (needToLoad)
 				{
-					return Utils.VisibleUserfieldMetadata[BO_Types.Sales];
+					return Utils.VisibleUserfieldMetadata[BO_Types.Customer];
 				}
 				else
 				{

@@ -30,11 +30,11 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers
 			{
 				// When item metadata is already held, that list is returned directly. Otherwise
 				// the definitions are fetched from the server.
-				var needToLoad = Utils.HasVisibleUserfieldMetadata(BO_Types.Item);
+				var needToLoad = Utils.HasVisibleUserfieldMetadata(BO_Types.Item_Master);
 
 				if (needToLoad)
 				{
-					return Utils.VisibleUserfieldMetadata[BO_Types.Item];
+					return Utils.VisibleUserfieldMetadata[BO_Types.Item_Master];
 				}
 				else
 				{

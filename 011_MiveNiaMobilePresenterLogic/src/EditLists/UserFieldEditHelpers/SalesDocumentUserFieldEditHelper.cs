@@ -37,11 +37,11 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers
 			{
 				// Definitions for every sales document are looked up under the Invoice type. They
 				// are then filtered by SalesDocType below.
-				var needToLoad = Utils.HasVisibleUserfieldMetadata(BO_Types.Invoice);
+				var needToLoad = Utils.HasVisibleUserfieldMetadata(BO_Types.Sales_Document);
 
 				if (needToLoad)
 				{
-					loadedUserfields = Utils.VisibleUserfieldMetadata[BO_Types.Invoice];
+					loadedUserfields = Utils.VisibleUserfieldMetadata[BO_Types.Sales_Document];
 				}
 				else
 				{

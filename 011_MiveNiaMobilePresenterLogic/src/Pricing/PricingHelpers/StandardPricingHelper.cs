@@ -152,20 +152,20 @@ namespace MiveNia.Mobile.PresenterLogic.Pricing.PricingHelpers
             var kitCost = KitComponent.GetKitCost(itemMaster);
             switch (itemMaster.Vals.Price_Method)
             {
-                case (int)PricingMethod.Discount:
+                case (int)Pricing_Methods.Currency_Amount:
                     return priceList.Vals.UOfM_Price;
-                case (int)PricingMethod.Percentage_Off_List:
+                case (int)Pricing_Methods.Percent_Of_List:
                     return priceList.Vals.UOfM_Price / 100 * itemListPrice.Vals.List_Price * priceList.Vals.Qty_Base_UOfM;
-                case (int)PricingMethod.Percent_of_Current_Cost__and_Markup:
+                case (int)Pricing_Methods.Percent_Markup_Of_Current_Cost:
                     // Markup example: 25% on a cost of 8 with Qty_Base_UOfM 1 gives 2 + 8 = 10.
                     return priceList.Vals.UOfM_Price / 100 * kitCost * priceList.Vals.Qty_Base_UOfM + kitCost * priceList.Vals.Qty_Base_UOfM;
-                case (int)PricingMethod.Percent_of_Standard_Cost_And_Markup:
+                case (int)Pricing_Methods.Percent_Markup_Of_Standard_Cost:
                     return priceList.Vals.UOfM_Price / 100 * kitCost * priceList.Vals.Qty_Base_UOfM + kitCost * priceList.Vals.Qty_Base_UOfM;
-                case (int)PricingMethod.Margin_from_Current_Cost:
+                case (int)Pricing_Methods.Percent_Margin_Of_Current_Cost:
                     // Margin example: cost 8 at 20% margin gives 8 / 0.8 = 10. A 100% margin
                     // divides by zero.
                     return kitCost * priceList.Vals.Qty_Base_UOfM / (1 - priceList.Vals.UOfM_Price / 100);
-                case (int)PricingMethod.Margin_from_Standard_Cost:
+                case (int)Pricing_Methods.Percent_Margin_Of_Standard_Cost:
                     return kitCost * priceList.Vals.Qty_Base_UOfM / (1 - priceList.Vals.UOfM_Price / 100);
             }
 
@@ -176,17 +176,17 @@ namespace MiveNia.Mobile.PresenterLogic.Pricing.PricingHelpers
         {
             switch (itemMaster.Vals.Price_Method)
             {
-                case (int)PricingMethod.Discount:
+                case (int)Pricing_Methods.Currency_Amount:
                     return priceList.Vals.UOfM_Price;
-                case (int)PricingMethod.Percentage_Off_List:
+                case (int)Pricing_Methods.Percent_Of_List:
                     return priceList.Vals.UOfM_Price / 100 * itemListPrice.Vals.List_Price * priceList.Vals.Qty_Base_UOfM;
-                case (int)PricingMethod.Percent_of_Current_Cost__and_Markup:
+                case (int)Pricing_Methods.Percent_Markup_Of_Current_Cost:
                     return priceList.Vals.UOfM_Price / 100 * itemMaster.Vals.Current_Cost * priceList.Vals.Qty_Base_UOfM + itemMaster.Vals.Current_Cost * priceList.Vals.Qty_Base_UOfM;
-                case (int)PricingMethod.Percent_of_Standard_Cost_And_Markup:
+                case (int)Pricing_Methods.Percent_Markup_Of_Standard_Cost:
                     return priceList.Vals.UOfM_Price / 100 * itemMaster.Vals.Standard_Cost * priceList.Vals.Qty_Base_UOfM + itemMaster.Vals.Standard_Cost * priceList.Vals.Qty_Base_UOfM;
-                case (int)PricingMethod.Margin_from_Current_Cost:
+                case (int)Pricing_Methods.Percent_Margin_Of_Current_Cost:
                     return itemMaster.Vals.Current_Cost * priceList.Vals.Qty_Base_UOfM / (1 - priceList.Vals.UOfM_Price / 100);
-                case (int)PricingMethod.Margin_from_Standard_Cost:
+                case (int)Pricing_Methods.Percent_Margin_Of_Standard_Cost:
                     return itemMaster.Vals.Standard_Cost * priceList.Vals.Qty_Base_UOfM / (1 - priceList.Vals.UOfM_Price / 100);
             }
 

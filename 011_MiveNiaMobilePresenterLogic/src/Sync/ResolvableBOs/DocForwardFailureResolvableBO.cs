@@ -45,7 +45,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.ResolvableBOs
 
         public void Cancel()
         {
-            ReferenceBO[QueuedForward.Cols.Status.Name] = Statuss.Sealed;
+            ReferenceBO[QueuedForward.Cols.Status.Name] = Statuss.Sent;
             ReferenceBO.SaveLocal();
         }
 

@@ -37,7 +37,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.ResolvableBOs
 
         public void Cancel()
         {
-            ReferenceBO.SetValue(QueuedSalesDocumentTransfer.Cols.Transfer_Status.Name, Transfer_Statuss.Sealed);
+            ReferenceBO.SetValue(QueuedSalesDocumentTransfer.Cols.Transfer_Status.Name, Transfer_Statuss.Completed);
             ReferenceBO.SaveLocal();
         }
     }

@@ -39,7 +39,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.ResolvableBOs
 
         public void Cancel()
         {
-            ReferenceBO.SetValue(QueuedProspectConversion.Cols.Conversion_Status.Name, Conversion_Statuss.Sealed);
+            ReferenceBO.SetValue(QueuedProspectConversion.Cols.Conversion_Status.Name, Conversion_Statuss.Completed);
             ReferenceBO.SaveLocal();
         }
     }

@@ -159,7 +159,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
                             localBO[ConflictableKeyColumnName].ToString(),
                             e.Message,
                             ForwardTarget));
-                    ExceptionStorageController.AddException(e, ExceptionType.Conflict);
+                    ExceptionStorageController.AddException(e, ExceptionType.SyncError);
                     Console.WriteLine("CONFLICT: BO failed to save on the server -- {0}.", e.Message);
                 }
                 return false;
@@ -173,7 +173,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
                             localBO[ConflictableKeyColumnName].ToString(),
                             e.Title + ": " + e.Message,
                             ForwardTarget));
-                    ExceptionStorageController.AddException(e, ExceptionType.Conflict);
+                    ExceptionStorageController.AddException(e, ExceptionType.SyncError);
                     Console.WriteLine("CONFLICT: BO SaveException thrown due to failing to save -- {0}.", e.Message);
                 }
                 return false;
@@ -240,7 +240,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
                             localModdedBO[ConflictableKeyColumnName].ToString(),
                             errorMessage,
                             ForwardTarget));
-                    ExceptionStorageController.AddException(dp.LastException, ExceptionType.Conflict);
+                    ExceptionStorageController.AddException(dp.LastException, ExceptionType.SyncError);
                     return false;
                 }
 
@@ -349,7 +349,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
             SaveBO(localModdedBO, ufvs);
             // Marking the row as normal after SaveBO returns means a throwing save leaves it
             // pending for the next sync.
-            localModdedBO.SyncState = SyncState.Normal;
+            localModdedBO.SyncState = SyncState.Online;
 			localModdedBO.SaveLocal();
 		}
 

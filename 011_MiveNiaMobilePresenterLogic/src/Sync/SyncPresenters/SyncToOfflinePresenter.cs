@@ -283,7 +283,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncPresenters
 				{
 					// Marking restored rows NoChanges stops them being sent back to the server as
 					// local edits.
-					la.SyncState = MiveNia.Data.Ares.Data.SyncState.NoChanges;
+					la.SyncState = MiveNia.Data.Ares.Data.SyncState.Online;
 					la.SaveLocal();
 				});
 
@@ -301,7 +301,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncPresenters
 				versionMatch.ToList().ForEach(match =>
 				{
 					match.NewUser.Vals.Password = match.OldUser.Vals.Password;
-					match.NewUser.SyncState = MiveNia.Data.Ares.Data.SyncState.NoChanges;
+					match.NewUser.SyncState = MiveNia.Data.Ares.Data.SyncState.Online;
 					match.NewUser.SaveLocal();
 				});
 
@@ -318,7 +318,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncPresenters
 					{
 						queuedForwards.ForEach(qf =>
 						{
-							qf.SyncState = MiveNia.Data.Ares.Data.SyncState.NoChanges;
+							qf.SyncState = MiveNia.Data.Ares.Data.SyncState.Online;
 							qf.SaveLocal();
 						});
 					}
@@ -327,7 +327,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncPresenters
 					{
 						offlineImages.ForEach(oi =>
 						{
-							oi.SyncState = MiveNia.Data.Ares.Data.SyncState.NoChanges;
+							oi.SyncState = MiveNia.Data.Ares.Data.SyncState.Online;
 							oi.SaveLocal();
 						});
 					}
@@ -457,7 +457,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncPresenters
 						itemsWithoutImages++;
 					}
 
-					offlineImage.SyncState = MiveNia.Data.Ares.Data.SyncState.NoChanges;
+					offlineImage.SyncState = MiveNia.Data.Ares.Data.SyncState.Online;
 					offlineImage.SaveLocal();
 				}
 

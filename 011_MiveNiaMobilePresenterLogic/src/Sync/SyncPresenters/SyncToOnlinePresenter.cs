@@ -198,10 +198,10 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncPresenters
                         DocumentForwardingController.PerformAllQueuedForwards();
 
                         // Check if there were any forwarding failures.
-                        if (DocumentForwardingController.QueuedForwards.Any(q => q.Vals.Status == MiveNia.Mobile.Bus.Statuss.Error))
+                        if (DocumentForwardingController.QueuedForwards.Any(q => q.Vals.Status == MiveNia.Mobile.Bus.Statuss.Failed))
                         {
                             foreach (QueuedForward fwd in
-                                DocumentForwardingController.QueuedForwards.Where(q => q.Vals.Status == MiveNia.Mobile.Bus.Statuss.Error))
+                                DocumentForwardingController.QueuedForwards.Where(q => q.Vals.Status == MiveNia.Mobile.Bus.Statuss.Failed))
                             {
                                 // Failed forwards are left queued and surfaced as resolvable
                                 // entries. Only completed ones are cleared just below.
@@ -215,10 +215,10 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncPresenters
                         // CONVERSIONS
                         ConvertToCustomerController.PerformAllQueuedConversions();
 
-                        if (ConvertToCustomerController.QueuedConversions.Any(q => q.Vals.Conversion_Status == Conversion_Statuss.Error))
+                        if (ConvertToCustomerController.QueuedConversions.Any(q => q.Vals.Conversion_Status == Conversion_Statuss.Failed))
                         {
                             foreach (QueuedProspectConversion conv in
-                                ConvertToCustomerController.QueuedConversions.Where(q => q.Vals.Conversion_Status == Conversion_Statuss.Error))
+                                ConvertToCustomerController.QueuedConversions.Where(q => q.Vals.Conversion_Status == Conversion_Statuss.Failed))
                             {
                                 MobileService.ResolvableBOList.Add(new ProspectConversionFailureResolvableBO(conv, conv.Vals.Customer_Num));
                             }
@@ -230,10 +230,10 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncPresenters
                         // START TRANSFERS
                         DocumentTransferController.PerformAllQueuedTransfers();
 
-                        if (DocumentTransferController.QueuedTransfers.Any(qt => qt.Vals.Transfer_Status == Transfer_Statuss.Error))
+                        if (DocumentTransferController.QueuedTransfers.Any(qt => qt.Vals.Transfer_Status == Transfer_Statuss.Failed))
                         {
                             foreach (QueuedSalesDocumentTransfer tran in
-                                DocumentTransferController.QueuedTransfers.Where(qt => qt.Vals.Transfer_Status == Transfer_Statuss.Error))
+                                DocumentTransferController.QueuedTransfers.Where(qt => qt.Vals.Transfer_Status == Transfer_Statuss.Failed))
                             {
                                 MobileService.ResolvableBOList.Add(new DocTransferFailureResolvableBO(tran, tran.Vals.Sales_Doc_Num));
                             }
@@ -263,7 +263,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncPresenters
                     }
                     syncResult.Message = webEx.Message;
                     syncResult.Ex = webEx;
-                    ExceptionStorageController.AddException(webEx, ExceptionType.Sync);
+                    ExceptionStorageController.AddException(webEx, ExceptionType.SyncError);
                 }
                 catch (SoapException ex)
                 {
@@ -291,7 +291,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncPresenters
                 syncResult.Succeeded = SyncSuccessStatus.UnresolvableErrors;
                 syncResult.Message = unresolvableEx.Message;
                 syncResult.Ex = unresolvableEx;
-                ExceptionStorageController.AddException(unresolvableEx, ExceptionType.Sync);
+                ExceptionStorageController.AddException(unresolvableEx, ExceptionType.SyncError);
             }
 
             // Only a fully completed upload clears the unsynced flag. Any other outcome, including

@@ -134,11 +134,11 @@ namespace MiveNia.Module.NodusPayFabric.PayFabric
         {
             switch (type)
             {
-                case Transaction_Types.Book:
+                case Transaction_Types.Authorization:
                     return "Book";
-                case Transaction_Types.Ship:
+                case Transaction_Types.Capture:
                     return "Ship";
-                case Transaction_Types.Sale:
+                case Transaction_Types.Charge:
                     return "Sale";
                 case Transaction_Types.Void:
                     return "Void";

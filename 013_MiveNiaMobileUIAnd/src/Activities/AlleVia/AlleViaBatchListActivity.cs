@@ -4,7 +4,6 @@ using MiveNia.Core.Attributes;
 using MiveNia.Mobile.PresenterLogic.Favorites;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.UI.And.Fragments.AlleVia;
-using Resource = MiveNia.Mobile.UI.Android.GP.Resource;
 
 namespace MiveNia.Mobile.UI.And.Activities.AlleVia
 {

@@ -3,7 +3,6 @@ using Android.Content.PM;
 using MiveNia.Core.Attributes;
 using MiveNia.Mobile.PresenterLogic.Favorites;
 using MiveNia.Mobile.UI.And.Fragments.AlleVia;
-using Resource = MiveNia.Mobile.UI.Android.GP.Resource;
 
 namespace MiveNia.Mobile.UI.And.Activities.AlleVia
 {

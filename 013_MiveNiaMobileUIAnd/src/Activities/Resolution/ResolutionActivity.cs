@@ -16,7 +16,6 @@ using MiveNia.Core.Misc;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.UI.And.Sync;
 using MiveNia.Mobile.UI.And.Views;
-using Resource = MiveNia.Mobile.UI.Android.GP.Resource;
 
 namespace MiveNia.Mobile.UI.And.Activities.Resolution
 {

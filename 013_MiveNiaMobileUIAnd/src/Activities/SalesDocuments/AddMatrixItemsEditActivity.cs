@@ -11,7 +11,6 @@ using MiveNia.Mobile.SharedConstants;
 using MiveNia.Mobile.UI.And.Activities.EditLists;
 using MiveNia.Mobile.UI.And.Fragments.SalesDocuments;
 using MiveNia.Mobile.UI.And.Misc;
-using Resource = MiveNia.Mobile.UI.Android.GP.Resource;
 
 namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using Android.App;
+using Android.Content;
 using Android.Graphics;
 using Android.OS;
 using Android.Views;

@@ -11,7 +11,6 @@ namespace MiveNia.Mobile.UI.And.Activities {
     using global::Android.Views;
     using global::Android.Widget;
 
-    using MiveNia.Core.Android;
     using MiveNia.Mobile.UI.And.Misc;
     using MiveNia.Mobile.PresenterLogic.Misc;
     using MiveNia.Core.Misc;

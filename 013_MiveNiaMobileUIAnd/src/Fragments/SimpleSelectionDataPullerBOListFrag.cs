@@ -1,7 +1,6 @@
 using Android.Views;
 using Android.Widget;
 using MiveNia.Mobile.UI.And.Views;
-using MiveNia.Core.Data.BusinessObject;
 using MiveNia.Mobile.Localization.Device.PCL;
 
 #pragma warning disable 1591, 1572, 1573, 1574

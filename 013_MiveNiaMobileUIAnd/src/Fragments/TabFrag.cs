@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using MiveNia.Core.Data.GP.Framework;
 using MiveNia.Mobile.PresenterLogic.Args;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.UI.And.Activities;

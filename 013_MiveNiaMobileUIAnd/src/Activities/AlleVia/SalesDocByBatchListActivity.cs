@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Widget;
 using Android.Runtime;
 using MiveNia.Core.Attributes;
-using MiveNia.Mobile.BusinessObjects;
 using MiveNia.Mobile.UI.And.Activities;
 using MiveNia.Mobile.UI.And.Fragments.AlleVia;
 using MiveNia.Mobile.PresenterLogic.Security;

@@ -10,7 +10,6 @@ using Android.Runtime;
 using MiveNia.Core.Attributes;
 using MiveNia.Core.Misc;
 using MiveNia.Core.EditLists.EditDefs;
-using MiveNia.Data.Ares.Caching;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Bus.Misc;

@@ -14,8 +14,6 @@ using Android.Widget;
 using AndroidX.Fragment.App.FragmentManagerExtensions;
 
 using MiveNia.Core.Attributes;
-using MiveNia.Core.Presenters;
-using MiveNia.Core.Tables;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers;
 using MiveNia.Mobile.PresenterLogic.Licensing;

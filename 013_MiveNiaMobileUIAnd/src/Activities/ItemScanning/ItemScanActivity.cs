@@ -16,7 +16,6 @@ using MiveNia.Core.Framework;
 using MiveNia.Core.Misc;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.Bus.Extentions;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic;
 using MiveNia.Mobile.PresenterLogic.Misc;

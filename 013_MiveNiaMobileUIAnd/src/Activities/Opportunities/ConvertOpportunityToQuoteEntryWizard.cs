@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.OS;
 using MiveNia.Core.Attributes;
-using MiveNia.Core.Bases;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.PresenterLogic.Args;
 using MiveNia.Mobile.Bus;

@@ -12,7 +12,6 @@ using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.UI.And.App.BOHelpers;
 using MiveNia.Mobile.UI.And.Fragments.EditLists;
 using MiveNia.Mobile.UI.And.Fragments.Opportunities;
-using MiveNia.Mobile.Data;
 using MiveNia.Core.Framework;
 using MiveNia.Data.Ares.ListContainers;
 using MiveNia.Mobile.PresenterLogic;

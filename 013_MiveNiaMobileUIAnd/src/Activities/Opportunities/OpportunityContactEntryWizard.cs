@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Content.PM;
-using MiveNia.Core.App;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.UI.And.App.EntryWizard;
 using MiveNia.Mobile.UI.And.App.EntryWizard.Pages;

@@ -12,7 +12,6 @@ using MiveNia.Mobile.Bus;
 using System.Threading.Tasks;
 using MiveNia.Mobile.PresenterLogic.SaveHelpers;
 using MiveNia.Core.Misc;
-using MiveNia.Core.Messages.UserInterface;
 
 namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 {

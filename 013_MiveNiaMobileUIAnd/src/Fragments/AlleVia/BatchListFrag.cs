@@ -1,8 +1,6 @@
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using MiveNia.Core.Data.Controls.Bus.Framework.Helpers;
-using MiveNia.Data.Ares.BusinessObj;
 using MiveNia.Mobile.PresenterLogic.ListContainers;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.UI.And.Activities;
@@ -10,7 +8,6 @@ using MiveNia.Mobile.UI.And.Activities.AlleVia;
 using MiveNia.Mobile.UI.And.App;
 using MiveNia.Mobile.UI.And.Views;
 using MiveNia.Core.Framework;
-using MiveNia.Core.Log;
 using MiveNia.Mobile.Bus;
 using MiveNia.Core.Attributes;
 using Color = Android.Graphics.Color;

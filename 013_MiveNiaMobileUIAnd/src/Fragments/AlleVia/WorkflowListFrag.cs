@@ -1,6 +1,5 @@
 using Android.OS;
 using Android.Widget;
-using MiveNia.Core.Data.Controls.Bus.Framework.Helpers;
 using MiveNia.Core.Framework;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic.ListContainers;

@@ -12,7 +12,6 @@ using MiveNia.Core.Misc;
 using MiveNia.Mobile.PresenterLogic.Helpers;
 using MiveNia.Mobile.PresenterLogic.Interfaces;
 using Color = Android.Graphics.Color;
-using MiveNia.Core.Misc.NetworkControl;
 using MiveNia.Mobile.PresenterLogic.Controls;
 
 namespace MiveNia.Mobile.UI.And.Fragments.EditLists

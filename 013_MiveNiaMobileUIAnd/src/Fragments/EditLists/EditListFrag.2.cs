@@ -16,8 +16,6 @@ using MiveNia.Mobile.UI.And.Misc;
 using System.Linq;
 using MiveNia.Core.Attributes;
 using MiveNia.Mobile.Localization.Device.PCL;
-using MiveNia.Core.NonUIHelpers;
-using MiveNia.Mobile.Bus.Enums;
 using System.Threading;
 
 namespace MiveNia.Mobile.UI.And.Fragments.EditLists

@@ -25,7 +25,6 @@ using MiveNia.Mobile.UI.And.Views;
 using AndroidX.Core.Content;
 using static MiveNia.Mobile.PresenterLogic.EditLists.EditDefs.SelectionDefCreator;
 using Android.Graphics.Drawables;
-using MiveNia.Mobile.Bus.All.EditLists.EditDefs;
 using MiveNia.Mobile.PresenterLogic;
 using Android.Content.PM;
 

@@ -4,7 +4,6 @@ using Android.Views;
 using Android.Widget;
 using MiveNia.Core.EditLists;
 using MiveNia.Core.EditLists.EditDefs;
-using MiveNia.Core.EditLists.EditDefs.Entities;
 using MiveNia.Mobile.UI.And.Fragments.EditLists.Holders;
 using View = Android.Views.View;
 

@@ -12,7 +12,6 @@ using MiveNia.Core.Attributes;
 using MiveNia.Core.Framework;
 using MiveNia.Core.Misc;
 using MiveNia.Data.Ares.Data;
-using MiveNia.Data.Ares.Services;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic;

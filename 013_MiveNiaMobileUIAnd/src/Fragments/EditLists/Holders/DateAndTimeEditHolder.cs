@@ -7,7 +7,6 @@ using Android.Graphics;
 using MiveNia.Core.EditLists;
 using MiveNia.Core.EditLists.EditDefs;
 using MiveNia.Core.Misc;
-using MiveNia.Core.Services.Dates;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.UI.And.Misc;
 

@@ -126,6 +126,28 @@ namespace MiveNia.Tests
         }
 
         [Fact]
+        public void QuoteConversionSendsTheProspectOnlyWhenSpecifiedAndReadsTheQuote()
+        {
+            var served = ServeOnce(out var url, 200,
+                "<ConvertOpportunityToQuoteResponse xmlns=\"" + Tempuri + "\"><ConvertOpportunityToQuoteResult xmlns:a=\"" + Dto + "\">"
+                + "<a:Message i:nil=\"true\" xmlns:i=\"http://www.w3.org/2001/XMLSchema-instance\"/><a:SalesDocXml>&lt;SalesDocument/&gt;</a:SalesDocXml><a:Successful>true</a:Successful>"
+                + "</ConvertOpportunityToQuoteResult></ConvertOpportunityToQuoteResponse>");
+            var svc = new AlleViaService { Url = url, Timeout = 10000 };
+
+            var result = svc.ConvertOpportunityToQuote(new ConvertOpportunityToQuoteRequest { OpportunityId = 41, CustomerNum = "AARONFIT0001", ProspectId = 7 });
+
+            var body = served.Result.Body;
+            Assert.Equal("\"http://tempuri.org/IAlleViaService/ConvertOpportunityToQuote\"", served.Result.Action);
+            Assert.Contains("<request><CopyOpportunityContacts xmlns=\"" + Dto + "\">false</CopyOpportunityContacts>", body);
+            Assert.Contains("<CustomerNum xmlns=\"" + Dto + "\">AARONFIT0001</CustomerNum>", body);
+            Assert.Contains("<OpportunityId xmlns=\"" + Dto + "\">41</OpportunityId></request>", body);
+            Assert.DoesNotContain("ProspectId", body);
+            Assert.True(result.Successful);
+            Assert.Equal("<SalesDocument/>", result.SalesDocXml);
+            Assert.Null(result.Message);
+        }
+
+        [Fact]
         public void ContractMismatchFaultIsKnownForTheOlderLoginFallback()
         {
             var served = ServeOnce(out var url, 500,

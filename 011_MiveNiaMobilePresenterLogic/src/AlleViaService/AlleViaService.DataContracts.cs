@@ -65,6 +65,8 @@ namespace MiveNia.Mobile.PresenterLogic.AlleViaService {
         
         private bool controlTypeFieldSpecified;
         
+        private object defaultValueField;
+        
         private string fieldNameField;
         
         private UserFieldDataType fieldTypeField;
@@ -75,7 +77,11 @@ namespace MiveNia.Mobile.PresenterLogic.AlleViaService {
         
         private bool lengthFieldSpecified;
         
+        private string mapToFieldField;
+        
         private string valueOptionsField;
+        
+        private string[] visibleDocumentTypesField;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
@@ -117,6 +123,17 @@ namespace MiveNia.Mobile.PresenterLogic.AlleViaService {
             }
             set {
                 this.controlTypeFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public object DefaultValue {
+            get {
+                return this.defaultValueField;
+            }
+            set {
+                this.defaultValueField = value;
             }
         }
         
@@ -175,12 +192,35 @@ namespace MiveNia.Mobile.PresenterLogic.AlleViaService {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string MapToField {
+            get {
+                return this.mapToFieldField;
+            }
+            set {
+                this.mapToFieldField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public string ValueOptions {
             get {
                 return this.valueOptionsField;
             }
             set {
                 this.valueOptionsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.microsoft.com/2003/10/Serialization/Arrays")]
+        public string[] VisibleDocumentTypes {
+            get {
+                return this.visibleDocumentTypesField;
+            }
+            set {
+                this.visibleDocumentTypesField = value;
             }
         }
         
@@ -1176,9 +1216,9 @@ namespace MiveNia.Mobile.PresenterLogic.AlleViaService {
         
         private bool primaryModuleFieldSpecified;
         
-        private string serializedSecurityField;
+        private string[] serializedSecurityField;
         
-        private string serializedSettingsField;
+        private string[] serializedSettingsField;
         
         private string serverCultureField;
         
@@ -1237,8 +1277,9 @@ namespace MiveNia.Mobile.PresenterLogic.AlleViaService {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public string SerializedSecurity {
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.microsoft.com/2003/10/Serialization/Arrays")]
+        public string[] SerializedSecurity {
             get {
                 return this.serializedSecurityField;
             }
@@ -1248,8 +1289,9 @@ namespace MiveNia.Mobile.PresenterLogic.AlleViaService {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public string SerializedSettings {
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.microsoft.com/2003/10/Serialization/Arrays")]
+        public string[] SerializedSettings {
             get {
                 return this.serializedSettingsField;
             }
@@ -1739,6 +1781,998 @@ namespace MiveNia.Mobile.PresenterLogic.AlleViaService {
         
         /// <remarks/>
         SUB_Enterprise,
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class ConvertOpportunityToQuoteRequest {
+        
+        private bool copyOpportunityContactsField;
+        
+        private string customerAddrXmlField;
+        
+        private string customerNumField;
+        
+        private int opportunityIdField;
+        
+        private int prospectIdField;
+        
+        private bool prospectIdFieldSpecified;
+        
+        /// <remarks/>
+        public bool CopyOpportunityContacts {
+            get {
+                return this.copyOpportunityContactsField;
+            }
+            set {
+                this.copyOpportunityContactsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string CustomerAddrXml {
+            get {
+                return this.customerAddrXmlField;
+            }
+            set {
+                this.customerAddrXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string CustomerNum {
+            get {
+                return this.customerNumField;
+            }
+            set {
+                this.customerNumField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int OpportunityId {
+            get {
+                return this.opportunityIdField;
+            }
+            set {
+                this.opportunityIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int ProspectId {
+            get {
+                return this.prospectIdField;
+            }
+            set {
+                this.prospectIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ProspectIdSpecified {
+            get {
+                return this.prospectIdFieldSpecified;
+            }
+            set {
+                this.prospectIdFieldSpecified = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class ConvertOpportunityToQuoteResult {
+        
+        private string messageField;
+        
+        private string salesDocXmlField;
+        
+        private bool successfulField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string Message {
+            get {
+                return this.messageField;
+            }
+            set {
+                this.messageField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string SalesDocXml {
+            get {
+                return this.salesDocXmlField;
+            }
+            set {
+                this.salesDocXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool Successful {
+            get {
+                return this.successfulField;
+            }
+            set {
+                this.successfulField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class ConvertOpportunityToQuoteInfo {
+        
+        private string companyLinkXmlField;
+        
+        private bool hasCompanyLinksField;
+        
+        private bool hasExactlyOneCompanyLinkField;
+        
+        private bool hasOpportunityContactsField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string CompanyLinkXml {
+            get {
+                return this.companyLinkXmlField;
+            }
+            set {
+                this.companyLinkXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool HasCompanyLinks {
+            get {
+                return this.hasCompanyLinksField;
+            }
+            set {
+                this.hasCompanyLinksField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool HasExactlyOneCompanyLink {
+            get {
+                return this.hasExactlyOneCompanyLinkField;
+            }
+            set {
+                this.hasExactlyOneCompanyLinkField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool HasOpportunityContacts {
+            get {
+                return this.hasOpportunityContactsField;
+            }
+            set {
+                this.hasOpportunityContactsField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class DispatchDataDTO {
+        
+        private string dispatchAppointmentStatesXmlField;
+        
+        private string dispatchAppointmentTypesXmlField;
+        
+        private string dispatchDriverXmlField;
+        
+        private string dispatchRoutesXmlField;
+        
+        private string dispatchVehicleXmlField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string DispatchAppointmentStatesXml {
+            get {
+                return this.dispatchAppointmentStatesXmlField;
+            }
+            set {
+                this.dispatchAppointmentStatesXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string DispatchAppointmentTypesXml {
+            get {
+                return this.dispatchAppointmentTypesXmlField;
+            }
+            set {
+                this.dispatchAppointmentTypesXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string DispatchDriverXml {
+            get {
+                return this.dispatchDriverXmlField;
+            }
+            set {
+                this.dispatchDriverXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string DispatchRoutesXml {
+            get {
+                return this.dispatchRoutesXmlField;
+            }
+            set {
+                this.dispatchRoutesXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string DispatchVehicleXml {
+            get {
+                return this.dispatchVehicleXmlField;
+            }
+            set {
+                this.dispatchVehicleXmlField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class ItemNumberSearchResponseDTO {
+        
+        private bool didFindExactMatchField;
+        
+        private string itemMasterXmlField;
+        
+        private UserfieldValueDTO[] itemRolldownUdfsField;
+        
+        /// <remarks/>
+        public bool DidFindExactMatch {
+            get {
+                return this.didFindExactMatchField;
+            }
+            set {
+                this.didFindExactMatchField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string ItemMasterXml {
+            get {
+                return this.itemMasterXmlField;
+            }
+            set {
+                this.itemMasterXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+        public UserfieldValueDTO[] ItemRolldownUdfs {
+            get {
+                return this.itemRolldownUdfsField;
+            }
+            set {
+                this.itemRolldownUdfsField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class MatrixItemInfo {
+        
+        private string matrixDefinitionXmlField;
+        
+        private string matrixDetailsXmlField;
+        
+        private string matrixDimensionsXmlField;
+        
+        private string matrixMappedItemsXmlField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string MatrixDefinitionXml {
+            get {
+                return this.matrixDefinitionXmlField;
+            }
+            set {
+                this.matrixDefinitionXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string MatrixDetailsXml {
+            get {
+                return this.matrixDetailsXmlField;
+            }
+            set {
+                this.matrixDetailsXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string MatrixDimensionsXml {
+            get {
+                return this.matrixDimensionsXmlField;
+            }
+            set {
+                this.matrixDimensionsXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string MatrixMappedItemsXml {
+            get {
+                return this.matrixMappedItemsXmlField;
+            }
+            set {
+                this.matrixMappedItemsXmlField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class InitMatrixItemsRequest {
+        
+        private ChildMatrixItem[] childMatrixItemsField;
+        
+        private string matrixDefintionXmlField;
+        
+        private string parentMatrixItemNumberField;
+        
+        private string salesDocXmlField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+        public ChildMatrixItem[] ChildMatrixItems {
+            get {
+                return this.childMatrixItemsField;
+            }
+            set {
+                this.childMatrixItemsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string MatrixDefintionXml {
+            get {
+                return this.matrixDefintionXmlField;
+            }
+            set {
+                this.matrixDefintionXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string ParentMatrixItemNumber {
+            get {
+                return this.parentMatrixItemNumberField;
+            }
+            set {
+                this.parentMatrixItemNumberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string SalesDocXml {
+            get {
+                return this.salesDocXmlField;
+            }
+            set {
+                this.salesDocXmlField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class InitMatrixItemsResponse {
+        
+        private ItemUserfieldValueDTO[] itemUserfieldValuesField;
+        
+        private string lineItemsXmlField;
+        
+        private string[] warningsField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+        public ItemUserfieldValueDTO[] ItemUserfieldValues {
+            get {
+                return this.itemUserfieldValuesField;
+            }
+            set {
+                this.itemUserfieldValuesField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string LineItemsXml {
+            get {
+                return this.lineItemsXmlField;
+            }
+            set {
+                this.lineItemsXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.microsoft.com/2003/10/Serialization/Arrays")]
+        public string[] Warnings {
+            get {
+                return this.warningsField;
+            }
+            set {
+                this.warningsField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class PrimaryVendorItemDTO {
+        
+        private string vendorIDField;
+        
+        private string vendorItemDescriptionField;
+        
+        private string vendorItemNumberField;
+        
+        private string vendorNameField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string VendorID {
+            get {
+                return this.vendorIDField;
+            }
+            set {
+                this.vendorIDField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string VendorItemDescription {
+            get {
+                return this.vendorItemDescriptionField;
+            }
+            set {
+                this.vendorItemDescriptionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string VendorItemNumber {
+            get {
+                return this.vendorItemNumberField;
+            }
+            set {
+                this.vendorItemNumberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string VendorName {
+            get {
+                return this.vendorNameField;
+            }
+            set {
+                this.vendorNameField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class SystemInfoDTO {
+        
+        private string companyNameField;
+        
+        private string databaseNameField;
+        
+        private string deviceAppVersionField;
+        
+        private string deviceOSVersionField;
+        
+        private string serverModeField;
+        
+        private string serverTypeField;
+        
+        private string serverVersionField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string CompanyName {
+            get {
+                return this.companyNameField;
+            }
+            set {
+                this.companyNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string DatabaseName {
+            get {
+                return this.databaseNameField;
+            }
+            set {
+                this.databaseNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string DeviceAppVersion {
+            get {
+                return this.deviceAppVersionField;
+            }
+            set {
+                this.deviceAppVersionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string DeviceOSVersion {
+            get {
+                return this.deviceOSVersionField;
+            }
+            set {
+                this.deviceOSVersionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string ServerMode {
+            get {
+                return this.serverModeField;
+            }
+            set {
+                this.serverModeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string ServerType {
+            get {
+                return this.serverTypeField;
+            }
+            set {
+                this.serverTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string ServerVersion {
+            get {
+                return this.serverVersionField;
+            }
+            set {
+                this.serverVersionField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class TabManagerInfoDTO {
+        
+        private string tabManagerAssignedUdfXmlField;
+        
+        private string tabManagerFilterXmlField;
+        
+        private string tabManagerTabXmlField;
+        
+        private string userDefinedFieldMetadataJsonField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string TabManagerAssignedUdfXml {
+            get {
+                return this.tabManagerAssignedUdfXmlField;
+            }
+            set {
+                this.tabManagerAssignedUdfXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string TabManagerFilterXml {
+            get {
+                return this.tabManagerFilterXmlField;
+            }
+            set {
+                this.tabManagerFilterXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string TabManagerTabXml {
+            get {
+                return this.tabManagerTabXmlField;
+            }
+            set {
+                this.tabManagerTabXmlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string UserDefinedFieldMetadataJson {
+            get {
+                return this.userDefinedFieldMetadataJsonField;
+            }
+            set {
+                this.userDefinedFieldMetadataJsonField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class EndOfDayReportDTO {
+        
+        private EndOfDayReportCustomerDTO[] customerReportsField;
+        
+        private int numDecimalsField;
+        
+        private string salesPersonIdField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+        public EndOfDayReportCustomerDTO[] CustomerReports {
+            get {
+                return this.customerReportsField;
+            }
+            set {
+                this.customerReportsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int NumDecimals {
+            get {
+                return this.numDecimalsField;
+            }
+            set {
+                this.numDecimalsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string SalesPersonId {
+            get {
+                return this.salesPersonIdField;
+            }
+            set {
+                this.salesPersonIdField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class EndOfDayReportCustomerDTO {
+        
+        private string customerNameField;
+        
+        private string customerNumberField;
+        
+        private decimal totalCashField;
+        
+        private decimal totalCheckField;
+        
+        private decimal totalCreditField;
+        
+        private EndOfDayReportTransactionDTO[] transactionsField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string CustomerName {
+            get {
+                return this.customerNameField;
+            }
+            set {
+                this.customerNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string CustomerNumber {
+            get {
+                return this.customerNumberField;
+            }
+            set {
+                this.customerNumberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal TotalCash {
+            get {
+                return this.totalCashField;
+            }
+            set {
+                this.totalCashField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal TotalCheck {
+            get {
+                return this.totalCheckField;
+            }
+            set {
+                this.totalCheckField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal TotalCredit {
+            get {
+                return this.totalCreditField;
+            }
+            set {
+                this.totalCreditField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+        public EndOfDayReportTransactionDTO[] Transactions {
+            get {
+                return this.transactionsField;
+            }
+            set {
+                this.transactionsField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class EndOfDayReportTransactionDTO {
+        
+        private string docNumField;
+        
+        private decimal docTotalField;
+        
+        private string docTypeField;
+        
+        private decimal paymentTotalField;
+        
+        private PaymentDTO[] paymentsField;
+        
+        private decimal subtotalField;
+        
+        private decimal taxField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string DocNum {
+            get {
+                return this.docNumField;
+            }
+            set {
+                this.docNumField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal DocTotal {
+            get {
+                return this.docTotalField;
+            }
+            set {
+                this.docTotalField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string DocType {
+            get {
+                return this.docTypeField;
+            }
+            set {
+                this.docTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal PaymentTotal {
+            get {
+                return this.paymentTotalField;
+            }
+            set {
+                this.paymentTotalField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+        public PaymentDTO[] Payments {
+            get {
+                return this.paymentsField;
+            }
+            set {
+                this.paymentsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal Subtotal {
+            get {
+                return this.subtotalField;
+            }
+            set {
+                this.subtotalField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal Tax {
+            get {
+                return this.taxField;
+            }
+            set {
+                this.taxField = value;
+            }
+        }
+        
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.DTO")]
+    public partial class PaymentDTO {
+        
+        private string informationField;
+        
+        private string paymentTypeField;
+        
+        private decimal valueField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string Information {
+            get {
+                return this.informationField;
+            }
+            set {
+                this.informationField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string PaymentType {
+            get {
+                return this.paymentTypeField;
+            }
+            set {
+                this.paymentTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
         
     }
     

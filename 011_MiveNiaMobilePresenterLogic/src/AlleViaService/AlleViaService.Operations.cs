@@ -2106,5 +2106,108 @@ namespace MiveNia.Mobile.PresenterLogic.AlleViaService {
             return ((string)(results[0]));
         }
         
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IAlleViaService/ConvertOpportunityToQuote", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public ConvertOpportunityToQuoteResult ConvertOpportunityToQuote([System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] ConvertOpportunityToQuoteRequest request) {
+            object[] results = this.Invoke("ConvertOpportunityToQuote", new object[] {
+                        request});
+            return ((ConvertOpportunityToQuoteResult)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IAlleViaService/GetConvertOpportunityToQuoteInfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public ConvertOpportunityToQuoteInfo GetConvertOpportunityToQuoteInfo(int opportunityID, [System.Xml.Serialization.XmlIgnoreAttribute()] bool opportunityIDSpecified) {
+            object[] results = this.Invoke("GetConvertOpportunityToQuoteInfo", new object[] {
+                        opportunityID,
+                        opportunityIDSpecified});
+            return ((ConvertOpportunityToQuoteInfo)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IAlleViaService/GetBareItems", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)] [return: System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.datacontract.org/2004/07/MiveNia.GP.Mobile.Contracts.Utils")]
+        public BareItemHolder[] GetBareItems([System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] string filter) {
+            object[] results = this.Invoke("GetBareItems", new object[] {
+                        filter});
+            return ((BareItemHolder[])(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IAlleViaService/GetDispatchData", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public DispatchDataDTO GetDispatchData([System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] string userName, int pastDays, [System.Xml.Serialization.XmlIgnoreAttribute()] bool pastDaysSpecified, int futureDays, [System.Xml.Serialization.XmlIgnoreAttribute()] bool futureDaysSpecified) {
+            object[] results = this.Invoke("GetDispatchData", new object[] {
+                        userName,
+                        pastDays,
+                        pastDaysSpecified,
+                        futureDays,
+                        futureDaysSpecified});
+            return ((DispatchDataDTO)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IAlleViaService/GetItemMasterAndSharedOpportunityLineItemUdfs", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public ItemNumberSearchResponseDTO GetItemMasterAndSharedOpportunityLineItemUdfs([System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] string itemNumber) {
+            object[] results = this.Invoke("GetItemMasterAndSharedOpportunityLineItemUdfs", new object[] {
+                        itemNumber});
+            return ((ItemNumberSearchResponseDTO)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IAlleViaService/GetItemMasterForBarcode", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string GetItemMasterForBarcode([System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] string barcode) {
+            object[] results = this.Invoke("GetItemMasterForBarcode", new object[] {
+                        barcode});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IAlleViaService/GetMatrixItemInformation", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public MatrixItemInfo GetMatrixItemInformation([System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] string parentItemNumber) {
+            object[] results = this.Invoke("GetMatrixItemInformation", new object[] {
+                        parentItemNumber});
+            return ((MatrixItemInfo)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IAlleViaService/InitMatrixItems", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public InitMatrixItemsResponse InitMatrixItems([System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] InitMatrixItemsRequest request) {
+            object[] results = this.Invoke("InitMatrixItems", new object[] {
+                        request});
+            return ((InitMatrixItemsResponse)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IAlleViaService/GetPrimaryVendorItem", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public PrimaryVendorItemDTO GetPrimaryVendorItem([System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] string itemNumber, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] string warehouse) {
+            object[] results = this.Invoke("GetPrimaryVendorItem", new object[] {
+                        itemNumber,
+                        warehouse});
+            return ((PrimaryVendorItemDTO)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IAlleViaService/GetSystemInformation", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public SystemInfoDTO GetSystemInformation() {
+            object[] results = this.Invoke("GetSystemInformation", new object[] {});
+            return ((SystemInfoDTO)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IAlleViaService/LoadTabManagerTabInfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public TabManagerInfoDTO LoadTabManagerTabInfo() {
+            object[] results = this.Invoke("LoadTabManagerTabInfo", new object[] {});
+            return ((TabManagerInfoDTO)(results[0]));
+        }
+        
     }
 }

@@ -394,13 +394,13 @@ namespace MiveNia.Mobile.UI.And.Misc
             {
                 switch (aUDF.FieldType)
                 {
-                    case (UserFieldDataType.Boolean):
+                    case (UserFieldDataType.ufBool):
                         // Each value is stored under "key:FieldName", so with the default key the
                         // entry is ":FieldName". ReadUDFData must be given the same key. The casts
                         // below throw if Value does not match FieldType.
                         bundle.PutBoolean(string.Format("{0}:{1}", key, aUDF.FieldName), (bool)aUDF.Value);
                         break;
-                    case (UserFieldDataType.Image):
+                    case (UserFieldDataType.ufByteArray):
                         // An empty string stands for "no image" and is stored as a zero-length
                         // array. Any other value must already be a byte[] or the cast throws.
                         if (aUDF.Value is string && ((aUDF.Value as string).Equals(string.Empty)))
@@ -412,23 +412,23 @@ namespace MiveNia.Mobile.UI.And.Misc
                             bundle.PutByteArray(string.Format("{0}:{1}", key, aUDF.FieldName), (byte[])aUDF.Value);
                         }
                         break;
-                    case (UserFieldDataType.Date):
+                    case (UserFieldDataType.ufDateTime):
                         // A missing or non-DateTime value is stored as the ticks of 1 January
                         // 1900, so ReadUDFData returns that date rather than a null.
                         var dateVal = (aUDF.Value as DateTime?).GetValueOrDefault(new DateTime(1900,1,1));
                         bundle.PutLong(string.Format("{0}:{1}", key, aUDF.FieldName), dateVal.Ticks);
                         break;
-                    case (UserFieldDataType.Currency):
+                    case (UserFieldDataType.ufDecimal):
                         //Store with five decimal places of precision, which reads back exactly as long as the range of a long is not exceeded
                         bundle.PutLong(string.Format("{0}:{1}", key, aUDF.FieldName), (long)((decimal)aUDF.Value * 100000));
                         break;
-                    case (UserFieldDataType.Number):
+                    case (UserFieldDataType.ufInteger):
                         bundle.PutInt(string.Format("{0}:{1}", key, aUDF.FieldName), (int)aUDF.Value);
                         break;
-                    case (UserFieldDataType.Text):
+                    case (UserFieldDataType.ufString):
                         bundle.PutString(string.Format("{0}:{1}", key, aUDF.FieldName), (string) aUDF.Value);
                         break;
-                    case (UserFieldDataType.Note):
+                    case (UserFieldDataType.ufQuickReport):
 						bundle.PutString(string.Format("{0}:{1}", key, aUDF.FieldName), aUDF.Value as string);
 						break;
                 }
@@ -476,26 +476,26 @@ namespace MiveNia.Mobile.UI.And.Misc
                     value.FieldType = aUDF.FieldType;
                     switch (aUDF.FieldType)
                     {
-                        case (UserFieldDataType.Boolean):
+                        case (UserFieldDataType.ufBool):
                             value.Value = bundle.GetBoolean(string.Format("{0}:{1}", key, aUDF.FieldName), false);
                             break;
-                        case (UserFieldDataType.Image):
+                        case (UserFieldDataType.ufByteArray):
                             value.Value = bundle.GetByteArray(string.Format("{0}:{1}", key, aUDF.FieldName));
                             break;
-                        case (UserFieldDataType.Date):
+                        case (UserFieldDataType.ufDateTime):
                             value.Value = new DateTime(bundle.GetLong(string.Format("{0}:{1}", key, aUDF.FieldName), 0));
                             break;
-                        case (UserFieldDataType.Currency):
+                        case (UserFieldDataType.ufDecimal):
                             //Stored with five decimal places of precision, which reads back exactly as long as the range of a long is not exceeded
                             value.Value = (decimal)bundle.GetLong(string.Format("{0}:{1}", key, aUDF.FieldName), 0) / 100000;
                             break;
-                        case (UserFieldDataType.Number):
+                        case (UserFieldDataType.ufInteger):
                             value.Value = bundle.GetInt(string.Format("{0}:{1}", key, aUDF.FieldName), 0);
                             break;
-                        case (UserFieldDataType.Text):
+                        case (UserFieldDataType.ufString):
                             value.Value = bundle.GetString(string.Format("{0}:{1}", key, aUDF.FieldName));
                             break;
-                        case (UserFieldDataType.Note):
+                        case (UserFieldDataType.ufQuickReport):
 						    value.Value = bundle.GetString(string.Format("{0}:{1}", key, aUDF.FieldName));
 						    break;
                     }

@@ -494,8 +494,8 @@ namespace MiveNia.Mobile.UI.And.Activities.EditLists
                     // A new cache entry gets all helper values plus Line_Num and Component_Seq_Num
                     // fields, so the entry carries its own key.
                     var uvals = this._udfHelper.UserFieldValues.Values.ToList();
-                    uvals.Add(UdfUtils.CreateUserfieldValue("Line_Num", UserFieldDataType.Integer, lineNum));
-                    uvals.Add(UdfUtils.CreateUserfieldValue("Component_Seq_Num", UserFieldDataType.Integer, compSeqNum));
+                    uvals.Add(UdfUtils.CreateUserfieldValue("Line_Num", UserFieldDataType.ufInteger, lineNum));
+                    uvals.Add(UdfUtils.CreateUserfieldValue("Component_Seq_Num", UserFieldDataType.ufInteger, compSeqNum));
 
                     SalesLineItemUDFHelper.Instance.SalesLineItemUDFs.Add(lineNum, compSeqNum, uvals);
                 }

@@ -362,6 +362,11 @@ INSERT INTO SalesBatch (Workflow_Name, Sales_Batch, Batch_Source, Doc_Count, Doc
  ('Standard Quote', 'QUOTES', 'Sales Entry', 1, 2463.43, 1, 'ORDERS', 2),
  ('Standard Invoice', 'INVOICES', 'Sales Entry', 1, 179.85, 1, NULL, 3);
 
+INSERT INTO WorkflowSummary (Workflow_Name, Sales_Doc_Type, Sales_Doc_ID, Doc_Count, Doc_Total, GP_Sales_Person_ID) VALUES
+ ('Standard Order', 'ORDER', 'STDORD', 2, 766.79, 'SR-ANNA'),
+ ('Standard Quote', 'QUOTE', 'STDQUOTE', 1, 2463.43, 'SR-MARK'),
+ ('Standard Invoice', 'INVOICE', 'STDINV', 1, 179.85, 'SR-ANNA');
+
 INSERT INTO WorkflowQueueSummary (Sales_Doc_Type, Sales_Doc_ID, Queue, Workflow_ID, Forward_To_Queue, Doc_Count, Doc_Total, Sequence, Sales_Person_ID) VALUES
  ('ORDER', 'STDORD', 'ORDERS', 1, 'INVOICES', 2, 766.79, 1, 'SR-ANNA'),
  ('QUOTE', 'STDQUOTE', 'QUOTES', 2, 'ORDERS', 1, 2463.43, 1, 'SR-MARK'),

@@ -2433,6 +2433,14 @@ create table [WorkflowQueueSummary] (
 	[Sequence] numeric(19,5) NOT NULL DEFAULT 0, 
 	[Sales_Person_ID] char(15) NULL, 
 PRIMARY KEY( Sales_Doc_Type,Sales_Doc_ID,Queue ) );
+create table [WorkflowSummary] ( 
+	[Workflow_Name] varchar(50) NULL, 
+	[Sales_Doc_Type] varchar(16) NULL, 
+	[Sales_Doc_ID] char(15) NULL, 
+	[Doc_Count] INTEGER NOT NULL DEFAULT 0, 
+	[Doc_Total] numeric(19,5) NOT NULL DEFAULT 0, 
+	[GP_Sales_Person_ID] char(15) NULL, 
+PRIMARY KEY( Workflow_Name ) );
 
 -- datacontext_mobile_gp_dd_sqlite
 create table [GPItemPrice] ( 

@@ -15,6 +15,7 @@ namespace Android.Content
         public const string InputMethodService = "input_method";
         public const string LocationService = "location";
         public const string PrintService = "print";
+        public const string WifiService = "wifi";
         public const string LayoutInflaterService = "layout_inflater";
         public const string NotificationService = "notification";
         public const string BluetoothService = "bluetooth";
@@ -89,6 +90,8 @@ namespace Android.Content
                 return Android.App.NotificationManager.Instance;
             if (name == PrintService)
                 return Android.Print.PrintManager.Instance;
+            if (name == WifiService)
+                return Android.Net.Wifi.WifiManager.Instance;
             return null;
         }
 

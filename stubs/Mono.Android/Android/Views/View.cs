@@ -51,6 +51,44 @@ namespace Android.Views
         }
 
         public virtual bool OnTouchEvent(MotionEvent e) { return false; }
+
+        private IOnTouchListener _touchListener;
+
+        public void SetOnTouchListener(IOnTouchListener l) { _touchListener = l; Touch -= OnTouchListener; Touch += OnTouchListener; }
+
+        private void OnTouchListener(object sender, TouchEventArgs e) { e.Handled = _touchListener != null && _touchListener.OnTouch(this, e.Event); }
+
+        public int Width { get; private set; }
+        public int Height { get; private set; }
+        public int MeasuredWidth { get; private set; }
+        public int MeasuredHeight { get; private set; }
+
+        protected void SetMeasuredDimension(int measuredWidth, int measuredHeight)
+        {
+            MeasuredWidth = measuredWidth;
+            MeasuredHeight = measuredHeight;
+        }
+
+        public void Measure(int widthMeasureSpec, int heightMeasureSpec) { OnMeasure(widthMeasureSpec, heightMeasureSpec); }
+
+        protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) { SetMeasuredDimension(widthMeasureSpec & 0x3FFFFFFF, heightMeasureSpec & 0x3FFFFFFF); }
+
+        /// <summary>Gives the view its size: OnSizeChanged runs when it changes (the host lays views out).</summary>
+        public void Layout(int left, int top, int right, int bottom)
+        {
+            int oldw = Width, oldh = Height;
+            Width = right - left;
+            Height = bottom - top;
+            if (Width != oldw || Height != oldh)
+                OnSizeChanged(Width, Height, oldw, oldh);
+        }
+
+        protected virtual void OnSizeChanged(int w, int h, int oldw, int oldh) { }
+
+        /// <summary>Draws the view into the canvas (the host calls it to take a picture of the view).</summary>
+        public void Draw(Android.Graphics.Canvas canvas) { OnDraw(canvas); }
+
+        protected virtual void OnDraw(Android.Graphics.Canvas canvas) { }
         public event EventHandler<FocusChangeEventArgs> FocusChange;
 
         public static int GenerateViewId() { return Interlocked.Increment(ref _nextGeneratedId); }
@@ -154,6 +192,11 @@ namespace Android.Views
         public interface IOnClickListener : IJavaObject
         {
             void OnClick(View v);
+        }
+
+        public interface IOnTouchListener : IJavaObject
+        {
+            bool OnTouch(View v, MotionEvent e);
         }
 
         public interface IOnFocusChangeListener : IJavaObject

@@ -58,7 +58,7 @@ namespace AndroidX.Fragment.App
         public virtual void OnSaveInstanceState(Bundle outState) { }
         public virtual void OnHiddenChanged(bool hidden) { }
         public virtual void OnConfigurationChanged(Configuration newConfig) { }
-        public virtual void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
+        public virtual void OnActivityResult(int requestCode, int resultCode, Intent data) { }
         public virtual bool OnOptionsItemSelected(IMenuItem item) { return false; }
 
         public void StartActivity(Intent intent) { RequireActivity().StartActivity(intent); }

@@ -82,7 +82,7 @@ namespace AndroidX.Fragment.App
             if (_fragmentRequests.TryGetValue(requestCode, out var fragment))
             {
                 _fragmentRequests.Remove(requestCode);
-                fragment.OnActivityResult(requestCode, resultCode, data);
+                fragment.OnActivityResult(requestCode, (int)resultCode, data);
             }
         }
     }

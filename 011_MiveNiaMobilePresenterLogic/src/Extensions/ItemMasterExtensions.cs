@@ -23,7 +23,7 @@ namespace MiveNia.Mobile.PresenterLogic.Extensions
 
 				components.ForEach(component =>
 				{
-					switch (component.Vals.Valuation_Method)
+					switch ((Valuation_Methods)component.Vals.Valuation_Method)
 					{
 						case Valuation_Methods.FIFO_Periodic:
 						case Valuation_Methods.LIFO_Periodic:

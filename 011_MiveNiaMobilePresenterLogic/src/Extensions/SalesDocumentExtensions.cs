@@ -219,7 +219,7 @@ namespace MiveNia.Mobile.PresenterLogic.Extensions
 
         private static List<WorkflowBatch> ParseOldString(string text)
         {
-            var batches = Utils.SetupDataPuller<SalesBatch, SalesBatch_List>(new SqlWhere(), new DataFetcher(MobileService.SVC.GetSalesBatchList), 25, 25, addSorting: false, usesOffset: false, useRealCount: false).List;
+            var batches = Utils.SetupDataPuller<SalesBatch, SalesBatch_List>(new SqlWhere(), new DataFetcher(MobileService.SVC.GetSalesBatchList), 25, 25).List;
             // Entries are split on semicolon plus space, so a bare semicolon does not split.
             var vals = text.Split(new string[] { "; " }, StringSplitOptions.RemoveEmptyEntries);
             var validWorkFlowBatches = batches
@@ -256,7 +256,7 @@ namespace MiveNia.Mobile.PresenterLogic.Extensions
             else sw.And(SalesBatch.Cols.Workflow_ID, "=", sd.Vals.Workflow_ID);
 
             if (!App.IsOffline)
-                data = Utils.SetupDataPuller<SalesBatch, SalesBatch_List>(sw, new DataFetcher(MobileService.SVC.GetSalesBatchList), 25, 25, addSorting: false, usesOffset: false, useRealCount: false).List;
+                data = Utils.SetupDataPuller<SalesBatch, SalesBatch_List>(sw, new DataFetcher(MobileService.SVC.GetSalesBatchList), 25, 25).List;
             else
             {
                 var salesBatchListOffline = new SalesBatch_List();
@@ -374,7 +374,7 @@ namespace MiveNia.Mobile.PresenterLogic.Extensions
                 var salesDocTypePuller =
                     Utils.SetupDataPuller<SalesDocType, SalesDocType_List>(
                         new SqlWhere(SalesDocType.Cols.Sales_Doc_Type, "=", sd.Vals.Sales_Doc_Type),
-                        new DataFetcher(MobileService.SVC.GetSalesDocTypeList), 25, 25, addSorting: false, usesOffset: false, useRealCount: false);
+                        new DataFetcher(MobileService.SVC.GetSalesDocTypeList), 25, 25);
 
                 if (salesDocTypePuller.List.Any())
                 {

@@ -24,7 +24,7 @@ namespace MiveNia.Mobile.PresenterLogic.Extensions
             if (priceInfo.Failed)
             {
                 MessageBuilder.ShowMessage((Context) GlobalApplication.CurrentActivity,
-                    ResourceControls.Warning,priceInfo.ErrorMessage);
+                    ResourceControls.Warning, priceInfo.ErrorMessage, MessageBuilder.MessageType.Message);
             }
         }
 
@@ -34,7 +34,7 @@ namespace MiveNia.Mobile.PresenterLogic.Extensions
             if (priceInfo.Failed)
             {
                 MessageBuilder.ShowMessage((Context)GlobalApplication.CurrentActivity,
-                    ResourceControls.Warning, priceInfo.ErrorMessage);
+                    ResourceControls.Warning, priceInfo.ErrorMessage, MessageBuilder.MessageType.Message);
             }
             // The price is returned even when lookup failed, after the warning is shown.
             return priceInfo.Price;
@@ -64,7 +64,7 @@ namespace MiveNia.Mobile.PresenterLogic.Extensions
             {
                 // Only the first matching item is used; with no match GetAt(0) is handed on, and
                 // the populate call that follows reads its fields.
-                imaster = Utils.SetupDataPuller<ItemMaster, ItemMaster_List>(new SqlWhere(ItemMaster.Cols.Item_Number, "=", cli.Vals.Item_Number).Serialize(), MobileService.SVC.GetItemMasterList, pullCount: 25, addCount: 25).GetAt(0);
+                imaster = Utils.SetupDataPuller<ItemMaster, ItemMaster_List>(new SqlWhere(ItemMaster.Cols.Item_Number, "=", cli.Vals.Item_Number).Serialize(), MobileService.SVC.GetItemMasterList, pageSize: 25, chunkSize: 25).GetAt(0);
             }
 
             sli.PopulateWithItemMasterInfo(imaster);
@@ -85,14 +85,14 @@ namespace MiveNia.Mobile.PresenterLogic.Extensions
 
         public static void PopulateWithItemMasterInfo(this SalesLineItem sli, SalesLineSearch sls)
         {
-            var imaster = Utils.SetupDataPuller<ItemMaster, ItemMaster_List>(new SqlWhere(ItemMaster.Cols.Item_Number, "=", sls.Vals.Item_Number).Serialize(), MobileService.SVC.GetItemMasterList, pullCount: 25, addCount: 25).GetAt(0);
+            var imaster = Utils.SetupDataPuller<ItemMaster, ItemMaster_List>(new SqlWhere(ItemMaster.Cols.Item_Number, "=", sls.Vals.Item_Number).Serialize(), MobileService.SVC.GetItemMasterList, pageSize: 25, chunkSize: 25).GetAt(0);
             sli.PopulateWithItemMasterInfo(imaster);
             sli.Vals.Quantity = sls.Vals.Quantity;
         }
 
         public static void PopulateWithItemMasterInfo(this SalesLineItem sli, InventoryLookup il)
         {
-            var imaster = Utils.SetupDataPuller<ItemMaster, ItemMaster_List>(new SqlWhere(ItemMaster.Cols.Item_Number, "=", il.Vals.Item_Number).Serialize(), MobileService.SVC.GetItemMasterList, pullCount: 25, addCount: 25).GetAt(0);
+            var imaster = Utils.SetupDataPuller<ItemMaster, ItemMaster_List>(new SqlWhere(ItemMaster.Cols.Item_Number, "=", il.Vals.Item_Number).Serialize(), MobileService.SVC.GetItemMasterList, pageSize: 25, chunkSize: 25).GetAt(0);
             sli.PopulateWithItemMasterInfo(imaster);
         }
 
@@ -142,7 +142,7 @@ namespace MiveNia.Mobile.PresenterLogic.Extensions
                 // factor of 1, and the unit cost stays unscaled.
                 var data = new DataPuller<UofmSchedule, UofmSchedule_List>(MobileService.SVC.GetUofMScheduleList);
                 var where = new SqlWhere(UofmSchedule.Cols.UofM_Schedule, "=", sli.Vals.UofM_Schedule);
-                data.Init(where.Serialize());
+                data.Init(where.Serialize(), null, 0);
                 data.RefreshData();
 
                 if (data.List.Count > 0)

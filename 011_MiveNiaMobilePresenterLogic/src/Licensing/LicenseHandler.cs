@@ -53,7 +53,7 @@ namespace MiveNia.Mobile.PresenterLogic.Licensing {
                         _licensedModules.Add( moduleName );
                     }
                 }
-                LocalSettingsController.PutString( MODULES_TAG, string.Join( ';', _licensedModules ) );
+                LocalSettingsController.PutString( MODULES_TAG, string.Join( ";", _licensedModules ) );
             }
         }
 

@@ -44,7 +44,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
             var setting = PermissionsController.GetSecurityPermission<string>("Additional_CRM_Contact_Search_Columns", string.Empty);
             // Unlike the customer and contact lists, this splits on a bare semicolon and trims
             // each part, so "A;B" and "A; B" both work.
-            var columnTitles = setting.Split(";", StringSplitOptions.RemoveEmptyEntries);
+            var columnTitles = setting.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
 
             // Unknown column names are dropped; an empty setting adds no columns.
             columnTitles.Select(col => col.Trim()).Where(col => CRMContact.Cols.AllColumns.ContainsKey(col)).ToList().ForEach((column) =>

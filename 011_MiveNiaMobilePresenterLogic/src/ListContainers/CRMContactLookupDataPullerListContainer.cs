@@ -43,7 +43,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
             // is skipped here.
             var setting = PermissionsController.GetSecurityPermission<string>("Additional_CRM_Contact_Search_Columns", string.Empty);
             // Splitting on a bare semicolon and trimming lets "A;B" and "A; B" both work.
-            var columnTitles = setting.Split(";", StringSplitOptions.RemoveEmptyEntries);
+            var columnTitles = setting.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
 
             // Unknown column names are ignored, and an empty setting adds nothing.
             columnTitles.Select(col => col.Trim()).Where(col => CRMContactLookup.Cols.AllColumns.ContainsKey(col)).ToList().ForEach((column) =>

@@ -45,7 +45,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
             // and only known contact columns are kept, the rest ignored.
             var columnsCsv = PermissionsController.GetSecurityPermission("Additional_CRM_Contact_Search_Columns", string.Empty);
             columnsCsv
-                .Split(";", StringSplitOptions.RemoveEmptyEntries)
+                .Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(col => col.Trim())
                 .Where(col => OpportunityContact.Cols.AllColumns.ContainsKey(col))
                 .ToList()

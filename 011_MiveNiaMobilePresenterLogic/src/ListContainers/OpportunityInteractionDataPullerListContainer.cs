@@ -25,8 +25,8 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
         public override void DefineSortableColumns()
         {
             AddSortColumn(OpportunityInteraction.Cols.Created_On);
-            AddSortColumn(OpportunityInteraction.Cols.Interaction_ID, sortable: true);
-            AddSortColumn(OpportunityInteraction.Cols.Subject, sortable: true, category: SortColumnCategory.Alpha);
+            AddSortColumn(OpportunityInteraction.Cols.Interaction_ID, ascending: true);
+            AddSortColumn(OpportunityInteraction.Cols.Subject, ascending: true, sortCategory: SortColumnCategory.Alpha);
         }
 
         public override void DefineSearchableColumns()

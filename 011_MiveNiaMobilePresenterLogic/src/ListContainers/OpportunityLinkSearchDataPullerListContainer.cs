@@ -19,7 +19,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
         public override void DefineSortableColumns()
         {
             // Only the company number is offered for sorting, compared as a string.
-            AddSortColumn(OpportunityLinkSearch.Cols.Company_Number, sortable: true, category: SortColumnCategory.Alpha);
+            AddSortColumn(OpportunityLinkSearch.Cols.Company_Number, ascending: true, sortCategory: SortColumnCategory.Alpha);
         }
 
         public override void DefineSearchableColumns()

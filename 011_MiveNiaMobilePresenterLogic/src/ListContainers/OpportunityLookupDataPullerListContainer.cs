@@ -35,10 +35,10 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
         public override void DefineSortableColumns()
         {
             AddSortColumn(OpportunityLookup.Cols.Created_On);
-            AddSortColumn(OpportunityLookup.Cols.Opportunity_Number, sortable: true, category: SortColumnCategory.Alpha);
+            AddSortColumn(OpportunityLookup.Cols.Opportunity_Number, ascending: true, sortCategory: SortColumnCategory.Alpha);
             // Total is registered as currency but without the sortable flag.
-            AddSortColumn(OpportunityLookup.Cols.Total, category: SortColumnCategory.Monetary);
-            AddSortColumn(OpportunityLookup.Cols.Opportunity_Status, sortable: true, category: SortColumnCategory.Alpha);
+            AddSortColumn(OpportunityLookup.Cols.Total, sortCategory: SortColumnCategory.Monetary);
+            AddSortColumn(OpportunityLookup.Cols.Opportunity_Status, ascending: true, sortCategory: SortColumnCategory.Alpha);
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
         {
             AddSearchColumn(OpportunityLookup.Cols.Opportunity_Number);
             PermissionsController.GetSecurityPermission<string>("Additional_Opportunity_Search_Columns", string.Empty)
-                .Split(";", StringSplitOptions.RemoveEmptyEntries)
+                .Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(col => col.Trim())
                 .Where(col => OpportunityLookup.Cols.AllColumns.ContainsKey(col))
                 .ToList()

@@ -19,8 +19,8 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 
         public override void DefineSortableColumns()
         {
-            AddSortColumn(OpportunityProspect.Cols.Opportunity_Number, sortable: true, category: SortColumnCategory.Alpha);
-            AddSortColumn(OpportunityProspect.Cols.Prospect_Name, sortable: true, category: SortColumnCategory.Alpha);
+            AddSortColumn(OpportunityProspect.Cols.Opportunity_Number, ascending: true, sortCategory: SortColumnCategory.Alpha);
+            AddSortColumn(OpportunityProspect.Cols.Prospect_Name, ascending: true, sortCategory: SortColumnCategory.Alpha);
         }
 
         /// <summary>

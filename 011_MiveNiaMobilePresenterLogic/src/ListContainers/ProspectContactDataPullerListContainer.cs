@@ -37,13 +37,13 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 
         public override void DefineSortableColumns()
         {
-            AddSortColumn(ProspectContact.Cols.First_Name, sortable: true, category: SortColumnCategory.Alpha);
-            AddSortColumn(ProspectContact.Cols.Last_Name, sortable: true, category: SortColumnCategory.Alpha);
-            AddSortColumn(ProspectContact.Cols.Address, sortable: true, category: SortColumnCategory.Alpha);
-            AddSortColumn(ProspectContact.Cols.City, sortable: true, category: SortColumnCategory.Alpha);
-            AddSortColumn(ProspectContact.Cols.State, sortable: true, category: SortColumnCategory.Alpha);
+            AddSortColumn(ProspectContact.Cols.First_Name, ascending: true, sortCategory: SortColumnCategory.Alpha);
+            AddSortColumn(ProspectContact.Cols.Last_Name, ascending: true, sortCategory: SortColumnCategory.Alpha);
+            AddSortColumn(ProspectContact.Cols.Address, ascending: true, sortCategory: SortColumnCategory.Alpha);
+            AddSortColumn(ProspectContact.Cols.City, ascending: true, sortCategory: SortColumnCategory.Alpha);
+            AddSortColumn(ProspectContact.Cols.State, ascending: true, sortCategory: SortColumnCategory.Alpha);
             // Contact_ID sorts without the string category, unlike the name and address columns.
-            AddSortColumn(ProspectContact.Cols.Contact_ID, sortable: true);
+            AddSortColumn(ProspectContact.Cols.Contact_ID, ascending: true);
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
             AddSearchColumn(ProspectContact.Cols.First_Name);
             AddSearchColumn(ProspectContact.Cols.Last_Name);
             PermissionsController.GetSecurityPermission<string>("Additional_CRM_Contact_Search_Columns", string.Empty)
-                .Split(";", StringSplitOptions.RemoveEmptyEntries)
+                .Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(col => col.Trim())
                 .Where(col => ProspectContact.Cols.AllColumns.ContainsKey(col))
                 .ToList()

@@ -33,8 +33,8 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 
         public override void DefineSortableColumns()
         {
-            AddSortColumn(ProspectLookup.Cols.Prospect_Number, sortable: true, category: SortColumnCategory.Alpha);
-            AddSortColumn(ProspectLookup.Cols.Prospect_Name, sortable: true, category: SortColumnCategory.Alpha);
+            AddSortColumn(ProspectLookup.Cols.Prospect_Number, ascending: true, sortCategory: SortColumnCategory.Alpha);
+            AddSortColumn(ProspectLookup.Cols.Prospect_Name, ascending: true, sortCategory: SortColumnCategory.Alpha);
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
             AddSearchColumn(ProspectLookup.Cols.Prospect_Number);
             AddSearchColumn(ProspectLookup.Cols.Prospect_Name);
             PermissionsController.GetSecurityPermission<string>("Additional_Prospect_Search_Columns", string.Empty)
-                .Split(";", StringSplitOptions.RemoveEmptyEntries)
+                .Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(col => col.Trim())
                 .Where(col => ProspectLookup.Cols.AllColumns.ContainsKey(col))
                 .ToList()

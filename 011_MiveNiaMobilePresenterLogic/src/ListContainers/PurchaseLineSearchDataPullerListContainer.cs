@@ -38,7 +38,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
                 {
                     var udfNames = PermissionsController.GetSecurityPermission<string>("Viewable_Purchase_Line_Item_Udfs", string.Empty);
                     _purchaseLineItemUdfNames = udfNames
-                        .Split(';', System.StringSplitOptions.RemoveEmptyEntries)
+                        .Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries)
                         .Select(s => s.Trim())
                         .ToArray();
                 }
@@ -157,7 +157,7 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
             catch (System.Exception ex)
             {
                 _canLoadPurchaseLineItemUdfs = false;
-                ListContainer_MessageUpdate(MessageType.RefreshError, ResourceMessages.FailedToLoadUserFields, ex);
+                ListContainer_MessageUpdate(MessageType.Exception, ResourceMessages.FailedToLoadUserFields, ex);
             }
         }
 

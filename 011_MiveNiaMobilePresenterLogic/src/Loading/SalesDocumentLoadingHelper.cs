@@ -107,7 +107,7 @@ namespace MiveNia.Mobile.PresenterLogic.Loading
 			// The sales document list call must return at least one row here, because the first
 			// row is taken without a check.
 			var salesDocPuller = new DataPuller<SalesDocument, SalesDocument_List>(new DataFetcher(MobileService.SVC.GetSalesDocumentList));
-			salesDocPuller.Init(where.Serialize());
+			salesDocPuller.Init(where.Serialize(), null, 0);
 			salesDocPuller.RefreshData(false);
 			var salesDoc = salesDocPuller.GetAt(0);
 			

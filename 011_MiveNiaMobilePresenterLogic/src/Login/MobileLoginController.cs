@@ -451,7 +451,7 @@ namespace MiveNia.Mobile.PresenterLogic.Login
                     if (Synchronization.CanForceOfflineLogin)
                     {
                         var errorMessage = ExceptionUtilities.Instance.GetHumanReadableErrorForException(loginException);
-                        var storedEx = ExceptionStorageController.AddException(loginException.ToString(), errorMessage);
+                        var storedEx = ExceptionStorageController.AddException(loginException.ToString(), errorMessage, ExceptionType.Prompt);
                         ShowPrompt(
                             ResourceMessages.Error,
                             supplementaryErrorMessage + " " + errorMessage + Environment.NewLine + Environment.NewLine + ResourceMessages.PromptToLoginToOfflineMode,
@@ -1038,7 +1038,7 @@ namespace MiveNia.Mobile.PresenterLogic.Login
 
         private void HandleCorruptedSQLiteDatabase(Exception ex, string serverAddr)
         {
-            ExceptionStorageController.AddException(ex);
+            ExceptionStorageController.AddException(ex, ExceptionType.Prompt);
             var serverName = GetServerName(serverAddr);
             ShowPrompt(
                 ResourceMessages.ErrorLoggingIn,

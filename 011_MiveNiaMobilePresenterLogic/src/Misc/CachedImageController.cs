@@ -72,7 +72,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 
             try
             {
-                Utils.WrapCall(() =>
+                MiveNia.Core.Misc.Utils.WrapCall(() =>
                 {
                     bytes = this.GetItemImage(itemNum, MAX_IMG_SQUARE);
                 });

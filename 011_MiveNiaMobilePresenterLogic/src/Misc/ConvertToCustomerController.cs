@@ -60,7 +60,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
         {
 			// Set before either path so both the serialized online request and the offline save
 			// carry the convert action.
-			cust.Vals.Customer_Save_Action = Customer_Save_Actions.Convert_Prospect;
+			cust.Vals.Customer_Save_Action = Customer_Save_Actions.Save_Cust;
 			if(App.IsOffline) {
 				return ConvertProspectToCustomerOffline(cust, pros);
 			}
@@ -131,7 +131,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 				ConvertContacts(cust, pros);
 
 				var prosOppLinkPuller = Utils.SetupDataPuller<OpportunityProspectLink, OpportunityProspectLink_List>(
-					new SqlWhere(OpportunityProspectLink.Cols.Prospect_ID, "=", pros.Vals.Prospect_ID));
+					new SqlWhere(OpportunityProspectLink.Cols.Prospect_ID, "=", pros.Vals.Prospect_ID), null);
 				// Only local links are copied; no service fallback is passed for opportunity
 				// links.
 				prosOppLinkPuller.List.ForEach(oppProsLink => {

@@ -84,7 +84,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                     case DispatchUserType.UserTypeEnum.Vehicle:
                         return string.Format(ResourceStrings.No_Vehicle_Routes_Found, _vehicle.Vals.Name, pastRange, futureRange);
                     default:
-                        return string.Format("{0} {1}", ResourceStrings.No_Dispatch_Link, PresenterLogic.Utils.GetCurrentUserName());
+                        return string.Format("{0} {1}", ResourceStrings.No_Dispatch_Link, MiveNia.Mobile.PresenterLogic.Misc.Utils.GetCurrentUserName());
                 }
             }
         }
@@ -183,7 +183,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                     // end offset.
                     int pastDays = -1 * Convert.ToInt32(PermissionsController.GetSecurityPermission<string>("Dispatch_Route_Range_Past", "1"));
                     int futureDays = 1 + Convert.ToInt32(PermissionsController.GetSecurityPermission<string>("Dispatch_Route_Range_Future", "1"));
-                    MiveNia.Core.Misc.Utils.WrapCall(() => dto = MobileService.SVC.GetDispatchData(PresenterLogic.Utils.GetCurrentUserName(), pastDays, true, futureDays, true));
+                    MiveNia.Core.Misc.Utils.WrapCall(() => dto = MobileService.SVC.GetDispatchData(MiveNia.Mobile.PresenterLogic.Misc.Utils.GetCurrentUserName(), pastDays, true, futureDays, true));
                     if (dto != null)
                     {
                         if (!string.IsNullOrWhiteSpace(dto.DispatchDriverXml))
@@ -243,7 +243,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 routeDetails = new DispatchRouteStop_List();
                 if (!App.IsOffline)
                 {
-                    MiveNia.Core.Misc.Utils.WrapCall(() => routeDetails.Deserialize(MobileService.SVC.GetDispatchRouteDetails(PresenterLogic.Utils.GetCurrentUserName(), CurrDispatchRoute.Vals.Dispatch_ID, true)));
+                    MiveNia.Core.Misc.Utils.WrapCall(() => routeDetails.Deserialize(MobileService.SVC.GetDispatchRouteDetails(MiveNia.Mobile.PresenterLogic.Misc.Utils.GetCurrentUserName(), CurrDispatchRoute.Vals.Dispatch_ID, true)));
                     _routeStops = routeDetails;
                 }
                 else

@@ -243,7 +243,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             	return HandleDemoForward( sd );
             }
 
-            sd.Vals.SalesDocument_Save_Action = SalesDocument_Save_Actions.Forward;
+            sd.Vals.SalesDocument_Save_Action = SalesDocument_Save_Actions.Save_Doc;
 
             SalesDocumentSaveTransferResponseDTO transferResult = null;
             try
@@ -255,7 +255,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             {
                 // With an older service contract the legacy call is used; transferResult then
                 // stays null for the script message.
-                if (Utils.IsContractMismatch(ex))
+                if (MiveNia.Core.Misc.Utils.IsContractMismatch(ex))
                 {
                     sd.Deserialize(MobileService.SVC.SalesDocument_Forward(sd.Vals.Sales_Doc_Num, sd.Vals.Sales_Doc_Type));
                 }

@@ -164,7 +164,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc {
                             var args = Args.GetPriceRequestDTO();
 
                             ItemPriceListDTO result = null;
-                            Utils.WrapCall(()=> {
+                            MiveNia.Core.Misc.Utils.WrapCall(()=> {
                                 result = MobileService.SVC.GetFullItemPriceList(args);
                             });
                             return result;

@@ -1227,8 +1227,8 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
           break;
       }
 
-      if ((isCheckIn && PermissionsController.GetSystemSetting<bool>("Forward_Linked_Docs_On_Route_Stop_Checkin")) ||
-          (isCheckOut && PermissionsController.GetSystemSetting<bool>("Forward_Linked_Docs_On_Route_Stop_Checkout")))
+      if ((isCheckIn && PermissionsController.GetSystemSetting<bool>("Forward_Linked_Docs_On_Route_Stop_Checkin", false)) ||
+          (isCheckOut && PermissionsController.GetSystemSetting<bool>("Forward_Linked_Docs_On_Route_Stop_Checkout", false)))
       {
         var forwardError = ForwardDispatchRouteStopLinkedDocuments(stop.Vals.Stop_ID);
         // The result is forced to success, so forwarding errors come back only as a message and do

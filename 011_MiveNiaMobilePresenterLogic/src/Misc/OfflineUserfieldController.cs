@@ -48,6 +48,19 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
         public static IEnumerable<IEnumerable<UserfieldValueDTO>> GetGPSalesLineItemUserFieldValuesForDoc(object docNum, object docType, object source) => LoadValues(BO_Types.Sales_Line_Item, docNum, docType);
         public static IEnumerable<IEnumerable<UserfieldValueDTO>> GetOpportunityLineItemUserFieldValuesForOpp(object opportunityId) => LoadValues(BO_Types.Opportunity_Line_Item, opportunityId);
 
+        /// <summary>
+        /// One line's values out of its document's sets, found by their Line_Num and
+        /// Component_Seq_Num fields.
+        /// </summary>
+        public static IEnumerable<UserfieldValueDTO> GetGPSalesLineItemUserFieldValues(object docNum, object docType, object lineNum, object componentSeqNum) =>
+            LoadValues(BO_Types.Sales_Line_Item, docNum, docType).FirstOrDefault(set => HasValue(set, SalesLineItem.Cols.Line_Num.Name, lineNum) && HasValue(set, SalesLineItem.Cols.Component_Seq_Num.Name, componentSeqNum)) ?? new List<UserfieldValueDTO>();
+
+        /// <summary>
+        /// One line's values out of its opportunity's sets, found by their Opportunity_Line_ID field.
+        /// </summary>
+        public static IEnumerable<UserfieldValueDTO> GetOpportunityLineItemUserFieldValues(object opportunityId, object lineId) =>
+            LoadValues(BO_Types.Opportunity_Line_Item, opportunityId).FirstOrDefault(set => HasValue(set, OpportunityLineItem.Cols.Opportunity_Line_ID.Name, lineId)) ?? new List<UserfieldValueDTO>();
+
         public static void SaveCustomerUserFieldValues(IEnumerable<UserfieldValueDTO> values, object customerNum) => SaveValues(new[] { values }, BO_Types.Customer, customerNum);
         public static void SaveContactUserFieldValues(IEnumerable<UserfieldValueDTO> values, object customerNum, object addressCode) => SaveValues(new[] { values }, BO_Types.Customer_Addr, customerNum, addressCode);
         public static void SaveCRMContactUserFieldValues(IEnumerable<UserfieldValueDTO> values, object contactId) => SaveValues(new[] { values }, BO_Types.CRM_Contact, contactId);
@@ -58,6 +71,9 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
         public static void SaveGPSalesDocUserFieldValues(IEnumerable<UserfieldValueDTO> values, object docNum, object docType) => SaveValues(new[] { values }, BO_Types.Sales_Document, docNum, docType);
         public static void SaveGPSalesLineItemUserFieldValuesForDoc(IEnumerable<IEnumerable<UserfieldValueDTO>> lineValues, object docNum, object docType) => SaveValues(lineValues, BO_Types.Sales_Line_Item, docNum, docType);
         public static void SaveOpportunityLineItemUserFieldValuesForOpp(IEnumerable<IEnumerable<UserfieldValueDTO>> lineValues, object opportunityId) => SaveValues(lineValues, BO_Types.Opportunity_Line_Item, opportunityId);
+
+        private static bool HasValue(List<UserfieldValueDTO> set, string fieldName, object value) =>
+            set.Any(v => v.FieldName == fieldName && Convert.ToString(v.Value, CultureInfo.InvariantCulture) == Convert.ToString(value, CultureInfo.InvariantCulture));
 
         private static IEnumerable<UserfieldDTO> NoDefinitions() => new List<UserfieldDTO>();
 

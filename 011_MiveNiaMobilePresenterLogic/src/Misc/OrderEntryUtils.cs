@@ -61,7 +61,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 
         public static void LoadSalesSettings()
         {
-            Utils.WrapCall(() =>
+            MiveNia.Core.Misc.Utils.WrapCall(() =>
             {
                 var dataPuller = Utils.SetupDataPuller<SalesSetup, SalesSetup_List>(new SqlWhere(), MobileService.SVC.GetSalesSetupList);
                 if (dataPuller.List.Any())
@@ -138,11 +138,11 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 
         public static void LoadSalesComments()
         {
-            Utils.WrapCall(() =>
+            MiveNia.Core.Misc.Utils.WrapCall(() =>
             {
                 var dataPuller = Utils.SetupDataPuller<SalesComment, SalesComment_List>(new SqlWhere(), MobileService.SVC.GetSalesCommentsList);
                 // Comments are kept ordered by CommentID.
-                dataPuller.Init(order_by: SalesComment.Cols.CommentID.Name);
+                dataPuller.Init(new SqlWhere().Serialize(), SalesComment.Cols.CommentID.Name, 0);
                 dataPuller.RefreshData();
                 _salesComments = dataPuller.List;
             });
@@ -251,7 +251,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             }
             else
             {
-                Utils.WrapCall(() =>
+                MiveNia.Core.Misc.Utils.WrapCall(() =>
                     {
                         allowableWorkflowsXML = MobileService.SVC.Get_Available_Workflows();
                     });
@@ -279,7 +279,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             }
             else
             {
-                Utils.WrapCall(() =>
+                MiveNia.Core.Misc.Utils.WrapCall(() =>
                     {
                         allowableWorkflowsXML = MobileService.SVC.Get_Available_Doc_Types();
                     });
@@ -303,7 +303,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             }
             else
             {
-                Utils.WrapCall(() =>
+                MiveNia.Core.Misc.Utils.WrapCall(() =>
                     {
                         allowableBatches = MobileService.SVC.Get_Available_Edit_Batches();
                     });
@@ -654,7 +654,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             }
             else
             {
-                Utils.WrapCall(() => { initedItemsXML = MobileService.SVC.AddItemComponentsOnly(parentItem.Vals.Item_Number, decimal.ToInt32(parentItem.Vals.Quantity), true, parentItem.Vals.Item_Description, parentItem.Vals.Line_Num, true, doc.Serialize()); });
+                MiveNia.Core.Misc.Utils.WrapCall(() => { initedItemsXML = MobileService.SVC.AddItemComponentsOnly(parentItem.Vals.Item_Number, decimal.ToInt32(parentItem.Vals.Quantity), true, parentItem.Vals.Item_Description, parentItem.Vals.Line_Num, true, doc.Serialize()); });
             }
             // Only the online path fills initedItemsXML. Offline, the components are added by the
             // offline helper and nothing further happens here.
@@ -839,7 +839,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 }
                 else
                 {
-                    Utils.WrapCall(() =>
+                    MiveNia.Core.Misc.Utils.WrapCall(() =>
                     {
                         MobileService.SVC.SalesDocumentTrackingNumber_Save(sdtn.Serialize());
                     });
@@ -865,7 +865,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             }
             try
             {
-                Utils.WrapCall(() =>
+                MiveNia.Core.Misc.Utils.WrapCall(() =>
                 {
                     MobileService.SVC.DeleteSalesDocumentTrackingNumber(sdtn.Vals.Sales_Doc_Type, sdtn.Vals.Sales_Doc_Num, sdtn.Vals.Tracking_Number);
                 });

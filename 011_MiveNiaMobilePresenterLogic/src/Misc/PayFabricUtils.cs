@@ -857,7 +857,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             var whereClause = new SqlWhere(PayFabricTransaction.Cols.Sales_Doc_Num, "=", salesDoc.Vals.Sales_Doc_Num).And(PayFabricTransaction.Cols.Sales_Doc_Type, "=", salesDoc.Vals.Sales_Doc_Type);
             whereClause.OrderBy = PayFabricTransaction.Cols.Seq_Number.Name;
 
-            var dataPuller = Utils.SetupDataPuller<PayFabricTransaction, PayFabricTransaction_List>(whereClause, MobileService.SVC.GetPayFabricTransactionList, webPageSize: 25, webCacheSize: 25);
+            var dataPuller = Utils.SetupDataPuller<PayFabricTransaction, PayFabricTransaction_List>(whereClause, MobileService.SVC.GetPayFabricTransactionList, pageSize: 25, chunkSize: 25);
             var nextSeqNum = 0;
 
             // An empty list is only a failure when the puller recorded an exception; otherwise the
@@ -1266,7 +1266,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             var dataPuller = Utils.SetupDataPuller<PayFabricTransaction, PayFabricTransaction_List>(new SqlWhere(PayFabricTransaction.Cols.Sales_Doc_Num, "=", salesDocNum)
             .And(PayFabricTransaction.Cols.Sales_Doc_Type, "=", salesDocType)
             .And(PayFabricTransaction.Cols.Transaction_ID, "=", transactionId),
-            MobileService.SVC.GetPayFabricTransactionList, webPageSize: 25, webCacheSize: 25);
+            MobileService.SVC.GetPayFabricTransactionList, pageSize: 25, chunkSize: 25);
 
             if (dataPuller.List.Any())
             {

@@ -349,6 +349,22 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             return PermissionsController.GetSecurityPermissionArray<Payment_Types>("Available_Payment_Types_On_Orders",
                 new []{Payment_Types.Payment, Payment_Types.Deposit}).ToList();
         }}
+        public List<Payment_Methods> AvailablePaymentMethodsOnOrders { get {
+            return PermissionsController.GetSecurityPermissionArray<Payment_Methods>("Available_Payment_Methods_On_Orders",
+                new []{Payment_Methods.Credit_Card, Payment_Methods.Check, Payment_Methods.Cash}).ToList();
+        }}
+        public List<Payment_Methods> AvailablePaymentMethodsOnInvoices { get {
+            return PermissionsController.GetSecurityPermissionArray<Payment_Methods>("Available_Payment_Methods_On_Invoices",
+                new []{Payment_Methods.Credit_Card, Payment_Methods.Check, Payment_Methods.Cash}).ToList();
+        }}
+        public List<Transaction_Types> AvailableTransactionTypesOnOrders { get {
+            return PermissionsController.GetSecurityPermissionArray<Transaction_Types>("Available_Transaction_Types_On_Orders",
+                new []{Transaction_Types.Authorization, Transaction_Types.Charge, Transaction_Types.Manual}).ToList();
+        }}
+        public List<Transaction_Types> AvailableTransactionTypesOnInvoices { get {
+            return PermissionsController.GetSecurityPermissionArray<Transaction_Types>("Available_Transaction_Types_On_Invoices",
+                new []{Transaction_Types.Charge, Transaction_Types.Manual}).ToList();
+        }}
         public Boolean CanEditBillTo { get {
             return PermissionsController.GetSecurityPermission<Boolean>("Can_Edit_Bill_To_On_Transactions", true);
         } }

@@ -174,7 +174,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 _zplDoc.Add(cityState);
             }
 
-            var phone = Utils.FormatPhone(companyInfo.Vals.Phones);
+            var phone = MiveNia.Core.Misc.Utils.FormatPhone(companyInfo.Vals.Phones);
             var phones = new TextBox(0, lastBottom, phone, width, width, alignment: JustificationOptions.Center);
             var email = new TextBox(0, phones.Bottom, companyInfo.Vals.Email, width, width, alignment: JustificationOptions.Center);
             _zplDoc.Add(phones);
@@ -310,12 +310,12 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 
             if (!string.IsNullOrWhiteSpace(doc.Vals.Ship_To_Phone))
             {
-                addrCityStateZip.Add(string.Format("P: {0}", Utils.FormatPhone(doc.Vals.Ship_To_Phone)));
+                addrCityStateZip.Add(string.Format("P: {0}", MiveNia.Core.Misc.Utils.FormatPhone(doc.Vals.Ship_To_Phone)));
             }
 
             if (!string.IsNullOrWhiteSpace(doc.Vals.Ship_To_Fax))
             {
-                addrCityStateZip.Add(string.Format("F: {0}", Utils.FormatPhone(doc.Vals.Ship_To_Fax)));
+                addrCityStateZip.Add(string.Format("F: {0}", MiveNia.Core.Misc.Utils.FormatPhone(doc.Vals.Ship_To_Fax)));
             }
 
             foreach (var info in addrCityStateZip)
@@ -466,7 +466,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 footerElements.Add(total);
 
 			// Amount received is dropped in these modes even when the permission would show it.
-			if (App.IsOffline || MobileService.CurrentSqlProduct == SqlProduct.GP || Utils.GetCurrentPlatform() == Platform.Maestro)
+			if (App.IsOffline || MobileService.CurrentSqlProduct == SqlProduct.GP)
                 footerElements.Remove(amountReceived);
 
             var footerBoxes = new List<TextBox[]>();

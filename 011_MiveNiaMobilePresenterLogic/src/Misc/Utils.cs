@@ -528,7 +528,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                         "Viewable_Purchase_Line_Item_Udfs", string.Empty);
 
                     var purchaseLineItemUdfNames = userFields
-                        .Split(';', StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToArray();
+                        .Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToArray();
 
                     if (purchaseLineItemUdfNames.Any())
                     {
@@ -556,8 +556,8 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             {
                 MessageBuilder.ShowMessage(GlobalApplication.CurrentActivity,
                     ResourceStrings.FailedToLoadTabManagerMetadata, ResourceStrings.DoYouWishToRetryLoadingMetadata,
-                    MessageBuilder.MessageType.OkCancel, ResourceStrings.RetryLoadingMetadata, () => LoadTabManagerInfo(),
-                    ResourceStrings.UseDefaultTabs, () => CreateDefaultTabs(), cancelAutoDismiss: true, autoDismissAfterOptionTaken: true);
+                    MessageBuilder.MessageType.Question, ResourceStrings.RetryLoadingMetadata, () => LoadTabManagerInfo(),
+                    ResourceStrings.UseDefaultTabs, () => CreateDefaultTabs(), CancelOnTouchOutside: false);
             }
 
             // Every tab list gets the two scratchpad tabs (properties, then schedule) unless the

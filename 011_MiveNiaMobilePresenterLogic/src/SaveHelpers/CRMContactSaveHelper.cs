@@ -54,7 +54,7 @@ namespace MiveNia.Mobile.PresenterLogic.SaveHelpers
                         // as success.
                         if (udfPreScriptResult?.Successful == false)
                         {
-                            return SaveResult<CRMContact>.GetFailureResult(string.Empty, udfResult: udfPreScriptResult);
+                            return SaveResult<CRMContact>.GetFailureResult(string.Empty, udfPreSaveScriptResult: udfPreScriptResult);
                         }
 
                         updatedContactXml = contactSaveResponse.CRMContactXml;
@@ -82,7 +82,7 @@ namespace MiveNia.Mobile.PresenterLogic.SaveHelpers
                 }
 
                 // Return success
-                return SaveResult<CRMContact>.GetSuccessResult(FocusedBusObj, udfResult: udfPreScriptResult);
+                return SaveResult<CRMContact>.GetSuccessResult(FocusedBusObj, udfPreSaveScriptResult: udfPreScriptResult);
             }
             catch (System.Exception ex)
             {

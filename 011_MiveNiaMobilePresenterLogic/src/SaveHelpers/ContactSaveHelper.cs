@@ -52,7 +52,7 @@ namespace MiveNia.Mobile.PresenterLogic.SaveHelpers
                         // are not saved.
                         if (udfPreScriptResult?.Successful == false)
                         {
-                            return SaveResult<CustomerAddr>.GetFailureResult(string.Empty, udfResult: udfPreScriptResult);
+                            return SaveResult<CustomerAddr>.GetFailureResult(string.Empty, udfPreSaveScriptResult: udfPreScriptResult);
                         }
 
                         updatedContactXml = contactSaveResponse.ContactXml;
@@ -77,7 +77,7 @@ namespace MiveNia.Mobile.PresenterLogic.SaveHelpers
                     SaveImageUserFieldValues(imageUdfs);
                 }
 
-                return SaveResult<CustomerAddr>.GetSuccessResult(FocusedBusObj, udfResult: udfPreScriptResult);
+                return SaveResult<CustomerAddr>.GetSuccessResult(FocusedBusObj, udfPreSaveScriptResult: udfPreScriptResult);
             }
             catch (System.Exception ex)
             {
@@ -115,7 +115,7 @@ namespace MiveNia.Mobile.PresenterLogic.SaveHelpers
 
                         if (udfPreScriptResult?.Successful == false)
                         {
-                            return SaveResult<CustomerAddr>.GetFailureResult(string.Empty, udfResult: udfPreScriptResult);
+                            return SaveResult<CustomerAddr>.GetFailureResult(string.Empty, udfPreSaveScriptResult: udfPreScriptResult);
                         }
 
                         updatedContactXml = contactSaveResponse.ContactXml;
@@ -139,7 +139,7 @@ namespace MiveNia.Mobile.PresenterLogic.SaveHelpers
                     FocusedBusObj.Deserialize(updatedContactXml);
                 }
 
-                return SaveResult<CustomerAddr>.GetSuccessResult(FocusedBusObj, udfResult: udfPreScriptResult);
+                return SaveResult<CustomerAddr>.GetSuccessResult(FocusedBusObj, udfPreSaveScriptResult: udfPreScriptResult);
             }
             catch (System.Exception ex)
             {

@@ -170,7 +170,7 @@ namespace MiveNia.Mobile.PresenterLogic.SaveHelpers
 				// Offline, the archive stamp is written on the device using the cached user name
 				// and local time.
 				FocusedBusObj.Vals.Historical = true;
-				FocusedBusObj.Vals.Updated_By = Utils.CachedUserName;
+				FocusedBusObj.Vals.Updated_By = Misc.Utils.CachedUserName;
 				FocusedBusObj.Vals.Updated_On = DateTime.Now;
 
 				FocusedBusObj.Save();

@@ -336,7 +336,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync
             /// path is a database name, resolved through GetDatabasePath. CreateFile overwrites any
             /// existing file at that location.
             /// </summary>
-            public static void CreateNewSqliteDB(string path, string password)
+            public static void CreateNewSqliteDB(string path, string password = null)
             {
                 string dbPath = GetDatabasePath(path);
                 SqliteConnection.CreateFile(dbPath);
@@ -358,7 +358,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync
                 File.Delete(GetDatabasePath(path));
             }
 
-            public static bool TryLocalConnect(string databaseName, string password)
+            public static bool TryLocalConnect(string databaseName, string password = null)
             {
                 // Nothing was selected (meaning we're using a Sqlite Offline Mobile Device datacontext)
                 string dbPath = GetDatabasePath(databaseName);

@@ -57,7 +57,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
 			{
 				searchColumn = _qualifier.SortByColumn.ColumnName;
 			}
-			InternalDataPuller.Init(sqlWhere.IsEmpty ? null : sqlWhere.Serialize(), searchColumn);
+			InternalDataPuller.Init(sqlWhere.IsEmpty ? null : sqlWhere.Serialize(), searchColumn, 0);
 			List<string> list = new List<string>();
 			if (_qualifier.ForeignValueColumn != null)
 			{

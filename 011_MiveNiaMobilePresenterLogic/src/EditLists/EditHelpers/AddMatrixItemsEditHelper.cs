@@ -347,7 +347,7 @@ public class AddMatrixItemsEditHelper
         // option text. For example, with Size (seq 1) = "M" and Colour (seq 2) = "Red" keyed as
         // "R", the map is "M\tR". Selections that match no known option are dropped rather than
         // failing.
-        var matrixMap = string.Join('\t', this.SelectedDimensionOptions
+        var matrixMap = string.Join("\t", this.SelectedDimensionOptions
             .Where(kvp => _dimensions.Any(dim => dim.Vals.Dimension.spEquals(kvp.Key)))
             .OrderBy(kvp => _dimensions.First(dim => dim.Vals.Dimension.spEquals(kvp.Key)).Vals.Dimension_Seq)
             .Select(kvp => _dimensionOptions.FirstOrDefault(opt => opt.Vals.Dimension.spEquals(kvp.Key) && opt.Vals.Option.spEquals(kvp.Value)))

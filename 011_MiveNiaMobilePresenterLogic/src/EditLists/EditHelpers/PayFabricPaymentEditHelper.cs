@@ -120,9 +120,9 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
                     title: "Saved card found",
                     message:
                         "This customer has a PayFabric card with the same last 4 digits and expiration date as the swiped card.  If this is the same credit card, PayFabric will not allow creating the card a second time.  Would you like to use the saved PayFabric card?",
-                    acceptText: ResourceControls.Yes,
-                    acceptAction: () => SelectCard(savedCard),
-                    cancelText: ResourceControls.No
+                    positiveTitle: ResourceControls.Yes,
+                    positiveAction: () => SelectCard(savedCard),
+                    negativeTitle: ResourceControls.No
                     );
             }
         }

@@ -790,7 +790,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
           .ShowMessage(GlobalApplication.CurrentActivity,
                        ResourceControls.Warning,
                        aggregateErrorMessage.ToString(),
-                       MessageBuilder.MessageType.Warning);
+                       MessageBuilder.MessageType.Message);
       }
     }
 
@@ -1100,7 +1100,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
     /// </summary>
     public void PopulateHeaderForShipTo(CustomerAddr ca, bool overrideSecurity = false)
     {
-      FocusedBusObj.PopulateWithCustomerAddress(ca);
+      FocusedBusObj.PopulateWithCustomerAddress(ca, false);
 
       if (PermissionsController.GetSystemSetting(ROLL_SHIPPING_METHOD_TAG, true) || overrideSecurity)
       {

@@ -91,8 +91,8 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
 		private void AddEditGroup (string tag, params string[] cols)
 		{
 			var editGroup = new EditGroup (tag: tag,
-				approvedColNames: cols.ToList (),
-				getDefFunc: this.BuildCellDefinition);
+				groupColumns: cols.ToList (),
+				buildEditDef: this.BuildCellDefinition);
 			this._editGroups.Add (tag, editGroup);
 		}
 

@@ -83,7 +83,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc.PayFabric
             cca.Vals.Transaction_Status = (byte)((int)CCA_TRANSACTION_STATUS.NOT_TRANSMITTED);
             // User_ID holds at most 15 characters; for example, a 20-character name keeps only its
             // first 15.
-            cca.Vals.User_ID = Core.Misc.Utils.CachedUserName.Length <= 15 ? Core.Misc.Utils.CachedUserName : Core.Misc.Utils.CachedUserName.Substring(0, 15);
+            cca.Vals.User_ID = Misc.Utils.CachedUserName.Length <= 15 ? Misc.Utils.CachedUserName : Misc.Utils.CachedUserName.Substring(0, 15);
             cca.Vals.User_Date = DateTime.Today;
             cca.Vals.Last_Transmit_Date = DateTime.Today;
 

@@ -504,7 +504,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc.PayFabric
                 builder.Append( "&City=" + Uri.EscapeDataString( billToInfo.Vals.Bill_To_City ) );
                 builder.Append( "&State=" + Uri.EscapeDataString( billToInfo.Vals.Bill_To_State ) );
                 builder.Append( "&Zip=" + Uri.EscapeDataString( billToInfo.Vals.Bill_To_Zip ) );
-                builder.Append( "&Email=" + Uri.EscapeDataString( billToInfo.Vals.Bill_To_Email.SplitSemicolonDelimitedString().FirstOrDefault() ?? string.Empty ) );
+                builder.Append( "&Email=" + Uri.EscapeDataString( MiveNia.Core.Misc.Utils.SplitSemicolonDelimitedString(billToInfo.Vals.Bill_To_Email).FirstOrDefault() ?? string.Empty ) );
                 builder.Append( "&Phone=" + Uri.EscapeDataString( billToInfo.Vals.Bill_To_Phone ) );
             }
 

@@ -252,7 +252,9 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
                 {
                     // No server record matches the keys, so the BO is treated as new and inserted
                     // rather than updated.
-                    localModdedBO.IsNew = syncSuccess = true;
+                    syncSuccess = true;
+                    localModdedBO.DataRow.AcceptChanges();
+                    localModdedBO.DataRow.SetAdded();
                 }
 
                 if (syncSuccess && HasSecondaryLookup)
@@ -277,7 +279,8 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
                         {
                             if (makeKeyConflictBO)
                             {
-                                localModdedBO.IsNew = true;
+                                localModdedBO.DataRow.AcceptChanges();
+                                localModdedBO.DataRow.SetAdded();
                             }
                         }
                     }
@@ -376,7 +379,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
 				{
 					filter.And(localModdedBO.BusinessCols[NonConflictableKeyColumnName], "=", localModdedBO[NonConflictableKeyColumnName]);
 				}
-				dp.Init(filter.Serialize());
+				dp.Init(filter.Serialize(), null, 0);
 				dp.IgnoreSystemFilters = true;
 				dp.RefreshData(false);
 				App.IsOffline = true;

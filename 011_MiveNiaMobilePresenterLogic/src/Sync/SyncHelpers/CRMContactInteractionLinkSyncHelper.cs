@@ -20,11 +20,11 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
     {
       // A link is tied to its parent Interaction by Interaction_ID and to its CRMContact by
       // Contact_ID, so both parents must be resolved for the link to be matched.
-      base.SyncController.BORelationships.Add(new SyncRelationship(typeof(Interaction), typeof(CRMContactInteractionLink), typeof(CRMContactInteractionLink_List), new List<SyncColumnRelationship>()
+      SyncController.BORelationships.Add(new SyncRelationship(typeof(Interaction), typeof(CRMContactInteractionLink), typeof(CRMContactInteractionLink_List), new List<SyncColumnRelationship>()
       {
         new SyncColumnRelationship(Interaction.Cols.Interaction_ID, CRMContactInteractionLink.Cols.Interaction_ID, true)
       }));
-      base.SyncController.BORelationships.Add(new SyncRelationship(typeof(CRMContact), typeof(CRMContactInteractionLink), typeof(CRMContactInteractionLink_List), new List<SyncColumnRelationship>()
+      SyncController.BORelationships.Add(new SyncRelationship(typeof(CRMContact), typeof(CRMContactInteractionLink), typeof(CRMContactInteractionLink_List), new List<SyncColumnRelationship>()
       {
         new SyncColumnRelationship(CRMContact.Cols.Contact_ID, CRMContactInteractionLink.Cols.Contact_ID, true)
       }));

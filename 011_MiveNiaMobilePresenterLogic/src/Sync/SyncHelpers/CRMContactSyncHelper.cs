@@ -27,11 +27,11 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
     {
       // A contact can hang off a Prospect or an Opportunity; each relationship maps the parent's
       // ID to the contact's matching column.
-      base.SyncController.BORelationships.Add(new SyncRelationship(typeof(Prospect), typeof(CRMContact), typeof(CRMContact_List), new List<SyncColumnRelationship>()
+      SyncController.BORelationships.Add(new SyncRelationship(typeof(Prospect), typeof(CRMContact), typeof(CRMContact_List), new List<SyncColumnRelationship>()
       {
         new SyncColumnRelationship(Prospect.Cols.Prospect_ID, CRMContact.Cols.Prospect_ID, true)
       }));
-      base.SyncController.BORelationships.Add(new SyncRelationship(typeof(Opportunity), typeof(CRMContact), typeof(CRMContact_List), new List<SyncColumnRelationship>()
+      SyncController.BORelationships.Add(new SyncRelationship(typeof(Opportunity), typeof(CRMContact), typeof(CRMContact_List), new List<SyncColumnRelationship>()
       {
         new SyncColumnRelationship(Opportunity.Cols.Opportunity_ID, CRMContact.Cols.Opportunity_ID, true)
       }));

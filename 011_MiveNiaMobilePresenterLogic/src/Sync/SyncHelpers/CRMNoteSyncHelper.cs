@@ -12,12 +12,12 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
     {
       // Parent_ID holds either a Customer_Num or a Sales_Doc_Num, so both relationships target the
       // same column.
-      base.SyncController.BORelationships.Add(new SyncRelationship(typeof(Customer), typeof(CRMNote), typeof(CRMNote_List), new List<SyncColumnRelationship>()
+      SyncController.BORelationships.Add(new SyncRelationship(typeof(Customer), typeof(CRMNote), typeof(CRMNote_List), new List<SyncColumnRelationship>()
       {
         new SyncColumnRelationship(Customer.Cols.Customer_Num, CRMNote.Cols.Parent_ID, true)
       }));
 
-      base.SyncController.BORelationships.Add(new SyncRelationship(typeof(SalesDocument), typeof(CRMNote), typeof(CRMNote_List), new List<SyncColumnRelationship>()
+      SyncController.BORelationships.Add(new SyncRelationship(typeof(SalesDocument), typeof(CRMNote), typeof(CRMNote_List), new List<SyncColumnRelationship>()
       {
         new SyncColumnRelationship(SalesDocument.Cols.Sales_Doc_Num, CRMNote.Cols.Parent_ID, true)
       }));

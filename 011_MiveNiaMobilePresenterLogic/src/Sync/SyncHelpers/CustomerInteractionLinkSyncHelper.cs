@@ -20,11 +20,11 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
     {
       // A link is tied to its parent Interaction by Interaction_ID and to its Customer by
       // Customer_Num.
-      base.SyncController.BORelationships.Add(new SyncRelationship(typeof(Interaction), typeof(CustomerInteractionLink), typeof(CustomerInteractionLink_List), new List<SyncColumnRelationship>()
+      SyncController.BORelationships.Add(new SyncRelationship(typeof(Interaction), typeof(CustomerInteractionLink), typeof(CustomerInteractionLink_List), new List<SyncColumnRelationship>()
       {
         new SyncColumnRelationship(Interaction.Cols.Interaction_ID, CustomerInteractionLink.Cols.Interaction_ID, true)
       }));
-      base.SyncController.BORelationships.Add(new SyncRelationship(typeof(Customer), typeof(CustomerInteractionLink), typeof(CustomerInteractionLink_List), new List<SyncColumnRelationship>()
+      SyncController.BORelationships.Add(new SyncRelationship(typeof(Customer), typeof(CustomerInteractionLink), typeof(CustomerInteractionLink_List), new List<SyncColumnRelationship>()
       {
         new SyncColumnRelationship(Customer.Cols.Customer_Num, CustomerInteractionLink.Cols.Customer_Num, true)
       }));

@@ -29,7 +29,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
     {
 			// A queued prospect conversion follows its Customer_Num, so a renumbered customer
 			// carries its conversions with it.
-			base.SyncController.BORelationships.Add(new SyncRelationship(typeof(Customer), typeof(QueuedProspectConversion), typeof(QueuedProspectConversion_List), new List<SyncColumnRelationship>()
+			SyncController.BORelationships.Add(new SyncRelationship(typeof(Customer), typeof(QueuedProspectConversion), typeof(QueuedProspectConversion_List), new List<SyncColumnRelationship>()
       {
         new SyncColumnRelationship(Customer.Cols.Customer_Num, QueuedProspectConversion.Cols.Customer_Num, true)
       }));
@@ -171,7 +171,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
     {
       // The save is forced to update only, so the server does not try to create the customer
       // again.
-      bo.Vals.Customer_Save_Action = Customer_Save_Actions.UpdateOnly;
+      bo.Vals.Customer_Save_Action = Customer_Save_Actions.Save_Cust;
 
 
       // Marking an unchanged row as modified makes the save helper treat it as an update.

@@ -160,7 +160,7 @@ public class SalesDocumentSyncHelper : BOSyncHelper<SalesDocument, SalesDocument
                 where.And(localModdedBO.BusinessCols[NonConflictableKeyColumnName], "=", localModdedBO[NonConflictableKeyColumnName]);
             where.And(new SqlWhere(SalesDocument.Cols.Source, "=", "History").Or(
                 new SqlWhere(SalesDocument.Cols.Source, "=", "Void")));
-            secondaryLookupDP.Init(where.Serialize());
+            secondaryLookupDP.Init(where.Serialize(), null, 0);
             secondaryLookupDP.RefreshData();
             App.IsOffline = true;
 
@@ -186,7 +186,7 @@ public class SalesDocumentSyncHelper : BOSyncHelper<SalesDocument, SalesDocument
             var where = new SqlWhere(localModdedBO.BusinessCols[ConflictableKeyColumnName], "=", localModdedBO[ConflictableKeyColumnName]);
             if (NonConflictableKeyColumnName != null)
                 where.And(localModdedBO.BusinessCols[NonConflictableKeyColumnName], "=", localModdedBO[NonConflictableKeyColumnName]);
-            secondaryLookupDP.Init(where.Serialize());
+            secondaryLookupDP.Init(where.Serialize(), null, 0);
             secondaryLookupDP.RefreshData();
             App.IsOffline = true;
 
@@ -209,7 +209,7 @@ public class SalesDocumentSyncHelper : BOSyncHelper<SalesDocument, SalesDocument
         // edited locally.
         lines.ForEach(x => { x.DataRow.SetModified(); });
         bo.SalesLineItems = lines;
-        bo.Vals.SalesDocument_Save_Action = SalesDocument_Save_Actions.Save;
+        bo.Vals.SalesDocument_Save_Action = SalesDocument_Save_Actions.Save_Doc;
 
         // Forces the header row into a modified state so the save helper writes it even when no
         // column changed.
@@ -219,9 +219,9 @@ public class SalesDocumentSyncHelper : BOSyncHelper<SalesDocument, SalesDocument
         // Line-item user fields are sent only when the Should_Sync_UDFs system setting is on;
         // otherwise null is passed.
         var salesDocumentSaveHelper = new SalesDocumentSaveHelper(bo).SaveAndReloadSalesDocumentAndLines(
-            lineItemUserfieldValues: ufvs?.ToArray(),
-            refetchFromServer: true,
-            lineItemUDFList: PermissionsController.GetSystemSetting<bool>("Should_Sync_UDFs") ?
+            docUdfs: ufvs?.ToArray(),
+            syncingToOnline: true,
+            salesLineUdfs: PermissionsController.GetSystemSetting<bool>("Should_Sync_UDFs", false) ?
                     OfflineUserfieldController.GetGPSalesLineItemUserFieldValuesForDoc(bo.Vals.Sales_Doc_Num, bo.Vals.Sales_Doc_Type, bo.Vals.Source)
                         .Select(udfs => udfs.ToList()).ToList() : null);
 

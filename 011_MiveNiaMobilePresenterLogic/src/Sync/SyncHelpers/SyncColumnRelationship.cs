@@ -12,7 +12,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
 		private BusinessColumn _referencingColumn;
 		private bool _isUpdateColumn;
 
-		public SyncColumnRelationship(BusinessColumn sourceColumn, BusinessColumn referencingColumn, bool isUpdateColumn)
+		public SyncColumnRelationship(BusinessColumn sourceColumn, BusinessColumn referencingColumn, bool isUpdateColumn = false)
 		{
 			this._sourceColumn = sourceColumn;
 			this._referencingColumn = referencingColumn;

@@ -100,4 +100,27 @@ public static class SyncController
 
         return conflictDetected;
     }
+
+    /// <summary>
+    /// After bo's key changed from oldKey to newKey, rewrites the update columns of the local
+    /// records that reference it; their other relationship columns must hold bo's values.
+    /// </summary>
+    public static void UpdateReferencesOnBOs<T>(BusinessObj bo, T oldKey, T newKey)
+    {
+        foreach (var relationship in BORelationships.Where(r => r.SourceObjectType == bo.GetType()).ToList())
+        {
+            var filter = new SqlWhere();
+            foreach (var col in relationship.ColumnRelationships)
+                filter.And(col.ReferencingColumn, "=", col.IsUpdateColumn ? (object)oldKey : bo[col.SourceColumn.Name]);
+
+            var references = (IBusinessObjList)Activator.CreateInstance(relationship.ReferenceListType);
+            references.Load(filter);
+            foreach (BusinessObj reference in (System.Collections.IEnumerable)references)
+            {
+                foreach (var col in relationship.ColumnRelationships.Where(c => c.IsUpdateColumn))
+                    reference[col.ReferencingColumn.Name] = newKey;
+                reference.SaveLocal();
+            }
+        }
+    }
 }

@@ -7,5 +7,6 @@ namespace Android.Content.PM
     public class PackageInfo : Java.Lang.Object
     {
         public string PackageName { get; set; }
+        public string VersionName { get; set; }
     }
 }

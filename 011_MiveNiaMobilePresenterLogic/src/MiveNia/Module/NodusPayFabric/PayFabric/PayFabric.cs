@@ -20,7 +20,7 @@ namespace MiveNia.Module.NodusPayFabric.PayFabric
                 DataTable result = null;
                 if (this != null)
                 {
-                    result = this.ConvertToDatatable();
+                    result = PayFabricUtils.ConvertToDatatable(this);
                 }
                 return result;
             }
@@ -123,7 +123,7 @@ namespace MiveNia.Module.NodusPayFabric.PayFabric
             docHeaders.Add(new NameValue { Name = "HandlingAmount", Value = "0.00" });
             docHeaders.Add(new NameValue { Name = "ShipFromZip", Value = "" });
             docHeaders.Add(new NameValue { Name = "ShipToZip", Value = "" });
-            docHeaders.Add(new NameValue { Name = "OrderDate", Value = sd.Vals.Doc_Date.DateTime.ToString() });
+            docHeaders.Add(new NameValue { Name = "OrderDate", Value = sd.Vals.Doc_Date.ToString() });
             docHeaders.Add(new NameValue { Name = "VATTaxAmount", Value = "0.00" });
             docHeaders.Add(new NameValue { Name = "VATTaxRate", Value = "0.00" });
             return docHeaders;
@@ -190,7 +190,7 @@ namespace MiveNia.Module.NodusPayFabric.PayFabric
                 DataTable result = null;
                 if (this != null)
                 {
-                    result = this.ConvertToDatatable();
+                    result = PayFabricUtils.ConvertToDatatable(this);
                 }
                 return result;
             }

@@ -11,7 +11,6 @@ using Android.Views;
 using Android.Widget;
 using System.Collections.Generic;
 using Android.App;
-using Toolbar = Android.Widget.Toolbar;
 
 namespace MiveNia.Mobile.UI.And.App
 {

@@ -11,7 +11,6 @@ using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 
-using AndroidX.Fragment.App.FragmentManagerExtensions;
 
 using MiveNia.Core.Attributes;
 using MiveNia.Mobile.Bus;

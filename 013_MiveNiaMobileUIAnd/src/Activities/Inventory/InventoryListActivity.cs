@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using AndroidX.Fragment.App.FragmentManagerExtensions;
 using MiveNia.Core.Attributes;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic.Improvement;

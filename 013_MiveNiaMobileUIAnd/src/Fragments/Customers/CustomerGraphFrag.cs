@@ -28,7 +28,6 @@ using System.Threading.Tasks;
 using MiveNia.Mobile.UI.And.Fragments.Generic;
 using Android.Content.Res;
 using MiveNia.Data.Ares.Misc;
-using AndroidService = Android.App.Service;
 
 namespace MiveNia.Mobile.UI.And.Fragments.Customers
 {

@@ -18,8 +18,6 @@ using Android.OS;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using Com.Ivan.Xamarin.Ipp.Common;
-using Com.Zebra.Sdk.Comm;
 using Newtonsoft.Json;
 using MiveNia.Core.Attributes;
 using MiveNia.Core.Misc;

@@ -12,7 +12,6 @@ using Android.Runtime;
 using MiveNia.Mobile.UI.And.Fragments;
 using MiveNia.Mobile.UI.And.Views;
 using Android.Widget;
-using AndroidX.Loader.App;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Localization.Device.PCL;

@@ -1,5 +1,4 @@
 using Android.Content;
-using Android.Media;
 using Android.OS;
 using MiveNia.Core.Framework;
 using MiveNia.Mobile.Localization.Device.PCL;

@@ -12,7 +12,6 @@ using MiveNia.Mobile.PresenterLogic.Favorites;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.UI.And.Misc;
-using Java.Lang.Reflect;
 using View = Android.Views.View;
 
 namespace MiveNia.Mobile.UI.And.Activities.AlleVia

@@ -3,7 +3,6 @@ using Android.Content;
 using Android.Content.PM;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Android.Hardware.Intents;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;

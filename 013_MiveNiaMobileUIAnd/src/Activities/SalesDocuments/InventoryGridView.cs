@@ -19,7 +19,6 @@ using MiveNia.Mobile.PresenterLogic.Pricing;
 using MiveNia.Mobile.SharedConstants;
 using MiveNia.Mobile.UI.And.Misc;
 using MiveNia.Mobile.UI.And.Views;
-using Orientation = Android.Content.Res.Orientation;
 using AlleViaService = MiveNia.Mobile.PresenterLogic.AlleViaService;
 using System.Xml;
 using System.Xml.Serialization;

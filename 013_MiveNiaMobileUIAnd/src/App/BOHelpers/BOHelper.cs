@@ -6,7 +6,7 @@ using MiveNia.Data.Ares.Data;
 using System.Threading.Tasks;
 using MiveNia.Mobile.PresenterLogic.EditLists;
 using System.Threading;
-using MiveNia.Mobile.PresenterLogic.MobileService;
+using static MiveNia.Mobile.PresenterLogic.MobileService;
 using Android.OS;
 using System.Diagnostics.CodeAnalysis;
 using MiveNia.Mobile.PresenterLogic.Misc;

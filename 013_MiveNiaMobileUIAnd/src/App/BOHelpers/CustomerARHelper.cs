@@ -10,7 +10,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
     using MiveNia.Data.Ares.Data;
     using MiveNia.Mobile.Bus;
     using MiveNia.Mobile.Localization.Device.PCL;
-    using MiveNia.Mobile.PresenterLogic.MobileService;
+    using static MiveNia.Mobile.PresenterLogic.MobileService;
     using MiveNia.Mobile.PresenterLogic.EditLists;
     using MiveNia.Mobile.PresenterLogic.Misc;
 

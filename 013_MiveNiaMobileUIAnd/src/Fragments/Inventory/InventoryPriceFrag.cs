@@ -2,7 +2,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.PresenterLogic.MobileService;
+using static MiveNia.Mobile.PresenterLogic.MobileService;
 using MiveNia.Mobile.UI.And.Fragments.Generic;
 using MiveNia.Mobile.UI.And.Views;
 using System;

@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using MiveNia.Core.Attributes;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.PresenterLogic.MobileService;
+using static MiveNia.Mobile.PresenterLogic.MobileService;
 using MiveNia.Mobile.UI.And.Fragments.Generic;
 using MiveNia.Mobile.UI.And.Views;
 

@@ -18,7 +18,6 @@ using MiveNia.Mobile.SharedConstants;
 using MiveNia.Mobile.UI.And.App.EntryWizard;
 using MiveNia.Mobile.UI.And.App.EntryWizard.Pages;
 using MiveNia.Mobile.UI.And.Fragments.CRM;
-using MiveNia.Mobile.UI.And.Fragments.Misc;
 using MiveNia.Mobile.UI.And.Fragments.Opportunities;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.SharedConstants.Enums;

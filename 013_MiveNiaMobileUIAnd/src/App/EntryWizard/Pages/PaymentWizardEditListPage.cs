@@ -1,12 +1,12 @@
 using System;
 using Android.OS;
 using MiveNia.Core.EditLists;
+using MiveNia.Core.EditLists.EditDefs;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers;
 using MiveNia.Mobile.UI.And.Fragments.SalesDocuments;
-using MiveNia.Mobile.UI.And.Fragments.Misc;
 using MiveNia.Module.NodusPayFabric.PayFabric;
 
 namespace MiveNia.Mobile.UI.And.App.EntryWizard.Pages
@@ -69,7 +69,7 @@ namespace MiveNia.Mobile.UI.And.App.EntryWizard.Pages
         /// Only the credit card number field of the PayFabric list type opens the card picker;
         /// every other selection goes to the base handler.
         /// </summary>
-        protected override void CreateSelectionListFrag(object sender, EditDefs.BaseSelectionDef.SelectionRequestedEventArgs e)
+        protected override void CreateSelectionListFrag(object sender, BaseSelectionDef.SelectionRequestedEventArgs e)
         {
             if (EditListType == "PayFabric")
             {

@@ -2,9 +2,9 @@ using System;
 using Android.OS;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.PresenterLogic.Misc;
-using MiveNia.Mobile.UI.And.Fragments.Misc;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Core.EditLists;
+using MiveNia.Core.EditLists.EditDefs;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.EditLists;
 using MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers;
@@ -18,8 +18,8 @@ namespace MiveNia.Mobile.UI.And.App.EntryWizard.Pages {
     internal class WizardEditListPage<THelperType, TBOType> : BOEditListFrag<THelperType, TBOType>, IWizardEditListPage
         where TBOType : BusinessObj, new()
         where THelperType : BOEditListHelper, new() {
-        private Action<EditDefs.BaseSelectionDef.SelectionRequestedEventArgs> _getSelection;
-        public Action<EditDefs.BaseSelectionDef.SelectionRequestedEventArgs> GetSelection {
+        private Action<BaseSelectionDef.SelectionRequestedEventArgs> _getSelection;
+        public Action<BaseSelectionDef.SelectionRequestedEventArgs> GetSelection {
             set { _getSelection = value; }
         }
 
@@ -38,7 +38,7 @@ namespace MiveNia.Mobile.UI.And.App.EntryWizard.Pages {
         /// <summary>
         /// Requires GetSelection to have been set first unless a subclass overrides this.
         /// </summary>
-        protected virtual void CreateSelectionListFrag(object sender, EditDefs.BaseSelectionDef.SelectionRequestedEventArgs e) {
+        protected virtual void CreateSelectionListFrag(object sender, BaseSelectionDef.SelectionRequestedEventArgs e) {
             _getSelection(e);
         }
         

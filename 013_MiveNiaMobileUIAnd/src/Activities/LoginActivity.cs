@@ -410,13 +410,13 @@ namespace MiveNia.Mobile.UI.And.Activities
             }
         }
 
-        public override void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)
+        public override void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults)
         {
             base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
             //If the request was for bluetooth permission, re-determine the device alias depending on permissions
             if(requestCode == 2)
             {
-                if (grantResults.All(result => result == Permission.Granted))
+                if (grantResults.All(result => result == Android.Content.PM.Permission.Granted))
                 {
                     LoginController.DeviceAlias = GetDeviceAlias();
                 }

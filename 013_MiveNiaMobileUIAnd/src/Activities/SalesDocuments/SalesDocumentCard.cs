@@ -629,8 +629,8 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
         // permission instead, and OnRequestPermissionsResult re-runs this method.
         private async Task SaveReportLocallyAsync()
         {
-            var hasWritePermis = (int) ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.WriteExternalStorage) == (int)Permission.Granted;
-            var hasReadPermis = (int) ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.ReadExternalStorage) == (int)Permission.Granted;
+            var hasWritePermis = (int) ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.WriteExternalStorage) == (int)Android.Content.PM.Permission.Granted;
+            var hasReadPermis = (int) ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.ReadExternalStorage) == (int)Android.Content.PM.Permission.Granted;
             if (hasWritePermis && hasReadPermis)
             {
                 // Get the local file directory
@@ -1565,14 +1565,14 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             AccessoryController.CardSwipe -= this.OnCardSwipe;
         }
 
-        public override void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)
+        public override void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults)
         {
             base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
             // Request code 3 is taken to be the external storage request made in
             // SaveReportLocallyAsync. Every permission has to be granted.
             if (requestCode == 3 && grantResults.Any())
             {
-                if (grantResults.All(result => result == Permission.Granted))
+                if (grantResults.All(result => result == Android.Content.PM.Permission.Granted))
                 {
                     Task.Run(this.SaveReportLocallyAsync);
                 }

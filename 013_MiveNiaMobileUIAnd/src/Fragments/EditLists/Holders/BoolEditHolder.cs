@@ -2,6 +2,7 @@ using System;
 using Android.Content;
 using Android.Views;
 using Android.Widget;
+using MiveNia.Core.EditLists;
 using MiveNia.Core.EditLists.EditDefs;
 
 namespace MiveNia.Mobile.UI.And.Fragments.EditLists.Holders

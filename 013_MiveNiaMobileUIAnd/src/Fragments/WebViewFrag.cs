@@ -5,8 +5,6 @@ using MiveNia.Core.Framework;
 using MiveNia.Mobile.PresenterLogic.Args;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.UI.And.App;
-using MiveNia.Mobile.UI.And.Fragments.Default;
-using MiveNia.Mobile.UI.And.Fragments.Document;
 using MiveNia.Mobile.UI.And.Misc;
 using MiveNia.Mobile.UI.And.Views;
 using Android.Views;

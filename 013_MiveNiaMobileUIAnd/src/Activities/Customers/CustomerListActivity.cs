@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content.PM;
 using MiveNia.Core.Attributes;
 using MiveNia.Mobile.UI.And.Fragments.Customers;
-using MiveNia.Mobile.UI.And.Fragments.SavedOrders;
 
 namespace MiveNia.Mobile.UI.And.Activities.Customers
 {

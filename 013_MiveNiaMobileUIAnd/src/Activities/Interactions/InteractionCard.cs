@@ -14,7 +14,6 @@ using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using MiveNia.Mobile.UI.And.App;
 using MiveNia.Mobile.UI.And.App.BOHelpers;
-using MiveNia.Mobile.UI.And.Fragments.Documents.SOP;
 using MiveNia.Mobile.UI.And.Fragments.EditLists;
 using MiveNia.Mobile.UI.And.Fragments.Interactions;
 using MiveNia.Mobile.UI.And.Misc;

@@ -7,8 +7,6 @@ using MiveNia.Mobile.PresenterLogic.SaveHelpers;
 using MiveNia.Mobile.UI.And.App;
 using MiveNia.Mobile.UI.And.Fragments;
 using MiveNia.Mobile.UI.And.Fragments.Contacts;
-using MiveNia.Mobile.UI.And.Fragments.Documents.SOP;
-using MiveNia.Mobile.UI.And.Fragments.Documents.SOP.SalesDocFragments;
 using Attributes = MiveNia.Core.Attributes;
 
 namespace MiveNia.Mobile.UI.And.Activities.Interactions

@@ -20,7 +20,6 @@ using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using MiveNia.Mobile.UI.And.App.BOHelpers;
 using MiveNia.Mobile.UI.And.Fragments.EditLists;
-using MiveNia.Mobile.UI.And.Fragments.EditLists.Containers;
 using MiveNia.Mobile.UI.And.Fragments.Generic;
 using MiveNia.Mobile.UI.And.Fragments.Inventory;
 using MiveNia.Mobile.UI.And.Misc;
@@ -31,7 +30,6 @@ using static MiveNia.Mobile.UI.And.Misc.CustomActivityAction;
 using Android.Content;
 using MiveNia.Core.Framework;
 using MiveNia.Mobile.Localization.Device.PCL;
-using MiveNia.Mobile.UI.And.Fragments.Buttons;
 
 namespace MiveNia.Mobile.UI.And.Activities.Inventory
 {

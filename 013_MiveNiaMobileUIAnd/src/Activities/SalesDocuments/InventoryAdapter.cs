@@ -2,7 +2,6 @@ using Android.App;
 using Android.Views;
 using Android.Widget;
 
-using MiveNia.Mobile.UI.And.Fragments.Logic;
 using MiveNia.Mobile.UI.And.Fragments.SalesDocuments;
 
 using MiveNia.Data.Ares.Data;

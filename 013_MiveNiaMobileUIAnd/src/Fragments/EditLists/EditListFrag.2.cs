@@ -9,8 +9,6 @@ using MiveNia.Core.EditLists.EditDefs;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.PresenterLogic.EditLists;
 using MiveNia.Mobile.UI.And.Activities.EditLists;
-using MiveNia.Mobile.UI.And.Fragments.EditLists.CellsAdapters;
-using MiveNia.Mobile.UI.And.Fragments.EditLists.Cells;
 using MiveNia.Mobile.UI.And.Fragments.EditLists.Holders;
 using MiveNia.Mobile.UI.And.Misc;
 using System.Linq;

@@ -15,7 +15,6 @@ using MiveNia.Mobile.PresenterLogic;
 using MiveNia.Mobile.PresenterLogic.EditLists;
 using MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers;
 using MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers;
-using MiveNia.Mobile.UI.And.Fragments.EditLists.CellsAdapters;
 using MiveNia.Mobile.UI.And.Fragments.EditLists.Holders;
 using MiveNia.Mobile.UI.And.Misc;
 using Android.App;

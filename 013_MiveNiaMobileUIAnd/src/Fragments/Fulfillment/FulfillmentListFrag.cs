@@ -19,7 +19,6 @@ using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.UI.And.Activities.EditLists;
 using MiveNia.Mobile.UI.And.Activities.Fulfillment;
 using MiveNia.Mobile.UI.And.Fragments.EditLists;
-using MiveNia.Mobile.UI.And.Fragments.EditLists.DataPullers;
 using MiveNia.Mobile.UI.And.Misc;
 using MiveNia.Mobile.UI.And.Views;
 using FulfillmentEntryWizard = MiveNia.Mobile.UI.And.Activities.Fulfillment.FulfillmentEntryWizard;

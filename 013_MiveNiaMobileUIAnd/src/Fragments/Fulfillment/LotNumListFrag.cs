@@ -8,7 +8,6 @@ using MiveNia.Data.Ares.ListContainers;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.ListContainers;
-using MiveNia.Mobile.UI.And.Fragments.EditLists.DataPullers;
 using MiveNia.Mobile.UI.And.Views;
 
 namespace MiveNia.Mobile.UI.And.Fragments.Fulfillment

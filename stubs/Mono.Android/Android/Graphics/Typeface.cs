@@ -10,6 +10,12 @@ namespace Android.Graphics
     {
         private Typeface(string path) { AssetPath = path; }
 
+        public static readonly Typeface Default = new Typeface(null);
+        public static readonly Typeface DefaultBold = new Typeface(null);
+        public static readonly Typeface SansSerif = new Typeface(null);
+        public static readonly Typeface Serif = new Typeface(null);
+        public static readonly Typeface Monospace = new Typeface(null);
+
         /// <summary>The asset the font was made from (stand-in only).</summary>
         public string AssetPath { get; }
 

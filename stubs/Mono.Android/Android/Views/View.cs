@@ -151,6 +151,14 @@ namespace Android.Views
             FocusChange?.Invoke(this, new FocusChangeEventArgs(focused));
         }
 
+        public int MinimumHeight { get; private set; }
+        public int MinimumWidth { get; private set; }
+        public string ContentDescription { get; set; }
+        public bool FocusableInTouchMode { get; set; }
+
+        public void SetMinimumHeight(int minHeight) { MinimumHeight = minHeight; }
+        public void SetMinimumWidth(int minWidth) { MinimumWidth = minWidth; }
+
         public int PaddingLeft { get; private set; }
         public int PaddingTop { get; private set; }
         public int PaddingRight { get; private set; }

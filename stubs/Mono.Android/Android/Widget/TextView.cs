@@ -25,6 +25,8 @@ namespace Android.Widget
             {
                 var before = _text;
                 _text = value ?? string.Empty;
+                foreach (var filter in _filters)
+                    _text = filter.Apply(_text) ?? string.Empty;
                 if (before != _text)
                     TextChanged?.Invoke(this, new TextChangedEventArgs(_text, 0, before.Length, _text.Length));
             }
@@ -57,6 +59,63 @@ namespace Android.Widget
         public Android.Graphics.Color CurrentTextColor { get; private set; } = Android.Graphics.Color.Black;
 
         public virtual void SetTextColor(Android.Graphics.Color color) { CurrentTextColor = color; }
+
+        public Android.Content.Res.ColorStateList TextColors { get; private set; }
+
+        public void SetTextColor(Android.Content.Res.ColorStateList colors)
+        {
+            TextColors = colors;
+            CurrentTextColor = new Android.Graphics.Color(colors.DefaultColor);
+        }
+
+        public Android.Graphics.Color CurrentHintTextColor { get; private set; } = Android.Graphics.Color.Gray;
+
+        public void SetHintTextColor(Android.Graphics.Color color) { CurrentHintTextColor = color; }
+
+        public Android.Graphics.Typeface Typeface { get; set; } = Android.Graphics.Typeface.Default;
+        public Android.Graphics.TypefaceStyle TypefaceStyle { get; private set; }
+
+        public void SetTypeface(Android.Graphics.Typeface tf) { Typeface = tf ?? Android.Graphics.Typeface.Default; }
+
+        public void SetTypeface(Android.Graphics.Typeface tf, Android.Graphics.TypefaceStyle style)
+        {
+            SetTypeface(tf);
+            TypefaceStyle = style;
+        }
+
+        /// <summary>Sets the size in the unit; a dip or sp is two pixels on the stand-in's screen, a pt 320/72 of one.</summary>
+        public void SetTextSize(Android.Util.ComplexUnitType unit, float size)
+        {
+            var metrics = Context.Resources.DisplayMetrics;
+            switch (unit)
+            {
+                case Android.Util.ComplexUnitType.Dip: TextSize = size * metrics.Density; break;
+                case Android.Util.ComplexUnitType.Sp: TextSize = size * metrics.ScaledDensity; break;
+                case Android.Util.ComplexUnitType.Pt: TextSize = size * metrics.Xdpi / 72f; break;
+                case Android.Util.ComplexUnitType.In: TextSize = size * metrics.Xdpi; break;
+                case Android.Util.ComplexUnitType.Mm: TextSize = size * metrics.Xdpi / 25.4f; break;
+                default: TextSize = size; break;
+            }
+        }
+
+        public int TextAppearance { get; private set; }
+
+        public void SetTextAppearance(Android.Content.Context context, int resId) { TextAppearance = resId; }
+        public void SetTextAppearance(int resId) { TextAppearance = resId; }
+
+        public int MaxLines { get; private set; } = int.MaxValue;
+        public bool SingleLine { get; private set; }
+        public TextUtils.TruncateAt? Ellipsize { get; set; }
+
+        public void SetSingleLine(bool singleLine) { SingleLine = singleLine; MaxLines = singleLine ? 1 : int.MaxValue; }
+        public void SetLines(int lines) { MaxLines = lines; }
+        public void SetMaxLines(int maxLines) { MaxLines = maxLines; }
+
+        private IInputFilter[] _filters = new IInputFilter[0];
+
+        public void SetFilters(IInputFilter[] filters) { _filters = filters ?? new IInputFilter[0]; Text = _text; }
+
+        public IInputFilter[] GetFilters() { return _filters; }
 
         public InputTypes InputType { get; set; }
 

@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using MiveNia.Core.Attributes;
+using MiveNia.Data.Ares.Data;
+using MiveNia.Mobile.Bus;
+using MiveNia.Mobile.PresenterLogic;
+using MiveNia.Mobile.PresenterLogic.AlleViaService;
+using MiveNia.Mobile.PresenterLogic.Licensing;
+using MiveNia.Mobile.PresenterLogic.Misc;
+using MiveNia.Mobile.PresenterLogic.Pricing;
+using MiveNia.Mobile.PresenterLogic.Pricing.PricingHelpers;
+using MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers;
+using Xunit;
+
+namespace MiveNia.Tests
+{
+    /// <summary>
+    /// Rules that 011's jobs rest on, run on a copy of the demo database.
+    /// </summary>
+    [Collection("Database")]
+    public class PresenterLogicTests : IDisposable
+    {
+        private readonly string _copy = Path.Combine(Path.GetTempPath(), "pl-" + Guid.NewGuid().ToString("N") + ".db3");
+
+        public PresenterLogicTests()
+        {
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "raw", "democonn"), _copy);
+            var conn = new SqliteDataConnection();
+            conn.Connect("default", "Data Source=" + _copy);
+            DataConnection.GlobalDataConnection = conn;
+        }
+
+        public void Dispose()
+        {
+            DataConnection.GlobalDataConnection = new DataConnection();
+            File.Delete(_copy);
+        }
+
+        [Fact]
+        public void StandardPriceComesFromTheLevelAskedForWithinItsQuantityRange()
+        {
+            // The drill's wholesale row now covers 1 to 9 only.
+            var wholesale = new ItemPriceList();
+            wholesale.Load(new SqlWhere(ItemPriceList.Cols.Item_Number, "=", "HW-1001").And(ItemPriceList.Cols.Price_Level, "=", "WHOLESALE"));
+            wholesale.Vals.To_Qty = 9;
+            wholesale.Save();
+
+            var helper = new StandardPricingHelper();
+            Func<string, decimal, decimal?[]> price = (level, qty) =>
+                helper.GetPrices(new PricingArgs(itemNum: "HW-1001", currency: "USD", uOfM: "Each", qty: qty, priceLevel: level)).ToArray();
+
+            Assert.Equal(new decimal?[] { 110.50m }, price("WHOLESALE", 5));
+            // Past the tier the asked-for level has no row, and no other level is tried.
+            Assert.Empty(price("WHOLESALE", 12));
+            // Without a level the item's own (RETAIL) is used; a zero quantity counts as one.
+            Assert.Equal(new decimal?[] { 129.99m }, price(null, 0));
+        }
+
+        [Module(Title = "Licensed Module", LicenseNames = new[] { "SUB_Test_Module" })]
+        private class LicensedModule { }
+
+        [Module(Title = "Guarded Module", SecuritySettingName = "Can_View_Guarded", SecuritySettingDefaultValue = true)]
+        private class GuardedModule { }
+
+        [Module(Title = "Open Module")]
+        private class OpenModule { }
+
+        [Fact]
+        public void MenuHidesModulesWithoutTheirLicenceOrPermission()
+        {
+            LicenseHandler.ResetForOfflineLogin();
+            PermissionsController.InitPermissionsFromLogin(
+                new[] { "<Security><obj Name=\"Can_View_Guarded\" Type=\"System.Boolean\" Value=\"false\" /></Security>" }, new string[0]);
+            Mappings.RegisterModuleTypes(new List<Type> { typeof(LicensedModule), typeof(GuardedModule), typeof(OpenModule) }, new List<Type>(), new List<Type>());
+
+            Mappings.CalculateAccessibleMenuItems();
+
+            Assert.Equal(new[] { typeof(OpenModule) }, Mappings.GetAllAccessibleTypes(Mappings.MappingType.MenuMappings));
+            Assert.Contains("SUB_Test_Module", Mappings.GetFailureMessage(typeof(LicensedModule)));
+
+            PermissionsController.InitPermissionsFromLogin(
+                new[] { "<Security><obj Name=\"Can_View_Guarded\" Type=\"System.Boolean\" Value=\"true\" /></Security>" }, new string[0]);
+            Mappings.CalculateAccessibleMenuItems();
+
+            Assert.Equal(new[] { typeof(GuardedModule), typeof(OpenModule) }, Mappings.GetAllAccessibleTypes(Mappings.MappingType.Navigation));
+        }
+
+        /// <summary>
+        /// Sends nothing to a server: it notes what the sync chose to send.
+        /// </summary>
+        private class RecordingCustomerSyncHelper : BOSyncHelper<Customer, Customer_List>
+        {
+            public readonly List<string> Sent = new List<string>();
+            public override DataFetcher DataFetcherMethod => null;
+            public override string ConflictableKeyColumnName => Customer.Cols.Customer_Num.Name;
+            public override string NonConflictableKeyColumnName => null;
+            public override BOSyncType SyncType => BOSyncType.Simple;
+            protected override void SaveBO(Customer bo, IEnumerable<UserfieldValueDTO> ufvs) => Sent.Add(bo.Vals.Customer_Num.Trim());
+        }
+
+        [Fact]
+        public void SyncSendsOnlyTheRecordsChangedOffline()
+        {
+            var customer = new Customer();
+            customer.Load(new SqlWhere(Customer.Cols.Customer_Num, "=", "BRIGHT001"));
+            customer.Vals.Customer_Name = "Bright Marine Outfitters";
+            customer.Save();
+
+            var helper = new RecordingCustomerSyncHelper();
+            SyncController.PerformSync(helper);
+            Assert.Equal(new[] { "BRIGHT001" }, helper.Sent);
+
+            // Once sent, the record counts as synced and is not sent again.
+            helper.Sent.Clear();
+            SyncController.PerformSync(helper);
+            Assert.Empty(helper.Sent);
+        }
+    }
+}

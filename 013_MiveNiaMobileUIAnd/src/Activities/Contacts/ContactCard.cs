@@ -34,6 +34,11 @@ namespace MiveNia.Mobile.UI.And.Activities.Contacts
     [Activity(Label = "Contact", ConfigurationChanges = ConfigChanges.KeyboardHidden | ConfigChanges.Orientation | ConfigChanges.ScreenSize | ConfigChanges.ScreenLayout | ConfigChanges.SmallestScreenSize)]
 	public class ContactCard : BOCard<ContactHelper>
 	{
+		// Request codes: the contact entry wizard, and the contact edit screen that the details tab
+		// opens (it returns the edited contact as xml).
+		public const int REQUEST_NEW_CONTACT = 1;
+		public const int REQUEST_QR_CODE_1 = 2;
+
 		#region Properties
 
 		[FragProp]

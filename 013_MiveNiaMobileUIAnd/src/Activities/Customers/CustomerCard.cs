@@ -47,6 +47,12 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
     [Activity(Label = "Customer Card", ConfigurationChanges = ConfigChanges.KeyboardHidden | ConfigChanges.Orientation | ConfigChanges.ScreenLayout | ConfigChanges.ScreenSize | ConfigChanges.SmallestScreenSize)]
     public class CustomerCard : BOCard<CustomerHelper>
     {
+        // Request codes of the details tab: the properties edit screen and the bill-to and ship-to
+        // pickers (3 and 4 are the contact and document wizards).
+        public const int PROPERTIES = 1;
+        public const int BILLTO = 2;
+        public const int SHIPTO = 5;
+
         public CustomerCard()
         {
         }
@@ -665,7 +671,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
         {
             var intent = new Intent(this, typeof(ContactListActivity));
             intent.PutExtra("selectBO", true);
-            intent.PutExtra(nameof(ContactListActivity.Mode), ContactListFrag.DisplayMode.Full.ToString());
+            intent.PutExtra("Mode", ContactListFrag.DisplayMode.Full.ToString());
             intent.PutExtra("custnum", CustomerNum);
             StartActivityForResult(intent, ResultCodes.CUSTOMER_INTERACTION_SELECT_CONTACT);
         }

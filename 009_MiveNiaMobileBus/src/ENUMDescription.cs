@@ -101,7 +101,21 @@ namespace MiveNia.Mobile.Bus
         Save_Note = 0,
         [System.Runtime.Serialization.EnumMemberAttribute]
         [MiveNia.Core.Framework.EnumStringValueAttribute("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_SAVE_CUST")]
-        Save_Cust = 1
+        Save_Cust = 1,
+        [System.Runtime.Serialization.EnumMemberAttribute]
+        UpdateOnly = 2,
+        [System.Runtime.Serialization.EnumMemberAttribute]
+        Convert_Prospect = 3,
+        [System.Runtime.Serialization.EnumMemberAttribute]
+        AddIfNotExists = 4,
+        [System.Runtime.Serialization.EnumMemberAttribute]
+        Insert = 5,
+        [System.Runtime.Serialization.EnumMemberAttribute]
+        AddressBook = 6,
+        [System.Runtime.Serialization.EnumMemberAttribute]
+        CRM = 7,
+        [System.Runtime.Serialization.EnumMemberAttribute]
+        SaveNewCustomerAddress = 8
     }
     #endregion
     #region Contact_Methods

@@ -182,6 +182,12 @@ namespace MiveNia.Mobile.Bus
 		Delete_Doc = 3,
 		[EnumMember, EnumStringValue("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_ALLOCATE")]
 		Allocate = 4,
+		[EnumMember]
+		Forward = 5,
+		[EnumMember]
+		DISALLOW_ZERO_TOTALS = 6,
+		[EnumMember]
+		AddIfNotExists = 7,
 	}
 	/// <summary>
 	/// This has the same values and resource keys as Purchase_Tax_Options but is a separate type,

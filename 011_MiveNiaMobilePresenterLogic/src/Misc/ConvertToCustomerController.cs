@@ -60,7 +60,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
         {
 			// Set before either path so both the serialized online request and the offline save
 			// carry the convert action.
-			cust.Vals.Customer_Save_Action = Customer_Save_Actions.Save_Cust;
+			cust.Vals.Customer_Save_Action = Customer_Save_Actions.Convert_Prospect;
 			if(App.IsOffline) {
 				return ConvertProspectToCustomerOffline(cust, pros);
 			}

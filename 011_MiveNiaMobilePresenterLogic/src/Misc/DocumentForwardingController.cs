@@ -243,7 +243,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             	return HandleDemoForward( sd );
             }
 
-            sd.Vals.SalesDocument_Save_Action = SalesDocument_Save_Actions.Save_Doc;
+            sd.Vals.SalesDocument_Save_Action = SalesDocument_Save_Actions.Forward;
 
             SalesDocumentSaveTransferResponseDTO transferResult = null;
             try

@@ -139,7 +139,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.ResolvableBOs
 				newBO.DataRow.AcceptChanges();
 				newBO.DataRow.SetAdded();
 				// Sets the save action before the save method is called.
-				newBO.Vals.SalesDocument_Save_Action = SalesDocument_Save_Actions.Save_Doc;
+				newBO.Vals.SalesDocument_Save_Action = SalesDocument_Save_Actions.DISALLOW_ZERO_TOTALS;
 				if (this.SaveMethod != null)
 				{
 					// Arguments passed are false, true and no user field values.

@@ -171,7 +171,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
     {
       // The save is forced to update only, so the server does not try to create the customer
       // again.
-      bo.Vals.Customer_Save_Action = Customer_Save_Actions.Save_Cust;
+      bo.Vals.Customer_Save_Action = Customer_Save_Actions.UpdateOnly;
 
 
       // Marking an unchanged row as modified makes the save helper treat it as an update.

@@ -223,7 +223,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
         {
             // The save action must be set before base.SaveBO, since the same save path also serves
             // notes, comments and allocation.
-            this.BO.Vals.SalesDocument_Save_Action = SalesDocument_Save_Actions.Save;
+            this.BO.Vals.SalesDocument_Save_Action = SalesDocument_Save_Actions.Save_Doc;
 
             base.SaveBO();
         }
@@ -283,14 +283,14 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
         {
             // base.SaveBO is called directly, which bypasses this class's override that would
             // reset the action to Save.
-            this.BO.Vals.SalesDocument_Save_Action = SalesDocument_Save_Actions.SaveNote;
+            this.BO.Vals.SalesDocument_Save_Action = SalesDocument_Save_Actions.Save_Note;
 
             base.SaveBO();
         }
 
         public async Task<bool> SaveCommentsAsync()
         {
-            this.BO.Vals.SalesDocument_Save_Action = SalesDocument_Save_Actions.Save;
+            this.BO.Vals.SalesDocument_Save_Action = SalesDocument_Save_Actions.Save_Doc;
 
             Task<bool> saveCommentsTask = this.SaveBOAndIndicateSuccessAsync();
 
@@ -304,7 +304,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
         /// </summary>
         public async Task<bool> AllocateAsync()
         {
-            this.BO.Vals.SalesDocument_Save_Action = SalesDocument_Save_Actions.Allocate_Document;
+            this.BO.Vals.SalesDocument_Save_Action = SalesDocument_Save_Actions.Allocate;
             return await this.SaveBOAndIndicateSuccessAsync();
         }
 

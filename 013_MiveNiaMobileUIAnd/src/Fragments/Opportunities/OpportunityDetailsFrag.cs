@@ -78,6 +78,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Opportunities
                     _buttonsView.AddView(_addItem);
                 _sections.ForEach(section => section.IsEditing = value);
                 _oppInfo.IsEditing = value;
+                RefreshUI();
             }
         }
 

@@ -7,5 +7,6 @@ namespace MiveNia.Core.Misc
     {
         iOS,
         Android,
+        Maestro,
     }
 }

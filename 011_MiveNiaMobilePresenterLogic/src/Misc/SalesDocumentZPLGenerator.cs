@@ -466,7 +466,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 footerElements.Add(total);
 
 			// Amount received is dropped in these modes even when the permission would show it.
-			if (App.IsOffline || MobileService.CurrentSqlProduct == SqlProduct.GP || Utils.GetCurrentPlatform() == Platform.Maestro)
+			if (App.IsOffline || MobileService.CurrentSqlProduct == SqlProduct.GP || Core.Misc.Utils.GetCurrentPlatform() == Platform.Maestro)
                 footerElements.Remove(amountReceived);
 
             var footerBoxes = new List<TextBox[]>();

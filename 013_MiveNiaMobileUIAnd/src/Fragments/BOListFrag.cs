@@ -15,7 +15,6 @@ using Android.Runtime;
 
 using MiveNia.Mobile.PresenterLogic.Args;
 using MiveNia.Mobile.PresenterLogic.Misc;
-using MiveNia.Mobile.PresenterLogic.BusObjs;
 using MiveNia.Mobile.PresenterLogic.Favorites;
 using MiveNia.Mobile.UI.And.Activities;
 using MiveNia.Mobile.UI.And.App;

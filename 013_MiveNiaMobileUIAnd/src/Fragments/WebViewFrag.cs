@@ -11,7 +11,6 @@ using Android.Views;
 using MiveNia.Core.Misc;
 using Java.Interop;
 using Timer = System.Timers.Timer;
-using MiveNia.Mobile.PresenterLogic.Print;
 using System.Web;
 using AndroidX.Fragment.App;
 

@@ -6,8 +6,6 @@ using Android.Runtime;
 using MiveNia.Core.Attributes;
 using MiveNia.Mobile.UI.And.Activities;
 using MiveNia.Mobile.UI.And.Fragments.AlleVia;
-using MiveNia.Mobile.PresenterLogic.Security;
-using MiveNia.Mobile.PresenterLogic.Data;
 using MiveNia.Mobile.PresenterLogic.Favorites;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.PresenterLogic.Misc;

@@ -5,7 +5,6 @@ using MiveNia.Core.Misc;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.Misc;
-using MiveNia.Mobile.PresenterLogic.Undefined;
 using MiveNia.Mobile.UI.And.App.EntryWizard;
 using MiveNia.Mobile.UI.And.App.EntryWizard.Pages;
 using MiveNia.Mobile.UI.And.Misc;

@@ -8,7 +8,6 @@ using MiveNia.Core.Attributes;
 using MiveNia.Core.Framework;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.PresenterLogic.Customers;
 using MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers;
 using MiveNia.Mobile.UI.And.App.EntryWizard;
 using MiveNia.Mobile.UI.And.App.EntryWizard.Pages;

@@ -14,7 +14,6 @@ using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Bus.Misc;
 using MiveNia.Mobile.PresenterLogic;
-using MiveNia.Mobile.PresenterLogic.Caching;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers;
 using MiveNia.Mobile.PresenterLogic.Licensing;

@@ -5,7 +5,6 @@ using AndroidX.Fragment.App;
 using MiveNia.Core.Attributes;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Localization.Device.PCL;
-using MiveNia.Mobile.PresenterLogic.EditLists.List.Settings;
 using MiveNia.Mobile.UI.And.Misc;
 
 namespace MiveNia.Mobile.UI.And.Activities.EditLists

@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content.PM;
 using AndroidX.Fragment.App;
 using MiveNia.Mobile.Localization.Device.PCL;
-using MiveNia.Mobile.PresenterLogic.EditLists.List.Settings;
 using MiveNia.Mobile.UI.And.Misc;
 
 namespace MiveNia.Mobile.UI.And.Activities.EditLists

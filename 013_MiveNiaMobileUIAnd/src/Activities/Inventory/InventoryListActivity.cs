@@ -4,8 +4,6 @@ using Android.Content;
 using Android.OS;
 using MiveNia.Core.Attributes;
 using MiveNia.Mobile.Bus;
-using MiveNia.Mobile.PresenterLogic.Improvement;
-using MiveNia.Mobile.PresenterLogic.Lookups;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.UI.And.Fragments.Inventory;
 using MiveNia.Mobile.UI.And.Misc;

@@ -5,8 +5,6 @@ using MiveNia.Mobile.UI.And.App.EntryWizard;
 using MiveNia.Mobile.UI.And.App.EntryWizard.Pages;
 using MiveNia.Mobile.UI.And.Fragments.CRMContacts;
 using MiveNia.Mobile.UI.And.Misc;
-using Resources = MiveNia.Mobile.Localization.Device.PCL.Resource;
-using ResourceValidation = MiveNia.Mobile.Localization.Device.PCL.Resource;
 using ResourceStrings = MiveNia.Mobile.Localization.Device.PCL.ResourceStrings;
 using Resource = MiveNia.Mobile.UI.And.Resource;
 using System.Threading.Tasks;

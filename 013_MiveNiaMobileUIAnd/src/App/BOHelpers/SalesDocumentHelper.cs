@@ -14,13 +14,8 @@ using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic;
 using MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers;
 using MiveNia.Mobile.PresenterLogic.Extensions;
-using MiveNia.Mobile.PresenterLogic.GP4;
-using MiveNia.Mobile.PresenterLogic.GP4.Types;
-using MiveNia.Mobile.PresenterLogic.GPAccess.System_Manager_Functions;
 using MiveNia.Mobile.PresenterLogic.Loading;
 using MiveNia.Mobile.PresenterLogic.Misc;
-using MiveNia.Mobile.PresenterLogic.Tax;
-using MiveNia.Mobile.PresenterLogic.WebServiceProxy;
 using MiveNia.Mobile.UI.And.Misc;
 
 namespace MiveNia.Mobile.UI.And.App.BOHelpers

@@ -11,7 +11,6 @@ using MiveNia.Accessories.Printing;
 using MiveNia.Core.Attributes;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.Localization.Device.PCL;
-using MiveNia.Mobile.PresenterLogic.Interfaces;
 using MiveNia.Mobile.UI.And.Activities;
 using MiveNia.Mobile.UI.And.Views;
 using System;

@@ -1,7 +1,6 @@
 using Android.OS;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic;
-using MiveNia.Mobile.PresenterLogic.Ioc;
 using MiveNia.Mobile.PresenterLogic.ListContainers;
 using MiveNia.Mobile.UI.And.Activities.Customers;
 using MiveNia.Mobile.UI.And.Fragments.Generic;

@@ -9,10 +9,7 @@ using MiveNia.Mobile.PresenterLogic.EditLists;
 using MiveNia.Core.EditLists;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Core.Misc;
-using MiveNia.Mobile.PresenterLogic.Helpers;
-using MiveNia.Mobile.PresenterLogic.Interfaces;
 using Color = Android.Graphics.Color;
-using MiveNia.Mobile.PresenterLogic.Controls;
 
 namespace MiveNia.Mobile.UI.And.Fragments.EditLists
 {

@@ -30,7 +30,6 @@ using MiveNia.Mobile.PresenterLogic.Misc;
 
 using MiveNia.Mobile.SharedConstants;
 using Localize = MiveNia.Mobile.Localization.Device.PCL;
-using MiveNia.Mobile.PresenterLogic.BarcodeScanner;
 using AndroidX.Core.App;
 using AndroidX.Core.Content;
 using Android.Content.PM;

@@ -16,7 +16,6 @@ using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic;
 using MiveNia.Mobile.PresenterLogic.Args;
-using MiveNia.Mobile.PresenterLogic.Enums;
 using MiveNia.Mobile.PresenterLogic.Extensions;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.PresenterLogic.Misc.PayFabric;

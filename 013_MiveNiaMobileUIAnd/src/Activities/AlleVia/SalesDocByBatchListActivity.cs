@@ -14,7 +14,7 @@ using View = Android.Views.View;
 
 namespace MiveNia.Mobile.UI.And.Activities.AlleVia
 {
-	[Module(Title = "SalesDocumentsByBatch", LicenseNames = new[] { nameof(EnumLicenseModules.AlleVia), "SUB_Workflow_And_Profit_Engine_Essential" }, SecuritySettingName = nameof(EnumSecuritySetting.Can_View_Sales_Monitor), SecuritySettingDefaultValue = true, RequiresOnlineMode = true, SlideMenuIconResourceID = Resource.Drawable.flag_ic_sales, ListIconResourceID = Resource.Drawable.flag_ic_sales, SelectedListIconResourceID = Resource.Drawable.flag_ic_sales)]
+	[Module(Title = "SalesDocumentsByBatch", LicenseNames = new[] { "AlleVia", "SUB_Workflow_And_Profit_Engine_Essential" }, SecuritySettingName = "Can_View_Sales_Monitor", SecuritySettingDefaultValue = true, RequiresOnlineMode = true, SlideMenuIconResourceID = Resource.Drawable.flag_ic_sales, ListIconResourceID = Resource.Drawable.flag_ic_sales, SelectedListIconResourceID = Resource.Drawable.flag_ic_sales)]
 	[Activity(Label = "Sales Monitor", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation | ConfigChanges.SmallestScreenSize | ConfigChanges.ScreenLayout)]
 	public class SalesDocByBatchListActivity : BOListActivity<SalesDocByBatchFrag>
 	{

@@ -39,7 +39,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
 {
     [Module(
         Title = "Customer",
-        LicenseNames = new [] { LicenseHandler.LicenseRestriction_CUSTOMERLOOKUP, LicenseHandler.SubscriptionKey_ESSENTIALS },
+        LicenseNames = new [] { "CustomerLookup", "SUB_Essentials" },
         SlideMenuIconResourceID = Resource.Drawable.ic_customer,
         ListIconResourceID = Resource.Drawable.ic_customer,
         EditMenuIconResourceID = Resource.Drawable.icon_talk_white)]

@@ -41,7 +41,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Generic
         /// May be called before the view exists; in that case the adapter is built later in
         /// OnCreateView from the values stored here.
         /// </summary>
-        public virtual void Reset(List<TBO> boList, string valueCol, string descCol = null, SelectionColumnDisplayType displayType = SelectionColumnDisplayType.None, string title = null)
+        public virtual void Reset(List<TBO> boList, string valueCol, string descCol = null, SelectionColumnDisplayType displayType = SelectionColumnDisplayType.Value, string title = null)
         {
             //reset and update view 
             _busObjList = boList;

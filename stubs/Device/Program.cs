@@ -32,9 +32,9 @@ namespace Device
             AssetManager.Folder = Path.Combine(home, "Assets");
 
             Looper.PrepareMainLooper();
-            var done = new ManualResetEventSlim();
-            OnMain(() => Start(app));
-            new Thread(() => ReadCommands(done)) { IsBackground = true, Name = "stdin" }.Start();
+            // Posted, not waited for: the main thread only runs it once it loops.
+            new Handler(Looper.MainLooper).Post(() => Start(app));
+            new Thread(ReadCommands) { IsBackground = true, Name = "stdin" }.Start();
             Looper.Loop();
             return 0;
         }
@@ -55,7 +55,7 @@ namespace Device
             Application.Context.StartActivity(intent);
         }
 
-        private static void ReadCommands(ManualResetEventSlim done)
+        private static void ReadCommands()
         {
             Settle();
             OnMain(() => Console.Write(Screen()));
@@ -89,13 +89,16 @@ namespace Device
             }
         }
 
-        /// <summary>Lets the work a command started (posts, background workers) come to rest.</summary>
+        /// <summary>Lets the work a command started (posts, background workers) come to rest: the main
+        /// queue stays empty and no background worker is running, a few checks in a row (at most a minute).</summary>
         private static void Settle()
         {
-            for (int i = 0; i < 5; i++)
+            var quiet = 0;
+            for (var waited = 0; quiet < 5 && waited < 60000; waited += 100)
             {
                 Thread.Sleep(100);
                 OnMain(() => { });
+                quiet = Looper.MainLooper.IsIdle && Looper.MainLooper.PendingOperations == 0 ? quiet + 1 : 0;
             }
         }
 

@@ -6,6 +6,11 @@ namespace MiveNia.Data.Ares.Misc
         Alpha,
         Location,
         Monetary,
-        Hold
+        Hold,
+        AlphaAsc,
+        AlphaDesc,
+        DateAsc,
+        OldestToNewest,
+        NewestToOldest
     }
 }

@@ -288,13 +288,13 @@ namespace MiveNia.Mobile.UI.And.Activities
         void OnShowPrompt(object sender, PromptEventArgs e)
         {
             MessageBuilder.ShowMessage(this, e.Title, e.Message,
-                string.IsNullOrWhiteSpace(e.NegativeTitle) ? MessageBuilder.MessageType.INFO : MessageBuilder.MessageType.CONFIRMATION, e.PositiveTitle,
+                string.IsNullOrWhiteSpace(e.NegativeTitle) ? MessageBuilder.MessageType.Message : MessageBuilder.MessageType.Question, e.PositiveTitle,
                 e.PositiveAction, e.NegativeTitle, e.NegativeAction, e.NeutralTitle, e.NeutralAction);
         }
 
         void OnShowError(object sender, ErrorPromptEventArgs e)
         {
-            MessageBuilder.ShowException(this, e.Ex, supplementalMessage: e.SupplementalMessage);
+            MessageBuilder.ShowException(this, e.Ex, supplementaryMessage: e.SupplementalMessage);
         }
 
         /// <summary>
@@ -347,7 +347,7 @@ namespace MiveNia.Mobile.UI.And.Activities
             {
                 Intent.RemoveExtra("Exception");
                 if(!exText.Equals(""))
-                    MessageBuilder.ShowMessage(ResourceStrings.Error, exText, this);
+                    MessageBuilder.ShowMessage(ResourceStrings.Error, exText, this, MessageBuilder.MessageType.Message);
             }
             if (DataPullerFactory.DataPullers != null)
             {

@@ -35,7 +35,7 @@ namespace MiveNia.Mobile.UI.And.App
                     new Core.Misc.MessageBuilder(ResourceMessages.NetworkConnectivityDropped,
                         ResourceMessages.NetworkConnectivityHasBeenLost,
                         context,
-                        Core.Misc.MessageBuilder.MessageType.YesNo,
+                        Core.Misc.MessageBuilder.MessageType.Question,
                         (IDialogInterfaceOnClickListener)null,
                         delegate(object obj, DialogClickEventArgs clickArgs)
                         {

@@ -123,9 +123,9 @@ namespace MiveNia.Mobile.UI.And.Misc
         /// </summary>
         public static bool IsTypeMappedAndAccessible(Type target, Context activityForErrorMessage = null)
         {
-            if (Mappings.IsTypeAccessible(target, MappingType.CardOrListOrEntryWizard)
-                || Mappings.IsTypeAccessible(target, MappingType.NavigationList)
-                || Mappings.IsTypeAccessible(target, MappingType.Hidden))
+            if (Mappings.IsTypeAccessible(target, MappingType.Navigation)
+                || Mappings.IsTypeAccessible(target, MappingType.Entry)
+                || Mappings.IsTypeAccessible(target, MappingType.Detail))
             {
                 return true;
             }
@@ -143,7 +143,7 @@ namespace MiveNia.Mobile.UI.And.Misc
         /// </summary>
         public static void LaunchCard(Context source, Type type, bool isEditing, params string[] ids)
         {
-            if (!IsTypeMappedAndAccessible(type, MappingType.CardOrListOrEntryWizard, source))
+            if (!IsTypeMappedAndAccessible(type, source))
             {
                 return;
             }
@@ -621,7 +621,7 @@ namespace MiveNia.Mobile.UI.And.Misc
             return availableSpace;
         }
 
-        public static void SafeSetBackground(Android.Views.View targetView, Drawable background)
+        public static void SafeSetBackground(this Android.Views.View targetView, Drawable background)
         {
             if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.JellyBean)
             {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Diagnostics;
 using Android.Content;
 using Android.Content.Res;
 using Android.Graphics;

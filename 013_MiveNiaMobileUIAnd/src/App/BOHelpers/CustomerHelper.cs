@@ -171,7 +171,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
         public bool CanCreateDocs()
         {
             bool result = true;
-            result &= Mappings.IsTypeAccessible(typeof(SalesDocumentEntryWizard), Mappings.MappingType.And);
+            result &= Mappings.IsTypeAccessible(typeof(SalesDocumentEntryWizard), Mappings.MappingType.Entry);
             result &= this.AvailableDocTypes != null && this.AvailableDocTypes.Count > 0;
             result &= !this.BO.Vals.Inactive;
 

@@ -79,6 +79,14 @@ namespace Android.App
 
         public virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
 
+        public Android.Content.PM.ScreenOrientation RequestedOrientation { get; set; }
+
+        /// <summary>The phone grants every permission asked for, as a user who allows them all.</summary>
+        public void RequestPermissions(string[] permissions, int requestCode)
+        {
+            RunOnUiThread(() => OnRequestPermissionsResult(requestCode, permissions, permissions.Select(p => Android.Content.PM.Permission.Granted).ToArray()));
+        }
+
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults) { }
 
         /// <summary>Input for the screen; true when it was used. The screen's views get it here (stand-in: they take taps through PerformClick).</summary>

@@ -14,6 +14,9 @@ namespace Android.Bluetooth
 
         private BluetoothAdapter() { }
 
+        /// <summary>The name other devices see: the phone's model.</summary>
+        public string Name => Android.OS.Build.Model;
+
         public ICollection<BluetoothDevice> BondedDevices
         {
             get

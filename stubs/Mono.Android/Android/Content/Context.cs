@@ -17,6 +17,7 @@ namespace Android.Content
         public const string PrintService = "print";
         public const string WifiService = "wifi";
         public const string LayoutInflaterService = "layout_inflater";
+        public const string WindowService = "window";
         public const string NotificationService = "notification";
         public const string BluetoothService = "bluetooth";
         public const string ConnectivityService = "connectivity";
@@ -78,8 +79,12 @@ namespace Android.Content
             return Resources.GetString(resId);
         }
 
-        public virtual object GetSystemService(string name)
+        public virtual Java.Lang.Object GetSystemService(string name)
         {
+            if (name == WindowService)
+                return new Android.Views.WindowManagerImpl(this);
+            if (name == BluetoothService)
+                return Android.Bluetooth.BluetoothManager.Instance;
             if (name == LayoutInflaterService)
                 return new Android.Views.LayoutInflater(this);
             if (name == InputMethodService)

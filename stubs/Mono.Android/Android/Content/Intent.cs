@@ -90,6 +90,10 @@ namespace Android.Content
         public int[] GetIntArrayExtra(string name) { return _extras?.GetIntArray(name); }
         public byte[] GetByteArrayExtra(string name) { return _extras?.GetByteArray(name); }
         public Bundle GetBundleExtra(string name) { return _extras?.GetBundle(name); }
+        public Java.Lang.Object GetParcelableExtra(string name) { return _extras?.Get(name) as Java.Lang.Object; }
+
+        /// <summary>The activity that would take this intent: one of the app's own, named by type; no other app takes actions here.</summary>
+        public ComponentName ResolveActivity(Android.Content.PM.PackageManager pm) { return ComponentType == null ? Component : new ComponentName(Android.App.Application.Context.PackageName, ComponentType.FullName); }
         public IList<string> GetStringArrayListExtra(string name) { return _extras?.GetStringArrayList(name); }
         public IList<Java.Lang.Integer> GetIntegerArrayListExtra(string name) { return _extras?.GetIntegerArrayList(name); }
     }

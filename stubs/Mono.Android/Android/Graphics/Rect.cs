@@ -15,6 +15,8 @@ namespace Android.Graphics
 
         public int Width() { return Right - Left; }
 
+        public bool Contains(int x, int y) { return Left < Right && Top < Bottom && x >= Left && x < Right && y >= Top && y < Bottom; }
+
         public void Set(int left, int top, int right, int bottom)
         {
             Left = left;

@@ -44,6 +44,14 @@ namespace Android.OS
 
         public void Quit() { _queue.CompleteAdding(); }
 
+        private int _operations;
+
+        /// <summary>Work that will report back here and has not yet (background workers; stand-in only, for the host to wait on).</summary>
+        public int PendingOperations => Volatile.Read(ref _operations);
+
+        /// <summary>Whether nothing waits in the queue (stand-in only).</summary>
+        public bool IsIdle => _queue.Count == 0;
+
         internal bool Enqueue(Action action)
         {
             if (_queue.IsAddingCompleted)
@@ -67,6 +75,8 @@ namespace Android.OS
                 }
             }
             public override SynchronizationContext CreateCopy() { return new LooperContext(_looper); }
+            public override void OperationStarted() { Interlocked.Increment(ref _looper._operations); }
+            public override void OperationCompleted() { Interlocked.Decrement(ref _looper._operations); }
         }
     }
 }

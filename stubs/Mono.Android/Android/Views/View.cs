@@ -58,7 +58,14 @@ namespace Android.Views
 
         private void OnTouchListener(object sender, TouchEventArgs e) { e.Handled = _touchListener != null && _touchListener.OnTouch(this, e.Event); }
 
+        public int Left { get; private set; }
+        public int Top { get; private set; }
         public int Width { get; private set; }
+        public float Alpha { get; set; } = 1f;
+        public Android.Content.Res.Resources Resources => Context.Resources;
+
+        /// <summary>The view's area in its parent's coordinates.</summary>
+        public void GetHitRect(Android.Graphics.Rect outRect) { outRect.Set(Left, Top, Left + Width, Top + Height); }
         public int Height { get; private set; }
         public int MeasuredWidth { get; private set; }
         public int MeasuredHeight { get; private set; }
@@ -77,6 +84,8 @@ namespace Android.Views
         public void Layout(int left, int top, int right, int bottom)
         {
             int oldw = Width, oldh = Height;
+            Left = left;
+            Top = top;
             Width = right - left;
             Height = bottom - top;
             if (Width != oldw || Height != oldh)
@@ -178,6 +187,8 @@ namespace Android.Views
         public virtual void SetBackgroundColor(Android.Graphics.Color color) { Background = new Android.Graphics.Drawables.ColorDrawable(color); }
 
         public void SetBackgroundResource(int resid) { BackgroundResourceId = resid; }
+
+        public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable d) { Background = d; }
 
         private ViewTreeObserver _viewTreeObserver;
 

@@ -32,13 +32,19 @@ namespace Android.Views
         {
             if (child.Parent != null)
                 throw new Java.Lang.Exception("The specified child already has a parent. You must call removeView() on the child's parent first.");
-            child.LayoutParameters = @params ?? child.LayoutParameters ?? new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
+            @params = @params ?? child.LayoutParameters ?? new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
+            child.LayoutParameters = CheckLayoutParams(@params) ? @params : GenerateLayoutParams(@params);
             child.Parent = this;
             if (index < 0 || index > _children.Count)
                 _children.Add(child);
             else
                 _children.Insert(index, child);
         }
+
+        /// <summary>Whether the params are of this layout's own kind; others are turned into it when a child is added.</summary>
+        protected virtual bool CheckLayoutParams(LayoutParams p) { return p != null; }
+
+        protected virtual LayoutParams GenerateLayoutParams(LayoutParams p) { return p; }
 
         public virtual void RemoveView(View view)
         {

@@ -13,5 +13,9 @@ namespace Android.Widget
         public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { InputType = Android.Text.InputTypes.ClassText; }
         public EditText(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { InputType = Android.Text.InputTypes.ClassText; }
         protected EditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        /// <summary>Where the cursor stands in the text.</summary>
+        public int SelectionStart { get; private set; }
+        public void SetSelection(int index) { SelectionStart = index; }
     }
 }

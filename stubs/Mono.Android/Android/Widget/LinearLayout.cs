@@ -23,6 +23,10 @@ namespace Android.Widget
         public void SetVerticalGravity(GravityFlags verticalGravity) { Gravity = (Gravity & ~GravityFlags.FillVertical) | (verticalGravity & GravityFlags.FillVertical); }
         public void SetHorizontalGravity(GravityFlags horizontalGravity) { Gravity = (Gravity & ~GravityFlags.FillHorizontal) | (horizontalGravity & GravityFlags.FillHorizontal); }
 
+        protected override bool CheckLayoutParams(ViewGroup.LayoutParams p) { return p is LayoutParams; }
+
+        protected override ViewGroup.LayoutParams GenerateLayoutParams(ViewGroup.LayoutParams p) { return p is MarginLayoutParams m ? new LayoutParams(m) : new LayoutParams(p); }
+
         [Register("android/widget/LinearLayout$LayoutParams", DoNotGenerateAcw = true)]
         public new class LayoutParams : MarginLayoutParams
         {

@@ -15,6 +15,7 @@ namespace Android.Widget
         public ScrollView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected ScrollView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
+        public bool FillViewport { get; set; }
         public int ScrollX { get; private set; }
         public int ScrollY { get; private set; }
 

@@ -15,6 +15,13 @@ namespace Android.Content.PM
 
         internal PackageManager(Context context) { _context = context; }
 
+        public const string FeatureTelephony = "android.hardware.telephony";
+
+        /// <summary>Hardware features of the phone (stand-in only); it has none, so no calls.</summary>
+        public static readonly HashSet<string> SystemFeatures = new HashSet<string>();
+
+        public bool HasSystemFeature(string name) { return SystemFeatures.Contains(name); }
+
         public virtual PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
         {
             if (packageName != _context.PackageName && !InstalledPackages.Contains(packageName))

@@ -32,6 +32,12 @@ namespace Android.Content.Res
         }
 
         public DisplayMetrics DisplayMetrics { get; } = new DisplayMetrics();
+        public Configuration Configuration { get; } = new Configuration();
+
+        public Android.Graphics.Drawables.Drawable GetDrawable(int id)
+        {
+            return new Android.Graphics.Drawables.BitmapDrawable(this, Android.Graphics.BitmapFactory.DecodeResource(this, id));
+        }
 
         private KeyValuePair<string, string> Name(int id)
         {

@@ -10,5 +10,9 @@ namespace Android.Graphics.Drawables
         public virtual int[] GetState() { return _state; }
         public virtual bool SetState(int[] stateSet) { _state = stateSet ?? new int[0]; return true; }
         private int[] _state = new int[0];
+
+        public ColorFilter ColorFilter { get; set; }
+        public void SetColorFilter(Color color, PorterDuff.Mode mode) { ColorFilter = new PorterDuffColorFilter(color, mode); }
+        public void ClearColorFilter() { ColorFilter = null; }
     }
 }

@@ -1,0 +1,12 @@
+// Stand-in for Java.Lang.SecurityException: thrown where the app lacks a permission.
+using Android.Runtime;
+
+namespace Java.Lang
+{
+    [Register("java/lang/SecurityException", DoNotGenerateAcw = true)]
+    public class SecurityException : RuntimeException
+    {
+        public SecurityException() { }
+        public SecurityException(string message) : base(message) { }
+    }
+}

@@ -121,14 +121,14 @@ namespace Device
                         return "'" + arg + "' takes no tap\n";
                     return "";
                 case "type":
-                    var split = arg.IndexOf(' ');
-                    var key = split < 0 ? arg : arg.Substring(0, split);
-                    var text = split < 0 ? "" : arg.Substring(split + 1);
-                    var field = Find(key, v => v is EditText e && (IdName(e) == key || e.Hint == key)) as EditText;
+                    // The field's id or hint (which may hold spaces) starts the argument; the rest is the text.
+                    Func<string, bool> starts = k => !string.IsNullOrEmpty(k) && (arg == k || arg.StartsWith(k + " "));
+                    var field = Find(null, v => v is EditText e && (starts(IdName(e)) || starts(e.Hint))) as EditText;
                     if (field == null)
-                        return "no field '" + key + "'\n";
+                        return "no field at the start of '" + arg + "'\n";
+                    var key = starts(IdName(field)) ? IdName(field) : field.Hint;
                     field.RequestFocus();
-                    field.Text = text;
+                    field.Text = arg.Length > key.Length ? arg.Substring(key.Length + 1) : "";
                     return "";
                 case "item":
                     int position;
@@ -215,9 +215,13 @@ namespace Device
             catch (Resources.NotFoundException) { return view.Id.ToString(); }
         }
 
+        /// <summary>A view's text; a button without text goes by its picture (@ and the drawable's name).</summary>
         private static string Label(View view)
         {
-            return (view as TextView)?.Text;
+            var text = (view as TextView)?.Text;
+            if (string.IsNullOrEmpty(text) && view is Button && view.BackgroundResourceId != 0)
+                return "@" + view.Context.Resources.GetResourceEntryName(view.BackgroundResourceId);
+            return text;
         }
 
         private static string Screen()
@@ -249,14 +253,15 @@ namespace Device
                 return;
             var id = IdName(view);
             var text = view as TextView;
-            var shown = id != null || !string.IsNullOrEmpty(text?.Text) || !string.IsNullOrEmpty(text?.Hint) || view is AdapterView;
+            var label = Label(view);
+            var shown = id != null || !string.IsNullOrEmpty(label) || !string.IsNullOrEmpty(text?.Hint) || view is AdapterView;
             if (shown)
             {
                 sb.Append(' ', depth * 2).Append(view.GetType().Name);
                 if (id != null)
                     sb.Append(" #").Append(id);
-                if (!string.IsNullOrEmpty(text?.Text))
-                    sb.Append(" \"").Append(text.Text.Replace("\n", " ")).Append('"');
+                if (!string.IsNullOrEmpty(label))
+                    sb.Append(" \"").Append(label.Replace("\n", " ")).Append('"');
                 if (!string.IsNullOrEmpty(text?.Hint))
                     sb.Append(" hint=\"").Append(text.Hint).Append('"');
                 if (!view.Enabled)

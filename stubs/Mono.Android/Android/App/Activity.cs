@@ -44,6 +44,18 @@ namespace Android.App
         public virtual LayoutInflater LayoutInflater => new LayoutInflater(this);
         public IWindowManager WindowManager => new WindowManagerImpl(this);
 
+        private Window _window;
+
+        public Window Window => _window ?? (_window = new Window(this));
+
+        public bool RequestWindowFeature(WindowFeatures featureId) { return Window.RequestFeature(featureId); }
+
+        private Android.Content.Res.Resources.Theme _theme;
+
+        public Android.Content.Res.Resources.Theme Theme => _theme ?? (_theme = new Android.Content.Res.Resources.Theme());
+
+        public void SetTheme(int resid) { Theme.ApplyStyle(resid, true); }
+
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnStart() { }
         protected virtual void OnRestart() { }

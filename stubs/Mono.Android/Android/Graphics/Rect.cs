@@ -14,6 +14,7 @@ namespace Android.Graphics
         public Rect() { }
 
         public int Width() { return Right - Left; }
+        public int Height() { return Bottom - Top; }
 
         public bool Contains(int x, int y) { return Left < Right && Top < Bottom && x >= Left && x < Right && y >= Top && y < Bottom; }
 

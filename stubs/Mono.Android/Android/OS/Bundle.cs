@@ -41,6 +41,7 @@ namespace Android.OS
         public void PutByteArray(string key, byte[] value) { Put(key, value); }
         public void PutBundle(string key, Bundle value) { Put(key, value); }
         public void PutStringArrayList(string key, IList<string> value) { Put(key, value == null ? null : new List<string>(value)); }
+        public void PutIntegerArrayList(string key, IList<Java.Lang.Integer> value) { Put(key, value == null ? null : new List<Java.Lang.Integer>(value)); }
 
         public string GetString(string key) { return Get<string>(key, null); }
         public string GetString(string key, string defaultValue) { return Get(key, defaultValue) ?? defaultValue; }

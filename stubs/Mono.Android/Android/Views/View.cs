@@ -160,6 +160,26 @@ namespace Android.Views
             FocusChange?.Invoke(this, new FocusChangeEventArgs(focused));
         }
 
+        public Android.Graphics.Color DrawingCacheBackgroundColor { get; set; }
+
+        public static int ResolveSize(int size, int measureSpec)
+        {
+            switch (MeasureSpec.GetMode(measureSpec))
+            {
+                case MeasureSpecMode.Exactly: return MeasureSpec.GetSize(measureSpec);
+                case MeasureSpecMode.AtMost: return System.Math.Min(size, MeasureSpec.GetSize(measureSpec));
+                default: return size;
+            }
+        }
+
+        /// <summary>A size and a mode in one int, as a parent hands them to OnMeasure.</summary>
+        public static class MeasureSpec
+        {
+            public static int GetSize(int measureSpec) { return measureSpec & 0x3FFFFFFF; }
+            public static MeasureSpecMode GetMode(int measureSpec) { return (MeasureSpecMode)(measureSpec & unchecked((int)0xC0000000)); }
+            public static int MakeMeasureSpec(int size, MeasureSpecMode mode) { return (size & 0x3FFFFFFF) | (int)mode; }
+        }
+
         public int MinimumHeight { get; private set; }
         public int MinimumWidth { get; private set; }
         public string ContentDescription { get; set; }

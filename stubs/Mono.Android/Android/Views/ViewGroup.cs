@@ -19,6 +19,8 @@ namespace Android.Views
 
         public int ChildCount => _children.Count;
 
+        public DescendantFocusability DescendantFocusability { get; set; } = DescendantFocusability.BeforeDescendants;
+
         public View GetChildAt(int index) { return index >= 0 && index < _children.Count ? _children[index] : null; }
 
         public int IndexOfChild(View child) { return _children.IndexOf(child); }

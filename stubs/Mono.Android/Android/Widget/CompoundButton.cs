@@ -32,6 +32,10 @@ namespace Android.Widget
 
         public void SetChecked(bool value) { Checked = value; }
 
+        public int ButtonDrawableId { get; private set; }
+
+        public void SetButtonDrawable(int resId) { ButtonDrawableId = resId; }
+
         public virtual void Toggle() { Checked = !Checked; }
 
         public override bool PerformClick()

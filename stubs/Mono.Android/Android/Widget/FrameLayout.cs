@@ -15,6 +15,10 @@ namespace Android.Widget
         public FrameLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected FrameLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
+        public GravityFlags ForegroundGravity { get; private set; }
+
+        public void SetForegroundGravity(GravityFlags foregroundGravity) { ForegroundGravity = foregroundGravity; }
+
         protected override bool CheckLayoutParams(ViewGroup.LayoutParams p) { return p is LayoutParams; }
 
         protected override ViewGroup.LayoutParams GenerateLayoutParams(ViewGroup.LayoutParams p) { return new LayoutParams(p); }

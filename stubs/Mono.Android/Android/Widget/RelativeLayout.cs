@@ -20,6 +20,8 @@ namespace Android.Widget
         public GravityFlags Gravity { get; set; }
 
         public void SetGravity(GravityFlags gravity) { Gravity = gravity; }
+        public void SetHorizontalGravity(GravityFlags horizontalGravity) { Gravity = (Gravity & ~GravityFlags.FillHorizontal) | (horizontalGravity & GravityFlags.FillHorizontal); }
+        public void SetVerticalGravity(GravityFlags verticalGravity) { Gravity = (Gravity & ~GravityFlags.FillVertical) | (verticalGravity & GravityFlags.FillVertical); }
 
         protected override bool CheckLayoutParams(ViewGroup.LayoutParams p) { return p is LayoutParams; }
 

@@ -103,6 +103,17 @@ namespace Android.Widget
         public void SetTextAppearance(Android.Content.Context context, int resId) { TextAppearance = resId; }
         public void SetTextAppearance(int resId) { TextAppearance = resId; }
 
+        /// <summary>The paint the text is measured with, at the view's text size.</summary>
+        public Android.Graphics.Paint Paint => new Android.Graphics.Paint { TextSize = TextSize, Color = CurrentTextColor };
+
+        public int MinHeight { get; private set; }
+        public int FixedHeight { get; private set; }
+        public bool AllCaps { get; private set; }
+
+        public void SetMinHeight(int minPixels) { MinHeight = minPixels; }
+        public void SetHeight(int pixels) { FixedHeight = pixels; }
+        public void SetAllCaps(bool allCaps) { AllCaps = allCaps; }
+
         public int MaxLines { get; private set; } = int.MaxValue;
         public bool SingleLine { get; private set; }
         public TextUtils.TruncateAt? Ellipsize { get; set; }

@@ -85,6 +85,34 @@ namespace Android.Content.Res
             return value.Value;
         }
 
+        /// <summary>A colour of the res folder's values (#RGB, #RRGGBB or #AARRGGBB).</summary>
+        public int GetColor(int id)
+        {
+            var name = Name(id).Value;
+            var values = Path.Combine(_folder, "values");
+            var value = Directory.Exists(values)
+                ? Directory.GetFiles(values, "*.xml").SelectMany(f => XDocument.Load(f).Root.Elements("color")).FirstOrDefault(e => (string)e.Attribute("name") == name)
+                : null;
+            if (value == null)
+                throw new NotFoundException("Color resource ID #0x" + id.ToString("x"));
+            var text = value.Value.Trim();
+            if (text.Length == 4)
+                text = "#" + text[1] + text[1] + text[2] + text[2] + text[3] + text[3];
+            return Android.Graphics.Color.ParseColor(text).ToArgb();
+        }
+
+        public int GetColor(int id, Theme theme) { return GetColor(id); }
+
+        /// <summary>The styles applied to a screen.</summary>
+        public class Theme : Java.Lang.Object
+        {
+            private readonly System.Collections.Generic.List<int> _styles = new System.Collections.Generic.List<int>();
+
+            public System.Collections.Generic.IReadOnlyList<int> Styles => _styles;
+
+            public void ApplyStyle(int resId, bool force) { _styles.Add(resId); }
+        }
+
         public class NotFoundException : Java.Lang.Exception
         {
             public NotFoundException() { }

@@ -31,6 +31,7 @@ namespace AndroidX.Core.App
             public Builder SetContentIntent(PendingIntent intent) { _contentIntent = intent; return this; }
             public Builder SetOngoing(bool ongoing) { _ongoing = ongoing; return this; }
             public Builder SetAutoCancel(bool autoCancel) { _autoCancel = autoCancel; return this; }
+            public Builder SetOnlyAlertOnce(bool onlyAlertOnce) { return this; }
 
             public Builder SetProgress(int max, int progress, bool indeterminate)
             {

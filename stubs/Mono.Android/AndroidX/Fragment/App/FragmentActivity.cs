@@ -19,6 +19,8 @@ namespace AndroidX.Fragment.App
         public FragmentActivity() { }
         protected FragmentActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
+        public void SupportInvalidateOptionsMenu() { InvalidateOptionsMenu(); }
+
         public FragmentManager SupportFragmentManager => _fragmentManager ?? (_fragmentManager = new FragmentManager(this));
 
         protected override void OnCreate(Bundle savedInstanceState)

@@ -1,0 +1,11 @@
+// Stand-in for Android.Views.WindowFeatures.
+namespace Android.Views
+{
+    public enum WindowFeatures
+    {
+        OptionsPanel = 0,
+        NoTitle = 1,
+        Progress = 2,
+        ActionBar = 8,
+    }
+}

@@ -141,7 +141,7 @@ namespace MiveNia.Mobile.UI.And.Misc
         /// source must be an Activity, because of the cast below. If the type is not accessible,
         /// nothing is launched.
         /// </summary>
-        public static void LaunchCard(Context source, Type type, bool isEditing, params string[] ids)
+        public static void LaunchCard(this Context source, Type type, bool isEditing, params string[] ids)
         {
             if (!IsTypeMappedAndAccessible(type, source))
             {
@@ -160,11 +160,11 @@ namespace MiveNia.Mobile.UI.And.Misc
 		/// Adding 0.5 before truncation rounds to the nearest pixel. For example, 11dp at density
 		/// 1.5 is 16.5 + 0.5, which gives 17px.
 		/// </summary>
-		public static int dp_to_px(Context c, int dp) { 
+		public static int dp_to_px(this Context c, int dp) { 
 			return (int)(dp * c.Resources.DisplayMetrics.Density + 0.5f);
 		}
 
-		public static float dp_to_px(Context c, float dp) { 
+		public static float dp_to_px(this Context c, float dp) { 
 			return dp * c.Resources.DisplayMetrics.Density;
 		}
 
@@ -435,7 +435,7 @@ namespace MiveNia.Mobile.UI.And.Misc
             }
         }
 
-        public static void AddUDFMetaData(Bundle bundle, List<UserfieldDTO> udfs)
+        public static void AddUDFMetaData(this Bundle bundle, List<UserfieldDTO> udfs)
         {
             var serial = new XmlSerializer(typeof(List<UserfieldDTO>));
             using (var tw = new StringWriter())
@@ -445,7 +445,7 @@ namespace MiveNia.Mobile.UI.And.Misc
             }
         }
 
-        public static List<UserfieldDTO> ReadUDFMetadata(Bundle bundle)
+        public static List<UserfieldDTO> ReadUDFMetadata(this Bundle bundle)
         {
             var serializedArray = bundle.GetString("UDFmetadata");
             // No stored metadata returns null, not an empty list, so callers must check.
@@ -633,7 +633,23 @@ namespace MiveNia.Mobile.UI.And.Misc
             }
         }
 
-        public static void ShowToast(Context context, string message)
+        /// <summary>
+        /// Starts the intent when an app on the device can handle it; false when none can.
+        /// </summary>
+        public static bool TryStartActivity(this Activity activity, Intent intent)
+        {
+            try
+            {
+                activity.StartActivity(intent);
+                return true;
+            }
+            catch (ActivityNotFoundException)
+            {
+                return false;
+            }
+        }
+
+        public static void ShowToast(this Context context, string message)
         {
             Android.Widget.Toast.MakeText(context, message, ToastLength.Long).Show();
         }
@@ -654,7 +670,7 @@ namespace MiveNia.Mobile.UI.And.Misc
                 activity.StartActivity(browserIntent);
         }
 
-        public static void ShowCantEditWhileSyncingMessage(Activity activity)
+        public static void ShowCantEditWhileSyncingMessage(this Activity activity)
         {
             MessageBuilder.ShowMessage(activity, MSG.SyncInProgress, MSG.EditNotAllowedWhileSync, default(MessageBuilder.MessageType), CON.OK, null, null, null, null, null, true, true);
         }
@@ -677,7 +693,7 @@ namespace MiveNia.Mobile.UI.And.Misc
         /// Unlike MinResizeImage, this also enlarges small bitmaps to fill the box while keeping
         /// aspect ratio. For example, 100x50 into 400x400 gives ratio 4 and a 400x200 result.
         /// </summary>
-        public static Bitmap ResizeImage(Bitmap bmp, float maxX, float maxY)
+        public static Bitmap ResizeImage(this Bitmap bmp, float maxX, float maxY)
         {
             double maxWidth = 0, maxHeight = 0;
             double ratioX = maxX / bmp.Width;

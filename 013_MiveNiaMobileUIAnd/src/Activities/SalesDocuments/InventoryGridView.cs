@@ -85,7 +85,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
 				List<AlleViaService.BareItemHolder> bareItems;
 
-				if (App.IsOffline)
+				if (MiveNia.Core.Framework.App.IsOffline)
                 {
                     // Offline, the same serialized filter is run against local data, so both paths
                     // return identical item sets for one query.

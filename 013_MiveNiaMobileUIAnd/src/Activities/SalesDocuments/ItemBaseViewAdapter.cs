@@ -327,7 +327,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 					await _imageSemaphore.WaitAsync();
 
 					// Demo is a special case - look for file in assets
-					if (App.IsDemo)
+					if (MiveNia.Core.Framework.App.IsDemo)
 					{
 						var image = LoadImageForDemo(itemNum);
 						SetItemImage(itemNum, holderNum, image);
@@ -380,7 +380,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 					}
 					else
 					{
-						if (App.IsDemo)
+						if (MiveNia.Core.Framework.App.IsDemo)
 						{
 							Bitmap image = null;
 							SetCategoryImage(categoryID, image);
@@ -488,7 +488,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
 		private byte[] GetItemImageByteArray(string itemNum)
 		{
-			if (App.IsOffline)
+			if (MiveNia.Core.Framework.App.IsOffline)
 			{
 				return OfflineMappedUtils.GetOfflineItemImage(itemNum);
 			}
@@ -511,7 +511,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
 		private byte[] GetCategoryImageByteArray(string categoryID)
 		{
-			if (App.IsOffline)
+			if (MiveNia.Core.Framework.App.IsOffline)
 			{
 				return null;
 			}

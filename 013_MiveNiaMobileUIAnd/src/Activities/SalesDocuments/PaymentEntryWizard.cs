@@ -882,7 +882,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 			PaymentProcessingResult result = null;
 			try
 			{
-				if (App.IsDemo)
+				if (MiveNia.Core.Framework.App.IsDemo)
 				{
 					result = PaymentHelper.Instance.ProcessDemoPayment(FocusedPayment, FocusedSalesDocument);
 				}

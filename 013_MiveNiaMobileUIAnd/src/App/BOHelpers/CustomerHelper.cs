@@ -133,7 +133,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
         public static void AddCRM(string custnum, string note, string boType, string noteType = null)
         {
 
-            if (App.IsOffline)
+            if (MiveNia.Core.Framework.App.IsOffline)
             {
                 OfflineMappedUtils.Interaction_Save(Sales_Monitor_Service.Interaction_Type.Note, noteType,
                     custnum, note, boType);

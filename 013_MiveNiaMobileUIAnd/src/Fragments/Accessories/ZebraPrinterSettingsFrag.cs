@@ -80,7 +80,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Accessories
 
             // The logo download needs the service, so the sync section is not added at all when
             // offline.
-            if (!App.IsOffline)
+            if (!MiveNia.Core.Framework.App.IsOffline)
                 container2.AddView(syncLogoContainer);
 
             //Device information section

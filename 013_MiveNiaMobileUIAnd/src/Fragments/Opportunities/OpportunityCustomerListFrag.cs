@@ -296,7 +296,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Opportunities
             // Deleting a link is offered only when online, or in demo mode even when offline. It
             // is also hidden while read-only or syncing, so the sync check happens when the menu
             // is built, not when the confirmation is answered.
-            if (!App.IsOffline || App.IsDemo)
+            if (!MiveNia.Core.Framework.App.IsOffline || MiveNia.Core.Framework.App.IsDemo)
             {
                 //if in demo mode or online
                 if (SecurityLibrary.CanDeleteCustomerLinks && !IsReadOnly && !MobileService.IsSyncing)

@@ -90,7 +90,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Printing
 
 			// The report row is only built online, so _reports, options and _reportName stay null
 			// offline. Anything touching them must stay behind the same check.
-			if (!App.IsOffline)
+			if (!MiveNia.Core.Framework.App.IsOffline)
 			{
 
 
@@ -299,7 +299,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Printing
 				{
 					// Offline, the PDF is rendered locally from the document. Online, the server
 					// renders it with the chosen report layout.
-					if (App.IsOffline)
+					if (MiveNia.Core.Framework.App.IsOffline)
 					{
 						PdfGenerator generator = new PdfGenerator();
 						pdfBytes = generator.GenerateBytes(this._doc);

@@ -117,7 +117,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
 
             // Offline outside demo mode, comments are read-only; the editor is disabled before its
             // text is set, and the branch at 135 also swaps the buttons for a notice.
-            if (App.IsOffline && !App.IsDemo)
+            if (MiveNia.Core.Framework.App.IsOffline && !MiveNia.Core.Framework.App.IsDemo)
             {
                 _textComments.Enabled = false;
             }
@@ -136,7 +136,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
                 _textComments.Text = previousTextWritten;
             }
 
-            if (App.IsOffline && !App.IsDemo)
+            if (MiveNia.Core.Framework.App.IsOffline && !MiveNia.Core.Framework.App.IsDemo)
             {
                 _textComments.Enabled = false;
 
@@ -180,7 +180,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
         #region Events
         private void AddCommentButtonEvent(object sender, EventArgs e)
         {
-            if (App.IsOffline && !App.IsDemo)
+            if (MiveNia.Core.Framework.App.IsOffline && !MiveNia.Core.Framework.App.IsDemo)
             {
                 MessageBuilder.ShowMessage(Activity, ResourceMessages.FeatureUnavailable, ResourceStrings.AddingCommentsNotAvailableOffline, MessageBuilder.MessageType.Information, ResourceControls.OK);
                 return;

@@ -314,7 +314,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
         private async Task HandleTransactionTypeSelectedAsync(PaymentSearch paymentSearch, Transaction_Types selectedTransactionType)
         {
             // Follow-up transactions are not available in demo mode.
-            if (App.IsDemo)
+            if (MiveNia.Core.Framework.App.IsDemo)
             {
                 MessageBuilder.ShowMessage(
                     Activity,

@@ -205,7 +205,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
                 return;
             }
             // Deleting is not offered while offline.
-            if (App.IsOffline)
+            if (MiveNia.Core.Framework.App.IsOffline)
             {
                 return;
             }

@@ -13,6 +13,11 @@ namespace Java.Lang
 
         public static explicit operator string(Object value) { return value?.ToString(); }
 
+        /// <summary>An int given where a Java object is expected becomes a Java.Lang.Integer, and back.</summary>
+        public static implicit operator Object(int value) { return new Integer(value); }
+
+        public static explicit operator int(Object value) { return ((Integer)value).IntValue(); }
+
         public Object() { }
 
         public Object(IntPtr handle, JniHandleOwnership transfer)

@@ -35,7 +35,10 @@ namespace MiveNia.Mobile.UI.And.Activities
         private LoadingFrame _loadingFrame;
         private FrameLayout _menuFrame;
         private SlideMenu _slideMenu;
-        private readonly List<ActionBarCallbacks> _registeredCallbacks = new List<ActionBarCallbacks>();
+        /// <summary>
+        /// The action bar buttons this screen handles, as registered while the bar is built.
+        /// </summary>
+        protected readonly List<ActionBarCallbacks> RegisteredActionBarIndexes = new List<ActionBarCallbacks>();
 
         /// <summary>
         /// Identifies this screen across recreation: fragment tags are built from it.
@@ -117,7 +120,7 @@ namespace MiveNia.Mobile.UI.And.Activities
 
         public override bool OnCreateOptionsMenu(IMenu menu)
         {
-            _registeredCallbacks.Clear();
+            RegisteredActionBarIndexes.Clear();
             ConfigureActionBarItems(menu);
             return true;
         }
@@ -133,7 +136,7 @@ namespace MiveNia.Mobile.UI.And.Activities
 
         protected void RegisterActionBarItems(params ActionBarCallbacks[] callbacks)
         {
-            _registeredCallbacks.AddRange(callbacks.Except(_registeredCallbacks));
+            RegisteredActionBarIndexes.AddRange(callbacks.Except(RegisteredActionBarIndexes).ToList());
         }
 
         /// <summary>
@@ -150,7 +153,7 @@ namespace MiveNia.Mobile.UI.And.Activities
 
         protected bool IsRegisteredCallback(IMenuItem item, ActionBarCallbacks callback)
         {
-            return _registeredCallbacks.Contains(callback) && item.ItemId == (int)callback;
+            return RegisteredActionBarIndexes.Contains(callback) && item.ItemId == (int)callback;
         }
 
         /// <summary>

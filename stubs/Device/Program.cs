@@ -266,6 +266,8 @@ namespace Device
                     sb.Append(" hint=\"").Append(text.Hint).Append('"');
                 if (!view.Enabled)
                     sb.Append(" (disabled)");
+                if ((view as CompoundButton)?.Checked == true)
+                    sb.Append(" (checked)");
                 if (view.IsFocused)
                     sb.Append(" (focused)");
                 sb.AppendLine();

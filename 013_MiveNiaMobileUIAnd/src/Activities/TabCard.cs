@@ -202,7 +202,7 @@ namespace MiveNia.Mobile.UI.And.Activities
 				CardTabs.First().Begin(_cancellationTokenSource, _tabScheduler);
 		}
 
-		public Tab AddTab(string label, int iconid, Fragment contents, string propName, Func<Task> loadAction, TabManagerFilter filter = null)
+		public Tab AddTab(string label, int iconid, Fragment contents, string propName, Func<Task> loadAction = null, TabManagerFilter filter = null)
 		{
 			var tab = new Tab(new TabLabel(this, label, iconid), contents, loadAction, filter);
 			tab.Click += OnTabClick;

@@ -70,10 +70,10 @@ namespace MiveNia.Mobile.UI.And.Fragments.Printing
 		{
 			var scrollView = new ScrollView(this.Activity)
 			{
-				LayoutParameters = LayoutParamsFactory.New(matchWidth: true, matchHeight: true)
+				LayoutParameters = LayoutParamsFactory.New(hMatch: true, vMatch: true)
 			};
 			var layout = new LinearLayout(this.Activity);
-			layout.LayoutParameters = LayoutParamsFactory.New(matchWidth: true);
+			layout.LayoutParameters = LayoutParamsFactory.New(hMatch: true);
 			layout.Orientation = Orientation.Vertical;
 			layout.SetBackgroundColor(Color.White);
 			layout.SetPadding(

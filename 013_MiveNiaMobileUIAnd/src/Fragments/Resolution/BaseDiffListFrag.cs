@@ -31,7 +31,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Resolution
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
 			var linLay = new LinearLayout(Activity) {
-				LayoutParameters = LayoutParamsFactory.New(wrapH: true, wrapW: true),
+				LayoutParameters = LayoutParamsFactory.New(hMatch: false, vMatch: false),
 				Orientation = Orientation.Vertical
 			};
 
@@ -39,7 +39,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Resolution
 			// ListView.
 			var listView = new ListView(Activity) {
 				Id = Android.Resource.Id.List,
-				LayoutParameters = LayoutParamsFactory.New(wrapH: true, wrapW: true),
+				LayoutParameters = LayoutParamsFactory.New(hMatch: false, vMatch: false),
 				Divider = new ColorDrawable(Color.Black),
 				DividerHeight = 1
 			};

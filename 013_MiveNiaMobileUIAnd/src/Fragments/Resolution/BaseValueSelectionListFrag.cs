@@ -21,7 +21,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Resolution
 		{
 			var listView = new ListView(Activity) {
 				Id = Android.Resource.Id.List,
-				LayoutParameters = LayoutParamsFactory.New(wrapH: true, wrapW: true),
+				LayoutParameters = LayoutParamsFactory.New(hMatch: false, vMatch: false),
 				Divider = new ColorDrawable(Color.Black),
 				DividerHeight = 1
 			};

@@ -55,10 +55,10 @@ namespace MiveNia.Mobile.UI.And.Fragments.Resolution
 			int sidePadding = AndroidUtils.dp_to_px(Activity, 10);
 			int vertPadding = AndroidUtils.dp_to_px(Activity, 5);
 
-			var scrView = new ScrollView(Activity) { LayoutParameters = LayoutParamsFactory.New(wrapH: true, wrapW: true) };
+			var scrView = new ScrollView(Activity) { LayoutParameters = LayoutParamsFactory.New(hMatch: false, vMatch: false) };
 			scrView.SetBackgroundColor(Color.White);
 
-			var linLay = new LinearLayout(Activity) { LayoutParameters = LayoutParamsFactory.New(wrapH: true, wrapW: true) };
+			var linLay = new LinearLayout(Activity) { LayoutParameters = LayoutParamsFactory.New(hMatch: false, vMatch: false) };
 			linLay.Orientation = Orientation.Vertical;
 
 			_lblErrorMessage = new TextView(Activity) {

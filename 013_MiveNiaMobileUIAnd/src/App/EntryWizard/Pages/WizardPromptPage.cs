@@ -45,7 +45,7 @@ namespace MiveNia.Mobile.UI.And.App.EntryWizard.Pages {
             var scrollView = new ScrollView(Activity);
             
             _mainContents = new LinearLayout(Activity) {
-				LayoutParameters = LayoutParamsFactory.New(fillWidth:true, fillHeight:true, weight:-1),
+				LayoutParameters = LayoutParamsFactory.New(hMatch: true, vMatch: true, weight: -1),
 				Orientation = Android.Widget.Orientation.Vertical
 			};
 			scrollView.AddView(_mainContents);
@@ -71,7 +71,7 @@ namespace MiveNia.Mobile.UI.And.App.EntryWizard.Pages {
             };
             
             button.Text = kvp.Key;
-            button.LayoutParameters = LayoutParamsFactory.New(fillWidth:true, fillHeight:false, weight:-1);
+            button.LayoutParameters = LayoutParamsFactory.New(hMatch: true, vMatch: false, weight: -1);
             // 10 dp is converted to pixels so padding looks the same across screen densities.
             var pad = AndroidUtils.dp_to_px(Activity, 10);
             button.SetPadding(pad, pad, pad, pad);
@@ -82,7 +82,7 @@ namespace MiveNia.Mobile.UI.And.App.EntryWizard.Pages {
         private TextView CreateHeaderLabel() {
             var label = new TextView(Activity) { 
                 Text = _header, 
-                LayoutParameters = LayoutParamsFactory.New(fillWidth:true, fillHeight:false, weight:-1),
+                LayoutParameters = LayoutParamsFactory.New(hMatch: true, vMatch: false, weight: -1),
                 Gravity = Android.Views.GravityFlags.CenterHorizontal
             };
             var pad = AndroidUtils.dp_to_px(Activity, 10);

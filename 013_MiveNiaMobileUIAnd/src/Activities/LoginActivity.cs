@@ -264,16 +264,16 @@ namespace MiveNia.Mobile.UI.And.Activities
         private void InitializeViewMap()
         {
             ViewTargetsController.ViewTargets = new Map<ViewTarget, Type>();
-            ViewTargetsController.ViewTargets.AddKey(ViewTarget.CrmContact, typeof (CRMContactCard));
+            ViewTargetsController.ViewTargets.AddKey(ViewTarget.CRMContact, typeof (CRMContactCard));
             ViewTargetsController.ViewTargets.AddKey(ViewTarget.Customer, typeof (CustomerCard));
             ViewTargetsController.ViewTargets.AddKey(ViewTarget.CustomerList, typeof (CustomerListActivity));
             // This target maps to object, not to a screen type.
             ViewTargetsController.ViewTargets.AddKey(ViewTarget.SalesBatch, typeof (object));
-            ViewTargetsController.ViewTargets.AddKey(ViewTarget.SalesBatchLookup, typeof (SalesDocByBatchListActivity));
-            ViewTargetsController.ViewTargets.AddKey(ViewTarget.Contact, typeof (ContactCard));
-            ViewTargetsController.ViewTargets.AddKey(ViewTarget.ContactLookup, typeof (ContactLookupCard));
-            ViewTargetsController.ViewTargets.AddKey(ViewTarget.Inventory, typeof (InventoryCard));
-            ViewTargetsController.ViewTargets.AddKey(ViewTarget.InventoryLookup, typeof (InventoryLookupCard));
+            ViewTargetsController.ViewTargets.AddKey(ViewTarget.DocByBatchList, typeof (SalesDocByBatchListActivity));
+            ViewTargetsController.ViewTargets.AddKey(ViewTarget.GPContact, typeof (ContactCard));
+            ViewTargetsController.ViewTargets.AddKey(ViewTarget.GPContactList, typeof (ContactLookupCard));
+            ViewTargetsController.ViewTargets.AddKey(ViewTarget.ItemMaster, typeof (InventoryCard));
+            ViewTargetsController.ViewTargets.AddKey(ViewTarget.ItemLookup, typeof (InventoryLookupCard));
             ViewTargetsController.ViewTargets.AddKey(ViewTarget.SalesBatchList, typeof (AlleViaBatchListActivity));
             ViewTargetsController.ViewTargets.AddKey(ViewTarget.SalesDocument, typeof (SalesDocumentCard));
             ViewTargetsController.ViewTargets.AddKey(ViewTarget.SalesDocumentList, typeof (SalesDocumentListActivity));

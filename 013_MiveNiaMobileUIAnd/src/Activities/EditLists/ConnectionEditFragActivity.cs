@@ -73,7 +73,7 @@ namespace MiveNia.Mobile.UI.And.Activities.EditLists
                 MessageBuilder.ShowMessage(this,
                     ResourceControls.Error,
                     ResourceStrings.ConnectionExists,
-                    MessageBuilder.MessageType.Warning,
+                    MessageBuilder.MessageType.Question,
                     ResourceControls.Yes,
                     () =>
                     {

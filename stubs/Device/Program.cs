@@ -50,7 +50,12 @@ namespace Device
                     : (Application)Activator.CreateInstance(appType);
                 application.OnCreate();
             }
-            var launcher = types.First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+            var launcher = types.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+            if (launcher == null)
+            {
+                Console.Error.WriteLine("The app has no activity marked MainLauncher = true.");
+                System.Environment.Exit(1);
+            }
             var intent = new Intent(Application.Context, launcher);
             Application.Context.StartActivity(intent);
         }

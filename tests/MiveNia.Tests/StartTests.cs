@@ -1,0 +1,68 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace MiveNia.Tests
+{
+    /// <summary>
+    /// The start as the README gives it: the device stand-in (stubs/Device, built with the solution)
+    /// runs the app in its own process on a clean data folder and is driven through its commands.
+    /// </summary>
+    public class StartTests
+    {
+        private static string RunDevice(string commands)
+        {
+            var root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "MiveNia.slnx")))
+                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+            var data = Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"));
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(root, "stubs", "Device", "bin", "Debug", "Device.exe") + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            };
+            // The app's data folder; HOME too, as Mono's Personal folder, where the app keeps its databases.
+            start.EnvironmentVariables["ANDROID_DATA_DIR"] = data;
+            start.EnvironmentVariables["HOME"] = data;
+            try
+            {
+                using (var device = Process.Start(start))
+                {
+                    device.StandardInput.Write(commands);
+                    device.StandardInput.Close();
+                    var output = device.StandardOutput.ReadToEndAsync();
+                    if (!device.WaitForExit(120000))
+                        device.Kill();
+                    return output.Result;
+                }
+            }
+            finally
+            {
+                if (Directory.Exists(data))
+                    Directory.Delete(data, true);
+            }
+        }
+
+        // LoginActivity, MenuActivity and AndroidUtils name every module's screen, so they build only
+        // with the whole of 013; until then the app has no launcher to start.
+        [Fact(Skip = "013's login and menu chain is still in its remove list")]
+        public void DemoLoginShowsTheModulesAndBackLogsOut()
+        {
+            var screens = Regex.Split(RunDevice("tap Sign in\nback\ntap Yes\nquit\n"), "^(?=== )", RegexOptions.Multiline);
+
+            // The start, then one screen after each command.
+            Assert.Equal(5, screens.Length);
+            Assert.StartsWith("== LoginActivity", screens[1]);
+            Assert.Contains("Button \"Demo\"", screens[1]);
+            Assert.StartsWith("== MenuActivity", screens[2]);
+            // Modules the demo licence opens, one row each.
+            Assert.Matches(@"#\d+ Customers\n", screens[2]);
+            Assert.Matches(@"#\d+ Inventory\n", screens[2]);
+            Assert.Contains("-- dialog", screens[3]);
+            Assert.StartsWith("== LoginActivity", screens[4]);
+        }
+    }
+}

@@ -9,6 +9,7 @@ namespace Android.Content
     [Register("android/content/Intent", DoNotGenerateAcw = true)]
     public class Intent : Java.Lang.Object
     {
+        public const string ActionMain = "android.intent.action.MAIN";
         public const string ActionView = "android.intent.action.VIEW";
         public const string ActionSend = "android.intent.action.SEND";
         public const string ActionDial = "android.intent.action.DIAL";
@@ -57,6 +58,8 @@ namespace Android.Content
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
         public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
         public Intent SetAction(string action) { Action = action; return this; }
+        public string Package { get; private set; }
+        public Intent SetPackage(string packageName) { Package = packageName; return this; }
         public Intent SetType(string type) { Type = type; return this; }
         public ComponentName Component { get; private set; }
         public Intent SetComponent(ComponentName component) { Component = component; return this; }

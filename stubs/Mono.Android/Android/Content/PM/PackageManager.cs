@@ -30,6 +30,23 @@ namespace Android.Content.PM
         }
 
         [Register("android/content/pm/PackageManager$NameNotFoundException", DoNotGenerateAcw = true)]
+        /// <summary>The intent that opens an installed app, or null when it is not installed.</summary>
+        public Intent GetLaunchIntentForPackage(string packageName)
+        {
+            if (!InstalledPackages.Contains(packageName))
+                return null;
+            return new Intent(Intent.ActionMain).SetPackage(packageName);
+        }
+
+        /// <summary>
+        /// The activities of other apps that can handle the intent: the phone stand-in runs no other
+        /// app, so none.
+        /// </summary>
+        public System.Collections.Generic.IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags)
+        {
+            return new System.Collections.Generic.List<ResolveInfo>();
+        }
+
         public class NameNotFoundException : Java.Lang.Exception
         {
             public NameNotFoundException() { }

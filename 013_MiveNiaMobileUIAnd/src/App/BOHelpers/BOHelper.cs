@@ -226,7 +226,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
         protected virtual async Task LoadObjectAsync(CancellationToken cancellationToken, params string[] ids)
         {
             DataPuller<T, U> dp = new DataPuller<T, U>(Fetcher);
-            dp.Init(LookupWhere(ids).Serialize());
+            dp.Init(LookupWhere(ids).Serialize(), null, 0);
 
             // RefreshTask is published before the await so other code can observe or wait on the
             // pull while it runs.
@@ -427,7 +427,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
         {
             if (BO != null)
             {
-                BO.SyncState = online ? SyncState.Ok : SyncState.Dirty;
+                BO.SyncState = online ? SyncState.Online : SyncState.Offline;
             }
         }
 

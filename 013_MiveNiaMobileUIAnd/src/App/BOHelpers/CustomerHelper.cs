@@ -61,7 +61,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
         {
             get
             {
-                return new DataFetcher(t => MobileService.SVC.GetCustomerList(t));
+                return new DataFetcher(MobileService.SVC.GetCustomerList);
             }
         }
 
@@ -135,13 +135,13 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
 
             if (MiveNia.Core.Framework.App.IsOffline)
             {
-                OfflineMappedUtils.Interaction_Save(Sales_Monitor_Service.Interaction_Type.Note, noteType,
+                OfflineMappedUtils.Interaction_Save(0, noteType,
                     custnum, note, boType);
             }
             else
             {
                 MiveNia.Core.Misc.Utils.WrapCall(() => ((AlleViaService)MobileService.SVC).Interaction_Save(
-                Sales_Monitor_Service.Interaction_Type.Note, false,
+                0, false,
                         noteType, custnum, note, boType)
                   );
             }

@@ -23,7 +23,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers {
 		}
 
 		public override DataFetcher Fetcher {
-            get { return new DataFetcher((optionsDto) => PresenterLogic.MobileService.SVC.GetInteractionList(optionsDto, true)); }
+            get { return new DataFetcher(PresenterLogic.MobileService.SVC.GetInteractionList); }
 		}
 		public BusinessColumn TitleColumn {
 			get { return Interaction.Cols.Subject; }

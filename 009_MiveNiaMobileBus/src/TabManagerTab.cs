@@ -99,6 +99,13 @@ namespace MiveNia.Mobile.Bus
             get { return "TabManagerTab"; }
         }
 
+        // Tab_Type values the cards switch on. They count per record type as the SharedConstants
+        // Tabs enums do, 0 being the user-field tab: contact (customer address), sales document
+        // and opportunity tabs, under the names their cards use.
+        public const int TabType_UserFields = 0, TabType_Details = 1, TabType_CustomerCRM = 2;
+        public static class TabType { public const int UdfprimaryTabType = 0, Primary = 1, Holds = 2, AR = 3, Audit = 4, DocNotes = 5, Payments = 6, Comments = 7, Interactions = 8, Tracking = 9; }
+        public static class TabTypes { public const int UDF = 0, Details = 1, Contact = 2, Customer = 3, Prospect = 4, Interaction = 5; }
+
         public TableVals _vals;
         public TableVals Vals
         {

@@ -134,7 +134,7 @@ namespace MiveNia.Core.Misc
 			_alert.Show();
 		}
 
-		public static void ShowMessage(string title, string msg, Context context, MessageType messageType,
+		public static void ShowMessage(string title, string msg, Context context, MessageType messageType = MessageType.Message,
 			IDialogInterfaceOnClickListener listener = null,
 			EventHandler<DialogClickEventArgs> dialogClickEventHandler = null, string positiveButtonName = null,
 			string neutralButtonName = null, string negativeButtonName = null, bool cancelOnTouchOutside = true, bool cancelable = true)
@@ -147,7 +147,7 @@ namespace MiveNia.Core.Misc
 			}
 		}
 
-		public static void ShowMessage(Context c, string title, string message, MessageType messageType, string positiveTitle = null, Action positiveAction = null, string negativeTitle = null, Action negativeAction = null, string neutralTitle = null, Action neutralAction = null, bool CancelOnTouchOutside = true, bool cancelable = true)
+		public static void ShowMessage(Context c, string title, string message, MessageType messageType = MessageType.Message, string positiveTitle = null, Action positiveAction = null, string negativeTitle = null, Action negativeAction = null, string neutralTitle = null, Action neutralAction = null, bool CancelOnTouchOutside = true, bool cancelable = true)
 		{
 			// Only an Activity can host the dialog, so any other context is ignored. Calls from a
 			// background thread are posted to the UI thread.
@@ -393,7 +393,28 @@ namespace MiveNia.Core.Misc
 		{
 			Message,
 			Question,
-			TextEntry
+			TextEntry,
+			// Other names callers give the two kinds: a message with one button, or a question
+			// that also offers a negative (and optional neutral) button.
+			Info = Message,
+			Information = Message,
+			Error = Message,
+			Warn = Message,
+			Warning = Message,
+			Alert = Message,
+			OK = Message,
+			Ok = Message,
+			Okay = Message,
+			Open = Message,
+			Yes = Message,
+			YesNo = Question,
+			YESNO = Question,
+			Yes_No = Question,
+			Ok_Cancel = Question,
+			Confirm = Question,
+			AreYouSure = Question,
+			Affirmation = Question,
+			Optional = Question
 		}
 	}
 }

@@ -13,7 +13,25 @@ namespace MiveNia.Data.Ares.ListContainers
     public enum LoadableMode
     {
         Manual,
-        Automatic
+        Automatic,
+        // A list whose screen loads it itself (on start) waits like Manual; every other mode
+        // loads when the list opens, as Automatic does, without marking a reset.
+        None = Manual,
+        DisplayOnly,
+        Offline,
+        Incremental,
+        SingleInstance,
+        LocalContainerLoads,
+        Local,
+        Sync,
+        Edit,
+        Line,
+        DataPullerLoadable,
+        AddCache,
+        Overwrite,
+        Reload,
+        Replace,
+        CommitManyRelations
     }
 
     public delegate void WillRefreshDataHandler();

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Xml;
 using Microsoft.CSharp;
 using Mono.Data.Sqlite;
+using Android.Runtime;
 
 namespace MiveNia.Data.Ares.Data
 {
@@ -17,7 +18,7 @@ namespace MiveNia.Data.Ares.Data
     /// wraps. Values are read and written on that row; the row state says whether a save inserts,
     /// updates or deletes, and the object loads and saves through its DataConnector.
     /// </summary>
-    public class BusinessObj
+    public class BusinessObj : Java.Lang.Object
     {
         protected XDataTable _tempTable;
         protected XDataRow _dataRow;
@@ -28,6 +29,8 @@ namespace MiveNia.Data.Ares.Data
         {
             _tableName = tableName;
         }
+
+        public BusinessObj(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
         public string TableName { get { return _tableName; } }
 
@@ -433,6 +436,7 @@ namespace MiveNia.Data.Ares.Data
             options.ReferencedAssemblies.Add("System.dll");
             options.ReferencedAssemblies.Add("System.Data.dll");
             options.ReferencedAssemblies.Add(typeof(BusinessObj).Assembly.Location);
+            options.ReferencedAssemblies.Add(typeof(Java.Lang.Object).Assembly.Location);
             CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromSource(options, source);
             if (results.Errors.HasErrors)
                 throw new Exception(string.Join("\n", results.Errors.Cast<CompilerError>().Select(e => e.ToString())));

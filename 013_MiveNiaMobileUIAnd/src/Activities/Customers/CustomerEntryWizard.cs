@@ -10,6 +10,7 @@ using Android.Content;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic.Misc;
+using Utils = MiveNia.Mobile.PresenterLogic.Misc.Utils;
 using MiveNia.Mobile.PresenterLogic.SaveHelpers;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using MiveNia.Mobile.UI.And.App.EntryWizard.Pages;

@@ -7,6 +7,7 @@ using Android.Content;
 using Android.Graphics;
 using Android.Views;
 using MiveNia.Core.Misc;
+using Utils = MiveNia.Core.Misc.Utils;
 using MiveNia.Data.Ares.ListContainers;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Localization.Device.PCL;

@@ -18,6 +18,7 @@ using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.Args;
 using MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers;
 using MiveNia.Mobile.PresenterLogic.Misc;
+using Utils = MiveNia.Mobile.PresenterLogic.Misc.Utils;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using MiveNia.Mobile.UI.And.App;
 using MiveNia.Mobile.UI.And.Fragments.Fulfillment;

@@ -7,6 +7,7 @@ using Android.App;
 using Android.OS;
 using MiveNia.Core.Attributes;
 using MiveNia.Core.Misc;
+using Utils = MiveNia.Core.Misc.Utils;
 using MiveNia.Mobile.PresenterLogic.Args;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Bus.Misc;

@@ -20,6 +20,7 @@ using MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers;
 using MiveNia.Mobile.PresenterLogic.Extensions;
 using MiveNia.Mobile.PresenterLogic.Favorites;
 using MiveNia.Mobile.PresenterLogic.Misc;
+using Utils = MiveNia.Mobile.PresenterLogic.Misc.Utils;
 using MiveNia.Mobile.PresenterLogic.SaveHelpers;
 using MiveNia.Mobile.PresenterLogic.Sync;
 using MiveNia.Mobile.UI.And.Fragments.CRMContacts;

@@ -11,6 +11,7 @@ using Android.Content.PM;
 using System;
 using Android.OS;
 using MiveNia.Mobile.PresenterLogic.Misc;
+using Utils = MiveNia.Mobile.PresenterLogic.Misc.Utils;
 using MiveNia.Core.Framework;
 
 namespace MiveNia.Mobile.UI.And.Activities.Prospects

@@ -11,6 +11,7 @@ using Android.Graphics;
 using Android.Views;
 using MiveNia.Core.Framework;
 using MiveNia.Core.Misc;
+using Utils = MiveNia.Core.Misc.Utils;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.UI.And.Views;

@@ -8,6 +8,7 @@ using Android.Views;
 using Android.Widget;
 using MiveNia.Core;
 using MiveNia.Core.Misc;
+using Utils = MiveNia.Core.Misc.Utils;
 using MiveNia.Core.Attributes;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.ListContainers;

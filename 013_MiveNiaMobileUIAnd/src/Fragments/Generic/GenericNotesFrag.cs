@@ -9,6 +9,7 @@ using MiveNia.Core.Framework;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.Misc;
+using Utils = MiveNia.Mobile.PresenterLogic.Misc.Utils;
 using MiveNia.Mobile.UI.And.App.BOHelpers;
 using MiveNia.Mobile.UI.And.Misc;
 using MiveNia.Mobile.UI.And.Views;

@@ -6,6 +6,7 @@ using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.Misc;
+using Utils = MiveNia.Mobile.PresenterLogic.Misc.Utils;
 using MiveNia.Mobile.UI.And.Activities;
 using MiveNia.Mobile.UI.And.Activities.SalesDocuments;
 using MiveNia.Mobile.UI.And.App.BOHelpers;

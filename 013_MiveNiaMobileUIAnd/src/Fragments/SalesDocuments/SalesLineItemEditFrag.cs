@@ -20,6 +20,7 @@ using MiveNia.Mobile.PresenterLogic.Args;
 using MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers;
 using MiveNia.Mobile.PresenterLogic.ListContainers;
 using MiveNia.Mobile.PresenterLogic.Misc;
+using Utils = MiveNia.Mobile.PresenterLogic.Misc.Utils;
 using MiveNia.Mobile.SharedConstants;
 using MiveNia.Mobile.UI.And.Activities;
 using MiveNia.Mobile.UI.And.Activities.EditLists;

@@ -454,7 +454,7 @@ namespace MiveNia.Mobile.PresenterLogic.Login
                         var storedEx = ExceptionStorageController.AddException(loginException.ToString(), errorMessage, ExceptionType.Prompt);
                         ShowPrompt(
                             ResourceMessages.Error,
-                            supplementaryErrorMessage + " " + errorMessage + Environment.NewLine + Environment.NewLine + ResourceMessages.PromptToLoginToOfflineMode,
+                            supplementaryErrorMessage + " " + errorMessage + System.Environment.NewLine + System.Environment.NewLine + ResourceMessages.PromptToLoginToOfflineMode,
                             ResourceControls.Yes,
                             async () =>
                             {

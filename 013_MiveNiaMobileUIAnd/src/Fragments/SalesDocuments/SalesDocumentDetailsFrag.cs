@@ -407,7 +407,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
 						if (canViewUnitPricing)
 							suppString.AppendFormat(@" @ {0:#,##0.00###}", item.Vals.Unit_Price);
 						if (PermissionsController.GetSecurityPermission<bool>("Can_View_Margins", false))
-							suppString.AppendFormat("{1}{0}: {2:#0.##}%", ResourceStrings.GrossMargin, Environment.NewLine, item.Vals.Curr_Margin_Pct);
+							suppString.AppendFormat("{1}{0}: {2:#0.##}%", ResourceStrings.GrossMargin, System.Environment.NewLine, item.Vals.Curr_Margin_Pct);
 						view.SuppBotView = new CaptionLabel(Activity, suppString.ToString())
 						{
 							Gravity = GravityFlags.Right

@@ -118,7 +118,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
             view.SuppTop = PermissionsController.GetSecurityPermission<bool>("Can_View_Doc_Totals", true)
                 ? Math.Round(doc.Vals.Total, doc.Vals.Currency_Decimals).ToString("#,##0.00###")
                 : string.Empty;
-            view.SuppBot = $"{doc.Vals.Sales_Doc_Type}{Environment.NewLine}{doc.Vals.Doc_Date.ToShortDateString()}";
+            view.SuppBot = $"{doc.Vals.Sales_Doc_Type}{System.Environment.NewLine}{doc.Vals.Doc_Date.ToShortDateString()}";
         }
     }
 }

@@ -81,6 +81,7 @@ namespace Android.Content
         public Intent PutExtra(string name, byte[] value) { ExtrasToWrite.Put(name, value); return this; }
         public Intent PutExtra(string name, Bundle value) { ExtrasToWrite.Put(name, value); return this; }
         public Intent PutExtra(string name, Intent value) { ExtrasToWrite.Put(name, value); return this; }
+        public Intent PutExtra(string name, Android.OS.IParcelable value) { ExtrasToWrite.Put(name, value); return this; }
         public Intent PutStringArrayListExtra(string name, IList<string> value) { ExtrasToWrite.Put(name, value == null ? null : new List<string>(value)); return this; }
         public Intent PutIntegerArrayListExtra(string name, IList<Java.Lang.Integer> value) { ExtrasToWrite.Put(name, value == null ? null : new List<Java.Lang.Integer>(value)); return this; }
 

@@ -86,7 +86,7 @@ namespace Android.Content.Res
         }
 
         /// <summary>A colour of the res folder's values (#RGB, #RRGGBB or #AARRGGBB).</summary>
-        public int GetColor(int id)
+        public Android.Graphics.Color GetColor(int id)
         {
             var name = Name(id).Value;
             var values = Path.Combine(_folder, "values");
@@ -98,7 +98,7 @@ namespace Android.Content.Res
             var text = value.Value.Trim();
             if (text.Length == 4)
                 text = "#" + text[1] + text[1] + text[2] + text[2] + text[3] + text[3];
-            return Android.Graphics.Color.ParseColor(text).ToArgb();
+            return Android.Graphics.Color.ParseColor(text);
         }
 
         public int GetColor(int id, Theme theme) { return GetColor(id); }

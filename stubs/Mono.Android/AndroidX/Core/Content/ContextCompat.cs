@@ -14,5 +14,10 @@ namespace AndroidX.Core.Content
         {
             return Permission.Granted;
         }
+
+        public static Drawable GetDrawable(Context context, int id)
+        {
+            return context.Resources.GetDrawable(id);
+        }
     }
 }

@@ -295,7 +295,7 @@ namespace MiveNia.Core.Misc
 			return text.ToString().Split('\n');
 		}
 
-		public static byte[] Zip(string str)
+		public static byte[] Zip(this string str)
 		{
 			using (var msi = new MemoryStream(Encoding.UTF8.GetBytes(str)))
 			using (var mso = new MemoryStream())
@@ -307,7 +307,7 @@ namespace MiveNia.Core.Misc
 			}
 		}
 
-		public static string Unzip(byte[] bytes)
+		public static string Unzip(this byte[] bytes)
 		{
 			using (var msi = new MemoryStream(bytes))
 			using (var mso = new MemoryStream())

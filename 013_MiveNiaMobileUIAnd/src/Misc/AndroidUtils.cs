@@ -709,7 +709,7 @@ namespace MiveNia.Mobile.UI.And.Misc
             return Bitmap.CreateScaledBitmap(bmp, newWidth, newHeight, true);
         }
 
-        public async static Task<Bitmap> LoadScaledImageAsync(byte[] bytes, double targetResolution = 500)
+        public async static Task<Bitmap> LoadScaledImageAsync(this byte[] bytes, double targetResolution = 500)
         {
             // The first decode reads only the bounds, so the sample size is known before any
             // pixels are allocated.

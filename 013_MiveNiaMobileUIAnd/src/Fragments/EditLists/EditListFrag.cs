@@ -5,6 +5,7 @@ using System.Threading;
 using AndroidX.Fragment.App;
 using Android.OS;
 using Android.Views;
+using Android.Views.InputMethods;
 using Android.Widget;
 using MiveNia.Core.EditLists;
 using MiveNia.Mobile.UI.And.Activities;

@@ -76,36 +76,7 @@ namespace Android.Runtime
         public static bool GetStaticBooleanField(IntPtr jclass, IntPtr jfieldID) => default;
         public static void SetField(IntPtr jobject, IntPtr jfieldID, bool val) { }
         public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, bool val) { }
-        public static sbyte CallByteMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => default;
-        public static unsafe sbyte CallByteMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => default;
-        public static sbyte CallNonvirtualByteMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => default;
-        public static unsafe sbyte CallNonvirtualByteMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => default;
-        public static sbyte CallStaticByteMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => default;
-        public static unsafe sbyte CallStaticByteMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => default;
-        public static sbyte GetByteField(IntPtr jobject, IntPtr jfieldID) => default;
-        public static sbyte GetStaticByteField(IntPtr jclass, IntPtr jfieldID) => default;
-        public static void SetField(IntPtr jobject, IntPtr jfieldID, sbyte val) { }
-        public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, sbyte val) { }
-        public static char CallCharMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => default;
-        public static unsafe char CallCharMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => default;
-        public static char CallNonvirtualCharMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => default;
-        public static unsafe char CallNonvirtualCharMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => default;
-        public static char CallStaticCharMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => default;
-        public static unsafe char CallStaticCharMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => default;
-        public static char GetCharField(IntPtr jobject, IntPtr jfieldID) => default;
-        public static char GetStaticCharField(IntPtr jclass, IntPtr jfieldID) => default;
-        public static void SetField(IntPtr jobject, IntPtr jfieldID, char val) { }
-        public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, char val) { }
-        public static short CallShortMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => default;
-        public static unsafe short CallShortMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => default;
-        public static short CallNonvirtualShortMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => default;
-        public static unsafe short CallNonvirtualShortMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => default;
         public static short CallStaticShortMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => default;
-        public static unsafe short CallStaticShortMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => default;
-        public static short GetShortField(IntPtr jobject, IntPtr jfieldID) => default;
-        public static short GetStaticShortField(IntPtr jclass, IntPtr jfieldID) => default;
-        public static void SetField(IntPtr jobject, IntPtr jfieldID, short val) { }
-        public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, short val) { }
         public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => default;
         public static unsafe int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => default;
         public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => default;
@@ -126,25 +97,5 @@ namespace Android.Runtime
         public static long GetStaticLongField(IntPtr jclass, IntPtr jfieldID) => default;
         public static void SetField(IntPtr jobject, IntPtr jfieldID, long val) { }
         public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, long val) { }
-        public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => default;
-        public static unsafe float CallFloatMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => default;
-        public static float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => default;
-        public static unsafe float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => default;
-        public static float CallStaticFloatMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => default;
-        public static unsafe float CallStaticFloatMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => default;
-        public static float GetFloatField(IntPtr jobject, IntPtr jfieldID) => default;
-        public static float GetStaticFloatField(IntPtr jclass, IntPtr jfieldID) => default;
-        public static void SetField(IntPtr jobject, IntPtr jfieldID, float val) { }
-        public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, float val) { }
-        public static double CallDoubleMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => default;
-        public static unsafe double CallDoubleMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => default;
-        public static double CallNonvirtualDoubleMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => default;
-        public static unsafe double CallNonvirtualDoubleMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => default;
-        public static double CallStaticDoubleMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => default;
-        public static unsafe double CallStaticDoubleMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => default;
-        public static double GetDoubleField(IntPtr jobject, IntPtr jfieldID) => default;
-        public static double GetStaticDoubleField(IntPtr jclass, IntPtr jfieldID) => default;
-        public static void SetField(IntPtr jobject, IntPtr jfieldID, double val) { }
-        public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, double val) { }
     }
 }

@@ -5,6 +5,8 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Android.App;
 using Android.OS;
+using Android.Content;
+using MiveNia.Mobile.UI.And.App.BOHelpers;
 using MiveNia.Core.Attributes;
 using MiveNia.Core.Misc;
 using Utils = MiveNia.Core.Misc.Utils;
@@ -256,12 +258,12 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
         }
 
         /// <summary>
-        /// Builds the page sequence after the base end action. The conversion info is fetched off
-        /// the UI thread, and pages are added back on the UI thread.
+        /// Builds the page sequence behind the spinner. The conversion info is fetched off the UI
+        /// thread, and pages are added back on the UI thread.
         /// </summary>
-        protected override void WizardEndAction()
+        protected override void LoadPages()
         {
-            base.WizardEndAction();
+            Loading = true;
             Task.Run(() => 
             {
                     ConvertOpportunityToQuoteInfo info = null;
@@ -328,6 +330,32 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
                         GoToNextPage();
                     });
             });             
+        }
+
+        /// <summary>
+        /// Converts off the UI thread; the new quote's IDs go back to the opportunity card, which
+        /// opens it. On failure the error is shown and the wizard stays open.
+        /// </summary>
+        protected override void WizardEndAction()
+        {
+            base.WizardEndAction();
+            Task.Run(() =>
+            {
+                var result = OpportunityUtils.ConvertToQuote(SavedOpportunity.Vals.Opportunity_ID, SavedCompany, SavedCustomerAddr, CopyOpportunityContacts);
+                RunOnUiThread(() =>
+                {
+                    Loading = false;
+                    if (!result.Succeeded)
+                    {
+                        MessageBuilder.ShowOperationResultError(this, result);
+                        return;
+                    }
+                    var data = new Intent();
+                    data.PutExtra("IDs", new SalesDocumentHelper { BO = result.Result }.GetIds());
+                    SetResult(Result.Ok, data);
+                    Finish();
+                });
+            });
         }
 
         #endregion

@@ -126,6 +126,14 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
             get { return GetIds(); }
         }
 
+        /// <summary>
+        /// Identifiers of the record being edited; none unless a helper names them.
+        /// </summary>
+        public virtual List<PresenterLogic.EditIdentifier.EditIdentifier> GetEditIdentifiersForBO(T BO)
+        {
+            return new List<PresenterLogic.EditIdentifier.EditIdentifier>();
+        }
+
         public virtual string[] GetIds()
         {
             var result = new List<string>();

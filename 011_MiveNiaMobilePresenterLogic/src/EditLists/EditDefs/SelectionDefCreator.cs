@@ -1,0 +1,6 @@
+namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
+{
+	public static class SelectionDefCreator
+	{
+	}
+}

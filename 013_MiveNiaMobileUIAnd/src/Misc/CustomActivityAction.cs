@@ -1,0 +1,6 @@
+namespace MiveNia.Mobile.UI.And.Misc
+{
+	public static class CustomActivityAction
+	{
+	}
+}

@@ -310,7 +310,7 @@ namespace MiveNia.Mobile.Bus {
         /// record. Address_Code is blanked after the copy so the new record does not carry the main
         /// address's key.
         /// </summary>
-        public void PopulateWithCustomerInfo(Customer cust, CustomerAddr mainAddr) {
+        public void PopulateWithCustomerInfo(Customer cust, CustomerAddr mainAddr = null) {
             Vals.Customer_Num = cust.Vals.Customer_Num;
 
             if (mainAddr != null) {

@@ -1478,6 +1478,11 @@ namespace MiveNia.Mobile.Bus
                 Vals.Ship_To_Addr_Compiled = compiledAddr;
         }
 
+        public string FormatAddress(bool isBillTo)
+        {
+            return MiveNia.Mobile.Bus.Misc.BusinessObjectUtils.FormatAddress(this, isBillTo);
+        }
+
         /// <summary>
         /// These columns are left out when checking for changes. Their values are derived (totals,
         /// margins, compiled addresses) or they are copied bill-to fields.

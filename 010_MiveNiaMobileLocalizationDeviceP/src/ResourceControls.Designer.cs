@@ -260,6 +260,12 @@ namespace MiveNia.Mobile.Localization.Device.PCL {
             }
         }
         
+        public static string AttachItem {
+            get {
+                return ResourceManager.GetString("AttachItem", resourceCulture);
+            }
+        }
+        
         public static string AuditTab {
             get {
                 return ResourceManager.GetString("AuditTab", resourceCulture);
@@ -347,6 +353,12 @@ namespace MiveNia.Mobile.Localization.Device.PCL {
         public static string ClearSchedule {
             get {
                 return ResourceManager.GetString("ClearSchedule", resourceCulture);
+            }
+        }
+        
+        public static string Close {
+            get {
+                return ResourceManager.GetString("Close", resourceCulture);
             }
         }
         
@@ -1391,6 +1403,12 @@ namespace MiveNia.Mobile.Localization.Device.PCL {
         public static string PropertiesTab {
             get {
                 return ResourceManager.GetString("PropertiesTab", resourceCulture);
+            }
+        }
+        
+        public static string ProspectConversion {
+            get {
+                return ResourceManager.GetString("ProspectConversion", resourceCulture);
             }
         }
         

@@ -1046,6 +1046,12 @@ namespace MiveNia.Mobile.Localization.Device.PCL {
             }
         }
         
+        public static string DocTabsCannotLoadNoDocIdAcknowledge {
+            get {
+                return ResourceManager.GetString("DocTabsCannotLoadNoDocIdAcknowledge", resourceCulture);
+            }
+        }
+        
         public static string DocTypeDoesNotSupportHolds {
             get {
                 return ResourceManager.GetString("DocTypeDoesNotSupportHolds", resourceCulture);
@@ -1994,6 +2000,18 @@ namespace MiveNia.Mobile.Localization.Device.PCL {
             }
         }
         
+        public static string InventoryItemNotFound {
+            get {
+                return ResourceManager.GetString("InventoryItemNotFound", resourceCulture);
+            }
+        }
+        
+        public static string InventoryLookupAlert {
+            get {
+                return ResourceManager.GetString("InventoryLookupAlert", resourceCulture);
+            }
+        }
+        
         public static string Invalid {
             get {
                 return ResourceManager.GetString("Invalid", resourceCulture);
@@ -2249,6 +2267,12 @@ namespace MiveNia.Mobile.Localization.Device.PCL {
         public static string Manually {
             get {
                 return ResourceManager.GetString("Manually", resourceCulture);
+            }
+        }
+        
+        public static string MakeSureCardExistAndTryAgainLater {
+            get {
+                return ResourceManager.GetString("MakeSureCardExistAndTryAgainLater", resourceCulture);
             }
         }
         

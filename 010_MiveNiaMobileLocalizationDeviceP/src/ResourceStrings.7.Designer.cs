@@ -485,6 +485,15 @@ namespace MiveNia.Mobile.Localization.Device.PCL {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Customer number does not exist.
+        /// </summary>
+        public static string CustomerNumberDoesNotExist {
+            get {
+                return ResourceManager.GetString("CustomerNumberDoesNotExist", Culture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Customer is on hold..
         /// </summary>
         public static string CustomerOnHold {

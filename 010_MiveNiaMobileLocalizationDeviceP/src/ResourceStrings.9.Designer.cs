@@ -467,6 +467,12 @@ namespace MiveNia.Mobile.Localization.Device.PCL
             }
         }
         
+        public static string SaveResult {
+            get {
+                return ResourceManager.GetString("SaveResult", Culture);
+            }
+        }
+        
         public static string ScanSalesLineItems {
             get {
                 return ResourceManager.GetString("ScanSalesLineItems", Culture);

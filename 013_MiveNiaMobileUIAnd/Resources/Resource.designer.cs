@@ -691,8 +691,8 @@ namespace MiveNia.Mobile.UI.And
 			// aapt resource value: 0x7F08000A
 			public const int AddNoteText = 2131230730;
 			
-			// aapt resource value: 0x7F080077
-			public const int ChooseReportButton = 2131230839;
+			// aapt resource value: 0x7F080079
+			public const int ChooseReportButton = 2131230841;
 			
 			// aapt resource value: 0x7F08000B
 			public const int CloseImageHost = 2131230731;
@@ -706,89 +706,89 @@ namespace MiveNia.Mobile.UI.And
 			// aapt resource value: 0x7F080007
 			public const int Controls_Buttons_Right = 2131230727;
 			
-			// aapt resource value: 0x7F080021
-			public const int DecimalNumberTitle = 2131230753;
-			
 			// aapt resource value: 0x7F080023
-			public const int DecimalNumberValue = 2131230755;
+			public const int DecimalNumberTitle = 2131230755;
 			
-			// aapt resource value: 0x7F080022
-			public const int Down = 2131230754;
+			// aapt resource value: 0x7F080025
+			public const int DecimalNumberValue = 2131230757;
 			
-			// aapt resource value: 0x7F080049
-			public const int GraphSettings_beginDateEditText = 2131230793;
-			
-			// aapt resource value: 0x7F080048
-			public const int GraphSettings_beginDateTextView = 2131230792;
-			
-			// aapt resource value: 0x7F08004E
-			public const int GraphSettings_breakByButton = 2131230798;
-			
-			// aapt resource value: 0x7F08004D
-			public const int GraphSettings_breakByText = 2131230797;
-			
-			// aapt resource value: 0x7F08004C
-			public const int GraphSettings_breakByTextView = 2131230796;
+			// aapt resource value: 0x7F080024
+			public const int Down = 2131230756;
 			
 			// aapt resource value: 0x7F08004B
-			public const int GraphSettings_endDateEditText = 2131230795;
+			public const int GraphSettings_beginDateEditText = 2131230795;
 			
 			// aapt resource value: 0x7F08004A
-			public const int GraphSettings_endDateTextView = 2131230794;
-			
-			// aapt resource value: 0x7F080051
-			public const int GraphSettings_graphPlotButton = 2131230801;
+			public const int GraphSettings_beginDateTextView = 2131230794;
 			
 			// aapt resource value: 0x7F080050
-			public const int GraphSettings_graphPlotText = 2131230800;
+			public const int GraphSettings_breakByButton = 2131230800;
 			
 			// aapt resource value: 0x7F08004F
-			public const int GraphSettings_graphPlotTextView = 2131230799;
+			public const int GraphSettings_breakByText = 2131230799;
 			
-			// aapt resource value: 0x7F080057
-			public const int GraphSettings_rotateAxisLabelsSwitch = 2131230807;
+			// aapt resource value: 0x7F08004E
+			public const int GraphSettings_breakByTextView = 2131230798;
 			
-			// aapt resource value: 0x7F080056
-			public const int GraphSettings_rotateAxisLabelsTextView = 2131230806;
+			// aapt resource value: 0x7F08004D
+			public const int GraphSettings_endDateEditText = 2131230797;
 			
-			// aapt resource value: 0x7F080055
-			public const int GraphSettings_staggerAxisLabelsSwitch = 2131230805;
-			
-			// aapt resource value: 0x7F080054
-			public const int GraphSettings_staggerAxisLabelsTextView = 2131230804;
+			// aapt resource value: 0x7F08004C
+			public const int GraphSettings_endDateTextView = 2131230796;
 			
 			// aapt resource value: 0x7F080053
-			public const int GraphSettings_valueLabelsSwitch = 2131230803;
+			public const int GraphSettings_graphPlotButton = 2131230803;
 			
 			// aapt resource value: 0x7F080052
-			public const int GraphSettings_valueLabelsTextView = 2131230802;
+			public const int GraphSettings_graphPlotText = 2131230802;
 			
-			// aapt resource value: 0x7F080067
-			public const int ItemScanBtnMinus = 2131230823;
+			// aapt resource value: 0x7F080051
+			public const int GraphSettings_graphPlotTextView = 2131230801;
+			
+			// aapt resource value: 0x7F080059
+			public const int GraphSettings_rotateAxisLabelsSwitch = 2131230809;
+			
+			// aapt resource value: 0x7F080058
+			public const int GraphSettings_rotateAxisLabelsTextView = 2131230808;
+			
+			// aapt resource value: 0x7F080057
+			public const int GraphSettings_staggerAxisLabelsSwitch = 2131230807;
+			
+			// aapt resource value: 0x7F080056
+			public const int GraphSettings_staggerAxisLabelsTextView = 2131230806;
+			
+			// aapt resource value: 0x7F080055
+			public const int GraphSettings_valueLabelsSwitch = 2131230805;
+			
+			// aapt resource value: 0x7F080054
+			public const int GraphSettings_valueLabelsTextView = 2131230804;
 			
 			// aapt resource value: 0x7F080069
-			public const int ItemScanBtnPlus = 2131230825;
+			public const int ItemScanBtnMinus = 2131230825;
 			
-			// aapt resource value: 0x7F080066
-			public const int ItemScanLblItemNum = 2131230822;
+			// aapt resource value: 0x7F08006B
+			public const int ItemScanBtnPlus = 2131230827;
 			
 			// aapt resource value: 0x7F080068
-			public const int ItemScanTxtQty = 2131230824;
+			public const int ItemScanLblItemNum = 2131230824;
 			
-			// aapt resource value: 0x7F080075
-			public const int PrintingReportTitle = 2131230837;
+			// aapt resource value: 0x7F08006A
+			public const int ItemScanTxtQty = 2131230826;
 			
-			// aapt resource value: 0x7F080076
-			public const int ReportText = 2131230838;
+			// aapt resource value: 0x7F080077
+			public const int PrintingReportTitle = 2131230839;
+			
+			// aapt resource value: 0x7F080078
+			public const int ReportText = 2131230840;
 			
 			// aapt resource value: 0x7F080014
 			public const int SettingsImageButton = 2131230740;
 			
-			// aapt resource value: 0x7F080015
-			public const int TexviewId = 2131230741;
+			// aapt resource value: 0x7F080017
+			public const int TexviewId = 2131230743;
 			
-			// aapt resource value: 0x7F080024
-			public const int Up = 2131230756;
+			// aapt resource value: 0x7F080026
+			public const int Up = 2131230758;
 			
 			// aapt resource value: 0x7F08000E
 			public const int and_data_list_list_item_content_description_lbl = 2131230734;
@@ -799,179 +799,185 @@ namespace MiveNia.Mobile.UI.And
 			// aapt resource value: 0x7F08000F
 			public const int and_data_list_list_item_img_checked = 2131230735;
 			
-			// aapt resource value: 0x7F080041
-			public const int btnAdd = 2131230785;
-			
-			// aapt resource value: 0x7F08003E
-			public const int btnBack = 2131230782;
-			
-			// aapt resource value: 0x7F080047
-			public const int btnCancel = 2131230791;
-			
-			// aapt resource value: 0x7F080019
-			public const int btnClear = 2131230745;
-			
-			// aapt resource value: 0x7F08005A
-			public const int btnDate = 2131230810;
-			
-			// aapt resource value: 0x7F08005E
-			public const int btnDec = 2131230814;
-			
-			// aapt resource value: 0x7F080018
-			public const int btnFind = 2131230744;
-			
-			// aapt resource value: 0x7F080045
-			public const int btnGenKey = 2131230789;
-			
-			// aapt resource value: 0x7F080060
-			public const int btnInc = 2131230816;
+			// aapt resource value: 0x7F080043
+			public const int btnAdd = 2131230787;
 			
 			// aapt resource value: 0x7F080040
-			public const int btnMenu = 2131230784;
+			public const int btnBack = 2131230784;
 			
-			// aapt resource value: 0x7F080061
-			public const int btnNext = 2131230817;
+			// aapt resource value: 0x7F080049
+			public const int btnCancel = 2131230793;
 			
-			// aapt resource value: 0x7F080046
-			public const int btnSaveKey = 2131230790;
+			// aapt resource value: 0x7F08001B
+			public const int btnClear = 2131230747;
 			
-			// aapt resource value: 0x7F08007A
-			public const int btnSearchItemNumber = 2131230842;
+			// aapt resource value: 0x7F08005C
+			public const int btnDate = 2131230812;
 			
-			// aapt resource value: 0x7F080020
-			public const int btn_InventoryGrid_ToggleImages = 2131230752;
+			// aapt resource value: 0x7F080060
+			public const int btnDec = 2131230816;
+			
+			// aapt resource value: 0x7F08001A
+			public const int btnFind = 2131230746;
+			
+			// aapt resource value: 0x7F080047
+			public const int btnGenKey = 2131230791;
+			
+			// aapt resource value: 0x7F080062
+			public const int btnInc = 2131230818;
+			
+			// aapt resource value: 0x7F080042
+			public const int btnMenu = 2131230786;
+			
+			// aapt resource value: 0x7F080063
+			public const int btnNext = 2131230819;
+			
+			// aapt resource value: 0x7F080048
+			public const int btnSaveKey = 2131230792;
+			
+			// aapt resource value: 0x7F08007C
+			public const int btnSearchItemNumber = 2131230844;
+			
+			// aapt resource value: 0x7F080022
+			public const int btn_InventoryGrid_ToggleImages = 2131230754;
 			
 			// aapt resource value: 0x7F080013
 			public const int cancel = 2131230739;
 			
-			// aapt resource value: 0x7F08001F
-			public const int catalog_items_detail_pane = 2131230751;
+			// aapt resource value: 0x7F080021
+			public const int catalog_items_detail_pane = 2131230753;
 			
-			// aapt resource value: 0x7F08006D
-			public const int cellIcon = 2131230829;
+			// aapt resource value: 0x7F080015
+			public const int catalog_row_header = 2131230741;
 			
-			// aapt resource value: 0x7F080065
-			public const int checkbox = 2131230821;
+			// aapt resource value: 0x7F080016
+			public const int catalog_row_items = 2131230742;
 			
-			// aapt resource value: 0x7F080027
-			public const int copyBtn = 2131230759;
+			// aapt resource value: 0x7F08006F
+			public const int cellIcon = 2131230831;
 			
-			// aapt resource value: 0x7F08003D
-			public const int emailReportBtn_Send = 2131230781;
-			
-			// aapt resource value: 0x7F08003A
-			public const int emailReport_bccButton = 2131230778;
-			
-			// aapt resource value: 0x7F080038
-			public const int emailReport_bccPlaceholder = 2131230776;
-			
-			// aapt resource value: 0x7F080039
-			public const int emailReport_bccText = 2131230777;
-			
-			// aapt resource value: 0x7F080037
-			public const int emailReport_ccButton = 2131230775;
-			
-			// aapt resource value: 0x7F080035
-			public const int emailReport_ccPlaceholder = 2131230773;
-			
-			// aapt resource value: 0x7F080036
-			public const int emailReport_ccText = 2131230774;
-			
-			// aapt resource value: 0x7F08003C
-			public const int emailReport_emailSubject = 2131230780;
-			
-			// aapt resource value: 0x7F080028
-			public const int emailReport_fromPlaceholder = 2131230760;
+			// aapt resource value: 0x7F080067
+			public const int checkbox = 2131230823;
 			
 			// aapt resource value: 0x7F080029
-			public const int emailReport_fromSpinner = 2131230761;
+			public const int copyBtn = 2131230761;
 			
-			// aapt resource value: 0x7F08002B
-			public const int emailReport_fromSpinnerBtn = 2131230763;
+			// aapt resource value: 0x7F08003F
+			public const int emailReportBtn_Send = 2131230783;
 			
-			// aapt resource value: 0x7F08002A
-			public const int emailReport_fromSpinnerText = 2131230762;
+			// aapt resource value: 0x7F08003C
+			public const int emailReport_bccButton = 2131230780;
 			
-			// aapt resource value: 0x7F08002C
-			public const int emailReport_reportPlaceholder = 2131230764;
-			
-			// aapt resource value: 0x7F08002E
-			public const int emailReport_reportSpinnerBtn = 2131230766;
-			
-			// aapt resource value: 0x7F08002D
-			public const int emailReport_reportSpinnerText = 2131230765;
+			// aapt resource value: 0x7F08003A
+			public const int emailReport_bccPlaceholder = 2131230778;
 			
 			// aapt resource value: 0x7F08003B
-			public const int emailReport_subjectPlaceholder = 2131230779;
+			public const int emailReport_bccText = 2131230779;
 			
-			// aapt resource value: 0x7F08002F
-			public const int emailReport_templatePlaceholder = 2131230767;
+			// aapt resource value: 0x7F080039
+			public const int emailReport_ccButton = 2131230777;
 			
-			// aapt resource value: 0x7F080031
-			public const int emailReport_templateSpinnerBtn = 2131230769;
+			// aapt resource value: 0x7F080037
+			public const int emailReport_ccPlaceholder = 2131230775;
+			
+			// aapt resource value: 0x7F080038
+			public const int emailReport_ccText = 2131230776;
+			
+			// aapt resource value: 0x7F08003E
+			public const int emailReport_emailSubject = 2131230782;
+			
+			// aapt resource value: 0x7F08002A
+			public const int emailReport_fromPlaceholder = 2131230762;
+			
+			// aapt resource value: 0x7F08002B
+			public const int emailReport_fromSpinner = 2131230763;
+			
+			// aapt resource value: 0x7F08002D
+			public const int emailReport_fromSpinnerBtn = 2131230765;
+			
+			// aapt resource value: 0x7F08002C
+			public const int emailReport_fromSpinnerText = 2131230764;
+			
+			// aapt resource value: 0x7F08002E
+			public const int emailReport_reportPlaceholder = 2131230766;
 			
 			// aapt resource value: 0x7F080030
-			public const int emailReport_templateSpinnerText = 2131230768;
+			public const int emailReport_reportSpinnerBtn = 2131230768;
 			
-			// aapt resource value: 0x7F080034
-			public const int emailReport_toButton = 2131230772;
+			// aapt resource value: 0x7F08002F
+			public const int emailReport_reportSpinnerText = 2131230767;
 			
-			// aapt resource value: 0x7F080032
-			public const int emailReport_toPlaceholder = 2131230770;
+			// aapt resource value: 0x7F08003D
+			public const int emailReport_subjectPlaceholder = 2131230781;
+			
+			// aapt resource value: 0x7F080031
+			public const int emailReport_templatePlaceholder = 2131230769;
 			
 			// aapt resource value: 0x7F080033
-			public const int emailReport_toText = 2131230771;
+			public const int emailReport_templateSpinnerBtn = 2131230771;
+			
+			// aapt resource value: 0x7F080032
+			public const int emailReport_templateSpinnerText = 2131230770;
+			
+			// aapt resource value: 0x7F080036
+			public const int emailReport_toButton = 2131230774;
+			
+			// aapt resource value: 0x7F080034
+			public const int emailReport_toPlaceholder = 2131230772;
+			
+			// aapt resource value: 0x7F080035
+			public const int emailReport_toText = 2131230773;
 			
 			// aapt resource value: 0x7F080008
 			public const int fragContainerAllViewable = 2131230728;
 			
-			// aapt resource value: 0x7F08006C
-			public const int imgChecked = 2131230828;
+			// aapt resource value: 0x7F08006E
+			public const int imgChecked = 2131230830;
 			
-			// aapt resource value: 0x7F08005D
-			public const int imgViewValue = 2131230813;
-			
-			// aapt resource value: 0x7F08007B
-			public const int item_label = 2131230843;
-			
-			// aapt resource value: 0x7F08007C
-			public const int item_status = 2131230844;
-			
-			// aapt resource value: 0x7F080064
-			public const int lblCaption = 2131230820;
-			
-			// aapt resource value: 0x7F08006B
-			public const int lblDescription = 2131230827;
-			
-			// aapt resource value: 0x7F080058
-			public const int lblEditCaption = 2131230808;
-			
-			// aapt resource value: 0x7F08005B
-			public const int lblEditValue = 2131230811;
-			
-			// aapt resource value: 0x7F080043
-			public const int lblErrorMessage = 2131230787;
-			
-			// aapt resource value: 0x7F08005C
-			public const int lblNoImg = 2131230812;
-			
-			// aapt resource value: 0x7F08006A
-			public const int lblValue = 2131230826;
-			
-			// aapt resource value: 0x7F08001C
-			public const int linearlayout_container = 2131230748;
-			
-			// aapt resource value: 0x7F08001D
-			public const int listMenu = 2131230749;
-			
-			// aapt resource value: 0x7F080016
-			public const int llSearchBar = 2131230742;
-			
-			// aapt resource value: 0x7F08001E
-			public const int main_holder = 2131230750;
+			// aapt resource value: 0x7F08005F
+			public const int imgViewValue = 2131230815;
 			
 			// aapt resource value: 0x7F08007D
-			public const int markChoice = 2131230845;
+			public const int item_label = 2131230845;
+			
+			// aapt resource value: 0x7F08007E
+			public const int item_status = 2131230846;
+			
+			// aapt resource value: 0x7F080066
+			public const int lblCaption = 2131230822;
+			
+			// aapt resource value: 0x7F08006D
+			public const int lblDescription = 2131230829;
+			
+			// aapt resource value: 0x7F08005A
+			public const int lblEditCaption = 2131230810;
+			
+			// aapt resource value: 0x7F08005D
+			public const int lblEditValue = 2131230813;
+			
+			// aapt resource value: 0x7F080045
+			public const int lblErrorMessage = 2131230789;
+			
+			// aapt resource value: 0x7F08005E
+			public const int lblNoImg = 2131230814;
+			
+			// aapt resource value: 0x7F08006C
+			public const int lblValue = 2131230828;
+			
+			// aapt resource value: 0x7F08001E
+			public const int linearlayout_container = 2131230750;
+			
+			// aapt resource value: 0x7F08001F
+			public const int listMenu = 2131230751;
+			
+			// aapt resource value: 0x7F080018
+			public const int llSearchBar = 2131230744;
+			
+			// aapt resource value: 0x7F080020
+			public const int main_holder = 2131230752;
+			
+			// aapt resource value: 0x7F08007F
+			public const int markChoice = 2131230847;
 			
 			// aapt resource value: 0x7F080003
 			public const int mi_sortAlphabeticallyAsc = 2131230723;
@@ -988,32 +994,32 @@ namespace MiveNia.Mobile.UI.And
 			// aapt resource value: 0x7F080002
 			public const int mi_sortOldestToNewest = 2131230722;
 			
-			// aapt resource value: 0x7F080063
-			public const int overdueMark = 2131230819;
+			// aapt resource value: 0x7F080065
+			public const int overdueMark = 2131230821;
 			
-			// aapt resource value: 0x7F08001B
-			public const int overlay = 2131230747;
+			// aapt resource value: 0x7F08001D
+			public const int overlay = 2131230749;
 			
-			// aapt resource value: 0x7F08003F
-			public const int page_header_title = 2131230783;
+			// aapt resource value: 0x7F080041
+			public const int page_header_title = 2131230785;
 			
-			// aapt resource value: 0x7F08001A
-			public const int pbLoading = 2131230746;
+			// aapt resource value: 0x7F08001C
+			public const int pbLoading = 2131230748;
 			
-			// aapt resource value: 0x7F080042
-			public const int progressBar = 2131230786;
-			
-			// aapt resource value: 0x7F080070
-			public const int quantity_select_decrease = 2131230832;
+			// aapt resource value: 0x7F080044
+			public const int progressBar = 2131230788;
 			
 			// aapt resource value: 0x7F080072
-			public const int quantity_select_increase = 2131230834;
+			public const int quantity_select_decrease = 2131230834;
+			
+			// aapt resource value: 0x7F080074
+			public const int quantity_select_increase = 2131230836;
+			
+			// aapt resource value: 0x7F080073
+			public const int quantity_select_value = 2131230835;
 			
 			// aapt resource value: 0x7F080071
-			public const int quantity_select_value = 2131230833;
-			
-			// aapt resource value: 0x7F08006F
-			public const int quantity_select_value_name = 2131230831;
+			public const int quantity_select_value_name = 2131230833;
 			
 			// aapt resource value: 0x7F080011
 			public const int search = 2131230737;
@@ -1027,44 +1033,44 @@ namespace MiveNia.Mobile.UI.And
 			// aapt resource value: 0x7F080009
 			public const int syncIcon = 2131230729;
 			
-			// aapt resource value: 0x7F080078
-			public const int tvLabel = 2131230840;
+			// aapt resource value: 0x7F08007A
+			public const int tvLabel = 2131230842;
 			
-			// aapt resource value: 0x7F080025
-			public const int tvTextDef = 2131230757;
+			// aapt resource value: 0x7F080027
+			public const int tvTextDef = 2131230759;
 			
-			// aapt resource value: 0x7F080026
-			public const int tvValue = 2131230758;
+			// aapt resource value: 0x7F080028
+			public const int tvValue = 2131230760;
 			
-			// aapt resource value: 0x7F080079
-			public const int tvValueNonSelectable = 2131230841;
+			// aapt resource value: 0x7F08007B
+			public const int tvValueNonSelectable = 2131230843;
 			
-			// aapt resource value: 0x7F080062
-			public const int txtAcct = 2131230818;
+			// aapt resource value: 0x7F080064
+			public const int txtAcct = 2131230820;
 			
-			// aapt resource value: 0x7F08007E
-			public const int txtChoice = 2131230846;
+			// aapt resource value: 0x7F080080
+			public const int txtChoice = 2131230848;
 			
-			// aapt resource value: 0x7F080059
-			public const int txtDate = 2131230809;
+			// aapt resource value: 0x7F08005B
+			public const int txtDate = 2131230811;
 			
-			// aapt resource value: 0x7F080073
-			public const int txtMainLbl = 2131230835;
+			// aapt resource value: 0x7F080075
+			public const int txtMainLbl = 2131230837;
 			
-			// aapt resource value: 0x7F080044
-			public const int txtNewKey = 2131230788;
+			// aapt resource value: 0x7F080046
+			public const int txtNewKey = 2131230790;
 			
-			// aapt resource value: 0x7F080017
-			public const int txtSearch = 2131230743;
+			// aapt resource value: 0x7F080019
+			public const int txtSearch = 2131230745;
 			
-			// aapt resource value: 0x7F080074
-			public const int txtSubLbl = 2131230836;
+			// aapt resource value: 0x7F080076
+			public const int txtSubLbl = 2131230838;
 			
-			// aapt resource value: 0x7F08005F
-			public const int txtValue = 2131230815;
+			// aapt resource value: 0x7F080061
+			public const int txtValue = 2131230817;
 			
-			// aapt resource value: 0x7F08006E
-			public const int val_TextView = 2131230830;
+			// aapt resource value: 0x7F080070
+			public const int val_TextView = 2131230832;
 			
 			static Id()
 			{
@@ -1082,71 +1088,71 @@ namespace MiveNia.Mobile.UI.And
 			// aapt resource value: 0x7F030000
 			public const int AddNoteView = 2130903040;
 			
-			// aapt resource value: 0x7F030003
-			public const int ChooseTypeListviewItem = 2130903043;
-			
 			// aapt resource value: 0x7F030004
-			public const int CustomerList = 2130903044;
+			public const int ChooseTypeListviewItem = 2130903044;
 			
 			// aapt resource value: 0x7F030005
-			public const int DecimalNumberRow = 2130903045;
+			public const int CustomerList = 2130903045;
 			
 			// aapt resource value: 0x7F030006
-			public const int EditListTextHolder = 2130903046;
+			public const int DecimalNumberRow = 2130903046;
 			
-			// aapt resource value: 0x7F030008
-			public const int FormLayout = 2130903048;
+			// aapt resource value: 0x7F030007
+			public const int EditListTextHolder = 2130903047;
 			
-			// aapt resource value: 0x7F03000A
-			public const int FragGraphSettings = 2130903050;
+			// aapt resource value: 0x7F030009
+			public const int FormLayout = 2130903049;
 			
 			// aapt resource value: 0x7F03000B
-			public const int HolderDate = 2130903051;
+			public const int FragGraphSettings = 2130903051;
 			
 			// aapt resource value: 0x7F03000C
-			public const int HolderDisplay = 2130903052;
+			public const int HolderDate = 2130903052;
 			
 			// aapt resource value: 0x7F03000D
-			public const int HolderImage = 2130903053;
+			public const int HolderDisplay = 2130903053;
 			
 			// aapt resource value: 0x7F03000E
-			public const int HolderNumber = 2130903054;
+			public const int HolderImage = 2130903054;
 			
 			// aapt resource value: 0x7F03000F
-			public const int HolderSelect = 2130903055;
+			public const int HolderNumber = 2130903055;
 			
 			// aapt resource value: 0x7F030010
-			public const int HolderText = 2130903056;
+			public const int HolderSelect = 2130903056;
 			
-			// aapt resource value: 0x7F030015
-			public const int LotNumListItemContentView = 2130903061;
+			// aapt resource value: 0x7F030011
+			public const int HolderText = 2130903057;
 			
 			// aapt resource value: 0x7F030016
-			public const int MenuDrawerListRow = 2130903062;
+			public const int LotNumListItemContentView = 2130903062;
 			
 			// aapt resource value: 0x7F030017
-			public const int MenuDrawerListRowValue = 2130903063;
+			public const int MenuDrawerListRow = 2130903063;
 			
 			// aapt resource value: 0x7F030018
-			public const int QuantitySelectParts = 2130903064;
+			public const int MenuDrawerListRowValue = 2130903064;
 			
-			// aapt resource value: 0x7F03001A
-			public const int ReportRow = 2130903066;
+			// aapt resource value: 0x7F030019
+			public const int QuantitySelectParts = 2130903065;
 			
 			// aapt resource value: 0x7F03001B
-			public const int SalesLineItemEditItemNumberView = 2130903067;
+			public const int ReportRow = 2130903067;
 			
 			// aapt resource value: 0x7F03001C
-			public const int SalesLineItemEditItemNumberView_Enter = 2130903068;
+			public const int SalesLineItemEditItemNumberView = 2130903068;
 			
 			// aapt resource value: 0x7F03001D
-			public const int SalesLineItemEditItemNumberView_Large = 2130903069;
+			public const int SalesLineItemEditItemNumberView_Enter = 2130903069;
 			
 			// aapt resource value: 0x7F03001E
-			public const int SimpleListItem2 = 2130903070;
+			public const int SalesLineItemEditItemNumberView_Large = 2130903070;
 			
-			// aapt resource value: 0x7F030020
-			public const int TextViewMedium = 2130903072;
+			// aapt resource value: 0x7F03001F
+			public const int SimpleListItem2 = 2130903071;
+			
+			// aapt resource value: 0x7F030021
+			public const int TextViewMedium = 2130903073;
 			
 			// aapt resource value: 0x7F030001
 			public const int and_data_list_list_item_content = 2130903041;
@@ -1154,35 +1160,38 @@ namespace MiveNia.Mobile.UI.And
 			// aapt resource value: 0x7F030002
 			public const int and_searchbarcontrol = 2130903042;
 			
-			// aapt resource value: 0x7F030007
-			public const int email_report_layout = 2130903047;
+			// aapt resource value: 0x7F030003
+			public const int catalog_item_row = 2130903043;
 			
-			// aapt resource value: 0x7F030009
-			public const int frag_key_resolution = 2130903049;
+			// aapt resource value: 0x7F030008
+			public const int email_report_layout = 2130903048;
 			
-			// aapt resource value: 0x7F030011
-			public const int list_delinq_acct_item = 2130903057;
+			// aapt resource value: 0x7F03000A
+			public const int frag_key_resolution = 2130903050;
 			
 			// aapt resource value: 0x7F030012
-			public const int list_item_bool_edit_holder = 2130903058;
+			public const int list_delinq_acct_item = 2130903058;
 			
 			// aapt resource value: 0x7F030013
-			public const int list_item_scan = 2130903059;
+			public const int list_item_bool_edit_holder = 2130903059;
 			
 			// aapt resource value: 0x7F030014
-			public const int list_item_scan_item = 2130903060;
+			public const int list_item_scan = 2130903060;
 			
-			// aapt resource value: 0x7F030019
-			public const int queued_forward_layout = 2130903065;
+			// aapt resource value: 0x7F030015
+			public const int list_item_scan_item = 2130903061;
 			
-			// aapt resource value: 0x7F03001F
-			public const int sync_status_item = 2130903071;
+			// aapt resource value: 0x7F03001A
+			public const int queued_forward_layout = 2130903066;
 			
-			// aapt resource value: 0x7F030021
-			public const int val_choice_item = 2130903073;
+			// aapt resource value: 0x7F030020
+			public const int sync_status_item = 2130903072;
 			
 			// aapt resource value: 0x7F030022
-			public const int wizards_multi_select_list = 2130903074;
+			public const int val_choice_item = 2130903074;
+			
+			// aapt resource value: 0x7F030023
+			public const int wizards_multi_select_list = 2130903075;
 			
 			static Layout()
 			{

@@ -46,9 +46,7 @@ namespace MiveNia.Tests
             }
         }
 
-        // LoginActivity, MenuActivity and AndroidUtils name every module's screen, so they build only
-        // with the whole of 013; until then the app has no launcher to start.
-        [Fact(Skip = "013's login and menu chain is still in its remove list")]
+        [Fact]
         public void DemoLoginShowsTheModulesAndBackLogsOut()
         {
             var screens = Regex.Split(RunDevice("tap Sign in\nback\ntap Yes\nquit\n"), "^(?=== )", RegexOptions.Multiline);

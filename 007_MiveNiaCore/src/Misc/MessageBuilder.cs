@@ -381,6 +381,18 @@ namespace MiveNia.Core.Misc
 			}
 		}
 
+		/// <summary>
+		/// A succeeded result runs task, which shows the result itself; a failed one shows the
+		/// error and runs cancelTask when it is closed.
+		/// </summary>
+		public static void ShowOperationResultCancellable(Context context, OperationResult result, Action task = null, Action cancelTask = null)
+		{
+			if (result.Succeeded)
+				task?.Invoke();
+			else
+				ShowOperationResultError(context, result, positiveAction: cancelTask);
+		}
+
 		private static void ForceLogOff(Context context)
 		{
 			Intent i = new Intent(context, LoginActivityType);

@@ -39,7 +39,7 @@ namespace MiveNia.Core.Misc
 			return new OperationResult(true, message, null);
 		}
 
-		public static OperationResult GetFailureResult(string message)
+		public static OperationResult GetFailureResult(string message = null)
 		{
 			return new OperationResult(false, message, null);
 		}

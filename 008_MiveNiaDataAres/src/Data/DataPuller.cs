@@ -414,7 +414,7 @@ namespace MiveNia.Data.Ares.Data
 			}
 		}
 
-		public void Init(string filter, string sort, int page)
+		public void Init(string filter, string sort = null, int page = 0)
 		{
 			_filter = filter;
 			_sort = sort;

@@ -401,9 +401,10 @@ namespace MiveNia.Data.Ares.ListContainers
             });
         }
 
-        public virtual void RefreshData(bool threaded = true)
+        public virtual void RefreshData(bool threaded = true, bool waitUntilRefreshed = false)
         {
-            RefreshData(PrimarySqlWhere, SortString ?? string.Empty, threaded);
+            // A caller that waits until refreshed gets the refresh run on its own thread.
+            RefreshData(PrimarySqlWhere, SortString ?? string.Empty, threaded && !waitUntilRefreshed);
         }
         public void RefreshData(SqlWhere w, string sort, bool threaded = true)
         {

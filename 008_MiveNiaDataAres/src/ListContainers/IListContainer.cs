@@ -98,7 +98,7 @@ namespace MiveNia.Data.Ares.ListContainers
         void Search(string query, bool performRefresh = true);
         void Search();
         Task SearchAsync(CancellationToken cancellationToken, string query = null, bool performRefresh = true);
-        void RefreshData(bool threaded = true);
+        void RefreshData(bool threaded = true, bool waitUntilRefreshed = false);
         void RefreshData(SqlWhere w, string sort, bool threaded = true);
         Task RefreshDataAsync(CancellationToken cancellationToken, SqlWhere w, string sort);
         /// <summary>

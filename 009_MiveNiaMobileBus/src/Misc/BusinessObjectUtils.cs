@@ -30,21 +30,39 @@ namespace MiveNia.Mobile.Bus.Misc
         }
 
         /// <summary>
-        /// The customer's primary bill-to or ship-to address under its contact. A custom address
-        /// keeps its parts in address lines 1 to 5.
+        /// An address under its contact. A custom address keeps its parts in address lines 1 to 5.
+        /// </summary>
+        private static string FormatAddress(bool isCustom, string contact, string a1, string a2, string a3, string a4, string a5, string city, string state, string zip, string country)
+        {
+            return isCustom
+                ? JoinLines(contact, a1, a2, a3, a4, a5)
+                : JoinLines(contact, a1, a2, a3, CityLine(city, state, zip), country);
+        }
+
+        /// <summary>
+        /// The customer's primary bill-to or ship-to address.
         /// </summary>
         public static string FormatAddress(Customer c, bool isBillTo)
         {
             var v = c.Vals;
             if (isBillTo)
-                return v.Primary_Bill_To_Is_Custom
-                    ? JoinLines(v.Primary_Bill_To_Contact, v.Primary_Bill_To_Address_1, v.Primary_Bill_To_Address_2, v.Primary_Bill_To_Address_3, v.Primary_Bill_To_Address_4, v.Primary_Bill_To_Address_5)
-                    : JoinLines(v.Primary_Bill_To_Contact, v.Primary_Bill_To_Address_1, v.Primary_Bill_To_Address_2, v.Primary_Bill_To_Address_3,
-                        CityLine(v.Primary_Bill_To_City, v.Primary_Bill_To_State, v.Primary_Bill_To_Zip), v.Primary_Bill_To_Country);
-            return v.Primary_Ship_To_Is_Custom
-                ? JoinLines(v.Primary_Ship_To_Contact, v.Primary_Ship_To_Address_1, v.Primary_Ship_To_Address_2, v.Primary_Ship_To_Address_3, v.Primary_Ship_To_Address_4, v.Primary_Ship_To_Address_5)
-                : JoinLines(v.Primary_Ship_To_Contact, v.Primary_Ship_To_Address_1, v.Primary_Ship_To_Address_2, v.Primary_Ship_To_Address_3,
-                    CityLine(v.Primary_Ship_To_City, v.Primary_Ship_To_State, v.Primary_Ship_To_Zip), v.Primary_Ship_To_Country);
+                return FormatAddress(v.Primary_Bill_To_Is_Custom, v.Primary_Bill_To_Contact, v.Primary_Bill_To_Address_1, v.Primary_Bill_To_Address_2, v.Primary_Bill_To_Address_3, v.Primary_Bill_To_Address_4, v.Primary_Bill_To_Address_5,
+                    v.Primary_Bill_To_City, v.Primary_Bill_To_State, v.Primary_Bill_To_Zip, v.Primary_Bill_To_Country);
+            return FormatAddress(v.Primary_Ship_To_Is_Custom, v.Primary_Ship_To_Contact, v.Primary_Ship_To_Address_1, v.Primary_Ship_To_Address_2, v.Primary_Ship_To_Address_3, v.Primary_Ship_To_Address_4, v.Primary_Ship_To_Address_5,
+                v.Primary_Ship_To_City, v.Primary_Ship_To_State, v.Primary_Ship_To_Zip, v.Primary_Ship_To_Country);
+        }
+
+        /// <summary>
+        /// The document's bill-to or ship-to address, laid out as a customer's.
+        /// </summary>
+        public static string FormatAddress(SalesDocument d, bool isBillTo)
+        {
+            var v = d.Vals;
+            if (isBillTo)
+                return FormatAddress(v.Bill_To_Is_Custom, v.Bill_To_Contact, v.Bill_To_Address_1, v.Bill_To_Address_2, v.Bill_To_Address_3, v.Bill_To_Address_4, v.Bill_To_Address_5,
+                    v.Bill_To_City, v.Bill_To_State, v.Bill_To_Zip, v.Bill_To_Country);
+            return FormatAddress(v.Ship_To_Is_Custom, v.Ship_To_Contact, v.Ship_To_Address_1, v.Ship_To_Address_2, v.Ship_To_Address_3, v.Ship_To_Address_4, v.Ship_To_Address_5,
+                v.Ship_To_City, v.Ship_To_State, v.Ship_To_Zip, v.Ship_To_Country);
         }
 
         public static string FormatAddress(CustomerAddr a)

@@ -303,9 +303,14 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists
         public abstract override string PreferredTitle { get; }
 
 
-        public async Task PreloadAsync(bool shouldLoadUDFValues = true)
+        public async Task PreloadAsync(bool shouldLoadUDFValues = true, bool forceRefresh = false)
         {
             TriggerPreRefresh();
+            // A forced refresh drops the values held, so they are read from the source again.
+            if (forceRefresh && shouldLoadUDFValues)
+            {
+                _userFieldValues = null;
+            }
             if (_userFields == null)
             {
                 await InitUserFieldsAsync();

@@ -45,7 +45,7 @@ namespace MiveNia.Mobile.PresenterLogic.Favorites
             this.SortString = sortString;
         }
 
-        public AlleViaFavorite(ViewTarget target, bool isFilteredByWorkflow, string selectedDocID, string selectedDocType, string selectedQueue, string searchQuery, string sortString)
+        public AlleViaFavorite(ViewTarget target, bool isFilteredByWorkflow, string selectedDocID, string selectedDocType, string selectedQueue = null, string searchQuery = null, string sortString = null)
             : base(target)
         {
             this.IsFilteredByWorkflow = isFilteredByWorkflow;

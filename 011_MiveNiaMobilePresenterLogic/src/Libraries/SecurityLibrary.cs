@@ -75,6 +75,10 @@ namespace MiveNia.Mobile.PresenterLogic.Libraries {
             get { return PermissionsController.GetSecurityPermission<bool>( "Can_Add_Existing_Contacts_To_Prospects", false ); }
         }
 
+        public static bool AttachItem {
+            get { return PermissionsController.GetSecurityPermission<bool>( "Attach_Item", false ); }
+        }
+
     }
 
 }

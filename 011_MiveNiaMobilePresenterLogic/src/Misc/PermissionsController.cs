@@ -45,7 +45,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
         /// Returns the default when the key is missing or the stored value is not of the requested
         /// type. For example, a stored string "true" does not satisfy a bool request.
         /// </summary>
-        public static ReturnType GetSecurityPermission<ReturnType>(string permission, ReturnType defaultValue)
+        public static ReturnType GetSecurityPermission<ReturnType>(string permission, ReturnType defaultValue = default(ReturnType))
         {
             try
             {

@@ -19,7 +19,7 @@ namespace MiveNia.Mobile.PresenterLogic.SaveHelpers
         /// Offline saves go to local storage unless syncingToOnline forces the service path. Every
         /// exception comes back as a result, not thrown.
         /// </summary>
-        public SaveResult<CRMContact> SaveAndReloadCRMContact(UserfieldValueDTO[] contactUDFs, bool isNew = false, bool syncingToOnline = false)
+        public SaveResult<CRMContact> SaveAndReloadCRMContact(UserfieldValueDTO[] contactUDFs = null, bool isNew = false, bool syncingToOnline = false)
         {
             try
             {

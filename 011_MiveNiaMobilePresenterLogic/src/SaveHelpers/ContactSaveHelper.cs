@@ -19,7 +19,7 @@ namespace MiveNia.Mobile.PresenterLogic.SaveHelpers
         /// Same flow as the CRM contact save, but for customer addresses; exceptions become failure
         /// results.
         /// </summary>
-        public SaveResult<CustomerAddr> SaveAndReloadContact(UserfieldValueDTO[] contactUDFs, bool isNew = false, bool syncingToOnline = false)
+        public SaveResult<CustomerAddr> SaveAndReloadContact(UserfieldValueDTO[] contactUDFs = null, bool isNew = false, bool syncingToOnline = false)
         {
             try
             {

@@ -18,7 +18,7 @@ namespace MiveNia.Mobile.PresenterLogic.SaveHelpers
 		{
 		}
 
-		public SaveResult<Customer> SaveAndReloadCustomer(UserfieldValueDTO[] custUDFs, bool isNew = false,
+		public SaveResult<Customer> SaveAndReloadCustomer(UserfieldValueDTO[] custUDFs = null, bool isNew = false,
 			bool syncingToOnline = false)
 		{
 			try

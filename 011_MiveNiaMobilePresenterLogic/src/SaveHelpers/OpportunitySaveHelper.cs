@@ -27,7 +27,7 @@ namespace MiveNia.Mobile.PresenterLogic.SaveHelpers
 			
 		}
 
-		public SaveResult<Opportunity> SaveAndReloadOpportunityAndLines(UserfieldValueDTO[] oppUdfs, bool isNew = false, List<List<UserfieldValueDTO>> oppLineUdfs = null, int? prospectIdToLink = null, string customerNumToLink = null, bool syncingToOnline = false)
+		public SaveResult<Opportunity> SaveAndReloadOpportunityAndLines(UserfieldValueDTO[] oppUdfs = null, bool isNew = false, List<List<UserfieldValueDTO>> oppLineUdfs = null, int? prospectIdToLink = null, string customerNumToLink = null, bool syncingToOnline = false)
 		{
 			try
 			{

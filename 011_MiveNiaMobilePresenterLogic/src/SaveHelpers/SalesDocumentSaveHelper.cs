@@ -25,7 +25,7 @@ namespace MiveNia.Mobile.PresenterLogic.SaveHelpers
 			
 		}
 
-		public SaveResult<SalesDocument> SaveAndReloadSalesDocumentAndLines(UserfieldValueDTO[] docUdfs, bool isNew = false, List<List<UserfieldValueDTO>> salesLineUdfs = null, string serializedFulfillmentsToSave = "", bool syncingToOnline = false)
+		public SaveResult<SalesDocument> SaveAndReloadSalesDocumentAndLines(UserfieldValueDTO[] docUdfs = null, bool isNew = false, List<List<UserfieldValueDTO>> salesLineUdfs = null, string serializedFulfillmentsToSave = "", bool syncingToOnline = false)
 		{
 			try
 			{

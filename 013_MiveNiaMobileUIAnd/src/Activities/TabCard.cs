@@ -224,7 +224,7 @@ namespace MiveNia.Mobile.UI.And.Activities
 			return tab;
 		}
 
-		public Tab AddTab(TabManagerTab tabInfo, int iconid, Fragment frag, string propName, Func<Task> loadAction)
+		public Tab AddTab(TabManagerTab tabInfo, int iconid, Fragment frag, string propName, Func<Task> loadAction = null)
 		{
 			var filter = PresenterLogic.Misc.Utils.TabManagerFiltersInfo
 					   .Where(filter => filter.Vals.Tab_ID == tabInfo.Vals.Tab_ID)

@@ -207,7 +207,7 @@ namespace MiveNia.Mobile.UI.And.Fragments
         public async Task RefreshDataAsync(CancellationToken cancellationToken)
         {
             if (Adapter?.ListContainer != null)
-                await Adapter.ListContainer.SearchAsync(cancellationToken, null, waitUntilRefreshed: true);
+                await Adapter.ListContainer.SearchAsync(cancellationToken, null, performRefresh: true);
         }
 
         private void UpdateWatermark()

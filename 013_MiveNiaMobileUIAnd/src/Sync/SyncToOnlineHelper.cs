@@ -56,7 +56,7 @@ namespace MiveNia.Mobile.UI.And.Sync
 			// Closes an open ResolutionActivity first, so the new one takes its place and no
 			// duplicate stays on the stack.
 			if (((_currContext as Activity).GetType()) == typeof (ResolutionActivity))
-			((_currContext as Activity).Finish());
+			(_currContext as Activity).Finish();
 			try
 			{
 				_currContext.StartActivity(intent);
@@ -144,7 +144,7 @@ namespace MiveNia.Mobile.UI.And.Sync
             {
                 (_currContext as Activity).RunOnUiThread(() =>
                 {
-                    MessageBuilder.ShowException(_currContext, e.Ex, supplementalExMessage: e.SupplementalMessage, overrideMessage: e.OverrideMessage);
+                    MessageBuilder.ShowException(_currContext, e.Ex, supplementaryMessage: e.SupplementalMessage, overrideMessage: e.OverrideMessage);
                 });
             }
         }

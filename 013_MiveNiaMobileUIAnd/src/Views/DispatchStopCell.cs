@@ -285,7 +285,7 @@ namespace MiveNia.Mobile.UI.And.Views
 			{
 				default:
 					break;
-				case DeliveryState.NotArrived:
+				case DeliveryState.NotSet:
 					SetTimeStamp(time, ResourceStrings.Scheduled_Short);
 					_btnCheckInOut.Text = ResourceStrings.Check_In;
 					break;

@@ -9,6 +9,7 @@ using Android.OS;
 using MiveNia.Core.EditLists.EditDefs;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.Bus;
+using MiveNia.Mobile.SharedConstants.Tabs;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers;
 using MiveNia.Mobile.PresenterLogic.Favorites;
@@ -73,7 +74,7 @@ namespace MiveNia.Mobile.UI.And.Activities.CRMContacts
 			{
 				switch (tab.Vals.Tab_Type)
 				{
-					case TabManagerTabs.USERFIELDS:
+					case (int)CRMContactTabs.UDFsTab:
 						Func<Task> task = null;
 						// Only the first user-field tab preloads; later tabs reuse the helper that
 						// the first one set.
@@ -89,10 +90,10 @@ namespace MiveNia.Mobile.UI.And.Activities.CRMContacts
 								_helper.UdfEditHelper = frag.Helper;
 						}
 						break;
-					case TabManagerTabs.DETAILS:
+					case (int)CRMContactTabs.MainTab:
 						AddTab(tab, Resource.Drawable.contact_tile, DetailsFrag, "DetailsFrag", LoadDetailsTabAsync);
 						break;
-					case TabManagerTabs.INTERACTIONS:
+					case (int)CRMContactTabs.InteractionsTab:
 						AddTab(tab, Resource.Drawable.interaction_prop, InteractFrag, "InteractFrag", LoadInteractionTabAsync);
 						break;
 				}
@@ -125,7 +126,7 @@ namespace MiveNia.Mobile.UI.And.Activities.CRMContacts
 			// message.
 			if (_helper.BO == null)
 			{
-				this.RunOnUiThread(() => FinishWithMessage(ResourceMsgs.CRMContactNotFoundText));
+				this.RunOnUiThread(() => FinishWithMessage(ResourceMessages.ContactNotFound));
 			}
 		}
 
@@ -255,7 +256,7 @@ namespace MiveNia.Mobile.UI.And.Activities.CRMContacts
                     RecentsController.RemoveRecent(
 						ViewTargetsController.ViewTargets.GetBackward(GetType()),
                         Title, _helper.Ids);
-                    FavoritesController.RemoveFavoriteWithIDs(ViewTarget.CRMContactFavFrag, _helper.Ids.ToList());
+                    FavoritesController.RemoveFavoriteWithIDs(ViewTarget.CRMContact, _helper.Ids.ToList());
 					var helper = new CRMContactSaveHelper(_helper.BO);
 					helper.DeleteContact();
 

@@ -129,8 +129,8 @@ namespace MiveNia.Mobile.UI.And.Activities.Contacts
             {
                 RunOnUiThread(() =>
                 {
-                    PresenterLogic.Misc.Utils.MakeErrorToast(ResourceMessages.ContactCouldNotBeLoaded,
-                        ResourceMessages.MakeSureCardExistAndTryAgainLater, true);
+                    AndroidUtils.ShowToast(this, ResourceMessages.ContactCouldNotBeLoaded + " " +
+                        ResourceMessages.MakeSureCardExistAndTryAgainLater);
                 });
             }
 		}
@@ -151,7 +151,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Contacts
 
             if (_shouldLoadUDFs)
             {
-                await _helper.UdfEditHelper.PreloadAsync(forceReload: true);
+                await _helper.UdfEditHelper.PreloadAsync(forceRefresh: true);
             }
         }
 

@@ -341,7 +341,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Contacts
             SaveResult result;
             if (string.IsNullOrWhiteSpace(_oldContactAddrCode))
             {
-                result = new ContactSaveHelper(this.SavedContact).SaveAndReloadContact(null, save: true, release: false);
+                result = new ContactSaveHelper(this.SavedContact).SaveAndReloadContact(null, true, false);
             }
             else
             {

@@ -50,7 +50,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Contacts
 
             // The CRM tab is added only on Great Plains, with the permission set and SUB_CRM
             // licensed. All three must hold.
-            if (MobileService.CurrentSqlProduct == SqlProduct.GreatPlains
+            if (MobileService.CurrentSqlProduct == SqlProduct.GP
                     && PermissionsController.GetSecurityPermission<bool>("Include_CRM_Contacts_In_Contact_Lookup", false)
                     && LicenseHandler.IsLicensedForModule("CustomerLookup", "SUB_CRM"))
             {

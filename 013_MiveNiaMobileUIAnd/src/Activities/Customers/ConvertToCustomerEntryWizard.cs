@@ -65,7 +65,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
             SavedCustomer = new Customer();
             // Users allowed to edit the conversion list enter the customer number; all others only
             // confirm the conversion.
-            if (CustomerEditHelper.PermissionsAllowEditing(EditListKeys.ProspectConversion.ToString()))
+            if (CustomerEditHelper.PermissionsAllowEditing(CustomerEditHelper.PROSPECT_CONVERT_TAG))
             {
                 AddPage(EnterCustomerNumPage);
             }
@@ -84,7 +84,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
             get
             {
                 var customerListFrag = new CustomerWizardEditListPage();
-                customerListFrag.InitFromValues(EditListKeys.ProspectConversion.ToString(), SavedCustomer);
+                customerListFrag.InitFromValues(CustomerEditHelper.PROSPECT_CONVERT_TAG, SavedCustomer);
                 customerListFrag.GetSelection = GetSelection;
 
                 Func<bool> canNext = customerListFrag.CanNext;
@@ -128,6 +128,30 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
             }
         }
 
+        /// <summary>
+        /// Pages from the current one back to the start; going back this many leaves the wizard.
+        /// </summary>
+        private int NumberOfPagesToGoBack
+        {
+            get
+            {
+                var count = 0;
+                for (var node = _pages.Find(CurrentPage); node != null; node = node.Previous)
+                {
+                    count++;
+                }
+                return count;
+            }
+        }
+
+        private void GoBackPages(int count)
+        {
+            for (var i = 0; i < count; i++)
+            {
+                GoToPreviousPage();
+            }
+        }
+
         protected override void WizardEndAction()
         {
             base.WizardEndAction();
@@ -136,10 +160,10 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
                 if (SavedProspect == null)
                 {
                     // Without a passed-in prospect, one is built from the entered customer number.
-                    SavedProspect = new Prospect { Vals = { Customer_Number = SavedCustomer.Vals.Customer_Number } };
+                    SavedProspect = new Prospect { Vals = { Customer_Num = SavedCustomer.Vals.Customer_Num } };
                 }
 
-                var saveResult = CustomerHelper.SaveProspectConversion(SavedProspect, SavedCustomer);
+                var saveResult = PresenterLogic.Misc.ConvertToCustomerController.ConvertProspectToCustomer(SavedCustomer, SavedProspect);
                 if (saveResult.Succeeded)
                 {
                     // The page count is captured before the dialogs, so both the OK and cancel
@@ -152,7 +176,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
                                 var al = new AlertDialog.Builder(this);
                                 al.SetTitle(ResourceControls.ProspectConversion);
                                 al.SetMessage(saveResult.Message);
-                                al.SetPositiveButton(ResourceControls.Ok, (object dialogSender, DialogClickEventArgs dea) => 
+                                al.SetPositiveButton(ResourceControls.OK, (object dialogSender, DialogClickEventArgs dea) => 
                                     {
                                         ((AlertDialog)dialogSender).Cancel();
                                         GoBackPages(count);
@@ -168,7 +192,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
                 {
                     Loading = false;
                     RunOnUiThread(() => {
-                        MessageBuilder.ShowOperationResultError(this, saveResult, failureMessage: ResourceMessages.FailedToConvertProspectToACustomer);
+                        MessageBuilder.ShowOperationResultError(this, saveResult, supplementaryMessage: ResourceMessages.FailedToConvertProspectToACustomer);
                     });
                 }
             });

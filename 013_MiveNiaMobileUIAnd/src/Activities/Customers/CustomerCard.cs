@@ -12,6 +12,7 @@ using MiveNia.Core.Misc;
 using MiveNia.Core.EditLists.EditDefs;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
+using MiveNia.Mobile.SharedConstants.Tabs;
 using MiveNia.Mobile.Bus.Misc;
 using MiveNia.Mobile.PresenterLogic;
 using MiveNia.Mobile.Localization.Device.PCL;
@@ -146,7 +147,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
                     // Every PrimaryUDFs tab gets a fragment, but only the first one added gets a
                     // load method, so the shared UdfEditHelper is preloaded once rather than once
                     // per tab.
-                    case (int)BO_Type_Customers.PrimaryUDFs:
+                    case (int)CustomerTabs.UDFsTab:
                         Func<Task> loadMethod = null;
                         if (!UdfFragList.Any())
                         {
@@ -165,58 +166,58 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
                             }
                         }
                         break;
-                    case (int)BO_Type_Customers.Customer:
+                    case (int)CustomerTabs.MainTab:
                         AddTab(tab, Resource.Drawable.ic_customer, DetailsFrag, nameof(DetailsFrag), LoadDetailsTabAsync);
                         break;
                     // The CRM, Interactions and Opportunities tabs are added only when the CRM
                     // sub-module is licensed alongside customer lookup.
-                    case (int)BO_Type_Customers.Activity: //CRM TAB
-                        if (LicenseHandler.IsLicensedForModule(LicenseHandler.LicenseRestriction_CUSTOMERLOOKUP, LicenseHandler.LicenseRestriction_SUB_CRM))
+                    case (int)CustomerTabs.CRMTab: //CRM TAB
+                        if (LicenseHandler.IsLicensedForModule("CustomerLookup", "SUB_CRM"))
                         {
                             AddTab(tab, Resource.Drawable.icon_clipboard_black_24, CRMFrag, nameof(CRMFrag), LoadCRMTabAsync);
                         }
                         break;
-                    case (int)BO_Type_Customers.Docs:
+                    case (int)CustomerTabs.DocumentsTab:
                         AddTab(tab, Resource.Drawable.doc_white, DocsFrag, nameof(DocsFrag), LoadDocsTabAsync);
                         break;
-                    case (int)BO_Type_Customers.History:
+                    case (int)CustomerTabs.HistoryTab:
                         AddTab(tab, Resource.Drawable.ic_action_recent_history, HistFrag, nameof(HistFrag), LoadHistTabAsync);
                         break;
-                    case (int)BO_Type_Customers.ARBalance:
+                    case (int)CustomerTabs.ARTab:
                         AddTab(tab, Resource.Drawable.accounts_receivable_white, ARFrag, nameof(ARFrag), LoadARTabAsync);
                         break;
-                    case (int)BO_Type_Customers.OrderAnalysis:
+                    case (int)CustomerTabs.GraphTab:
                         AddTab(tab, Resource.Drawable.arrow_black_chart_increase_icon, GraphFrag, nameof(GraphFrag), LoadGraphTabAsync);
                         break;
-                    case (int)BO_Type_Customers.Contacts:
+                    case (int)CustomerTabs.ContactsTab:
                         AddTab(tab, Resource.Drawable.contact_profile_white, ContactsFrag, nameof(ContactsFrag), LoadContactsTabAsync);
                         break;
-                    case (int)BO_Type_Customers.Notes:
+                    case (int)CustomerTabs.NotesTab:
                         AddTab(tab, Resource.Drawable.icon_notes, NotesFrag, nameof(NotesFrag), LoadNotesTabAsync);
                         break;
-                    case (int)BO_Type_Customers.Items:
+                    case (int)CustomerTabs.ItemsTab:
                         AddTab(tab, Resource.Drawable.ic_inventory_white, ItemsFrag, nameof(ItemsFrag), LoadItemsTabAsync);
                         break;
-                    case (int)BO_Type_Customers.Catalogs:
+                    case (int)CustomerTabs.CatalogsTab:
                         AddTab(tab, Resource.Drawable.catalog, CatalogFrag, nameof(CatalogFrag), LoadCatalogTabAsync);
                         break;
-                    case (int)BO_Type_Customers.YTDSales:
+                    case (int)CustomerTabs.YTDTab:
                         AddTab(tab, Resource.Drawable.accounts_receivable_white, YTDFrag, nameof(YTDFrag), LoadYTDTabAsync);
                         break;
-                    case (int)BO_Type_Customers.Interactions:
-                        if (LicenseHandler.IsLicensedForModule(LicenseHandler.LicenseRestriction_CUSTOMERLOOKUP, LicenseHandler.LicenseRestriction_SUB_CRM))
+                    case (int)CustomerTabs.InteractionsTab:
+                        if (LicenseHandler.IsLicensedForModule("CustomerLookup", "SUB_CRM"))
                         {
                             AddTab(tab, Resource.Drawable.icon_clipboard_black_24, InteractFrag, nameof(InteractFrag), LoadInteractionTabAsync);
                         }
                         break;
-                    case (int)BO_Type_Customers.PaymentWallets:
+                    case (int)CustomerTabs.WalletsTab:
                         if (PayFabricUtils.CanViewWalletsTab(true))
                         {
                             AddTab(tab, Resource.Drawable.wallet, WalletFrag, nameof(WalletFrag), LoadWalletsTabAsync);
                         }
                         break;
-                    case (int)BO_Type_Customers.Opportunities:
-                        if (LicenseHandler.IsLicensedForModule(LicenseHandler.LicenseRestriction_CUSTOMERLOOKUP, LicenseHandler.LicenseRestriction_SUB_CRM))
+                    case (int)CustomerTabs.OpportunitiesTab:
+                        if (LicenseHandler.IsLicensedForModule("CustomerLookup", "SUB_CRM"))
                         {
                             AddTab(tab, Resource.Drawable.ic_white_pipeline, OpportunityFrag, nameof(OpportunityFrag), LoadOpportunityTabAsync);
                         }
@@ -259,7 +260,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
             {
                 RunOnUiThread(() =>
                 {
-                    MessageBuilder.ShowMessage(this, ResourceStrings.CustomerNotFound, ResourceStrings.CustomerNumberDoesNotExist, MessageBuilder.MessageType.Alert, ResourceControls.CLOSE, Finish);
+                    MessageBuilder.ShowMessage(this, ResourceMessages.CustomerNotFound, ResourceStrings.CustomerNumberDoesNotExist, MessageBuilder.MessageType.Alert, ResourceControls.Close, Finish);
                 });
             }
         }
@@ -270,7 +271,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
             DocsFrag.Source = "Open";
             DocsFrag.ListContainer.LoadMode = MiveNia.Data.Ares.ListContainers.LoadableMode.AddCache;
             DocsFrag.AddSalesTabDocFilters(false);
-            await DocsFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, fromRefresh: true);
+            await DocsFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, performRefresh: true);
         }
 
         protected async Task LoadHistTabAsync()
@@ -288,7 +289,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
             }
             HistFrag.MinDocDate = DateTime.Now.AddMonths(-histMonths);
             HistFrag.AddSalesTabDocFilters(true);
-            await HistFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, fromRefresh: true);
+            await HistFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, performRefresh: true);
         }
 
         protected async Task LoadARTabAsync()
@@ -299,20 +300,20 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
         protected async Task LoadCRMTabAsync()
         {
             CRMFrag.CustNum = CustomerNum;
-            await CRMFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, fromRefresh: true);
+            await CRMFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, performRefresh: true);
         }
 
         protected async Task LoadContactsTabAsync()
         {
             ContactsFrag.CustNum = CustomerNum;
             ContactsFrag.FocusedCustomer = _helper.BO;
-            await ContactsFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, fromRefresh: true);
+            await ContactsFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, performRefresh: true);
         }
 
         protected async Task LoadYTDTabAsync()
         {
             YTDFrag.CustNum = CustomerNum;
-            await YTDFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, fromRefresh: true);
+            await YTDFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, performRefresh: true);
         }
 
         // The notes tab reads the same customer record as the details tab, so it loads through
@@ -359,13 +360,13 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
             ItemsFrag.MinDocDate = DateTime.Now.AddMonths(-histMonths);
 
             ItemsFrag.AddDocTypeFilters();
-            await ItemsFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, fromRefresh: true);
+            await ItemsFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, performRefresh: true);
         }
 
         protected async Task LoadCatalogTabAsync()
         {
             CatalogFrag.CustNum = _helper.BO.Vals.Customer_Num;
-            await CatalogFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, fromRefresh: true);
+            await CatalogFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, performRefresh: true);
         }
 
         protected async Task LoadInteractionTabAsync()
@@ -377,7 +378,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
             InteractFrag.LaunchInteractionEntry += LaunchCustomerInteractionEntry;
             InteractFrag.LaunchContactPersonSelect -= LaunchContactPersonSelect;
             InteractFrag.LaunchContactPersonSelect += LaunchContactPersonSelect;
-            await InteractFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, fromRefresh: true);
+            await InteractFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, performRefresh: true);
         }
 
         protected async Task LoadWalletsTabAsync()
@@ -400,7 +401,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
             OpportunityFrag.LaunchLinkEntry -= LaunchOpportunityCustomerLinkEntry;
             OpportunityFrag.LaunchLinkEntry += LaunchOpportunityCustomerLinkEntry;
 
-            return OpportunityFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, fromRefresh: true);
+            return OpportunityFrag.ListContainer.SearchAsync(_cancellationTokenSource.Token, performRefresh: true);
         }
 
         public override bool CanEditCard()
@@ -556,7 +557,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
                         break;
                 }
             }
-            else if (requestCode == (int) CardActivityMode.Wallet_Add_Update)
+            else if (requestCode == (int) RequestCodes.StartWalletWebView)
             {
                 WalletFrag.RefreshData();
             }
@@ -692,7 +693,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
         void GoToOpportunity(Intent wizardIntent)
         {
             var ids = wizardIntent.GetStringArrayExtra("IDs");
-            AndroidUtils.LaunchCard(this, typeof(OpportunityCard), fromResult: true, ids: ids);
+            AndroidUtils.LaunchCard(this, typeof(OpportunityCard), isEditing: true, ids: ids);
         }
     }
 }

@@ -48,6 +48,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Dispatch
             _locationHelper = new LocationHelper(this);
 
             _routesFrag = new DispatchRouteListFrag();
+            _routesFrag.Init(_dispatchHelper);
             RegisterFragment(_routesFrag);
 
             _stopsFrag = new DispatchRouteStopsListFrag();

@@ -96,15 +96,15 @@ namespace MiveNia.Mobile.UI.And.Activities.Dispatch
             // shows as arriving.
             if (stop.Vals.Status.Equals(_dispatchHelper.CheckInStatus))
             {
-                cell.SetTimeStampAndDeliveryState(stop.Vals.Arrival_Time, PresenterLogic.Holders.DispatchHolder.DeliveryState.Arriving);
+                cell.SetTimeStampAndDeliveryState(stop.Vals.Arrival_Time, PresenterLogic.Holders.DispatchHolder.DeliveryState.Arrived);
             }
             else if (stop.Vals.Status.Equals(_dispatchHelper.CheckOutStatus))
             {
-                cell.SetTimeStampAndDeliveryState(stop.Vals.Departure_Time, PresenterLogic.Holders.DispatchHolder.DeliveryState.Departing);
+                cell.SetTimeStampAndDeliveryState(stop.Vals.Departure_Time, PresenterLogic.Holders.DispatchHolder.DeliveryState.Departed);
             }
             else
             {
-                cell.SetTimeStampAndDeliveryState(stop.Vals.Arrival_Time, PresenterLogic.Holders.DispatchHolder.DeliveryState.NotArriving);
+                cell.SetTimeStampAndDeliveryState(stop.Vals.Arrival_Time, PresenterLogic.Holders.DispatchHolder.DeliveryState.NotSet);
             }
             UpdateStatusColor(stop, cell);
 
@@ -131,7 +131,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Dispatch
                 _locationHelper = new LocationHelper(_context);
             }
 
-            var isArriving = state == PresenterLogic.Holders.DispatchHolder.DeliveryState.Arriving;
+            var isArriving = state == PresenterLogic.Holders.DispatchHolder.DeliveryState.Arrived;
             if (isArriving)
             {
                 // The one-check-in rule applies only when check-in and check-out use different

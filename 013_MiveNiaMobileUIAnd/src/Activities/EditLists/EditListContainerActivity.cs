@@ -113,10 +113,10 @@ namespace MiveNia.Mobile.UI.And.Activities.EditLists
                                         ResourceMessages.FinishedEditing,
                                         ResourceMessages.PromtToSaveChanges,
                                         MessageBuilder.MessageType.YesNo,
-                                        onPositiveTitle: ResourceControls.Yes,
-                                        onPositive: () => BtnAcceptOnClick(null, null),
-                                        onNegativeTitle: ResourceControls.No,
-                                        onNegative: CancelChanges);
+                                        positiveTitle: ResourceControls.Yes,
+                                        positiveAction: () => BtnAcceptOnClick(null, null),
+                                        negativeTitle: ResourceControls.No,
+                                        negativeAction: CancelChanges);
 
             return true;
         }

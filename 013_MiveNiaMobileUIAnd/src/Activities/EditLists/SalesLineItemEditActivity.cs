@@ -392,7 +392,7 @@ namespace MiveNia.Mobile.UI.And.Activities.EditLists
         /// </summary>
         protected Task LoadPrimaryUDFsTabAsync()
         {
-            return this._udfHelper.PreloadAsync(loadFirstField: true);
+            return this._udfHelper.PreloadAsync(true);
         }
 
         /// <summary>

@@ -165,8 +165,8 @@ namespace MiveNia.Mobile.UI.And.Activities.Fulfillment
                                            ResourceMessages.UnableToLaunchWizard,
                                            ResourceMessages.NonTrackedItemsCannotBeFulfilledInThisWay,
                                            MessageBuilder.MessageType.Open,
-                                           onPositiveTitle: null,
-                                           onPositive: () => Finish());
+                                           positiveTitle: null,
+                                           positiveAction: () => Finish());
                 return;
             }
 

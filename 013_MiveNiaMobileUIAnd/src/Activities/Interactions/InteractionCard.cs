@@ -7,6 +7,7 @@ using Android.Content.PM;
 using Android.OS;
 using MiveNia.Core.EditLists.EditDefs;
 using MiveNia.Mobile.Bus;
+using MiveNia.Mobile.SharedConstants.Tabs;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers;
 using MiveNia.Mobile.PresenterLogic.Favorites;
@@ -92,7 +93,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Interactions
 			{
 				switch (tab.Vals.Tab_Type)
 				{
-					case TabManagerTabs.USERFIELDS:
+					case (int)InteractionTabs.UDFsTab:
 						Func<Task> task = null;
 						// Only the first user-field tab gets the preload task, so the shared
 						// user-field helper is loaded once.
@@ -110,10 +111,10 @@ namespace MiveNia.Mobile.UI.And.Activities.Interactions
 								_helper.UdfEditHelper = frag.Helper;
 						}
 						break;
-					case TabManagerTabs.ATTRIBUTES:
+					case (int)InteractionTabs.PropertiesTab:
 						AddTab(tab, Resource.Drawable.interaction_prop, PropertiesFrag, "PropertiesFrag", ResetPropertiesTab);
 						break;
-					case TabManagerTabs.SCHEDULE:
+					case (int)InteractionTabs.ScheduleTab:
 						AddTab(tab, Resource.Drawable.interaction_sched, ScheduleFrag, "ScheduleFrag", ResetScheduleTab);
 						break;
 				}
@@ -128,6 +129,12 @@ namespace MiveNia.Mobile.UI.And.Activities.Interactions
 
 			if (_shouldLoadUDFs)
 				await _helper.UdfEditHelper.PreloadAsync(true);
+		}
+
+		private Task ResetPropertiesTab()
+		{
+			PropertiesFrag.Helper.FocusedBusObj = _helper.BO;
+			return Task.CompletedTask;
 		}
 
 		private Task ResetScheduleTab()

@@ -14,8 +14,10 @@ using Android.Widget;
 
 using MiveNia.Core.Attributes;
 using MiveNia.Mobile.Bus;
+using MiveNia.Mobile.SharedConstants.Tabs;
 using MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers;
 using MiveNia.Mobile.PresenterLogic.Licensing;
+using MiveNia.Mobile.PresenterLogic.Libraries;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using MiveNia.Mobile.UI.And.App.BOHelpers;
@@ -93,7 +95,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Inventory
             {
                 switch (tab.Vals.Tab_Type)
                 {
-                    case (int)TabTypes.UserfieldEdit:
+                    case (int)ItemMasterTabs.UDFsTab:
                         Func<Task> loadTabFunc = null;
                         // Only the first user-field tab gets a load function; it preloads the
                         // shared edit helper that later user-field tabs reuse.
@@ -114,28 +116,28 @@ namespace MiveNia.Mobile.UI.And.Activities.Inventory
                             }
                         }
                         break;
-                    case (int)TabTypes.ItemDetails:
+                    case (int)ItemMasterTabs.MainTab:
                         AddTab(tab, Resource.Drawable.DynamicsB, DetailsFrag, "DetailsFrag", LoadDetailsTabAsync);
                         break;
-                    case (int)TabTypes.Warehouses:
+                    case (int)ItemMasterTabs.WarehousesTab:
                         AddTab(tab, Resource.Drawable.Warehouse, WarehouseFrag, "WarehouseFrag", LoadWhseTabAsync);
                         break;
-                    case (int)TabTypes.Purchasing:
+                    case (int)ItemMasterTabs.PurchasesTab:
                         // Purchasing needs its own licence pair on top of the module licences;
                         // without it the tab is skipped silently.
                         if (LicenseHandler.IsLicensedForModule(new[] { "InventoryLookup", "SUB_Purchasing" }))
                             AddTab(tab, Resource.Drawable.ListScroll, PurchFrag, "PurchFrag", LoadPurchTabAsync);
                         break;
-                    case (int)TabTypes.Sales:
+                    case (int)ItemMasterTabs.SalesTab:
                         AddTab(tab, Resource.Drawable.OpenShopping, SalesFrag, "SalesFrag", LoadSalesTabAsync);
                         break;
-                    case (int)TabTypes.History:
+                    case (int)ItemMasterTabs.HistoryTab:
                         AddTab(tab, Resource.Drawable.ClearShopping, HistFrag, "HistFrag", LoadHistTabAsync);
                         break;
-                    case (int)TabTypes.Notes:
+                    case (int)ItemMasterTabs.NotesTab:
                         AddTab(tab, Resource.Drawable.Journal, NotesFrag, "NotesFrag", LoadNotesTabAsync);
                         break;
-                    case (int)TabTypes.Pricing:
+                    case (int)ItemMasterTabs.PricesTab:
                         AddTab(tab, Resource.Drawable.DollarSign, PriceFrag, "PriceFrag", LoadPriceTabAsync);
                         break;
                 }
@@ -168,9 +170,9 @@ namespace MiveNia.Mobile.UI.And.Activities.Inventory
                 RunOnUiThread(() =>
                 {
                   // With item attaching off, the card closes without a message.
-                  if (AppSecurityProvider.AttachItem == false)
+                  if (SecurityLibrary.AttachItem == false)
                   {
-                      FragmentManager.PopBackStackWithTag(Details_TAG);                        
+                      Finish();
                   }
                   else
                   {
@@ -178,22 +180,22 @@ namespace MiveNia.Mobile.UI.And.Activities.Inventory
                       // message is replaced by the lookup alert and only Close remains.
                       var runActivity = LicenseHandler.IsLicensedForModule("Web Addin");
                       var builder = new AlertDialog.Builder(this);
-                      builder.SetMessage(ModuleResources.InventoryItemNotFound);
-                      builder.SetNegativeButton(ButtonResources.Close, (ss, ee) =>
+                      builder.SetMessage(ResourceMessages.InventoryItemNotFound);
+                      builder.SetNegativeButton(ResourceControls.Close, (ss, ee) =>
                       {
-                          FragmentManager.PopBackStackWithTag(Details_TAG);
+                          Finish();
                       });
 
                       if (runActivity) {
-                          builder.SetPositiveButton(ButtonResources.AttachItem, (ss, ee) => {
-                            var AttachItem = new Intent(this, typeof(AttachItem));
-                            AttachItem.PutExtra("InventoryCode", _helper.BO.Vals.Item_Number);
-                            StartActivity(AttachItem);
+                          builder.SetPositiveButton(ResourceControls.AttachItem, (ss, ee) => {
+                            var attachItem = new Intent(this, typeof(AttachItem));
+                            attachItem.PutExtra("InventoryCode", _helper.BO.Vals.Item_Number);
+                            StartActivity(attachItem);
                           });
                       }
                       else
                       {
-                        builder.SetMessage(ModuleResources.InventoryLookupAlert);
+                        builder.SetMessage(ResourceMessages.InventoryLookupAlert);
                       }
 
                       builder.Show();
@@ -276,7 +278,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Inventory
             // says user fields need no load.
             if (_shouldLoadUDFs)
             {
-                await _helper.UdfEditHelper.PreloadAsync(includeAvailableTypes: true);
+                await _helper.UdfEditHelper.PreloadAsync(true);
             }
         }
 
@@ -300,7 +302,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Inventory
                 // Clearing the cached values forces the preload to fetch stored values again,
                 // discarding edits.
                 _helper.UdfEditHelper.UserFieldValues = null;
-                await _helper.UdfEditHelper.PreloadAsync(includeAvailableTypes: true);
+                await _helper.UdfEditHelper.PreloadAsync(true);
             }
         }
 

@@ -92,7 +92,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 
         /// <summary>
         /// The contact entry page is shown only when a company is chosen, it has no contacts,
-        /// opportunity contacts are not being copied, it is not a historical Master_ExactlyOne
+        /// opportunity contacts are not being copied, it is not a historical prospect
         /// company, and the user may create contacts (permission defaults to true).
         /// </summary>
         protected bool ShouldShowContactEntryPage
@@ -102,7 +102,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
                 return SavedCompanyExists 
                     && !SavedCompany.HasContacts 
                     && !CopyOpportunityContacts
-                    && ((SavedCompany.CompanyType != Company_Types.Master_ExactlyOne) || !SavedCompany.IsHistorical) 
+                    && ((SavedCompany.CompanyType != Company_Types.Prospect) || !SavedCompany.IsHistorical) 
                     && PermissionsController.GetSecurityPermission<bool>("Can_Create_Contacts", true);
             }
         }
@@ -224,8 +224,8 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
                 var listPage = new GPContactWizardEditListPage();
 
                 SavedCustomerAddr = new CustomerAddr();
-                // Only a Master_ExactlyOne company makes the contact one for a new customer.
-                SavedCustomerAddr.IsNewCustomer = (SavedCompany.CompanyType == Company_Types.Master_ExactlyOne);
+                // Only a prospect makes the contact one for a new customer.
+                SavedCustomerAddr.IsNewCustomer = (SavedCompany.CompanyType == Company_Types.Prospect);
 
                 listPage.InitFromValues("NewContact", SavedCustomerAddr);
                 listPage.GetSelection = GetSelection;
@@ -278,7 +278,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
                         RunOnUiThread(() =>
                             {
                                 Loading = false;
-                                MessageBuilder.ShowOperationResultError(this, new OperationResult(ex), null); 
+                                MessageBuilder.ShowOperationResultError(this, OperationResult.GetResultForException(ex), null); 
                             });
                         return;
                     }

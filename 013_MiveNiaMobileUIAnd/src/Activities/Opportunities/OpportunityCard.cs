@@ -558,7 +558,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 					{
 	                    //favorite logic to remove
 	                    RecentsController.RemoveRecent(ViewTargetsController.ViewTargets.GetBackward(GetType()), Title, _helper.Ids);
-	                    FavoritesController.RemoveFavoriteWithIDs(ViewTarget.OpportunityCard,_helper.Ids.ToList());
+	                    FavoritesController.RemoveFavoriteWithIDs(ViewTarget.Opportunity,_helper.Ids.ToList());
 
                         new OpportunitySaveHelper(_helper.BO).DeleteOpportunity();
 

@@ -124,20 +124,9 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 
 			Task.Run(() =>
 					{
-						var mop = Mop.From(CRMContact.Cols.CRMContact_ID, SelectedContact.Vals.CRMContact_ID);
+						var saveResult = PresenterLogic.Misc.OpportunityUtils.AddOpportunityContactLink(SelectedOpportunity.Vals.Opportunity_ID, SelectedContact.Vals.Contact_ID);
 
-						// The new relation row is taken from the opportunity and then pointed at
-						// the chosen contact.
-						var opContact = SelectedOpportunity.GetNextOpportunityContact();
-						opContact.Vals.CRMContact_ID = SelectedContact.Vals.CRMContact_ID;
-
-						var saveOp = new RelationSaveHelper(
-						                              typeof (OpportunityContact), SelectedOpportunity, opContact, Opportunity.Prop.Contacts, mop
-						);
-
-						var saveResult = saveOp.PerformRelationshipSave();
-
-						if (saveResult.Successful)
+						if (saveResult.Succeeded)
 					{
 							RunOnUiThread(() =>
 							              {

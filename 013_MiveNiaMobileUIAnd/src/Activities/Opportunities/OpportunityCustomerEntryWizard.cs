@@ -128,24 +128,24 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 				//save
 				try
 				{
-					bool createSuccess = SelectedOpportunity.CreateCustomerLink(SelectedCustomer.Vals.Customer_Num);
+					bool createSuccess = PresenterLogic.Misc.OpportunityUtils.AddOpportunityCustomerLink(SelectedOpportunity.Vals.Opportunity_ID, SelectedCustomer.Vals.Customer_Num).Succeeded;
 
 					if (createSuccess)
-						saveResult = OperationResult.Success();
+						saveResult = OperationResult.GetSuccessResult();
 					else
-						saveResult = OperationResult.Failure();
+						saveResult = OperationResult.GetFailureResult();
 
 				}
 				catch (Exception ex)
 				{
-					saveResult = OperationResult.Failure(ex);
+					saveResult = OperationResult.GetResultForException(ex);
 					MessageBroker.Instance.SendMessageTo<IUserInterfaceModule>(new UserInterfaceExceptionMessage(ex));
 				}
 				// Loading is set from the worker thread here, unlike the error dialog, which is
 				// posted to the UI thread.
 				Loading = false;
 
-				// A false return from CreateCustomerLink and a thrown exception both end here;
+				// A failed AddOpportunityCustomerLink and a thrown exception both end here;
 				// only failures show a message.
 				if (saveResult == null || !saveResult.Succeeded)
 				{

@@ -124,8 +124,8 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 			OpportunitySaveHelper helper = new OpportunitySaveHelper(SavedOpportunity);
 
 			return helper.SaveAndReloadOpportunityAndLines(
-				relatedProspectId: SelectedProspect?.Vals.Prospect_ID, 
-				customerID: SelectedCustomer?.Vals.Customer_Num);
+				prospectIdToLink: SelectedProspect?.Vals.Prospect_ID, 
+				customerNumToLink: SelectedCustomer?.Vals.Customer_Num);
 		}
 	}
 }

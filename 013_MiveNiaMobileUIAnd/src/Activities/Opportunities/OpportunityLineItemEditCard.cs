@@ -6,6 +6,7 @@ using MiveNia.Core;
 using MiveNia.Core.Attributes;
 using MiveNia.Core.Misc;
 using MiveNia.Mobile.Bus;
+using MiveNia.Mobile.SharedConstants.Tabs;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.Args;
 using MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers;
@@ -128,9 +129,9 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 
 				switch (tab.Vals.Tab_Type)
 				{
-					case TabManagerTabTypeEnum.UserFields:
+					case (int)OpportunityLineItemTabs.UDFsTab:
 						OpportunityLineItemUserfieldEditListFrag lineUDFFrag = AddUdfTab<OpportunityLineItemUserfieldEditListFrag,
-							OpportunityLineItemUserFieldEditHelper>(tab, _udfHelper, null, isInitialLoad, immediatelyValidateUDFs: true);
+							OpportunityLineItemUserFieldEditHelper>(tab, _udfHelper, null, isInitialLoad);
 
 						if (lineUDFFrag != null)
 						{
@@ -148,7 +149,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 							}
 						}
 						break;
-					case TabManagerTabTypeEnum.Main:
+					case (int)OpportunityLineItemTabs.MainTab:
 						if (_isEditing)
 						{
 							AddTab(tab, 2131165379, MainFrag, "MainFrag");

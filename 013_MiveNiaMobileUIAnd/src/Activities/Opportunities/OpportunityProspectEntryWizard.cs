@@ -135,17 +135,9 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
             base.WizardEndAction();
             Task.Run(() =>
             {
-                var item = new OpportunityProspectLink
-                {
-                    Opportunity_Number = SelectedOpportunity.Vals.Opportunity_Number,
-                    Conversion_Type    = 0,
-                    Prospect_Number    = SelectedProspect.Vals.Prospect_Number, 
-                    Reference          = SelectedOpportunity.Vals.Reference
-                };
-
-                var saveResult = item.Save();
+                var saveResult = MiveNia.Mobile.PresenterLogic.Misc.OpportunityUtils.AddOpportunityProspectLink(SelectedOpportunity.Vals.Opportunity_ID, SelectedProspect.Vals.Prospect_ID);
                 // Loading is cleared only on failure, so the error can be shown.
-                if (!saveResult)
+                if (!saveResult.Succeeded)
                 {
                     Loading = false;
                     MessageBuilder.ShowOperationResultError(this, saveResult, ResourceMessages.FailedToSaveOpportunityProspectLink);

@@ -43,7 +43,7 @@ namespace MiveNia.Mobile.UI.And.Activities.PayFabric
             // the casts in SetupView always succeed.
             if (convertView is BOSummaryView == false)
             {
-                convertView = new BOSummaryView(_context);
+                convertView = new BOSummaryView(_context, false);
             }
 
             // A position past the loaded total gets the view back without fresh data, so a

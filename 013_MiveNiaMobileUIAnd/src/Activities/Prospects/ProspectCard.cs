@@ -14,6 +14,7 @@ using MiveNia.Core.Misc;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.ListContainers;
 using MiveNia.Mobile.Bus;
+using MiveNia.Mobile.SharedConstants.Tabs;
 using MiveNia.Mobile.Bus.Misc;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic;
@@ -129,7 +130,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Prospects
 			{
 				switch (tab.Vals.Tab_Type)
 				{
-					case TabManagerTabs.MyPrimaryUserFieldsTab:
+					case (int)ProspectTabs.UDFsTab:
                         Func<Task> udfTabAsyncFunc = null;
 
 						// Only the first user-field tab gets a load function. Later tabs share the
@@ -151,19 +152,19 @@ namespace MiveNia.Mobile.UI.And.Activities.Prospects
 
 						break;
 
-					case TabManagerTabs.DetailsTab:
+					case (int)ProspectTabs.MainTab:
                         AddTab(tab, Resource.Drawable.SalesIcon, DetailsFrag, "DetailsFrag", LoadDetailsTabAsync);
 						break;
 
-					case TabManagerTabs.ContactsTab:
+					case (int)ProspectTabs.ContactsTab:
                         AddTab(tab, Resource.Drawable.CRMContactLargeIcon, ContactsFrag, "ContactsFrag", LoadContactsTabAsync);
 						break;
 
-					case TabManagerTabs.InteractionsTab:
+					case (int)ProspectTabs.InteractionsTab:
 						AddTab(tab, Resource.Drawable.InteractionLargeIcon, InteractFrag, "InteractFrag", LoadInteractionTabAsync);
 						break;
 
-					case TabManagerTabs.Prospect_OpportunitiesTab:
+					case (int)ProspectTabs.OpportunitiesTab:
                         AddTab(tab, Resource.Drawable.OpportunityLargeIcon, OpportunityFrag, "OpportunityFrag", LoadOpportunityTabAsync);
 						break;
 				}
@@ -197,7 +198,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Prospects
             {
                 RunOnUiThread(() =>
                 {
-                    AndroidUtils.ShowMessage(this, Misc.ExceptionReporter.GetUnhandledExceptionString());
+                    AndroidUtils.ShowToast(this, ResourceMessages.FailedToLoadProspect);
                     Finish();
                 });
             }
@@ -569,7 +570,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Prospects
 					try
 					{
 						RecentsController.RemoveRecent(ViewTargetsController.ViewTargets.GetBackward(GetType()), Title, _helper.Ids);
-						FavoritesController.RemoveFavoriteWithIDs(ViewTarget.ProspectCard, _helper.Ids.ToList());
+						FavoritesController.RemoveFavoriteWithIDs(ViewTarget.Prospect, _helper.Ids.ToList());
 						new PresenterLogic.SaveHelpers.ProspectSaveHelper(_helper.BO).DeleteProspect();
 
 						RunOnUiThread(() =>

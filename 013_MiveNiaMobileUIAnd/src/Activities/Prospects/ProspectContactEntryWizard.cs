@@ -115,8 +115,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Prospects
             {
                 try
                 {
-                    var saveHelper = new PresenterLogic.SaveHelpers.ProspectSaveHelper(SelectedProspect);
-                    var saveResult = saveHelper.AddExistingCRMContactToProspect(SelectedContact);
+                    var saveResult = PresenterLogic.SaveHelpers.ProspectSaveHelper.SaveProspectContactLink(SelectedProspect.Vals.Prospect_ID, SelectedContact.Vals.Contact_ID);
                     RunOnUiThread(() =>
                     {
                         Loading = false;

@@ -158,7 +158,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Prospects
 
                         GoToNextPage();
                     },
-                    NeedsNextButton = CanCreateContacts ? NextButtonMode.ShowAdvance : NextButtonMode.ShowAccept
+                    NeedsNextButton = CanCreateContacts ? NextButtonMode.ShowNext : NextButtonMode.ShowAccept
                 };
             }
         }
@@ -222,7 +222,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Prospects
 
                         GoToNextPage();
                     },
-                    NeedsNextButton = CanEditContactProperties ? NextButtonMode.ShowAdvance : NextButtonMode.ShowAccept
+                    NeedsNextButton = CanEditContactProperties ? NextButtonMode.ShowNext : NextButtonMode.ShowAccept
                 };
             }
         }

@@ -283,10 +283,10 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             var report = _report.GetSelectedBO();
             var template = _template.GetSelectedBO();
 
-            // "To" is passed as the raw text while CC and BCC are passed as split arrays.
+            // To, CC and BCC are passed as the raw text of their boxes.
             var to = _to.ToString();
-            var bcc = _bcc.ToArray();
-            var cc = _cc.ToArray();
+            var bcc = _bcc.ToString();
+            var cc = _cc.ToString();
 
             var subject = FindViewById<EditText>(Resource.Id.emailReport_emailSubject).Text;
 
@@ -340,7 +340,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
         /// Shows one message listing every empty required field, for example "To, Subject", and
         /// returns false if any are empty; CC, BCC and body are not checked.
         /// </summary>
-        private bool ValidateFields(string to, string from, string[] bcc, string[] cc, 
+        private bool ValidateFields(string to, string from, string bcc, string cc, 
             string report, string bo, string subject, string template, string body)
         {
             var msg = new StringBuilder();
@@ -380,6 +380,15 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// Tells the user the email was sent; pressing OK closes the activity.
+        /// </summary>
+        void AlertSuccess()
+        {
+            MessageBuilder.ShowMessage(this, ResourceMessages.Success, ResourceMessages.EmailSentSuccessfully,
+                MessageBuilder.MessageType.OK, ResourceControls.OK, Finish, CancelOnTouchOutside: false);
         }
 
         /// <summary>
@@ -446,7 +455,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             // runs only when the user presses OK.
             if (_selectedSalesDoc == null || string.IsNullOrWhiteSpace(stringNum) || !_selectedSalesDoc.Vals.Sales_Doc_Num.Equals(stringNum))
                 MessageBuilder.ShowMessage(this, ResourceControls.Error,
-                    ResourceMessages.CannotLoadSalesDocument, onOk: Finish);
+                    ResourceMessages.CannotLoadSalesDocument, positiveAction: Finish);
 
 
             var innerView = LayoutInflater.Inflate(Resource.Layout.email_report_layout, null);

@@ -434,7 +434,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 				{
 					this.AddPage(this.TransactionTypeSelectPage);
 				}
-				else if (SelectedPaymentType == Payment_Types.NotSelected)
+				else if (SelectedPaymentType == Payment_Types.None)
 				{
 					this.AddPage(this.PaymentTypeSelectPage);
 				}
@@ -453,7 +453,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 				{
 					this.AddPage(this.TransactionTypeSelectPage);
 				}
-				else if (SelectedPaymentType == Payment_Types.NotSelected)
+				else if (SelectedPaymentType == Payment_Types.None)
 				{
 					this.AddPage(this.PaymentTypeSelectPage);
 				}
@@ -462,7 +462,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 					await TryInitializePaymentAndAddHeaderPageAsync();
 				}
 			}
-			else if (SelectedPaymentType == Payment_Types.NotSelected)
+			else if (SelectedPaymentType == Payment_Types.None)
 			{
 				this.AddPage(this.PaymentTypeSelectPage);
 			}
@@ -538,7 +538,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 			{
 				this.AddPage(this.TransactionTypeSelectPage);
 			}
-			else if (this.SelectedPaymentType == Payment_Types.NotSelected)
+			else if (this.SelectedPaymentType == Payment_Types.None)
 			{
 				this.AddPage(this.PaymentTypeSelectPage);
 			}
@@ -566,7 +566,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 					if (SelectedTransactionType == Transaction_Types.PayFabricCapture
 					    || SelectedTransactionType == Transaction_Types.ManualCreditCard)
 					{
-						if (this.SelectedPaymentType == Payment_Types.NotSelected)
+						if (this.SelectedPaymentType == Payment_Types.None)
 						{
 							this.AddPage(this.PaymentTypeSelectPage);
 						}
@@ -777,6 +777,34 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 		#endregion
 
 		#region helper funcs
+		/// <summary>
+		/// Creates the payment for the selected method, transaction type and payment type off the
+		/// UI thread, then adds the header page (the hosted page when the web view is used). On
+		/// failure the error is shown and the wizard finishes as Canceled once it is dismissed.
+		/// </summary>
+		private async Task<bool> TryInitializePaymentAndAddHeaderPageAsync()
+		{
+			this.Loading = true;
+			var result = await Task.Factory.StartNew(() => PaymentHelper.Instance.InitializePayment(FocusedSalesDocument,
+				ExistingTransaction, SelectedPaymentMethod, SelectedTransactionType, SelectedPaymentType, CCHolder != null));
+			this.Loading = false;
+
+			if (!result.Succeeded)
+			{
+				MessageBuilder.ShowMessage(this, ResourceMessages.Error, result.Message, MessageBuilder.MessageType.Error,
+					ResourceControls.OK, () =>
+					{
+						this.SetResult(Result.Canceled);
+						this.Finish();
+					}, null, null, null, null, false, false);
+				return false;
+			}
+
+			this.FocusedPayment = result.Result;
+			this.AddPage(this.ShouldUseWebView ? this.PayFabricHeaderWebPage : this.PaymentHeaderEditPage);
+			return true;
+		}
+
 		private void PopulateWithSwipeArgs(SwipeDataEventArgs args = null)
 		{
 			if (args != null)
@@ -864,10 +892,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 			{
 				this.Loading = false;
 				MessageBuilder.ShowException(this, ex,
-					exceptionTitle: ResourceMessages.Failed,
-					retryCallback: null, 
-					loggingHint: null,
-					pauseActivity: true);
+					title: ResourceMessages.Failed);
 			}
 		}
 

@@ -208,7 +208,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             this.NotesFrag.NoteColumn = SalesDocument.Cols.Notes;
             this.NotesFrag.Helper = this._helper;
             // Defaults to allowed when the permission is not defined.
-            this.NotesFrag.HasPermissionToAddNotes = PermissionsController.GetSecurityPermission(SecurablesList.Can_Add_Sales_Doc_Notes, true);
+            this.NotesFrag.HasPermissionToAddNotes = PermissionsController.GetSecurityPermission("Can_Add_Sales_Doc_Notes", true);
         }
 
         // Adds tabs in the configured Sequence order, using only sales document tabs. Some tab
@@ -259,7 +259,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                     case TabManagerTab.TabType.Audit:
                         // When offline, the audit tab appears only if audits are synced to the
                         // device. Without that, there would be nothing local to show.
-                        if (!App.IsOffline || PermissionsController.GetSystemSetting(SystemSettingsList.Should_Sync_Sales_Document_Audits, false))
+                        if (!App.IsOffline || PermissionsController.GetSystemSetting("Should_Sync_Sales_Document_Audits", false))
                             AddTab(tab, 2131165369, this.AuditFrag, nameof(this.AuditFrag), this.LoadAuditTabAsync);
                         break;
                     case TabManagerTab.TabType.DocNotes:
@@ -375,6 +375,13 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             }
         }
 
+        // Restarts this card with the intent it was started with, so its ids are read again.
+        private void RestartAti()
+        {
+            StartActivity(Intent);
+            Finish();
+        }
+
         // Loads the audit tab for this document, and stops when the card's cancellation token is
         // cancelled.
         private async Task LoadAuditTabAsync()
@@ -405,8 +412,8 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             // warehouse and ship-to address. Changes to any of these must be carried into the
             // arguments here.
             var pricingArgs = new PricingArgs(this.CustomerNum, currency: this._helper.BO.Vals.Currency,
-                                  priceLevel: this._helper.BO.Vals.Price_Level, atDate: this._helper.BO.Vals.Doc_Date, wareHouseID: this._helper.BO.Vals.Warehouse_Name,
-                                  salesOrderType: this._helper.BO.Vals.Sales_Doc_Type, salesOrderID: this._helper.BO.Vals.Sales_Doc_ID, shipToAddrCode: this._helper.BO.Vals.Ship_To_Addr_Code);
+                                  priceLevel: this._helper.BO.Vals.Price_Level, date: this._helper.BO.Vals.Doc_Date, warehouse: this._helper.BO.Vals.Warehouse_Name,
+                                  salesDocType: this._helper.BO.Vals.Sales_Doc_Type, salesDocID: this._helper.BO.Vals.Sales_Doc_ID, addressCode: this._helper.BO.Vals.Ship_To_Addr_Code);
 
             this.DetailsFrag.PricingArgs = pricingArgs;
             this.DetailsFrag.CurrencyDec = this._helper.BO.Vals.Currency_Decimals;
@@ -438,8 +445,8 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                 RunOnUiThread(ShowTabsCannotLoad);
                 void ShowTabsCannotLoad()
                 {
-                    MessageBuilder.ShowMessage(this, new MessageBuilder(
-                        ResourceStrings.Error, ResourceMessages.DocTabsCannotLoadNoDocIdAcknowledge, this));
+                    MessageBuilder.ShowMessage(this,
+                        ResourceStrings.Error, ResourceMessages.DocTabsCannotLoadNoDocIdAcknowledge);
                 }
             }
         }
@@ -527,7 +534,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
         // document permits adding and deleting tracking numbers.
         protected Task LoadTrackingTabAsync()
         {
-            this.TrackingFrag.Init(docType: this._helper.BO.Vals.Sales_Doc_Type, docNum: this._helper.BO.Vals.Sales_Doc_Num);
+            this.TrackingFrag.Init(salesDocType: this._helper.BO.Vals.Sales_Doc_Type, salesDocNum: this._helper.BO.Vals.Sales_Doc_Num);
             this.TrackingFrag.CanEdit = this._helper.BO.CanAddAndDeleteTrackingNumbers();
 
             return this.TrackingFrag.ListContainer.SearchAsync(this._cancellationTokenSource.Token);
@@ -539,17 +546,17 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
         {
             var category = base.CardMenuCategory();
 
-            var canLaunchCustomer = Mappings.IsTypeAccessible(typeof(Customers.CustomerCard), Mappings.MappingType.Card);
+            var canLaunchCustomer = Mappings.IsTypeAccessible(typeof(Customers.CustomerCard), Mappings.MappingType.Detail);
             var canForward = this._helper.BO.CanForward();
-            var canEmail = PermissionsController.GetSecurityPermission(SecurablesList.Can_Email_Reports, false)
+            var canEmail = PermissionsController.GetSecurityPermission("Can_Email_Reports", false)
                     && !App.IsOffline;
             // Offline, delete is always offered. DeleteDocPrompt then decides what may actually be
             // removed.
             var canDelete = this._helper.BO.CanDelete() || App.IsOffline;
             var canSign = this._helper.BO.CanSign();
             var canEnterPayment = this._helper.BO.CanEnterPayments();
-            var canPrint = PermissionsController.GetSecurityPermission(SecurablesList.Can_Print_Reports, true);
-            var canDownload = PermissionsController.GetSecurityPermission(SecurablesList.Can_Download_Reports, true);
+            var canPrint = PermissionsController.GetSecurityPermission("Can_Print_Reports", true);
+            var canDownload = PermissionsController.GetSecurityPermission("Can_Download_Reports", true);
             var canAllocate = this._helper.BO.CanAllocate();
             var canTransfer = this._helper.BO.CanTransfer();
 
@@ -907,7 +914,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
         private async Task<Bitmap> CreateZebraSignatureAsync()
         {
             if (!PermissionsController.GetSystemSetting(
-                   SystemSettingsList.Print_Signature_On_Receipt, false) || App.IsDemo)
+                   "Print_Signature_On_Receipt", false) || App.IsDemo)
             {
                 return null;
             }
@@ -1036,7 +1043,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                     {
                         // On this SQL product, a document locked by another user is not deleted.
                         // The message names the first user holding a lock.
-                        if (MobileService.CurrentSqlProduct == SqlProduct.Bc)
+                        if (MobileService.CurrentSqlProduct == SqlProduct.GP)
                         {
                             dp = Utils.SetupDataPuller<SalesDocumentLock, SalesDocumentLock_List>(
                                        new SqlWhere(SalesDocumentLock.Cols.Sales_Doc_Num, "=", this._helper.BO.Vals.Sales_Doc_Num)
@@ -1106,7 +1113,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                     string result = await DocumentForwardingController.PerformForwardAsync(sd);
                     // A security setting decides whether the card closes after a successful
                     // forward.
-                    bool shouldLeaveCard = PermissionsController.GetSecurityPermission(SecurablesList.Close_Doc_Card_On_Forward, false);
+                    bool shouldLeaveCard = PermissionsController.GetSecurityPermission("Close_Doc_Card_On_Forward", false);
 
                     string title;
                     string message;
@@ -1243,13 +1250,13 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                     ResourceMessages.PromptToOverwriteSignature,
                     this,
                     MessageBuilder.MessageType.Info,
-                    okAction: (obj, dialogClickEventArgs) =>
+                    dialogClickEventHandler: (obj, dialogClickEventArgs) =>
                     {
                         if (dialogClickEventArgs.Which == (int)DialogButtonType.Positive)
                             this.SaveSig(imageData);
                     },
-                    yesText: ResourceControls.Yes,
-                    noText: ResourceControls.No)
+                    positiveButtonName: ResourceControls.Yes,
+                    negativeButtonName: ResourceControls.No)
                     .Show(true);
 
                 return;
@@ -1285,7 +1292,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                                 sig.Vals.Signature_Image_Decrypted = imageData;
                                 sig.Save();
 
-                                if (PermissionsController.GetSystemSetting(SystemSettingsList.Saving_Signature_Creates_Audit_Record, false))
+                                if (PermissionsController.GetSystemSetting("Saving_Signature_Creates_Audit_Record", false))
                                 {
                                     new SalesDocumentAudit
                                     {
@@ -1307,7 +1314,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                         {
                             CoreUtils.WrapCall(() => ((AlleViaService)MobileService.SVC).SaveDocSignature(this._helper.BO.Vals.Sales_Doc_Num, this._helper.BO.Vals.Sales_Doc_Type, imageData));
 
-                            if (PermissionsController.GetSystemSetting(SystemSettingsList.Saving_Signature_Creates_Audit_Record, false))
+                            if (PermissionsController.GetSystemSetting("Saving_Signature_Creates_Audit_Record", false))
                             {
                                 CoreUtils.WrapCall(() => ((AlleViaService)MobileService.SVC).SalesDocumentAudit_Save(this._helper.BO.Vals.Sales_Doc_Type, this._helper.BO.Vals.Sales_Doc_Num,
                                     this._helper.BO.Vals.Sales_Batch, SalesDocumentAudit.FormatSignatureAuditDesc(this._helper.BO.Vals.Sales_Doc_Num), string.Empty, string.Empty));
@@ -1532,7 +1539,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                     ResourceMessages.CardDeletedCannotBeViewed,
                     this,
                     default(MessageBuilder.MessageType),
-                    okAction: (sender, args) => this.Finish())
+                    dialogClickEventHandler: (sender, args) => this.Finish())
                     .Show(false, false);
 
                 return;
@@ -1700,7 +1707,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             this.RetrievePaymentData(data);
 
             if (this._helper.UdfEditHelper != null
-                && PermissionsController.GetSystemSetting(SystemSettingsList.Copy_Address_UDFs_When_Address_Changes, true)
+                && PermissionsController.GetSystemSetting("Copy_Address_UDFs_When_Address_Changes", true)
                 && !shipToAddr.spEquals(this._helper.BO.Vals.Ship_To_Addr_Code))
             {
                 // Not awaited. Failures are reported inside the method.

@@ -211,7 +211,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                 {
                     // Online sets choose by workflow and others by document ID, so the empty-list
                     // message names the thing the user lacks.
-                    string message = MobileService.CurrentSqlProduct == SqlProduct.Online
+                    string message = MobileService.CurrentSqlProduct == SqlProduct.SP
                         ? ResourceMessages.AvailableWorkflowsForOrderEntry
                         : ResourceMessages.AvailableDocTypesForOrderEntry;
                     RunOnUiThread(() =>
@@ -306,13 +306,13 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                 emptyDoc.Vals.Created_On = System.DateTime.UtcNow;
             }
 
-            if (MobileService.CurrentSqlProduct == SqlProduct.Online)
+            if (MobileService.CurrentSqlProduct == SqlProduct.SP)
             {
                 Workflow selectedWorkflow = SelectedWorkflow;
                 emptyDoc.PopulateWithCustomerInfo(customer);
                 emptyDoc.PopulateWithWorkflowInfo(selectedWorkflow);
             }
-            else if (MobileService.CurrentSqlProduct == SqlProduct.Mappped)
+            else if (MobileService.CurrentSqlProduct == SqlProduct.GP)
             {
                 emptyDoc.PopulateWithCustomerInfo(customer);
                 emptyDoc.PopulateWithDocIDInfo(SelectedDocID);
@@ -805,7 +805,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             // One workflow or document ID means that page is skipped and the flow goes straight to
             // the customer, contact or edit step.
             bool wasOnlyOption = false;
-            if (MobileService.CurrentSqlProduct == SqlProduct.Online)
+            if (MobileService.CurrentSqlProduct == SqlProduct.SP)
             {
                 //available workflows
                 var filteredWorkflows = OrderEntryUtils.GetWorkflowsForDocType(SelectedDocType);
@@ -844,7 +844,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             }
             else
             {
-                if (MobileService.CurrentSqlProduct == SqlProduct.Online)
+                if (MobileService.CurrentSqlProduct == SqlProduct.SP)
                 {
                     AddPage(WorkflowSelectPage);
                 }
@@ -1030,9 +1030,9 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
                     MiveNia.Core.Misc.Utils.WrapCall(() =>
                     {
-                        // forceServer reads the addresses from the server, not a local copy, which
+                        // forceMethodUse reads the addresses from the server, not a local copy, which
                         // may lack the customer's primary addresses.
-                        addrPuller = Utils.SetupDataPuller<CustomerAddr, CustomerAddr_List>(combinedFilter.Serialize(), MobileService.SVC.GetCustomerAddrList, useConnMgr: true, forceServer: true);
+                        addrPuller = Utils.SetupDataPuller<CustomerAddr, CustomerAddr_List>(combinedFilter.Serialize(), MobileService.SVC.GetCustomerAddrList, forceMethodUse: true);
                     });
 
                     // Codes are matched ignoring case, so "w1" on the customer finds address "W1".
@@ -1081,7 +1081,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                         SavedDoc.Vals.Location_Code = OrderEntryUtils.SalesSettings.Vals.Default_Location;
                     }
 
-                    SavedDoc.SyncState = SyncState.NewOffline;
+                    SavedDoc.SyncState = SyncState.Offline;
                 }
 
                 var documentSaveResult =

@@ -26,7 +26,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers {
         public override System.Collections.Generic.List<PresenterLogic.EditIdentifier.EditIdentifier> GetEditIdentifiersForBO(CRMContact BO)
         {
             var identifier = new PresenterLogic.EditIdentifier.EditIdentifier(PresenterLogic.EditIdentifier.EditIdentifier.Prefixes.CRMContact);
-            identifier.Add(AlleVia.SM.InternalName.Cols.CONTACT_ID, BO[CRMContact.Cols.Contact_ID]);
+            identifier.Add(AlleVia.SM.InternalName.Cols.CONTACT_ID, BO[CRMContact.Cols.Contact_ID.Name]);
             return new System.Collections.Generic.List<PresenterLogic.EditIdentifier.EditIdentifier> { identifier };
         }
         
@@ -41,7 +41,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers {
 		public override DataFetcher Fetcher
 		{
 			// Builds a new fetcher on every read; the list comes from the mobile service.
-			get { return new DataFetcher((optionsDto) => PresenterLogic.MobileService.SVC.GetCRMContactList(optionsDto, true)); }
+			get { return new DataFetcher(PresenterLogic.MobileService.SVC.GetCRMContactList); }
 		}
 		public BusinessColumn TitleColumn {
 			get { return CRMContact.Cols.Last_Name; }

@@ -28,7 +28,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers {
         public override System.Collections.Generic.List<PresenterLogic.EditIdentifier.EditIdentifier> GetEditIdentifiersForBO(Opportunity BO)
         {
             var identifier = new PresenterLogic.EditIdentifier.EditIdentifier(PresenterLogic.EditIdentifier.EditIdentifier.Prefixes.Opportunity);
-            identifier.Add(AlleVia.SM.InternalName.Cols.OPPORTUNITY_ID, BO[Opportunity.Cols.Opportunity_ID]);
+            identifier.Add(AlleVia.SM.InternalName.Cols.OPPORTUNITY_ID, BO[Opportunity.Cols.Opportunity_ID.Name]);
             return new System.Collections.Generic.List<PresenterLogic.EditIdentifier.EditIdentifier> { identifier };
         }
         

@@ -22,7 +22,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers {
         public override System.Collections.Generic.List<PresenterLogic.EditIdentifier.EditIdentifier> GetEditIdentifiersForBO(Prospect BO)
         {
             var identifier = new PresenterLogic.EditIdentifier.EditIdentifier(PresenterLogic.EditIdentifier.EditIdentifier.Prefixes.Prospect);
-            identifier.Add(AlleVia.SM.InternalName.Cols.PROSPECT_ID, BO[Prospect.Cols.Prospect_ID]);
+            identifier.Add(AlleVia.SM.InternalName.Cols.PROSPECT_ID, BO[Prospect.Cols.Prospect_ID.Name]);
             return new System.Collections.Generic.List<PresenterLogic.EditIdentifier.EditIdentifier> { identifier };
         }
         

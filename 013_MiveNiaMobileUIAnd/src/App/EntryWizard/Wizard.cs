@@ -77,7 +77,7 @@ namespace MiveNia.Mobile.UI.And.App.EntryWizard
         public override bool OnOptionsItemSelected(IMenuItem item)
         {
             if (_currentPage != null &&
-                _currentPage.NeedsNextButton != NextButtonMode.Hide &&
+                _currentPage.NeedsNextButton != NextButtonMode.DoNotShow &&
                 (IsRegisteredCallback(item, ActionBarCallbacks.Save)
                  || IsRegisteredCallback(item, ActionBarCallbacks.Next)
                  || IsRegisteredCallback(item, ActionBarCallbacks.Skip))

@@ -259,7 +259,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Accessories
             if (Build.VERSION.SdkInt >= BuildVersionCodes.S && !PermissionUtils.AreAllPermissionsGranted(Activity, PermissionUtils.BluetoothPermissions))
             {
                 AndroidUtils.ShowToast(Activity, ResourceMessages.NearbyDevicesPermissionIsNotGranted);
-                PermissionUtils.RequestPermissionsIfNecessary(Activity, ResourceMessages.GPMobileBluetoothPermissionRationale, PermissionUtils.BluetoothPermissions);
+                PermissionUtils.RequestPermissionsIfNecessary(Activity, ResourceMessages.GPMobileBluetoothPermissionRationale, PermissionUtils.BluetoothPermissions, PermissionCallbacks.None);
                 return;
             }
 

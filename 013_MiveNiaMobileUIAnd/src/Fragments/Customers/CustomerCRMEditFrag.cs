@@ -25,7 +25,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Customers
             var note = FocusedBusObj;
             try
             {
-                if (App.IsOffline)
+                if (MiveNia.Core.Framework.App.IsOffline)
                     OfflineMappedUtils.Edit_Interaction_Save(note.Vals.Note_ID, note.Vals.Note_Type, note.Vals.Parent_ID, note.Vals.Description,
                         note.Vals.BOType, PresenterLogic.Misc.Utils.GetCurrentUserName(), note.Vals.Created_By);
                 else

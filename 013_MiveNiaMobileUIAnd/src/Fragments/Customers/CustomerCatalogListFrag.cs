@@ -79,7 +79,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Customers
             {
                 try
                 {
-                    var sections = App.IsOffline
+                    var sections = MiveNia.Core.Framework.App.IsOffline
                         ? OfflineMappedUtils.GetCatalogHeaderInformation(catalog.Vals.Customer_Num, catalog.Vals.Doc_ID)
                         : MobileService.SVC.GetCatalogHeaderInformation(catalog.Vals.Customer_Num, catalog.Vals.Doc_ID);
 
@@ -125,7 +125,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Customers
             {
                 await Task.Run(() =>
                 {
-                    if (App.IsOffline)
+                    if (MiveNia.Core.Framework.App.IsOffline)
                     {
                         for (var i = 0; i < itemNumbers.Count; i++)
                         {

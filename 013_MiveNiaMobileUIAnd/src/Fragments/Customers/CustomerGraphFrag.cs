@@ -31,6 +31,14 @@ using MiveNia.Data.Ares.Misc;
 
 namespace MiveNia.Mobile.UI.And.Fragments.Customers
 {
+    /// <summary>
+    /// Request codes of the screens the customer graph tab starts.
+    /// </summary>
+    public enum GraphAct
+    {
+        RESULT_Graph_SETTINGS = 8
+    }
+
     [Module(Title = "CustomerGraph")]
     public class CustomerGraphFrag : AndroidX.Fragment.App.Fragment, IMenuable
     {

@@ -123,7 +123,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists
                  || !_tempBO.GetValue(_primaryKeyColumn, typeof(string)).Equals(_primaryKeyValue))
                 {
                     MessageBuilder.ShowMessage(this.Activity, ResourceControls.Error, ResourceMessages.BusinessObjectCannotBeLoaded,
-                        okAction: () =>
+                        positiveAction: () =>
                         {
                             Activity.Finish();
                         });

@@ -625,7 +625,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists
             _scrlWrapper.AddView(_llContent);
 
 
-            _loadingFrame = new LoadingFrame(Activity, _scrlWrapper, showAppBar: false);
+            _loadingFrame = new LoadingFrame(Activity, _scrlWrapper);
 
 
             return _loadingFrame;

@@ -215,7 +215,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists
                 {
                     try
                     {
-                        var udfResponse = JsonConvert.DeserializeObject<Dictionary<string, AlleViaService.UserfieldDTO>>(res.Unzip());
+                        var udfResponse = JsonConvert.DeserializeObject<Dictionary<string, PresenterLogic.AlleViaService.UserfieldDTO>>(res.Unzip());
                         this.Helper.InitFromCachedMetadata(udfResponse);
                     }
                     catch (Exception ex)

@@ -130,7 +130,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Generic
                     }
                     catch (Exception ex)
                     {
-                        MessageBuilder.ShowException(this.Activity, ex, ResourceControls.Error, ResourceMessages.CouldNotSaveNote, retryAction: null, getMoreInfo: true, showDblOption: true);
+                        MessageBuilder.ShowException(this.Activity, ex, ResourceControls.Error, ResourceMessages.CouldNotSaveNote);
                         // When the lookup fails the screen is refreshed and nothing is saved.
                         this._helper.TriggerPostFresh();
                         return;

@@ -24,7 +24,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Inventory
         /// Write-only: setting it adds an Item_Number filter.
         /// </summary>
         public string ItemNumber { set { AddFilter(GPItemPrice.Cols.Item_Number, value); } }
-        protected override DataFetcher Fetcher => new DataFetcher(MobileSvc.GetGPItemPriceList);
+        protected override DataFetcher Fetcher => new DataFetcher(SVC.GetGPItemPriceList);
         protected override List<BusinessColumn> IdCols => new List<BusinessColumn> { GPItemPrice.Cols.Item_Number };
         public override BOSummaryView.PropViewType ExtraPropType => BOSummaryView.PropViewType.PR;
 
@@ -60,7 +60,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Inventory
 
                 // For methods other than fixed amount, UofM_Price is a percent value; dividing by
                 // 100 before the % format makes 25 show as 25%.
-                if (item.Vals.Pricing_Method != Pricing_Methods.Fixed_Amount) view.AddProperty(String.Format("{0}:", ResourceStrings.Percent), ((decimal)(item.Vals.UofM_Price / (decimal)100)).ToString("##0.##%"));
+                if (item.Vals.Pricing_Method != Pricing_Methods.Currency_Amount) view.AddProperty(String.Format("{0}:", ResourceStrings.Percent), ((decimal)(item.Vals.UofM_Price / (decimal)100)).ToString("##0.##%"));
                 // Quantity bounds use up to 5 decimals, e.g. "1 to 999,999".
                 view.AddProperty(String.Format("{0}:", ResourceStrings.Quantity), String.Format("{0} to {1}", item.Vals.From_Qty.ToString("#,##0.#####"),item.Vals.To_Qty.ToString("#,##0.#####")));
                 // Price shows at least 2 and at most 4 decimals, e.g. 12.5 shows as 12.50.

@@ -21,6 +21,7 @@ using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.PresenterLogic.Misc.PayFabric;
 using MiveNia.Mobile.UI.And.Activities.PayFabric;
 using MiveNia.Mobile.UI.And.Misc;
+using MiveNia.Mobile.UI.And.Views;
 using Localize = MiveNia.Mobile.Localization.Device.PCL;
 
 namespace MiveNia.Mobile.UI.And.Fragments.PayFabric
@@ -166,7 +167,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.PayFabric
 			intent.PutExtra("title", title);
 			// When the list is being edited, the menu in the web view is suppressed.
 			intent.PutExtra("shouldShowMenu", !this.IsEditing);
-			this.Activity.StartActivityForResult(intent, (int)RequestCodeManager.StartWalletWebView);
+			this.Activity.StartActivityForResult(intent, (int)RequestCodes.StartWalletWebView);
 		}
 		#endregion
 

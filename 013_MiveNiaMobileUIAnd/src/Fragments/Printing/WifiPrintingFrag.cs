@@ -167,12 +167,9 @@ namespace MiveNia.Mobile.UI.And.Fragments.Printing
 		{
 			// get the data for our spinner
 			var data_puller = MiveNia.Mobile.PresenterLogic.Misc.Utils.SetupDataPuller<T, U>(filter: string.Empty,
-															fetcher: fetcher,
-															startRow: 25,
-															limit: 25,
-															showLargeList: false,
-															checkForDeletions: false,
-															refreshCacheOnNext: false);
+															dataFetcherMethod: fetcher,
+															pageSize: 25,
+															chunkSize: 25);
 
 			busObjList = new List<T>();
 			busObjList.AddRange(data_puller.List);

@@ -196,7 +196,8 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
 
             var intent = new Intent(Activity, typeof(SalesCommentListActivity));
             intent.PutExtra("selectBO", true);
-            (Activity as SPFragmentActivity).StartActivityForResult(intent, (int)ActivityType.SalesCommentListActivity);
+            // 23 is the request code SalesDocumentCard.OnActivityResult hands to ChoseAComment.
+            (Activity as SPFragmentActivity).StartActivityForResult(intent, 23);
         }
 
         /// <summary>

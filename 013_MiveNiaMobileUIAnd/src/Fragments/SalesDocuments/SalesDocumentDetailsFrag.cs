@@ -345,7 +345,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
 						case 3:
 							// Defaults are not offered on the Lite product and need the
 							// professional licence.
-							if (MobileService.CurrentSqlProduct != SqlProduct.Lite && LicenseHandler.IsLicensedForModule("SalesDocumentEntry",
+							if (MobileService.CurrentSqlProduct != SqlProduct.GP && LicenseHandler.IsLicensedForModule("SalesDocumentEntry",
 								"SUB_Professional"))
 							{
 								if (_addDefaults == null)
@@ -881,7 +881,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
 							                        {
 								                        MessageBuilder.ShowException(Activity,
 								                                                     custLinesDp.LastException,
-								                                                     message:
+								                                                     supplementaryMessage:
 								                                                     ResourceMessages.UnableToLoadDefaultItems);
 								                        return;
 							                        }
@@ -932,7 +932,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
 						                        Loading = false;
 						                        MessageBuilder.ShowException(Activity,
 						                                                     ex,
-						                                                     message:
+						                                                     supplementaryMessage:
 						                                                     ResourceMessages.UnableToLoadDefaultItems);
 					                        });
 				}
@@ -1244,7 +1244,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
 					{
 						Activity.RunOnUiThread(() =>
 						                       {
-							                       MessageBuilder.ShowException(Activity, ex, message: ResourceMessages.FailedToInitSalesLineItems);
+							                       MessageBuilder.ShowException(Activity, ex, supplementaryMessage: ResourceMessages.FailedToInitSalesLineItems);
 							                       Loading = false;
 						                       });
 					}
@@ -1358,7 +1358,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
 					{
 						Activity.RunOnUiThread(() =>
 						                       {
-							                       MessageBuilder.ShowException(Activity, ex, message: ResourceMessages.FailedToInitSalesLineItems);
+							                       MessageBuilder.ShowException(Activity, ex, supplementaryMessage: ResourceMessages.FailedToInitSalesLineItems);
 							                       Loading = false;
 						                       });
 					}
@@ -1469,7 +1469,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
 			{
 				// A failure here is reported but does not stop customer item numbers being
 				// applied.
-				MessageBuilder.ShowException(Activity, e, message: ResourceMessages.FailedToLoadUserFields);
+				MessageBuilder.ShowException(Activity, e, supplementaryMessage: ResourceMessages.FailedToLoadUserFields);
 			}
 
 			//ApplyCustomerItemNumbers
@@ -1722,7 +1722,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
 				{
 					Activity?.RunOnUiThread(() =>
 					                        {
-						                        MessageBuilder.ShowException(Activity, e: ex, message: ResourceMessages.FailedToLoadItemInfo);
+						                        MessageBuilder.ShowException(Activity, ex: ex, supplementaryMessage: ResourceMessages.FailedToLoadItemInformation);
 						                        Loading = false;
 					                        });
 				}

@@ -256,7 +256,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
             int adjustment = this.HeaderViews == null ? 0 : this.HeaderViews.Count;
             var item = this.ListContainer.GetAt(e.Position - adjustment) as PaymentSearch;
             // Only payments from this source have follow-up actions, so other rows ignore taps.
-            if (!item.Vals.Payment_Source.Equals(Payment_Sources.AlleVia))
+            if (!item.Vals.Payment_Source.Equals(Payment_Sources.PayFabric))
                 return;
 
             // The allowed actions depend on the payment's kind, the document type and the payment

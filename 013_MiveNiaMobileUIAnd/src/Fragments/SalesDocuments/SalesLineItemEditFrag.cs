@@ -453,8 +453,8 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
                 MessageBuilder.ShowException(
                     Activity,
                     ex,
-                    unexpectedDebugTitle: null,
-                    unanticipated: ResourceStrings.UnableToAddSalesLineItemBecauseSystemFilters);
+                    title: null,
+                    supplementaryMessage: ResourceStrings.UnableToAddSalesLineItemBecauseSystemFilters);
             }
             _itemNumTextView.Text = Helper.FocusedBusObj.Vals.Item_Number;
             Loading = false;

@@ -11,6 +11,7 @@ namespace Android.Content
         NewTask = 0x10000000,
         ClearTop = 0x04000000,
         ForwardResult = 0x02000000,
+        ResetTaskIfNeeded = 0x00200000,
         ReorderToFront = 0x00020000,
         NoAnimation = 0x00010000,
         ClearTask = 0x00008000,

@@ -20,6 +20,7 @@ namespace Android.Content
         public const string ExtraEmail = "android.intent.extra.EMAIL";
         public const string ExtraIntent = "android.intent.extra.INTENT";
         public const string ExtraTitle = "android.intent.extra.TITLE";
+        public const string ExtraStream = "android.intent.extra.STREAM";
 
         private Bundle _extras;
 

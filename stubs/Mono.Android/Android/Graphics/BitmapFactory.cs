@@ -13,6 +13,14 @@ namespace Android.Graphics
             return data == null || length <= 0 ? null : new Bitmap();
         }
 
+        /// <summary>The stream's bytes, read to the end; null when it holds none.</summary>
+        public static Bitmap DecodeStream(System.IO.Stream stream)
+        {
+            var bytes = new System.IO.MemoryStream();
+            stream.CopyTo(bytes);
+            return DecodeByteArray(bytes.ToArray(), 0, (int)bytes.Length);
+        }
+
         /// <summary>An image resource; the drawables here are blank placeholders, so a blank bitmap.</summary>
         public static Bitmap DecodeResource(Android.Content.Res.Resources res, int id)
         {

@@ -102,6 +102,8 @@ namespace Android.Views
 
         public static int GenerateViewId() { return Interlocked.Increment(ref _nextGeneratedId); }
 
+        public static View Inflate(Context context, int resource, ViewGroup root) { return LayoutInflater.From(context).Inflate(resource, root); }
+
         public View RootView
         {
             get

@@ -45,6 +45,9 @@ namespace Android.Widget
 
             public void RemoveRule(LayoutRules verb) { _rules.Remove(verb); }
 
+            /// <summary>Whether the layout itself stands in for an anchor child that is missing or gone.</summary>
+            public bool AlignWithParent { get; set; }
+
             /// <summary>The rules, each with its subject: a view id, or -1 for true, or 0 when unset.</summary>
             public int[] GetRules()
             {

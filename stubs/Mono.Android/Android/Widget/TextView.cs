@@ -132,6 +132,22 @@ namespace Android.Widget
 
         public void SetText(string text) { Text = text; }
 
+        /// <summary>The buffer type decides only what kind of text object the device keeps; the text is the same.</summary>
+        public void SetText(string text, BufferType type) { Text = text; }
+
+        [Register("android/widget/TextView$BufferType", DoNotGenerateAcw = true)]
+        public sealed class BufferType : Java.Lang.Object
+        {
+            private readonly string _name;
+            private BufferType(string name) { _name = name; }
+
+            public static readonly BufferType Normal = new BufferType("NORMAL");
+            public static readonly BufferType Spannable = new BufferType("SPANNABLE");
+            public static readonly BufferType Editable = new BufferType("EDITABLE");
+
+            public override string ToString() { return _name; }
+        }
+
         public class EditorActionEventArgs : EventArgs
         {
             public EditorActionEventArgs(bool handled, Android.Views.InputMethods.ImeAction actionId, KeyEvent e)

@@ -35,7 +35,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists.Holders
 
                 // The keyboard type is only applied when the view is first built. Later changes to
                 // the def do not affect an existing view.
-                if (_def.KeyboardType == TextKeyboardType.Numbers)
+                if (_def.KeyboardType == TextKeyboardType.Numeric)
                 {
                     TextValue.InputType = InputTypes.ClassNumber;
                 }
@@ -43,19 +43,19 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists.Holders
                 {
                     TextValue.InputType = InputTypes.TextVariationEmailAddress;
                 }
-                else if (_def.KeyboardType == TextKeyboardType.Url)
+                else if (_def.KeyboardType == TextKeyboardType.Phone)
                 {
                     TextValue.InputType = InputTypes.ClassPhone;
                 }
-                else if (_def.KeyboardType == TextKeyboardType.NumbersDecimal)
+                else if (_def.KeyboardType == TextKeyboardType.Name)
                 {
                     TextValue.InputType = InputTypes.ClassText | InputTypes.TextFlagCapSentences;
                 }
-                else if (_def.KeyboardType == TextKeyboardType.Password)
+                else if (_def.KeyboardType == TextKeyboardType.Caps)
                 {
                     TextValue.InputType = InputTypes.ClassText | InputTypes.TextFlagCapCharacters;
                 }
-                else if (_def.KeyboardType == TextKeyboardType.NumbersPassword)
+                else if (_def.KeyboardType == TextKeyboardType.Address)
                 {
                     TextValue.InputType = InputTypes.ClassText | InputTypes.TextVariationPostalAddress;
                 }

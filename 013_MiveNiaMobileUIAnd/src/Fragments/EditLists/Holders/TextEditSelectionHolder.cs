@@ -65,23 +65,23 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists.Holders
                 TextValue.SetTextColor(Color.Black);
                 TextValue.SetBackgroundResource(Resource.Drawable.memoentrybackground);
                 // Any KeyboardType not listed here keeps the EditText's default input type.
-                if (_def.KeyboardType == TextKeyboardType.Default)
+                if (_def.KeyboardType == TextKeyboardType.Alpha)
                 {
-                    // Default switches off suggestions only. It sets no input class, so the result
+                    // Alpha switches off suggestions only. It sets no input class, so the result
                     // is not the same as the plain text class.
                     TextValue.InputType = global::Android.Text.InputTypes.TextFlagNoSuggestions;
                 }
-                else if (_def.KeyboardType == TextKeyboardType.Number)
+                else if (_def.KeyboardType == TextKeyboardType.Numeric)
                 {
                     TextValue.InputType = global::Android.Text.InputTypes.ClassNumber;
                 }
-                else if (_def.KeyboardType == TextKeyboardType.EmailAddress)
+                else if (_def.KeyboardType == TextKeyboardType.Email)
                 {
-                    // This sets the email variation without ClassText, unlike the Name, AllCaps
+                    // This sets the email variation without ClassText, unlike the Name, Caps
                     // and Address cases.
                     TextValue.InputType = global::Android.Text.InputTypes.TextVariationEmailAddress;
                 }
-                else if (_def.KeyboardType == TextKeyboardType.PhoneNumber)
+                else if (_def.KeyboardType == TextKeyboardType.Phone)
                 {
                     TextValue.InputType = global::Android.Text.InputTypes.ClassPhone;
                 }
@@ -89,7 +89,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists.Holders
                 {
                     TextValue.InputType = global::Android.Text.InputTypes.ClassText | global::Android.Text.InputTypes.TextFlagCapWords;
                 }
-                else if (_def.KeyboardType == TextKeyboardType.AllCaps)
+                else if (_def.KeyboardType == TextKeyboardType.Caps)
                 {
                     TextValue.InputType = global::Android.Text.InputTypes.ClassText | global::Android.Text.InputTypes.TextFlagCapCharacters;
                 }

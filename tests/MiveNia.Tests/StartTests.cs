@@ -12,7 +12,7 @@ namespace MiveNia.Tests
     /// </summary>
     public class StartTests
     {
-        private static string RunDevice(string commands)
+        internal static string RunDevice(string commands)
         {
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "MiveNia.slnx")))

@@ -56,18 +56,7 @@ namespace MiveNia.Mobile.Bus
         Purchase_Line_Item = 10,
         [System.Runtime.Serialization.EnumMemberAttribute]
         [MiveNia.Core.Framework.EnumStringValueAttribute("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_INTERACTION")]
-        Interaction = 11,
-        // Other names the screens use for the members above: same values, same display keys, and
-        // no EnumMember, so the contract names stay the ones above.
-        [MiveNia.Core.Framework.EnumStringValueAttribute("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_SALES_DOCUMENT")] SalesDoc = Sales_Document,
-        [MiveNia.Core.Framework.EnumStringValueAttribute("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_SALES_LINE_ITEM")] SalesLineItem = Sales_Line_Item,
-        [MiveNia.Core.Framework.EnumStringValueAttribute("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_ITEM_MASTER")] INVENTORY = Item_Master,
-        [MiveNia.Core.Framework.EnumStringValueAttribute("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_CUSTOMER")] CUSTOMER = Customer,
-        [MiveNia.Core.Framework.EnumStringValueAttribute("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_CUSTOMER_ADDR")] Contact = Customer_Addr,
-        [MiveNia.Core.Framework.EnumStringValueAttribute("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_CRM_CONTACT")] bo_CRMContact = CRM_Contact,
-        [MiveNia.Core.Framework.EnumStringValueAttribute("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_OPPORTUNITY_LINE_ITEM")] OpportunityLineItem = Opportunity_Line_Item,
-        [MiveNia.Core.Framework.EnumStringValueAttribute("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_PURCHASE_LINE_ITEM")] PurchaseLineItem = Purchase_Line_Item,
-        [MiveNia.Core.Framework.EnumStringValueAttribute("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_INTERACTION")] bo_Interactions = Interaction
+        Interaction = 11
     }
     #endregion
     #region Conversion_Statuss
@@ -270,11 +259,7 @@ namespace MiveNia.Mobile.Bus
         Cash = 3,
         [System.Runtime.Serialization.EnumMemberAttribute]
         [MiveNia.Core.Framework.EnumStringValueAttribute("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_NODUS_PAYFABRIC")]
-        Nodus_PayFabric = 4,
-        // Other names the payment screens use for the members above (see BO_Types).
-        [MiveNia.Core.Framework.EnumStringValueAttribute("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_NONE")] NotSelected = None,
-        [MiveNia.Core.Framework.EnumStringValueAttribute("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_CREDIT_CARD")] CreditCard = Credit_Card,
-        [MiveNia.Core.Framework.EnumStringValueAttribute("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_NODUS_PAYFABRIC")] PayFabricTransactions = Nodus_PayFabric
+        Nodus_PayFabric = 4
     }
     #endregion
     #region Price_Methods

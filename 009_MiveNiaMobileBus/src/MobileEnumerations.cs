@@ -35,14 +35,6 @@ namespace MiveNia.Mobile.Bus
 		/// </summary>
 		[EnumMember, EnumStringValue("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_REATTEMPT_SAVE_TO_GP")]
 		Reattempt_Save_To_GP = 7,
-		// Other names the payment screens use for the members above: same values and display keys,
-		// no EnumMember, so the wire names stay the ones above.
-		[EnumStringValue("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_NONE")] Payment = None,
-		[EnumStringValue("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_CAPTURE")] PayFabricCapture = Capture,
-		[EnumStringValue("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_CREDIT")] Refund = Credit,
-		[EnumStringValue("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_MANUAL")] ManualCreditCard = Manual,
-		[EnumStringValue("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_REATTEMPT_SAVE_TO_GP")] Attempted = Reattempt_Save_To_GP,
-		[EnumStringValue("MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ENUM_REATTEMPT_SAVE_TO_GP")] ReattemptSaveCreditCardToGP = Reattempt_Save_To_GP,
 	}
 
 	/// <summary>

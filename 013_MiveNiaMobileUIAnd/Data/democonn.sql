@@ -11,8 +11,9 @@
 INSERT INTO SystemUser (User_Name, Password, Display_Name, Email, Security_Group, Locked, Reset_Password_Next_Login, Warehouse, Mobile_Layout) VALUES
  ('demo', 'password', 'Demo User', 'demo@example.com', 'Admin', 0, 0, 'MAIN', 0);
 
+-- The demo mode's current user is 'mivenia' (Utils.GetCurrentUserName), whose extended info is read.
 INSERT INTO SystemUserExtended (User_Name, Warehouse_GP, Sales_Person_ID_GP, Dispatch_Driver, Dispatch_Vehicle) VALUES
- ('demo', 'MAIN', 'SR-ANNA', '1', '1');
+ ('mivenia', 'MAIN', 'SR-ANNA', '1', '1');
 
 INSERT INTO SystemInfo (Row_ID, Site_Name, SystemUser_Exists) VALUES (1, 'Demo', 1);
 
@@ -32,25 +33,39 @@ INSERT INTO SystemSecurity (Row_ID, Security_Group, Plugin_Name, Enabled, Flags,
   <obj Name="Can_View_Customer_AR" Type="System.Boolean" Value="true" />
   <obj Name="Can_Create_Customers" Type="System.Boolean" Value="true" />
   <obj Name="Can_Edit_Customers" Type="System.Boolean" Value="true" />
+  <obj Name="Available_Customer_Columns_For_Edit" Value="Customer_Num; Customer_Name; Customer_Class; Sales_Person_ID; Sales_Territory; Shipping_Method; Payment_Terms; Price_Level; Currency_ID; Tax_Schedule; Trade_Discount; UDF_Text_1; UDF_Text_2" />
   <obj Name="Can_Create_Contacts" Type="System.Boolean" Value="true" />
   <obj Name="Can_Edit_Contacts" Type="System.Boolean" Value="true" />
+  <obj Name="Include_CRM_Contacts_In_Contact_Lookup" Type="System.Boolean" Value="true" />
+  <obj Name="Available_Customer_Contact_Columns_For_Edit" Value="Address_Code; Contact_Person; Address_Line_1; Address_Line_2; Address_Line_3; City; State; Zip; Country; Email; Phone_1; Phone_2; Phone_3; Warehouse_Code; Sales_Person_ID; Sales_Territory; Tax_Schedule; UDF_Text_1; UDF_Text_2" />
+  <obj Name="Available_CRM_Contact_Columns_For_Edit" Value="First_Name; Middle_Name; Last_Name; Address; City; State; Zip; Country; Do_Not_Mail; Email_Address; Do_Not_Email; Phone_1; Do_Not_Call_1; Phone_2; Do_Not_Call_2; Phone_3; Do_Not_Fax" />
+  <obj Name="Available_Interaction_Columns_For_Edit" Value="Subject; Notes; Contact_Person; Interaction_Type; Status; Assigned_To; Is_Complete; Starts_On; Duration; Ends_On" />
   <obj Name="Can_Create_Prospects" Type="System.Boolean" Value="true" />
   <obj Name="Can_Edit_Prospects" Type="System.Boolean" Value="true" />
   <obj Name="Can_Convert_Prospects_To_Customers" Type="System.Boolean" Value="true" />
   <obj Name="Can_Create_Opportunities" Type="System.Boolean" Value="true" />
   <obj Name="Can_Edit_Opportunities" Type="System.Boolean" Value="true" />
   <obj Name="Can_Convert_To_Quote" Type="System.Boolean" Value="true" />
+  <obj Name="Can_Add_Prospect_Links" Type="System.Boolean" Value="true" />
+  <obj Name="Can_Add_Customer_Links" Type="System.Boolean" Value="true" />
+  <obj Name="Can_Add_Existing_Contacts_To_Opportunities" Type="System.Boolean" Value="true" />
+  <obj Name="Available_Prospect_Columns_For_Edit" Value="Prospect_Number; Prospect_Name; Prospect_Class_ID; Prospect_Source_ID; Sales_Person_ID; Sales_Territory; Website" />
+  <obj Name="Available_Opportunity_Columns_For_Edit" Value="Opportunity_Number; Opportunity_Status_ID; Sales_Person_ID; Sales_Territory; Expected_Close_Date; Opportunity_Description; Misc_Charge" />
+  <obj Name="Available_Opportunity_Line_Item_Columns_For_Edit" Value="Item_Description; Quantity; UOfM; Unit_Price" />
   <obj Name="Can_Edit_Sales_Documents" Type="System.Boolean" Value="true" />
+  <obj Name="Available_Sales_Document_Columns_For_Edit" Value="Sales_Batch; Customer_PO_Num; Doc_Date; Req_Ship_Date; Payment_Terms; Shipping_Method; Sales_Person_ID; Location_Code; Price_Level; Sales_Territory; Tax_Schedule; Ship_To_Contact; Ship_To_Address_1; Ship_To_Address_2; Ship_To_City; Ship_To_State; Ship_To_Zip; Ship_To_Phone; Discount; Trade_Discount_Pct; Misc_Amt; Freight" />
+  <obj Name="Available_Line_Item_Columns_For_Edit" Value="Quantity; Unit_Of_Measure; Unit_Price; Extended_Price; Price_Source; Item_Description; Comment; Markdown_Amount; Markdown_Pct; Warehouse_Code; Price_Level" />
   <obj Name="Can_Sign_Sales_Documents" Type="System.Boolean" Value="true" />
   <obj Name="Can_Add_Fulfillments" Type="System.Boolean" Value="true" />
   <obj Name="Can_Add_And_Delete_Tracking_Numbers" Type="System.Boolean" Value="true" />
   <obj Name="Can_View_Price_List" Type="System.Boolean" Value="true" />
   <obj Name="Can_View_Margins" Type="System.Boolean" Value="true" />
   <obj Name="Can_View_Cost" Type="System.Boolean" Value="true" />
+  <obj Name="Barcode_Search_Field" Value="xUPC; ItemNumber" />
   <obj Name="Default_Interaction_Type" Value="Phone Call" />
-  <obj Name="Available_Order_Entry_Workflows" Value="Standard Order; Standard Quote; Standard Invoice; Standard Return" />
-  <obj Name="Available_Order_Edit_Workflows" Value="Standard Order; Standard Quote; Standard Invoice; Standard Return" />
-  <obj Name="Available_Batch_IDs_For_Document_Edit" Value="ORDERS; QUOTES; INVOICES" />
+  <obj Name="Available_Order_Entry_Workflows" Value="STDORD ORDER; STDQUOTE QUOTE; STDINV INVOICE; STDRTN RETURN" />
+  <obj Name="Available_Order_Edit_Workflows" Value="STDORD ORDER; STDQUOTE QUOTE; STDINV INVOICE; STDRTN RETURN" />
+  <obj Name="Available_Batch_IDs_For_Document_Edit" Value="STDORD ORDER: ORDERS; STDQUOTE QUOTE: QUOTES; STDINV INVOICE: INVOICES" />
   <obj Name="Convert_Opportunity_Status" Value="Won" />
   <obj Name="Opportunity_Sales_Doc_ID" Value="STDQUOTE" />
 </Security>');
@@ -64,6 +79,7 @@ INSERT INTO SystemSetting (Settings_Name, Settings, Changed_On, Changed_By) VALU
     <Allow_Group_Pricing_While_Offline>true</Allow_Group_Pricing_While_Offline>
     <Non_Inventory_Item_Prefix>ZZ-</Non_Inventory_Item_Prefix>
     <Request_Timeout_Duration>20</Request_Timeout_Duration>
+    <Should_Sync_Sales_Document_Audits>true</Should_Sync_Sales_Document_Audits>
   </Mobile>
 </Settings>', '2026-11-02 09:00:00', 'demo');
 
@@ -79,7 +95,8 @@ INSERT INTO SalesComment (CommentID, Comment) VALUES
  ('CALLFIRST', 'Please call 30 minutes before delivery.');
 
 -- The card tabs offline (Utils.LoadTabManagerInfo); BO_Type: 1 sales document, 2 sales line,
--- 3 item, 4 customer, 5 customer address, 6 prospect, 7 CRM contact; Tab_Type 0 is the UDF tab.
+-- 3 item, 4 customer, 5 customer address, 6 prospect, 7 CRM contact, 8 opportunity, 9 opportunity
+-- line; Tab_Type 0 is the UDF tab.
 INSERT INTO TabManagerTab (Tab_ID, Name, Description, Sequence, BO_Type, Tab_Type, Security_Group, Can_View, Can_Edit, Supports_Editing, Supports_Offline) VALUES
  (1, 'Document', 'Document properties', 0, 1, 1, 'Admin', 1, 1, 1, 1),
  (2, 'Holds', 'Document holds', 1, 1, 2, 'Admin', 1, 1, 1, 1),
@@ -88,12 +105,16 @@ INSERT INTO TabManagerTab (Tab_ID, Name, Description, Sequence, BO_Type, Tab_Typ
  (5, 'Notes', 'Document notes', 4, 1, 5, 'Admin', 1, 0, 0, 1),
  (6, 'Comments', 'Document comments', 6, 1, 7, 'Admin', 1, 0, 0, 1),
  (7, 'Interactions', 'Document interactions', 8, 1, 8, 'Admin', 1, 1, 1, 1),
+ (40, 'Payments', 'Document payments', 5, 1, 6, 'Admin', 1, 1, 1, 1),
+ (41, 'Tracking', 'Tracking numbers', 7, 1, 9, 'Admin', 1, 1, 1, 1),
+ (42, 'UDFs', 'User-defined fields', 9, 1, 0, 'Admin', 1, 1, 1, 1),
  (8, 'Item', 'Line item', 0, 2, 1, 'Admin', 1, 1, 1, 1),
  (9, 'Item', 'Item details', 0, 3, 1, 'Admin', 1, 0, 0, 1),
  (10, 'Warehouses', 'Quantities by warehouse', 1, 3, 2, 'Admin', 1, 0, 0, 1),
  (11, 'Purchases', 'Vendor items', 2, 3, 3, 'Admin', 1, 0, 0, 1),
  (12, 'Sales', 'Recent sales', 3, 3, 4, 'Admin', 1, 0, 0, 1),
  (13, 'Notes', 'Item notes', 5, 3, 6, 'Admin', 1, 0, 0, 1),
+ (30, 'Prices', 'Item prices', 4, 3, 7, 'Admin', 1, 0, 0, 1),
  (14, 'Customer', 'Customer details', 0, 4, 1, 'Admin', 1, 1, 1, 1),
  (15, 'CRM', 'CRM notes', 1, 4, 2, 'Admin', 1, 1, 1, 1),
  (16, 'Documents', 'Sales documents', 2, 4, 3, 'Admin', 1, 0, 0, 1),
@@ -109,12 +130,20 @@ INSERT INTO TabManagerTab (Tab_ID, Name, Description, Sequence, BO_Type, Tab_Typ
  (26, 'Contacts', 'Prospect contacts', 1, 6, 2, 'Admin', 1, 1, 1, 1),
  (27, 'Interactions', 'Prospect interactions', 3, 6, 3, 'Admin', 1, 1, 1, 1),
  (28, 'Contact', 'CRM contact details', 0, 7, 1, 'Admin', 1, 1, 1, 1),
- (29, 'Interactions', 'CRM contact interactions', 2, 7, 2, 'Admin', 1, 1, 1, 1);
+ (29, 'Interactions', 'CRM contact interactions', 2, 7, 2, 'Admin', 1, 1, 1, 1),
+ (50, 'Opportunities', 'Prospect opportunities', 2, 6, 4, 'Admin', 1, 1, 1, 1),
+ (51, 'Opportunity', 'Opportunity details', 0, 8, 1, 'Admin', 1, 1, 1, 1),
+ (52, 'Contacts', 'Opportunity contacts', 1, 8, 2, 'Admin', 1, 1, 1, 1),
+ (53, 'Customers', 'Opportunity customers', 2, 8, 3, 'Admin', 1, 1, 1, 1),
+ (54, 'Prospects', 'Opportunity prospects', 3, 8, 4, 'Admin', 1, 1, 1, 1),
+ (55, 'Interactions', 'Opportunity interactions', 4, 8, 5, 'Admin', 1, 1, 1, 1),
+ (56, 'Item', 'Opportunity line item', 0, 9, 1, 'Admin', 1, 1, 1, 1);
 
 -- Reference lists ---------------------------------------------------------------------------------
 
+-- Currency_Decimals and SOP_NI_Currency_Decimals hold GP's decimal places plus one (3: two places).
 INSERT INTO Currency (Currency_ID, Currency_Index, Currency_Description, Currency_Symbol, Currency_Decimals, Currency_Text, ISO_Currency, SOP_NI_Currency_Decimals) VALUES
- ('USD', 1, 'US Dollar', '$', 2, 'Dollars', 'USD', 2);
+ ('USD', 1, 'US Dollar', '$', 3, 'Dollars', 'USD', 3);
 
 INSERT INTO SalesTerritory (Territory, Description) VALUES
  ('NORTH', 'Northern region'),
@@ -189,8 +218,8 @@ INSERT INTO ItemMaster (Item_Number, Item_Description, Item_Short_Name, Item_Typ
  ('HW-1001', 'Cordless drill 18V', 'Drill 18V', 'Sales Inventory', 82.00, 129.99, 0, 2, 'TOOLS', 'EACH', 'RETAIL', 1, 'Each', 'Each', 'Comes with two batteries and a charger.', 40, 2, 0, 38, 20, 80.00, 0, 1, 1, 'Serial', 'IL-SALES', 1, 82.00, 81.50, 0, 'Power tools', 1),
  ('HW-1002', 'Drill bit set, 20 pieces', 'Bit set 20', 'Sales Inventory', 11.20, 24.50, 0, 2, 'TOOLS', 'BOX10', 'RETAIL', 1, 'Box', 'Each', NULL, 250, 5, 0, 245, 0, 11.00, 0, 1, 1, 'None', 'IL-SALES', 2, 11.20, 11.10, 0, 'Accessories', 1),
  ('HW-2001', 'LED work light 40W', 'Work light', 'Sales Inventory', 31.00, 59.95, 0, 2, 'LIGHTING', 'EACH', 'RETAIL', 1, 'Each', 'Each', NULL, 75, 0, 0, 75, 0, 30.00, 0, 1, 1, 'Lot', 'IL-SALES', 3, 31.00, 30.80, 0, 'Lighting', 1),
- ('OF-3001', 'Ergonomic office chair', 'Office chair', 'Sales Inventory', 190.00, 349.00, 0, 2, 'FURNITURE', 'EACH', 'RETAIL', 1, 'Each', 'Each', 'Adjustable lumbar support, five-year warranty.', 18, 4, 0, 14, 10, 185.00, 0, 1, 1, 'None', 'IL-SALES', 4, 190.00, 188.00, 0, 'Furniture', 1),
- ('OF-3002', 'Standing desk frame', 'Desk frame', 'Sales Inventory', 270.00, 499.00, 0, 2, 'FURNITURE', 'EACH', 'RETAIL', 1, 'Each', 'Each', NULL, 9, 2, 0, 7, 5, 265.00, 0, 1, 1, 'None', 'IL-SALES', 5, 270.00, 268.00, 0, 'Furniture', 1),
+ ('OF-3001', 'Ergonomic office chair', 'Office chair', 'Sales Inventory', 190.00, 349.00, 0, 2, 'FURNITURE', 'EACH', 'RETAIL', 1, 'Each', 'Each', 'Adjustable lumbar support, five-year warranty.', 18, 4, 0, 14, 10, 185.00, 0, 1, 1, 'None', 'CO-SALES', 4, 190.00, 188.00, 0, 'Furniture', 1),
+ ('OF-3002', 'Standing desk frame', 'Desk frame', 'Sales Inventory', 270.00, 499.00, 0, 2, 'FURNITURE', 'EACH', 'RETAIL', 1, 'Each', 'Each', NULL, 9, 2, 0, 7, 5, 265.00, 0, 1, 1, 'None', 'CO-SALES', 5, 270.00, 268.00, 0, 'Furniture', 1),
  ('MR-4001', 'Marine rope 50 ft', 'Rope 50ft', 'Sales Inventory', 17.50, 34.00, 0, 2, 'MARINE', 'EACH', 'RETAIL', 1, 'Each', 'Each', NULL, 120, 10, 0, 110, 0, 17.00, 0, 1, 1, 'None', 'FL-SALES', 6, 17.50, 17.40, 0, 'Marine', 1);
 
 INSERT INTO UofMByItemMaster (UofM_Schedule, UofM, Item_Number) VALUES
@@ -204,7 +233,14 @@ INSERT INTO InventoryLookup (Item_Number, Description, Warehouse, Qty_Onhand, Qt
  ('HW-2001', 'LED work light 40W', 'MAIN', 75, 0, 75, 0, 0, 'Lighting', 1, 59.95, 31.00, 'LIGHTING', 0, 'Work light', 3),
  ('OF-3001', 'Ergonomic office chair', 'MAIN', 18, 4, 14, 0, 10, 'Furniture', 1, 349.00, 190.00, 'FURNITURE', 0, 'Office chair', 4),
  ('OF-3002', 'Standing desk frame', 'MAIN', 9, 2, 7, 0, 5, 'Furniture', 1, 499.00, 270.00, 'FURNITURE', 0, 'Desk frame', 5),
- ('MR-4001', 'Marine rope 50 ft', 'NORTH', 120, 10, 110, 0, 0, 'Marine', 1, 34.00, 17.50, 'MARINE', 0, 'Rope 50ft', 6);
+ ('MR-4001', 'Marine rope 50 ft', 'NORTH', 120, 10, 110, 0, 0, 'Marine', 1, 34.00, 17.50, 'MARINE', 0, 'Rope 50ft', 6),
+-- Warehouse '' holds each item's totals over all warehouses: the lookup without a location lists these.
+ ('HW-1001', 'Cordless drill 18V', '', 40, 2, 38, 0, 20, 'Power tools', 1, 129.99, 82.00, 'TOOLS', 0, 'Drill 18V', 1),
+ ('HW-1002', 'Drill bit set, 20 pieces', '', 250, 5, 245, 0, 0, 'Accessories', 1, 24.50, 11.20, 'TOOLS', 0, 'Bit set 20', 2),
+ ('HW-2001', 'LED work light 40W', '', 75, 0, 75, 0, 0, 'Lighting', 1, 59.95, 31.00, 'LIGHTING', 0, 'Work light', 3),
+ ('OF-3001', 'Ergonomic office chair', '', 18, 4, 14, 0, 10, 'Furniture', 1, 349.00, 190.00, 'FURNITURE', 0, 'Office chair', 4),
+ ('OF-3002', 'Standing desk frame', '', 9, 2, 7, 0, 5, 'Furniture', 1, 499.00, 270.00, 'FURNITURE', 0, 'Desk frame', 5),
+ ('MR-4001', 'Marine rope 50 ft', '', 120, 10, 110, 0, 0, 'Marine', 1, 34.00, 17.50, 'MARINE', 0, 'Rope 50ft', 6);
 
 INSERT INTO InventoryByLoc (Item_Number, Location, Onhand, Allocated, Backordered, Onorder, Available, Next_Expected_Receipt, Inactive, Item_Description, Item_ID, Primary_Vendor_ID) VALUES
  ('HW-1001', 'MAIN', 32, 2, 0, 20, 30, '2026-12-20 00:00:00', 0, 'Cordless drill 18V', 1, 'TOOLCO'),
@@ -214,6 +250,19 @@ INSERT INTO InventoryByLoc (Item_Number, Location, Onhand, Allocated, Backordere
  ('OF-3001', 'MAIN', 18, 4, 0, 10, 14, '2027-01-08 00:00:00', 0, 'Ergonomic office chair', 4, 'SEATWORKS'),
  ('OF-3002', 'MAIN', 9, 2, 0, 5, 7, '2027-01-08 00:00:00', 0, 'Standing desk frame', 5, 'SEATWORKS'),
  ('MR-4001', 'NORTH', 120, 10, 0, 0, 110, NULL, 0, 'Marine rope 50 ft', 6, 'HARBORLINE');
+
+-- The item card's price levels (price method 1: currency amount).
+INSERT INTO GPItemPrice (Item_Number, Currency, Price_Level, UofM, Curr_Cost, Price, Std_Cost, Qty_Base_UofM, From_Qty, To_Qty, UofM_Price, Pricing_Method) VALUES
+ ('HW-1001', 'USD', 'RETAIL', 'Each', 82.00, 129.99, 80.00, 1, 1, 999999, 129.99, 1),
+ ('HW-1001', 'USD', 'WHOLESALE', 'Each', 82.00, 110.50, 80.00, 1, 1, 999999, 110.50, 1),
+ ('HW-1002', 'USD', 'RETAIL', 'Each', 11.20, 24.50, 11.00, 1, 1, 999999, 24.50, 1),
+ ('HW-1002', 'USD', 'RETAIL', 'Box', 112.00, 230.00, 110.00, 10, 1, 999999, 230.00, 1),
+ ('HW-1002', 'USD', 'WHOLESALE', 'Each', 11.20, 20.80, 11.00, 1, 1, 999999, 20.80, 1),
+ ('HW-2001', 'USD', 'RETAIL', 'Each', 31.00, 59.95, 30.00, 1, 1, 999999, 59.95, 1),
+ ('OF-3001', 'USD', 'RETAIL', 'Each', 190.00, 349.00, 185.00, 1, 1, 999999, 349.00, 1),
+ ('OF-3001', 'USD', 'WHOLESALE', 'Each', 190.00, 296.65, 185.00, 1, 1, 999999, 296.65, 1),
+ ('OF-3002', 'USD', 'RETAIL', 'Each', 270.00, 499.00, 265.00, 1, 1, 999999, 499.00, 1),
+ ('MR-4001', 'USD', 'RETAIL', 'Each', 17.50, 34.00, 17.00, 1, 1, 999999, 34.00, 1);
 
 INSERT INTO ItemListPrice (Item_Number, Currency_ID, Currency_Index, Decimal_Places, List_Price) VALUES
  ('HW-1001', 'USD', 1, 2, 129.99), ('HW-1002', 'USD', 1, 2, 24.50), ('HW-2001', 'USD', 1, 2, 59.95),
@@ -251,6 +300,11 @@ INSERT INTO InventoryLotNum (Item_Number, Location, Lot_Num, Date_Received, Expi
 INSERT INTO VendorItem (Item_Number, Vendor_ID, Item_Vendor_Type, Vend_Item_Number, Vend_Item_Desc, Vendor_Name, Min_Order_Qty, Last_Order_Qty, Last_Order_Date, Last_Receipt_Qty, Last_Receipt_Date, Qty_On_Order, Currency_ID, Currency_Index, Last_Receipt_Cost, Planning_Lead_Time, Average_Lead_Time, Purchasing_UOfM) VALUES
  ('HW-1001', 'TOOLCO', 1, 'TC-D18', 'Drill 18V kit', 'Toolco Supply', 10, 20, '2026-11-28 00:00:00', 20, '2026-10-14 00:00:00', 20, 'USD', 1, 82.00, 14, 12, 'Each'),
  ('OF-3001', 'SEATWORKS', 1, 'SW-ERG2', 'Ergo chair mk2', 'Seatworks Ltd.', 5, 10, '2026-12-01 00:00:00', 12, '2026-09-20 00:00:00', 10, 'USD', 1, 190.00, 21, 25, 'Each');
+
+-- Open purchase order lines, the item card's purchases tab (the vendor items' last orders).
+INSERT INTO PurchaseLineSearch (PO_Number, Line_Num, PO_Date, PO_Type, Item_Number, Qty_Ordered, Qty_Shipped, UofM, Unit_Cost, Ext_Cost, Req_Date, Status, Vendor_ID, Vendor, Item_ID) VALUES
+ ('PO2001', 16384, '2026-11-28 00:00:00', 'Standard', 'HW-1001', 20, 0, 'Each', 82.00, 1640.00, '2026-12-20 00:00:00', 'Released', 'TOOLCO', 'Toolco Supply', 1),
+ ('PO2002', 16384, '2026-12-01 00:00:00', 'Standard', 'OF-3001', 10, 0, 'Each', 190.00, 1900.00, '2027-01-08 00:00:00', 'Released', 'SEATWORKS', 'Seatworks Ltd.', 4);
 
 INSERT INTO QuickPickCategory (Category_ID, Category_Name, Parent_Category_ID, Sequence, Created_By, Created_On, Security_Group) VALUES
  (1, 'Tools', 0, 1, 'demo', '2026-10-01 08:00:00', 'Admin'),
@@ -332,11 +386,17 @@ INSERT INTO CustomerAR (Customer_Num, Seq, Period, Period_Amt, Curr_Dec) VALUES
  ('CASCADE01', 1, 'Current', 1840.00, 2), ('CASCADE01', 2, '31 - 60 Days', 623.43, 2), ('CASCADE01', 3, '61 - 90 Days', 0, 2), ('CASCADE01', 4, 'Over 90 Days', 0, 2),
  ('DELTA001', 1, 'Current', 0, 2), ('DELTA001', 2, '31 - 60 Days', 0, 2), ('DELTA001', 3, '61 - 90 Days', 360.40, 2), ('DELTA001', 4, 'Over 90 Days', 0, 2);
 
+INSERT INTO CustomerARMeasure (Customer_Num, Payment_Terms, On_Hold, Balance, Unapplied_Amount, Customer_Credit_Limit, Last_Pay_Date, Last_Pay_Amt, First_Invoice_Date, Last_Invoice_Date, Last_Invoice_Amt, Last_Stmt_Date, Last_Stmt_Amt, Life_Avg_Days, Year_Avg_Days) VALUES
+ ('ALDEN001', 'Net 30', 0, 406.39, 0, 5000, '2026-11-05 00:00:00', 1250.00, '2024-03-15 00:00:00', '2026-11-20 00:00:00', 406.39, '2026-11-30 00:00:00', 406.39, 28, 26),
+ ('BRIGHT001', 'Due on receipt', 0, 0, 0, 1500, '2026-11-25 00:00:00', 310.75, '2025-06-02 00:00:00', '2026-11-25 00:00:00', 310.75, '2026-11-30 00:00:00', 0, 1, 1),
+ ('CASCADE01', 'Net 15', 0, 2463.43, 0, 20000, '2026-10-28 00:00:00', 4120.00, '2023-09-20 00:00:00', '2026-12-01 00:00:00', 1840.00, '2026-11-30 00:00:00', 2463.43, 19, 21),
+ ('DELTA001', 'Net 30', 1, 360.40, 0, 3000, '2026-08-14 00:00:00', 512.00, '2025-02-03 00:00:00', '2026-09-10 00:00:00', 360.40, '2026-11-30 00:00:00', 360.40, 41, 67);
+
 INSERT INTO CustomerYTD (Customer, Year, Sales, Cost, Profit, Margin) VALUES
- ('ALDEN001', 2026, 18240.50, 11030.00, 7210.50, 39.53),
- ('BRIGHT001', 2026, 2310.75, 1270.90, 1039.85, 45.00),
- ('CASCADE01', 2026, 64500.00, 41925.00, 22575.00, 35.00),
- ('DELTA001', 2026, 5120.00, 2662.40, 2457.60, 48.00);
+ ('ALDEN001', 2026, 18240.50, 11030.00, 7210.50, 0.3953),
+ ('BRIGHT001', 2026, 2310.75, 1270.90, 1039.85, 0.45),
+ ('CASCADE01', 2026, 64500.00, 41925.00, 22575.00, 0.35),
+ ('DELTA001', 2026, 5120.00, 2662.40, 2457.60, 0.48);
 
 INSERT INTO CRMNote (Note_ID, Note_Type, Parent_ID, Description, Created_On, Created_By, Changed_On, Changed_By, BOType, Customer_Num, Synced) VALUES
  (1, 'General', 'ALDEN001', 'Spring promotion flyers dropped off; Ruth wants a drill display.', '2026-11-18 11:00:00', 'demo', '2026-11-18 11:00:00', 'demo', 'Customer', 'ALDEN001', 1),
@@ -352,20 +412,20 @@ INSERT INTO SalesDocType (SOPTYPE, Sales_Doc_Type, Seq, Next_Doc_Num, Workflow_I
  (4, 'RETURN', 4, 'RET1001', 4, 0, 0, 0, 1, 1, 0, 0, 0, 0, 1, 'CreditMemo');
 
 INSERT INTO Workflow (Sales_Doc_Type, Sales_Doc_ID, Workflow_ID, Workflow_Name, Workflow_Count, Workflow_Total, Sequence, Use_Manual_Fulfillment, Allocate_By) VALUES
- ('ORDER', 'STDORD', 1, 'Standard Order', 2, 766.79, 1, 0, 1),
- ('QUOTE', 'STDQUOTE', 2, 'Standard Quote', 1, 2463.43, 2, 0, 0),
- ('INVOICE', 'STDINV', 3, 'Standard Invoice', 1, 179.85, 3, 0, 1),
- ('RETURN', 'STDRTN', 4, 'Standard Return', 0, 0, 4, 0, 0);
+ ('ORDER', 'STDORD', 1, 'STDORD ORDER', 2, 766.79, 1, 0, 1),
+ ('QUOTE', 'STDQUOTE', 2, 'STDQUOTE QUOTE', 1, 2463.43, 2, 0, 0),
+ ('INVOICE', 'STDINV', 3, 'STDINV INVOICE', 1, 179.85, 3, 0, 1),
+ ('RETURN', 'STDRTN', 4, 'STDRTN RETURN', 0, 0, 4, 0, 0);
 
 INSERT INTO SalesBatch (Workflow_Name, Sales_Batch, Batch_Source, Doc_Count, Doc_Total, Sequence, Next_Batch, Workflow_ID) VALUES
- ('Standard Order', 'ORDERS', 'Sales Entry', 2, 766.79, 1, 'INVOICES', 1),
- ('Standard Quote', 'QUOTES', 'Sales Entry', 1, 2463.43, 1, 'ORDERS', 2),
- ('Standard Invoice', 'INVOICES', 'Sales Entry', 1, 179.85, 1, NULL, 3);
+ ('STDORD ORDER', 'ORDERS', 'Sales Entry', 2, 766.79, 1, 'INVOICES', 1),
+ ('STDQUOTE QUOTE', 'QUOTES', 'Sales Entry', 1, 2463.43, 1, 'ORDERS', 2),
+ ('STDINV INVOICE', 'INVOICES', 'Sales Entry', 1, 179.85, 1, NULL, 3);
 
 INSERT INTO WorkflowSummary (Workflow_Name, Sales_Doc_Type, Sales_Doc_ID, Doc_Count, Doc_Total, GP_Sales_Person_ID) VALUES
- ('Standard Order', 'ORDER', 'STDORD', 2, 766.79, 'SR-ANNA'),
- ('Standard Quote', 'QUOTE', 'STDQUOTE', 1, 2463.43, 'SR-MARK'),
- ('Standard Invoice', 'INVOICE', 'STDINV', 1, 179.85, 'SR-ANNA');
+ ('STDORD ORDER', 'ORDER', 'STDORD', 2, 766.79, 'SR-ANNA'),
+ ('STDQUOTE QUOTE', 'QUOTE', 'STDQUOTE', 1, 2463.43, 'SR-MARK'),
+ ('STDINV INVOICE', 'INVOICE', 'STDINV', 1, 179.85, 'SR-ANNA');
 
 INSERT INTO WorkflowQueueSummary (Sales_Doc_Type, Sales_Doc_ID, Queue, Workflow_ID, Forward_To_Queue, Doc_Count, Doc_Total, Sequence, Sales_Person_ID) VALUES
  ('ORDER', 'STDORD', 'ORDERS', 1, 'INVOICES', 2, 766.79, 1, 'SR-ANNA'),
@@ -375,16 +435,16 @@ INSERT INTO WorkflowQueueSummary (Sales_Doc_Type, Sales_Doc_ID, Queue, Workflow_
 INSERT INTO SalesDocument (Doc_ID, Sales_Doc_Type, Sales_Doc_Num, Sales_Doc_ID, Doc_Date, Source, Sales_Batch, Customer_Num, Customer_PO_Num, Total, Req_Ship_Date, Sales_Person_ID, Payment_Terms, Notes, Created_By, Customer_Name, Shipping_Method, Workflow_Name,
   Ship_To_Contact, Ship_To_Address_1, Ship_To_City, Ship_To_State, Ship_To_Zip, Ship_To_Country, Ship_To_Phone, Bill_To_Contact, Bill_To_Address_1, Bill_To_City, Bill_To_State, Bill_To_Zip, Bill_To_Country, Bill_To_Phone, Ship_To_Addr_Code, Bill_To_Addr_Code,
   Sub_Total, Location_Code, Price_Level, Tax_Schedule, Currency, Tax, Currency_Decimals, Posted, Workflow_ID, Changed_On, Created_On, Sales_Person, Comments, ReadOnly, Sales_Territory, Synced, Warehouse_Name, Due_Date) VALUES
- (1, 'ORDER', 'ORD1001', 'STDORD', '2026-11-20 00:00:00', 'Open', 'ORDERS', 'ALDEN001', 'PO-88231', 406.39, '2026-12-18 00:00:00', 'SR-ANNA', 'Net 30', 'Deliver to dock 3.', 'demo', 'Alden Hardware Supply', 'GROUND', 'Standard Order',
+ (1, 'ORDER', 'ORD1001', 'STDORD', '2026-11-20 00:00:00', 'Open', 'ORDERS', 'ALDEN001', 'PO-88231', 406.39, '2026-12-18 00:00:00', 'SR-ANNA', 'Net 30', 'Deliver to dock 3.', 'demo', 'Alden Hardware Supply', 'GROUND', 'STDORD ORDER',
   'Joe Brandt', '90 Industrial Park Rd', 'Springfield', 'IL', '62707', 'USA', '217-555-0199', 'Ruth Alden', '12 Market Street', 'Springfield', 'IL', '62704', 'USA', '217-555-0142', 'WAREHOUSE', 'PRIMARY',
   382.48, 'MAIN', 'RETAIL', 'IL-SALES', 'USD', 23.91, 2, 0, 1, '2026-11-20 10:15:00', '2026-11-20 10:15:00', 'Anna Lindqvist', 'Deliver to the loading dock at the rear of the building.', 0, 'NORTH', 1, 'Main Warehouse', '2026-12-20 00:00:00'),
- (2, 'QUOTE', 'QTE1001', 'STDQUOTE', '2026-12-01 00:00:00', 'Open', 'QUOTES', 'CASCADE01', NULL, 2463.43, '2027-01-15 00:00:00', 'SR-MARK', 'Net 15', 'Fourth-floor refit, phase one.', 'demo', 'Cascade Office Interiors', 'LOCAL DELIVERY', 'Standard Quote',
+ (2, 'QUOTE', 'QTE1001', 'STDQUOTE', '2026-12-01 00:00:00', 'Open', 'QUOTES', 'CASCADE01', NULL, 2463.43, '2027-01-15 00:00:00', 'SR-MARK', 'Net 15', 'Fourth-floor refit, phase one.', 'demo', 'Cascade Office Interiors', 'LOCAL DELIVERY', 'STDQUOTE QUOTE',
   'Priya Natarajan', '1550 Larimer Street', 'Denver', 'CO', '80202', 'USA', '303-555-0180', 'Accounts Payable', 'PO Box 4410', 'Denver', 'CO', '80217', 'USA', '303-555-0185', 'PRIMARY', 'BILLING',
   2394.00, 'MAIN', 'WHOLESALE', 'CO-SALES', 'USD', 69.43, 2, 0, 2, '2026-12-01 16:40:00', '2026-12-01 16:40:00', 'Mark Osei', NULL, 0, 'SOUTH', 1, 'Main Warehouse', '2026-12-16 00:00:00'),
- (3, 'INVOICE', 'INV1001', 'STDINV', '2026-11-25 00:00:00', 'Open', 'INVOICES', 'BRIGHT001', NULL, 179.85, '2026-11-25 00:00:00', 'SR-ANNA', 'Due on receipt', NULL, 'demo', 'Brightwater Cafe', 'PICKUP', 'Standard Invoice',
+ (3, 'INVOICE', 'INV1001', 'STDINV', '2026-11-25 00:00:00', 'Open', 'INVOICES', 'BRIGHT001', NULL, 179.85, '2026-11-25 00:00:00', 'SR-ANNA', 'Due on receipt', NULL, 'demo', 'Brightwater Cafe', 'PICKUP', 'STDINV INVOICE',
   'Lena Brightwater', '7 River Road', 'Portland', 'OR', '97201', 'USA', '503-555-0117', 'Lena Brightwater', '7 River Road', 'Portland', 'OR', '97201', 'USA', '503-555-0117', 'PRIMARY', 'PRIMARY',
   179.85, 'MAIN', 'RETAIL', 'EXEMPT', 'USD', 0, 2, 0, 3, '2026-11-25 14:00:00', '2026-11-25 14:00:00', 'Anna Lindqvist', 'Thank you for your business!', 0, 'NORTH', 1, 'Main Warehouse', '2026-11-25 00:00:00'),
- (4, 'ORDER', 'ORD1002', 'STDORD', '2026-12-05 00:00:00', 'Open', 'ORDERS', 'DELTA001', 'DM-5521', 360.40, '2026-12-12 00:00:00', 'SR-MARK', 'Net 30', NULL, 'demo', 'Delta Marine Services', 'GROUND', 'Standard Order',
+ (4, 'ORDER', 'ORD1002', 'STDORD', '2026-12-05 00:00:00', 'Open', 'ORDERS', 'DELTA001', 'DM-5521', 360.40, '2026-12-12 00:00:00', 'SR-MARK', 'Net 30', NULL, 'demo', 'Delta Marine Services', 'GROUND', 'STDORD ORDER',
   'Carlos Mendez', '300 Harbor Blvd', 'Tampa', 'FL', '33602', 'USA', '813-555-0163', 'Carlos Mendez', '300 Harbor Blvd', 'Tampa', 'FL', '33602', 'USA', '813-555-0163', 'PRIMARY', 'PRIMARY',
   340.00, 'NORTH', 'WHOLESALE', 'FL-SALES', 'USD', 20.40, 2, 0, 1, '2026-12-05 09:20:00', '2026-12-05 09:20:00', 'Mark Osei', NULL, 0, 'SOUTH', 1, 'North Depot', '2027-01-04 00:00:00');
 
@@ -418,6 +478,9 @@ INSERT INTO SalesDocumentID (Doc_ID, Sales_Doc_Type, Use_Manual_Fulfillment, All
 
 INSERT INTO PaymentSearch (Sales_Doc_Num, Sales_Doc_Type, Seq_Num, Transaction_Type, Amount, Date, Check_Number, PayerName, Payment_Source) VALUES
  ('INV1001', 'INVOICE', 1, 'Check', 179.85, '2026-11-25 00:00:00', '2291', 'Brightwater Cafe', 1);
+
+INSERT INTO CreditCard (Card_Name) VALUES
+ ('VISA'), ('MASTERCARD'), ('AMEX');
 
 INSERT INTO SalesDocumentTrackingNumber (Sales_Doc_Type, Sales_Doc_Num, Tracking_Number, Synced) VALUES
  ('ORDER', 'ORD1001', '1Z999AA10123456784', 1);
@@ -564,4 +627,12 @@ INSERT INTO DispatchRouteStop (Stop_ID, Dispatch_ID, Vehicle_ID, Driver_ID, Cust
  (2, 1, 1, 1, 'ALDEN001', 'PRIMARY', '90 Industrial Park Rd', 'Springfield', 'IL', '62707', '12 Market Street', NULL, 'Springfield', 'IL', '62704', 'Drop off promotion flyers', datetime('now', 'start of day'), datetime('now', 'start of day', '+510 minutes'), datetime('now', 'start of day', '+525 minutes'), 'Delivery', NULL, 'Scheduled', 2, -89.646999, 39.798441, 0, NULL, NULL, 1, 0, datetime('now', 'start of day', '+450 minutes'), 'Alden Hardware Supply');
 
 INSERT INTO DispatchSalesDocLink (Link_ID, Stop_ID, Sales_Doc_Num, Sales_Doc_Type) VALUES (1, 1, 'ORD1001', 'ORDER');
+
+-- The driver's and the vehicle's schedules name the stops of the route they are on.
+INSERT INTO DispatchDriverSchedule (Schedule_ID, Dispatch_ID, Stop_ID, Driver_ID, Description, Start_Time, End_Time, Location, All_Day, Status, Subject, Type, Synced, Route_Start_Time) VALUES
+ (1, 1, 1, 1, 'Deliver ORD1001', datetime('now', 'start of day', '+450 minutes'), datetime('now', 'start of day', '+485 minutes'), 'Springfield', 0, 'Scheduled', 'Alden Hardware Supply', 'Delivery', 1, datetime('now', 'start of day', '+450 minutes')),
+ (2, 1, 2, 1, 'Drop off promotion flyers', datetime('now', 'start of day', '+510 minutes'), datetime('now', 'start of day', '+525 minutes'), 'Springfield', 0, 'Scheduled', 'Alden Hardware Supply', 'Delivery', 1, datetime('now', 'start of day', '+450 minutes'));
+INSERT INTO DispatchVehicleSchedule (Schedule_ID, Dispatch_ID, Stop_ID, Vehicle_ID, Description, Start_Time, End_Time, Location, All_Day, Status, Subject, Type, Synced, Route_Start_Time) VALUES
+ (1, 1, 1, 1, 'Deliver ORD1001', datetime('now', 'start of day', '+450 minutes'), datetime('now', 'start of day', '+485 minutes'), 'Springfield', 0, 'Scheduled', 'Alden Hardware Supply', 'Delivery', 1, datetime('now', 'start of day', '+450 minutes')),
+ (2, 1, 2, 1, 'Drop off promotion flyers', datetime('now', 'start of day', '+510 minutes'), datetime('now', 'start of day', '+525 minutes'), 'Springfield', 0, 'Scheduled', 'Alden Hardware Supply', 'Delivery', 1, datetime('now', 'start of day', '+450 minutes'));
 

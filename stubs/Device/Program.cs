@@ -1,6 +1,6 @@
 // Stand-in for the phone (the device): starts the app as Android would - the [Application] class,
 // then the MainLauncher activity - on a main thread that runs the main looper, and takes typed
-// commands on stdin: screen, tap, type, item, menu, back, quit. After each command it prints the
+// commands on stdin: screen, tap, type, item, menu, scan, back, quit. After each command it prints the
 // screen as text. The app's own code does all the work.
 using System;
 using System.Collections.Generic;
@@ -31,6 +31,8 @@ namespace Device
             Resources.Load(Path.Combine(home, "Resources"), app.GetType(designer?.FullName ?? AppAssembly + ".Resource", true));
             AssetManager.Folder = Path.Combine(home, "Assets");
 
+            // Socket Mobile's companion app is on the phone, so the app opens Capture for its scanner.
+            Android.Content.PM.PackageManager.InstalledPackages.Add("com.socketmobile.companion");
             Looper.PrepareMainLooper();
             // Posted, not waited for: the main thread only runs it once it loops.
             new Handler(Looper.MainLooper).Post(() => Start(app));
@@ -75,7 +77,8 @@ namespace Device
                 OnMain(() =>
                 {
                     try { Console.Write(Run(line)); }
-                    catch (Exception e) { Console.WriteLine("error: " + e); }
+                    // What escapes the app goes to its unhandled-exception handlers, as on Android.
+                    catch (Exception e) { AndroidEnvironment.RaiseThrowable(e); Console.WriteLine("error: " + e); }
                 });
                 Settle();
                 OnMain(() => Console.Write(Screen()));
@@ -107,6 +110,8 @@ namespace Device
             }
         }
 
+        private static bool _scannerInRange;
+
         private static string Run(string line)
         {
             var space = line.IndexOf(' ');
@@ -119,19 +124,37 @@ namespace Device
                 case "screen":
                     return "";
                 case "tap":
-                    var view = Find(arg, v => v.Visibility == ViewStates.Visible && (Label(v) == arg || IdName(v) == arg));
+                    Func<View, bool> named = v => v.Visibility == ViewStates.Visible && (Label(v) == arg || IdName(v) == arg);
+                    // A view in a list's row (a button in a header row) when none outside the lists fits.
+                    var view = Find(arg, named) ?? Views(dialog?.ContentView ?? activity?.ContentView).OfType<ListView>().Where(l => l.Visibility == ViewStates.Visible)
+                        .SelectMany(l => Enumerable.Range(0, l.Count).SelectMany(i => Views(l.GetRowView(i)))).FirstOrDefault(named);
                     if (view == null)
                         return "no view '" + arg + "'\n";
-                    if (!view.PerformClick())
-                        return "'" + arg + "' takes no tap\n";
+                    // As on Android, a tap on a view that takes none goes to the nearest parent that does,
+                    // by a click or else by the touch itself (down, then up).
+                    while (!view.PerformClick() && !Touch(view))
+                        if ((view = view.Parent as View) == null)
+                            return "'" + arg + "' takes no tap\n";
                     return "";
                 case "type":
                     // The field's id or hint (which may hold spaces) starts the argument; the rest is the text.
                     Func<string, bool> starts = k => !string.IsNullOrEmpty(k) && (arg == k || arg.StartsWith(k + " "));
                     var field = Find(null, v => v is EditText e && (starts(IdName(e)) || starts(e.Hint))) as EditText;
+                    var key = field == null ? null : starts(IdName(field)) ? IdName(field) : field.Hint;
+                    if (field == null)
+                    {
+                        // A field without a name of its own goes by the caption shown just before it.
+                        field = Find(null, v =>
+                        {
+                            if (key != null && v is EditText)
+                                return true;
+                            if (v is TextView t && !(v is EditText) && !(v is Button) && starts(t.Text))
+                                key = t.Text;
+                            return false;
+                        }) as EditText;
+                    }
                     if (field == null)
                         return "no field at the start of '" + arg + "'\n";
-                    var key = starts(IdName(field)) ? IdName(field) : field.Hint;
                     field.RequestFocus();
                     field.Text = arg.Length > key.Length ? arg.Substring(key.Length + 1) : "";
                     return "";
@@ -145,7 +168,7 @@ namespace Device
                         alert.ClickItem(position);
                         return "";
                     }
-                    var list = (parts.Length > 1 ? Find(parts[1], v => IdName(v) == parts[1]) : Find(null, v => v is ListView && v.Visibility == ViewStates.Visible)) as ListView;
+                    var list = (parts.Length > 1 ? Find(parts[1], v => IdName(v) == parts[1]) : Find(null, v => v is ListView && v.Visibility == ViewStates.Visible, true)) as ListView;
                     if (list == null || position < 0 || position >= list.Count)
                         return "no row " + position + "\n";
                     list.PerformItemClick(list.GetRowView(position), position, list.RawAdapter?.GetItemId(position - list.HeaderViewsCount) ?? position);
@@ -169,13 +192,30 @@ namespace Device
                     }
                     activity?.OnBackPressed();
                     return "";
+                case "scan":
+                    // A Socket Mobile scanner reads a barcode; the first scan brings it in range.
+                    if (!_scannerInRange)
+                        SocketMobile.Capture.CaptureHelper.ConnectScanner("Socket Mobile S740");
+                    _scannerInRange = true;
+                    SocketMobile.Capture.CaptureHelper.ReadBarcode(arg);
+                    return "";
                 default:
-                    return "commands: screen, tap X, type FIELD TEXT, item N [LIST], menu [ITEM], back, quit\n";
+                    return "commands: screen, tap X, type FIELD TEXT, item N [LIST], menu [ITEM], scan TEXT, back, quit\n";
             }
         }
 
-        /// <summary>The first view of the open dialog, else of the current screen, that fits.</summary>
-        private static View Find(string key, Func<View, bool> fits)
+        /// <summary>A touch at the view, down then up; true when the view uses it.</summary>
+        private static bool Touch(View view)
+        {
+            var now = System.Environment.TickCount;
+            if (!view.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, 0, 0, 0)))
+                return false;
+            view.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Up, 0, 0, 0));
+            return true;
+        }
+
+        /// <summary>The first view (the last, topmost one if asked) of the open dialog, else of the current screen, that fits.</summary>
+        private static View Find(string key, Func<View, bool> fits, bool topmost = false)
         {
             var dialog = Dialog.Showing.LastOrDefault();
             if (dialog != null)
@@ -183,9 +223,9 @@ namespace Device
                 foreach (var button in Buttons(dialog))
                     if (button.Text == key)
                         return button;
-                return Views(dialog.ContentView).FirstOrDefault(fits);
+                return topmost ? Views(dialog.ContentView).LastOrDefault(fits) : Views(dialog.ContentView).FirstOrDefault(fits);
             }
-            return Views(Activity.Current?.ContentView).FirstOrDefault(fits);
+            return topmost ? Views(Activity.Current?.ContentView).LastOrDefault(fits) : Views(Activity.Current?.ContentView).FirstOrDefault(fits);
         }
 
         private static IEnumerable<Button> Buttons(Dialog dialog)

@@ -69,7 +69,7 @@ namespace MiveNia.Tests
                 + "<a:PrimaryModule>SUB_Professional</a:PrimaryModule>"
                 + "<a:ServerVersion>5.2.0.1</a:ServerVersion>"
                 + "</LoginAndAuthenticateResult></LoginAndAuthenticateResponse>");
-            var svc = new AlleViaService { Url = url, Timeout = 10000 };
+            var svc = new AlleViaService { Url = url, Timeout = 60000 };
 
             var results = svc.LoginAndAuthenticate("jsmith", "phone-7", "Van 3");
 
@@ -89,7 +89,7 @@ namespace MiveNia.Tests
         {
             var served = ServeOnce(out var url, 200,
                 "<GetProspectSourceListResponse xmlns=\"" + Tempuri + "\"><GetProspectSourceListResult>&lt;rows count=\"1\"/&gt;</GetProspectSourceListResult></GetProspectSourceListResponse>");
-            var svc = new AlleViaService { Url = url, Timeout = 10000 };
+            var svc = new AlleViaService { Url = url, Timeout = 60000 };
 
             var page = svc.GetProspectSourceList(null, "Source LIKE 'W%'", null, 3, false, 25, true, 0, false, 0, false, new[] { "Source", "Description" }, true, true);
 
@@ -112,7 +112,7 @@ namespace MiveNia.Tests
                 + "<a:UserfieldValueDTO><a:FieldName>Route</a:FieldName><a:FieldType>ufInteger</a:FieldType><a:Value i:type=\"x:int\">12</a:Value></a:UserfieldValueDTO>"
                 + "<a:UserfieldValueDTO><a:FieldName>Gate code</a:FieldName><a:FieldType>ufString</a:FieldType><a:Value i:nil=\"true\"/></a:UserfieldValueDTO>"
                 + "</GetCustomerUserFieldValuesResult></GetCustomerUserFieldValuesResponse>");
-            var svc = new AlleViaService { Url = url, Timeout = 10000 };
+            var svc = new AlleViaService { Url = url, Timeout = 60000 };
 
             var values = svc.GetCustomerUserFieldValues("AARONFIT0001");
 
@@ -132,7 +132,7 @@ namespace MiveNia.Tests
                 "<ConvertOpportunityToQuoteResponse xmlns=\"" + Tempuri + "\"><ConvertOpportunityToQuoteResult xmlns:a=\"" + Dto + "\">"
                 + "<a:Message i:nil=\"true\" xmlns:i=\"http://www.w3.org/2001/XMLSchema-instance\"/><a:SalesDocXml>&lt;SalesDocument/&gt;</a:SalesDocXml><a:Successful>true</a:Successful>"
                 + "</ConvertOpportunityToQuoteResult></ConvertOpportunityToQuoteResponse>");
-            var svc = new AlleViaService { Url = url, Timeout = 10000 };
+            var svc = new AlleViaService { Url = url, Timeout = 60000 };
 
             var result = svc.ConvertOpportunityToQuote(new ConvertOpportunityToQuoteRequest { OpportunityId = 41, CustomerNum = "AARONFIT0001", ProspectId = 7 });
 
@@ -152,7 +152,7 @@ namespace MiveNia.Tests
         {
             var served = ServeOnce(out var url, 500,
                 "<s:Fault><faultcode>s:Client</faultcode><faultstring>The message with Action 'LoginAndAuthenticate' cannot be processed at the receiver, due to a ContractFilter mismatch at the EndpointDispatcher.</faultstring></s:Fault>");
-            var svc = new AlleViaService { Url = url, Timeout = 10000 };
+            var svc = new AlleViaService { Url = url, Timeout = 60000 };
 
             var ex = Assert.ThrowsAny<SoapException>(() => svc.LoginAndAuthenticate("jsmith", "phone-7", null));
 

@@ -12,12 +12,13 @@ namespace MiveNia.Tests
     /// </summary>
     public class StartTests
     {
-        internal static string RunDevice(string commands)
+        /// <summary>The screens the commands give; a test that passes its own data folder prepares and cleans it.</summary>
+        internal static string RunDevice(string commands, string dataFolder = null)
         {
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "MiveNia.slnx")))
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            var data = Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"));
+            var data = dataFolder ?? Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"));
             var start = new ProcessStartInfo("mono", "\"" + Path.Combine(root, "stubs", "Device", "bin", "Debug", "Device.exe") + "\"")
             {
                 UseShellExecute = false,
@@ -41,7 +42,7 @@ namespace MiveNia.Tests
             }
             finally
             {
-                if (Directory.Exists(data))
+                if (dataFolder == null && Directory.Exists(data))
                     Directory.Delete(data, true);
             }
         }

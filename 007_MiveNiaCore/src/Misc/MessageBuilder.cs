@@ -405,28 +405,7 @@ namespace MiveNia.Core.Misc
 		{
 			Message,
 			Question,
-			TextEntry,
-			// Other names callers give the two kinds: a message with one button, or a question
-			// that also offers a negative (and optional neutral) button.
-			Info = Message,
-			Information = Message,
-			Error = Message,
-			Warn = Message,
-			Warning = Message,
-			Alert = Message,
-			OK = Message,
-			Ok = Message,
-			Okay = Message,
-			Open = Message,
-			Yes = Message,
-			YesNo = Question,
-			YESNO = Question,
-			Yes_No = Question,
-			Ok_Cancel = Question,
-			Confirm = Question,
-			AreYouSure = Question,
-			Affirmation = Question,
-			Optional = Question
+			TextEntry
 		}
 	}
 }

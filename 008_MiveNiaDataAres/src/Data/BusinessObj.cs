@@ -328,7 +328,10 @@ namespace MiveNia.Data.Ares.Data
             return SerializeIntoXmlDocument().OuterXml;
         }
 
-        /// <summary>Sets each column named by a Col element; columns not named keep their values.</summary>
+        /// <summary>
+        /// Sets each column named by a Col element; columns not named keep their values. A stored
+        /// row (RowState Unchanged or Modified) is one again.
+        /// </summary>
         public virtual XmlDocument Deserialize(string xml)
         {
             XmlDocument doc = new XmlDocument();
@@ -340,6 +343,12 @@ namespace MiveNia.Data.Ares.Data
                 if (dc != null)
                     SetValue(dc.Ordinal, TextToValue(col.InnerText, dc.DataType));
             }
+            // The row state Serialize wrote comes back, so a stored row is not taken for a new one.
+            var rowState = doc.DocumentElement.GetAttribute("RowState");
+            if (rowState == DataRowState.Unchanged.ToString() || rowState == DataRowState.Modified.ToString())
+                _dataRow.AcceptChanges();
+            if (rowState == DataRowState.Modified.ToString())
+                _dataRow.SetModified();
             return doc;
         }
 

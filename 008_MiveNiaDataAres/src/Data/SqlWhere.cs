@@ -243,7 +243,7 @@ namespace MiveNia.Data.Ares.Data
             else
             {
                 // this is to make a like query rather than an equals query for string objects
-                if (_ls._col != null)
+                if (_ls._col != null && _op == op.Equals)
                 {
                     if (_ls._col.SqlType == System.Data.SqlDbType.NVarChar || _ls._col.SqlType == System.Data.SqlDbType.VarChar)
                     {

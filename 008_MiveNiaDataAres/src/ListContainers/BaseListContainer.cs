@@ -367,9 +367,11 @@ namespace MiveNia.Data.Ares.ListContainers
 
         public void ApplySearchColumnsAndOptions()
         {
-            // With no enabled search columns PrimarySqlWhere is left as it was and the options are
-            // not applied.
-            if (this.EnabledSearchColumns.Any())
+            // With no enabled search columns the search is the default filter alone (read again,
+            // so filters added since the last refresh count) and the options are not applied.
+            if (!this.EnabledSearchColumns.Any())
+                this.PrimarySqlWhere = null;
+            else
             {
                 // The query is ORed across all enabled columns, for example (A LIKE q OR B LIKE
                 // q), and then ANDed with the default filter and each search option.

@@ -169,6 +169,8 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists
                         {
                             udv.Value = new byte[0];
                         }
+
+                        _userFieldValues.Add(uf.Key, udv);
                     });
                 }
                 // Raised only when loading gets this far. An exception skips the event and shows

@@ -32,7 +32,7 @@ namespace MiveNia.Mobile.PresenterLogic.Extensions
 		{
 			// Requires the security right, a non-historical opportunity, and contact links turned
 			// on in sales settings.
-			return SecurityLibrary.CanAddExistingContactsToProspects && !opp.Vals.Historical && OrderEntryUtils.SalesSettings.Vals.Has_Opportunity_Contact_Links;
+			return SecurityLibrary.CanAddExistingContactsToOpportunities && !opp.Vals.Historical && OrderEntryUtils.SalesSettings.Vals.Has_Opportunity_Contact_Links;
 		}
     }
 }

@@ -234,10 +234,10 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             // sd.Vals.On_Account.
             sd.CalcOnAccount();
 
-            // ManualFromPayFabric is checked before the payment method, so it applies even when
-            // the method is PayFabric. It dereferences existingTransaction, which must not be
-            // null.
-            if (transactionType.Equals(Transaction_Types.Manual)) {
+            // A manual transaction made from an existing (errored PayFabric) transaction is
+            // checked before the payment method, so it applies even when the method is PayFabric.
+            // A new manual card entry has no existing transaction and goes on below.
+            if (transactionType.Equals(Transaction_Types.Manual) && existingTransaction != null) {
                 payment = InitializeManualTransactionFromPayFabricTransaction(sd, existingTransaction, paymentMethod, transactionType, paymentType);
             } else {
 

@@ -76,6 +76,7 @@ namespace MiveNia.Mobile.UI.And.Activities
             _helper.SaveError += HelperOnError;
             _helper.ShowErrorPrompt += HelperOnError;
 
+            PassedIds = Intent.GetStringArrayExtra("IDs") ?? Intent.GetStringArrayListExtra("IDs")?.ToArray();
             if (bundle != null)
             {
                 _helper.LoadBOFromBundle(bundle);
@@ -85,8 +86,10 @@ namespace MiveNia.Mobile.UI.And.Activities
             {
                 _helper.InitBOWithXML(Intent.GetStringExtra(SharedTags.XML_TAG));
             }
-
-            PassedIds = Intent.GetStringArrayExtra("IDs") ?? Intent.GetStringArrayListExtra("IDs")?.ToArray();
+            else if (PassedIds != null)
+            {
+                _helper.InitBOWithIds(PassedIds);
+            }
             _isEditing = bundle?.GetBoolean("IsEditing") ?? Intent.GetBooleanExtra("IsEditing", false);
 
             base.OnCreate(bundle);

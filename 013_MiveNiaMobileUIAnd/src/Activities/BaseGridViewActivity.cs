@@ -177,7 +177,7 @@ namespace MiveNia.Mobile.UI.And.Activities {
         }
 
         private void RunningTotalErrorTvOnClick(object sender, EventArgs eventArgs) {
-            MessageBuilder.ShowMessage(this, ResourceControls.Warning, _runningTotalErrorMessage, MessageBuilder.MessageType.Yes, ResourceControls.OK, null, null, null, null, null, true, true);
+            MessageBuilder.ShowMessage(this, ResourceControls.Warning, _runningTotalErrorMessage, MessageBuilder.MessageType.Message, ResourceControls.OK, null, null, null, null, null, true, true);
         }
     }
 }

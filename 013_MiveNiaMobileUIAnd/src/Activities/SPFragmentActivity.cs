@@ -213,7 +213,7 @@ namespace MiveNia.Mobile.UI.And.Activities
 
         /// <summary>
         /// The slide menu's groups: favorites (with adding or removing this screen's Fav), recent
-        /// cards and the modules the user may open. Screens add their own groups in front.
+        /// cards, the modules the user may open and the settings. Screens add their own groups in front.
         /// </summary>
         public virtual List<MenuItemGroup> GetMenuCategories()
         {
@@ -255,6 +255,22 @@ namespace MiveNia.Mobile.UI.And.Activities
                 navigation.AddItem(attribute.GetDisplayName(null), attribute.SlideMenuIconResourceID, () => StartActivity(new Intent(this, module)));
             }
             categories.Add(navigation);
+
+            var entry = new MenuItemGroup(ResourceControls.Entry);
+            foreach (var module in Mappings.GetAllAccessibleTypes(Mappings.MappingType.Entry))
+            {
+                var attribute = ModuleAttribute.Get(module);
+                entry.AddItem(attribute.GetDisplayName(null), attribute.EditMenuIconResourceID, () => StartActivity(new Intent(this, module)));
+            }
+            if (entry.Items.Any())
+                categories.Add(entry);
+
+            // The app's own settings, the accessories (printer, scanner) and the stored errors.
+            var settings = new MenuItemGroup(ResourceControls.Settings);
+            settings.AddItem(ResourceControls.Settings, Resource.Drawable.appbar_settings, () => StartActivity(new Intent(this, typeof(EditLists.SettingsEditActivity))));
+            settings.AddItem(ResourceControls.AccessorySettingsTitle, -1, () => StartActivity(new Intent(this, typeof(Accessories.AccessorySettingsActivity))));
+            settings.AddItem(ResourceStrings.Errors, -1, () => StartActivity(new Intent(this, typeof(Exceptions.ExceptionListActivity))));
+            categories.Add(settings);
 
             return categories;
         }

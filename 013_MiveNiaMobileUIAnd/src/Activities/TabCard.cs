@@ -486,7 +486,7 @@ namespace MiveNia.Mobile.UI.And.Activities
 			// a value to the tab.
 			if (_currSelectionDef.IsDeleteMode)
 			{
-				MessageBuilder.ShowMessage(this, ResourceMessages.Delete, ResourceMessages.WouldYouLikeToDelete + " " + args.Value + "?", MessageBuilder.MessageType.YesNo, ResourceControls.Yes, () => { DeleteItemFromSelectionDef(args.Index); }, ResourceControls.No, null, null, null);
+				MessageBuilder.ShowMessage(this, ResourceMessages.Delete, ResourceMessages.WouldYouLikeToDelete + " " + args.Value + "?", MessageBuilder.MessageType.Question, ResourceControls.Yes, () => { DeleteItemFromSelectionDef(args.Index); }, ResourceControls.No, null, null, null);
 				return;
 			}
 

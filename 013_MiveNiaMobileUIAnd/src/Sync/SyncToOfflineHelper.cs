@@ -53,7 +53,7 @@ namespace MiveNia.Mobile.UI.And.Sync
 		private void PresenterOnPrompt(object sender, Core.EditLists.PromptEventArgs eventArgs)
 		{
 			MessageBuilder.ShowMessage(_currContext, eventArgs.Title, eventArgs.Message, 
-                MessageBuilder.MessageType.Error, eventArgs.PositiveTitle, eventArgs.PositiveAction,
+                string.IsNullOrWhiteSpace(eventArgs.NegativeTitle) ? MessageBuilder.MessageType.Message : MessageBuilder.MessageType.Question, eventArgs.PositiveTitle, eventArgs.PositiveAction,
 				eventArgs.NegativeTitle, eventArgs.NegativeAction, eventArgs.NeutralTitle, eventArgs.NeutralAction, true, false);
 		}
 

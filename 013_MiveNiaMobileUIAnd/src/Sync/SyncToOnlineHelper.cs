@@ -110,7 +110,7 @@ namespace MiveNia.Mobile.UI.And.Sync
 			{
 				(_currContext as Activity).RunOnUiThread(() =>
 				{
-					MessageBuilder.ShowMessage(_currContext, e.Title, e.Message, MessageBuilder.MessageType.Error,
+					MessageBuilder.ShowMessage(_currContext, e.Title, e.Message, string.IsNullOrWhiteSpace(e.NegativeTitle) ? MessageBuilder.MessageType.Message : MessageBuilder.MessageType.Question,
 						e.PositiveTitle, e.PositiveAction,
 						e.NegativeTitle, e.NegativeAction, e.NeutralTitle, e.NeutralAction, true, true);
 				});

@@ -69,7 +69,7 @@ namespace MiveNia.Mobile.UI.And.Activities.CRMContacts
 		protected override void CreateTabs(bool isInitialLoad)
 		{
 			foreach (var tab in PresenterLogic.Misc.Utils.TabManagerTabsInfo
-			         .Where(tab=>tab.Vals.BO_Type == BO_Types.bo_CRMContact)
+			         .Where(tab=>tab.Vals.BO_Type == BO_Types.CRM_Contact)
 			         .OrderBy(tab=>tab.Vals.Sequence))
 			{
 				switch (tab.Vals.Tab_Type)
@@ -237,7 +237,7 @@ namespace MiveNia.Mobile.UI.And.Activities.CRMContacts
 				this,
 				ResourceControls.Delete,
                 ResourceMessages.AreYouSureYouWantToDelete +" " + _helper.BO.FormattedName + "?",
-				MessageBuilder.MessageType.Yes_No,
+				MessageBuilder.MessageType.Question,
 				ResourceControls.Yes,
 				DeleteContact,
 				ResourceControls.No
@@ -311,6 +311,12 @@ namespace MiveNia.Mobile.UI.And.Activities.CRMContacts
 					}
 					break;
 				case IntentRequestCode.INTERACTION_ENTRY_WIZARD:
+					if (resultCode != Result.Canceled)
+						InteractFrag.ListContainer.RefreshData(true);
+					break;
+				// Request code 25 is the one the interaction list passes when it opens an
+				// interaction to edit.
+				case (IntentRequestCode) 25:
 					if (resultCode != Result.Canceled)
 						InteractFrag.ListContainer.RefreshData(true);
 					break;

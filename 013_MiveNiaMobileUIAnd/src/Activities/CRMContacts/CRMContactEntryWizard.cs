@@ -175,7 +175,20 @@ namespace MiveNia.Mobile.UI.And.Activities.CRMContacts
             System.Threading.Tasks.Task.Run(() =>
             {
                 var saveResult = SaveCRMContact();
-                RunOnUiThread(() => { PresenterLogic.Misc.Utils.ShowSaveResultMessage(saveResult); Loading = false; });
+                RunOnUiThread(() =>
+                {
+                    PresenterLogic.Misc.Utils.ShowSaveResultMessage(saveResult);
+                    Loading = false;
+
+                    // The card that opened the wizard opens the saved contact by its id.
+                    if (saveResult.Succeeded)
+                    {
+                        var data = new Android.Content.Intent();
+                        data.PutExtra("IDs", new[] { SavedContact.Vals.Contact_ID.ToString() });
+                        SetResult(Android.App.Result.Ok, data);
+                        Finish();
+                    }
+                });
             });
         }
 

@@ -68,7 +68,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Contacts
 
 		protected override void CreateTabs(bool isInitialLoad)
 		{
-			var tabManagerTabs = PresenterLogic.Misc.Utils.TabManagerTabsInfo.Where(tab => tab.Vals.BO_Type == BO_Types.Contact).OrderBy(tab => tab.Vals.Sequence);
+			var tabManagerTabs = PresenterLogic.Misc.Utils.TabManagerTabsInfo.Where(tab => tab.Vals.BO_Type == BO_Types.Customer_Addr).OrderBy(tab => tab.Vals.Sequence);
 			foreach (var tabInfo in tabManagerTabs)
 			{
 				switch (tabInfo.Vals.Tab_Type)

@@ -306,6 +306,16 @@ namespace MiveNia.Mobile.UI.And.Activities.Contacts
                     RunOnUiThread(() =>
                     {
                         Utils.ShowSaveResultMessages(saveResults);
+
+                        // The card that opened the wizard opens the saved contact by its ids
+                        // (address code, then customer number).
+                        if (saveResults.All(result => result == null || result.Succeeded))
+                        {
+                            var data = new Android.Content.Intent();
+                            data.PutExtra("IDs", new[] { this.SavedContact.Vals.Address_Code, this.SavedContact.Vals.Customer_Num });
+                            SetResult(Result.Ok, data);
+                            Finish();
+                        }
                     });
                 }
                 finally

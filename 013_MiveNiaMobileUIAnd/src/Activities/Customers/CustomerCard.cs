@@ -138,7 +138,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
         {
             // Tabs come from the tab manager settings for customers and are added in their
             // configured Sequence order; tab types this switch does not handle are skipped.
-            var customers = PresenterLogic.Misc.Utils.TabManagerTabsInfo.Where(tab => tab.Vals.BO_Type == BO_Types.CUSTOMER).OrderBy(tab => tab.Vals.Sequence);
+            var customers = PresenterLogic.Misc.Utils.TabManagerTabsInfo.Where(tab => tab.Vals.BO_Type == BO_Types.Customer).OrderBy(tab => tab.Vals.Sequence);
 
             foreach (var tab in customers)
             {
@@ -260,7 +260,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
             {
                 RunOnUiThread(() =>
                 {
-                    MessageBuilder.ShowMessage(this, ResourceMessages.CustomerNotFound, ResourceStrings.CustomerNumberDoesNotExist, MessageBuilder.MessageType.Alert, ResourceControls.Close, Finish);
+                    MessageBuilder.ShowMessage(this, ResourceMessages.CustomerNotFound, ResourceStrings.CustomerNumberDoesNotExist, MessageBuilder.MessageType.Message, ResourceControls.Close, Finish);
                 });
             }
         }
@@ -439,7 +439,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
         {
             if (MobileService.IsSyncing)
             {
-                MessageBuilder.ShowMessage(this, ResourceMessages.SyncInProgress, ResourceMessages.EditNotAllowedWhileSync, MessageBuilder.MessageType.Error, ResourceControls.OK);
+                MessageBuilder.ShowMessage(this, ResourceMessages.SyncInProgress, ResourceMessages.EditNotAllowedWhileSync, MessageBuilder.MessageType.Message, ResourceControls.OK);
                 return;
             }
 
@@ -459,7 +459,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
         {
             if (MobileService.IsSyncing)
             {
-                MessageBuilder.ShowMessage(this, ResourceMessages.SyncInProgress, ResourceMessages.EditNotAllowedWhileSync, MessageBuilder.MessageType.Error, ResourceControls.OK);
+                MessageBuilder.ShowMessage(this, ResourceMessages.SyncInProgress, ResourceMessages.EditNotAllowedWhileSync, MessageBuilder.MessageType.Message, ResourceControls.OK);
                 return;
             }
 
@@ -543,6 +543,11 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
                     case ResultCodes.CUSTOMER_INTERACTION_SAVED:
                         InteractFrag.ListContainer.RefreshData(true);
                         break;
+                    // Request code 25 is the one the interaction list passes when it opens an
+                    // interaction to edit.
+                    case 25:
+                        InteractFrag.ListContainer.RefreshData(true);
+                        break;
                     case ResultCodes.CUSTOMER_INTERACTION_SELECT_CONTACT:
                         InteractFrag.UpdateContactPersonAsync(data); 
                         break;
@@ -576,21 +581,21 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
                 // callback reads.
                 if (_helper.BO.Vals.Sales_Person_ID != updatedCustomer.Vals.Sales_Person_ID)
                 {
-                    MessageBuilder.ShowMessage(this, ResourceMessages.SalesPersonIdChange, ResourceMessages.PromptToUpdateSalesPersonFields, MessageBuilder.MessageType.Okay, ResourceControls.Yes,
+                    MessageBuilder.ShowMessage(this, ResourceMessages.SalesPersonIdChange, ResourceMessages.PromptToUpdateSalesPersonFields, MessageBuilder.MessageType.Question, ResourceControls.Yes,
                                     () => HandleFieldUpdate(MobileService.SVC.UpdateSalesPersonIdWithSalesPersonId, CustomerAddr.Cols.Sales_Person_ID.Name, _helper.BO.Vals.Sales_Person_ID),
                                     ResourceControls.No);
                 }
 
                 if (_helper.BO.Vals.Sales_Territory != updatedCustomer.Vals.Sales_Territory)
                 {
-                    MessageBuilder.ShowMessage(this, ResourceMessages.SalesTerritoryChanged, ResourceMessages.PromptToUpdateSalesTerritoryFields, MessageBuilder.MessageType.Okay, ResourceControls.Yes,
+                    MessageBuilder.ShowMessage(this, ResourceMessages.SalesTerritoryChanged, ResourceMessages.PromptToUpdateSalesTerritoryFields, MessageBuilder.MessageType.Question, ResourceControls.Yes,
                                     () => HandleFieldUpdate(MobileService.SVC.UpdateSalesTerritoryWithSalesTerritory, CustomerAddr.Cols.Sales_Territory.Name, _helper.BO.Vals.Sales_Territory),
                                     ResourceControls.No);
                 }
 
                 if (_helper.BO.Vals.Tax_Schedule != updatedCustomer.Vals.Tax_Schedule)
                 {
-                    MessageBuilder.ShowMessage(this, ResourceMessages.TaxScheduleChanged, ResourceMessages.PromptToUpdateTaxScheduleFields, MessageBuilder.MessageType.Okay, ResourceControls.Yes,
+                    MessageBuilder.ShowMessage(this, ResourceMessages.TaxScheduleChanged, ResourceMessages.PromptToUpdateTaxScheduleFields, MessageBuilder.MessageType.Question, ResourceControls.Yes,
                                     () => HandleFieldUpdate(MobileService.SVC.UpdateTaxScheduleWithTaxSchedule, CustomerAddr.Cols.Tax_Schedule.Name, _helper.BO.Vals.Tax_Schedule),
                                     ResourceControls.No);
                 }

@@ -202,7 +202,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
 		/// </summary>
 		public override void OnBackPressed()
 		{
-			MessageBuilder.ShowMessage(this, ResourceMessages.BackPressed, ResourceMessages.SaveChanges, MessageBuilder.MessageType.AreYouSure, ResourceControls.Yes, FinishActivity, ResourceControls.No, base.OnBackPressed, ResourceControls.Cancel);
+			MessageBuilder.ShowMessage(this, ResourceMessages.BackPressed, ResourceMessages.SaveChanges, MessageBuilder.MessageType.Question, ResourceControls.Yes, FinishActivity, ResourceControls.No, base.OnBackPressed, ResourceControls.Cancel);
 		}
 
 		/// <summary>

@@ -112,7 +112,7 @@ namespace MiveNia.Mobile.UI.And.Activities.EditLists
             MessageBuilder.ShowMessage(this,
                                         ResourceMessages.FinishedEditing,
                                         ResourceMessages.PromtToSaveChanges,
-                                        MessageBuilder.MessageType.YesNo,
+                                        MessageBuilder.MessageType.Question,
                                         positiveTitle: ResourceControls.Yes,
                                         positiveAction: () => BtnAcceptOnClick(null, null),
                                         negativeTitle: ResourceControls.No,

@@ -220,7 +220,7 @@ namespace MiveNia.Mobile.UI.And.Activities.EditLists
 
         protected override void CreateTabs(bool isInitialLoad)
         {
-            var tabs = Utils.TabManagerTabsInfo.Where(tab => tab.Vals.BO_Type == BO_Types.SalesLineItem).OrderBy(tab => tab.Vals.Sequence);
+            var tabs = Utils.TabManagerTabsInfo.Where(tab => tab.Vals.BO_Type == BO_Types.Sales_Line_Item).OrderBy(tab => tab.Vals.Sequence);
 
             foreach (var tab in tabs)
             {

@@ -164,7 +164,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Fulfillment
                 MessageBuilder.ShowMessage(this,
                                            ResourceMessages.UnableToLaunchWizard,
                                            ResourceMessages.NonTrackedItemsCannotBeFulfilledInThisWay,
-                                           MessageBuilder.MessageType.Open,
+                                           MessageBuilder.MessageType.Message,
                                            positiveTitle: null,
                                            positiveAction: () => Finish());
                 return;

@@ -88,7 +88,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Interactions
 			// Tabs come from the shared tab settings, filtered to interactions and shown in
 			// Sequence order.
 			foreach (var tab in PresenterLogic.Misc.Utils.TabManagerTabsInfo
-			         .Where(tab=>tab.Vals.BO_Type == BO_Types.bo_Interactions)
+			         .Where(tab=>tab.Vals.BO_Type == BO_Types.Interaction)
 			         .OrderBy(tab=>tab.Vals.Sequence))
 			{
 				switch (tab.Vals.Tab_Type)
@@ -131,10 +131,18 @@ namespace MiveNia.Mobile.UI.And.Activities.Interactions
 				await _helper.UdfEditHelper.PreloadAsync(true);
 		}
 
-		private Task ResetPropertiesTab()
+		private async Task ResetPropertiesTab()
 		{
+			// The card opens on the interaction's id, so the first tab looks it up before showing
+			// it, unless a lookup is already running.
+			if (_helper.RefreshTask == null)
+				await _helper.LookupObjectAsync(_cancellationTokenSource.Token, _helper.Ids);
+			else
+				await _helper.RefreshTask;
+
 			PropertiesFrag.Helper.FocusedBusObj = _helper.BO;
-			return Task.CompletedTask;
+			// The tab's rows may be built already, so they are built again on the UI thread.
+			this.RunOnUiThread(() => PropertiesFrag.Helper.TriggerRebuildCells());
 		}
 
 		private Task ResetScheduleTab()

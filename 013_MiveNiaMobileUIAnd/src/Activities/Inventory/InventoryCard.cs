@@ -89,7 +89,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Inventory
         {
             // Tabs come from the configured inventory tab list in Sequence order, so on-screen
             // order is data driven.
-            var tabs = Utils.TabManagerTabsInfo.Where(tab => tab.Vals.BO_Type == BO_Types.INVENTORY).OrderBy(tab => tab.Vals.Sequence);
+            var tabs = Utils.TabManagerTabsInfo.Where(tab => tab.Vals.BO_Type == BO_Types.Item_Master).OrderBy(tab => tab.Vals.Sequence);
 
             foreach (var tab in tabs)
             {
@@ -147,7 +147,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Inventory
 
         public override bool CanEditCard()
         {
-            return Utils.HasUDFsTab(_helper.BO, BO_Types.INVENTORY);
+            return Utils.HasUDFsTab(_helper.BO, BO_Types.Item_Master);
         }
 
         protected async Task LoadDetailsTabAsync()

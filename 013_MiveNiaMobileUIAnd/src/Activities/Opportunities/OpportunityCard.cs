@@ -297,7 +297,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
         {
             var group = base.CardMenuCategory();
 
-            if (!_helper.BO.Vals.Historical && PermissionsController.GetSecurityPermission<bool>("Can_Convert_Opportunities_To_Quotes") &&
+            if (!_helper.BO.Vals.Historical && PermissionsController.GetSecurityPermission<bool>("Can_Convert_To_Quote") &&
 				!MobileService.IsSyncing && !FrameworkApp.IsOffline)
             {
                 group.AddItem(ResourceControls.ConvertToQuote, Resource.Drawable.quote_insert_icon, ConvertToQuote);
@@ -338,7 +338,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 			if (!_helper.BO.CanSave())
 			{
 				MessageBuilder.ShowMessage(this, ResourceMessages.CannotSave, _helper.BO.SaveFailReason,
-				                           MessageBuilder.MessageType.Error);
+				                           MessageBuilder.MessageType.Message);
 
 				return false;
 			}
@@ -540,7 +540,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 			MessageBuilder.ShowMessage(this,
 			                           ResourceControls.Delete,
 			                           ResourceMessages.AreYouSureYouWantToDelete + " " + _helper.BO.Vals.Opportunity_Number + "?",
-			                           MessageBuilder.MessageType.Affirmation,
+			                           MessageBuilder.MessageType.Question,
 			                           ResourceControls.Yes, DeleteOpportunity,
 			                           ResourceControls.No, null);
         }
@@ -593,7 +593,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 
 		void ShowMakeOpportunityHistoricalPrompt()
 		{
-			MessageBuilder.ShowMessage(this, ResourceControls.MakeHistorical, ResourceMessages.AreYouSureYouWantToMakeThisOpportunityHistorical, MessageBuilder.MessageType.Affirmation, ResourceControls.Yes, MakeHistorical, ResourceControls.No, null);
+			MessageBuilder.ShowMessage(this, ResourceControls.MakeHistorical, ResourceMessages.AreYouSureYouWantToMakeThisOpportunityHistorical, MessageBuilder.MessageType.Question, ResourceControls.Yes, MakeHistorical, ResourceControls.No, null);
 		}
 
 		// Runs off the UI thread; on success the card closes, and on failure the card stays open

@@ -132,6 +132,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 							              {
 								Loading = false;
 
+								SetResult(Result.Ok);
 								Finish();
 							});
 					}

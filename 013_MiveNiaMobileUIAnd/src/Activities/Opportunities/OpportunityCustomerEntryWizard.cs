@@ -151,6 +151,15 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 				{
 					RunOnUiThread(() => MessageBuilder.ShowOperationResultError(this, saveResult, ResourceMessages.FailedToSaveOpportunityCustomerLink, null, null));
 				}
+				else
+				{
+					// The card that started the wizard refreshes its links on an OK result.
+					RunOnUiThread(() =>
+					{
+						SetResult(Result.Ok);
+						Finish();
+					});
+				}
 			});
 		}
 	}

@@ -108,6 +108,16 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 				try
 				{
 					saveResult = SaveOpportunity();
+
+					// The card that started the wizard opens the new opportunity from the IDs.
+					if (saveResult.Succeeded)
+						RunOnUiThread(() =>
+						{
+							var data = new Android.Content.Intent();
+							data.PutExtra("IDs", new MiveNia.Mobile.UI.And.App.BOHelpers.OpportunityHelper { BO = SavedOpportunity }.GetIds());
+							SetResult(Result.Ok, data);
+							Finish();
+						});
 				}
 				finally
 				{

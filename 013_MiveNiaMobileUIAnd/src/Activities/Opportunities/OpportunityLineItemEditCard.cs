@@ -110,7 +110,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 		protected override void CreateTabs(bool isInitialLoad)
 		{
 			List<TabManagerTab> tabsToShow = Utils.TabManagerTabsInfo
-				.Where(tab => tab.Vals.BO_Type == BO_Types.OpportunityLineItem)
+				.Where(tab => tab.Vals.BO_Type == BO_Types.Opportunity_Line_Item)
 				.OrderBy(tab => tab.Vals.Sequence)
 				.ToList();
 

@@ -142,6 +142,15 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
                     Loading = false;
                     MessageBuilder.ShowOperationResultError(this, saveResult, ResourceMessages.FailedToSaveOpportunityProspectLink);
                 }
+                else
+                {
+                    // The card that started the wizard refreshes its links on an OK result.
+                    RunOnUiThread(() =>
+                    {
+                        SetResult(Result.Ok);
+                        Finish();
+                    });
+                }
             });
         }
     }

@@ -43,6 +43,38 @@ namespace MiveNia.Mobile.UI.And.Activities.Printing
         protected abstract OperationResult<byte[]> GenerateOfflineReport();
 
         /// <summary>
+        /// Loads the object the intent names. Offline its PDF is made on the device and printed
+        /// at once; online the user first picks a report from the list, and OnReportSelected
+        /// fetches and prints it.
+        /// </summary>
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            Title = ResourceControls.Print;
+
+            var loaded = InitFromIntent(Intent);
+            if (!loaded.Succeeded)
+            {
+                MessageBuilder.ShowMessage(this, ResourceControls.Error, loaded.Message, MessageBuilder.MessageType.Message, null, Finish);
+                return;
+            }
+
+            if (MiveNia.Core.Framework.App.IsOffline)
+            {
+                var report = GenerateOfflineReport();
+                var result = report.Succeeded ? SendPrintRequest(report.Result) : report;
+                if (!result.Succeeded)
+                    MessageBuilder.ShowOperationResultError(this, result, ResourceMessages.FailedToBeginPrinting);
+                return;
+            }
+
+            _reportFrag = new ReportListFrag { OnSelected = OnReportSelected };
+            var tr = SupportFragmentManager.BeginTransaction();
+            tr.Add(_mainContents.Id, _reportFrag);
+            tr.Commit();
+        }
+
+        /// <summary>
         /// The report fetch and print request run on a worker thread; Loading is cleared on the UI
         /// thread on every path.
         /// </summary>

@@ -62,7 +62,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Printing
             // same error, and the activity finishes once the message is dismissed.
             if (_doc == null || string.IsNullOrWhiteSpace(salesDocNum) || !_doc.Vals.Sales_Doc_Num.Equals(salesDocNum))
             {
-                MessageBuilder.ShowMessage(this, ResourceControls.Error, ResourceMessages.CannotLoadSalesDocument, MessageBuilder.MessageType.Warning, null, () =>
+                MessageBuilder.ShowMessage(this, ResourceControls.Error, ResourceMessages.CannotLoadSalesDocument, MessageBuilder.MessageType.Message, null, () =>
                 {
                     Finish();
                 });

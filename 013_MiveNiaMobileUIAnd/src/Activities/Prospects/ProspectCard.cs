@@ -373,6 +373,12 @@ namespace MiveNia.Mobile.UI.And.Activities.Prospects
 					InteractFrag.ListContainer.RefreshData(true);
 					break;
 
+				// Request code 25 is the one the interaction list passes when it opens an
+				// interaction to edit.
+				case 25:
+					InteractFrag.ListContainer.RefreshData(true);
+					break;
+
 				// ContactPerson Selection
 				case EntryCodes.ContactPersonSelect:
 					InteractFrag.UpdateContactPersonAsync(data);
@@ -551,7 +557,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Prospects
 				this,
 				ResourceControls.Delete,
                 ResourceMessages.AreYouSureYouWantToDelete + " " + name + "?",
-				MessageBuilder.MessageType.YesNo,
+				MessageBuilder.MessageType.Question,
 				ResourceControls.Yes,
 				DeleteProspect,
 				ResourceControls.No

@@ -388,7 +388,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
         void AlertSuccess()
         {
             MessageBuilder.ShowMessage(this, ResourceMessages.Success, ResourceMessages.EmailSentSuccessfully,
-                MessageBuilder.MessageType.OK, ResourceControls.OK, Finish, CancelOnTouchOutside: false);
+                MessageBuilder.MessageType.Message, ResourceControls.OK, Finish, CancelOnTouchOutside: false);
         }
 
         /// <summary>
@@ -397,7 +397,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
         void AlertError(string title, string message, bool terminal = false)
         {
             MessageBuilder.ShowMessage(this, title, message,
-                MessageBuilder.MessageType.OK,
+                MessageBuilder.MessageType.Message,
                 ResourceControls.OK,
                 () =>
                 {
@@ -421,7 +421,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                 MessageBuilder.ShowMessage(this,
                     ResourceMessages.SendConfirmation,
                     ResourceMessages.PromptToSendEmail,
-                    MessageBuilder.MessageType.YesNo,
+                    MessageBuilder.MessageType.Question,
                     ResourceControls.Yes,
                     SendEmail,
                     ResourceControls.Cancel,

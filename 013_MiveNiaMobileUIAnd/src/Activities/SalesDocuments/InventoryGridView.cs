@@ -190,7 +190,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 			{
 				// Nothing is returned to the caller when no quantities were set. The screen stays
 				// open with a warning.
-				MessageBuilder.ShowMessage(this, ResourceStrings.NoItemsSelected, ResourceMessages.YouHaveNotAddedItem, MessageBuilder.MessageType.Warn, Mobile.Localization.Device.PCL.ResourceControls.OK);
+				MessageBuilder.ShowMessage(this, ResourceStrings.NoItemsSelected, ResourceMessages.YouHaveNotAddedItem, MessageBuilder.MessageType.Message, Mobile.Localization.Device.PCL.ResourceControls.OK);
 			}
 		}
 
@@ -425,7 +425,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 			}
 			else
 			{
-				MessageBuilder.ShowMessage(this, ResourceStrings.NoItemsSelected, ResourceMessages.YouHaveNotAddedItem, MessageBuilder.MessageType.Warn, ResourceControls.OK);
+				MessageBuilder.ShowMessage(this, ResourceStrings.NoItemsSelected, ResourceMessages.YouHaveNotAddedItem, MessageBuilder.MessageType.Message, ResourceControls.OK);
 			}
 		}
 

@@ -121,7 +121,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             base.OnCreate(bundle);
 		    if (!createWizard)
 		    {
-		        MessageBuilder.ShowMessage(this, ResourceMessages.UnableToLaunchWizard, ResourceMessages.SomeRequiredInformationIsMissing, MessageBuilder.MessageType.Info, null, new Action(() =>
+		        MessageBuilder.ShowMessage(this, ResourceMessages.UnableToLaunchWizard, ResourceMessages.SomeRequiredInformationIsMissing, MessageBuilder.MessageType.Message, null, new Action(() =>
                 {
                     Finish();
                 }), null, null, null, null, true, true);
@@ -177,13 +177,13 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                 webViewFrag.WebViewLoaded -= WebViewLoaded;
                 if (completedResult.Successful.GetValueOrDefault(false))
                 {
-                    MessageBuilder.ShowMessage(this, ResourceMessages.Success, completedResult.Message, MessageBuilder.MessageType.Info, ResourceControls.OK, new Action(this.GoToNextPage), null, null, null, null, false, true);
+                    MessageBuilder.ShowMessage(this, ResourceMessages.Success, completedResult.Message, MessageBuilder.MessageType.Message, ResourceControls.OK, new Action(this.GoToNextPage), null, null, null, null, false, true);
                 }
                 else
                 {
                     // A failed hosted step returns to the previous page instead of running the
                     // follow-up.
-                    MessageBuilder.ShowMessage(this, ResourceMessages.Error, completedResult.Message, MessageBuilder.MessageType.Info, ResourceControls.OK, new Action(this.GoBack), null, null, null, null, false, true);
+                    MessageBuilder.ShowMessage(this, ResourceMessages.Error, completedResult.Message, MessageBuilder.MessageType.Message, ResourceControls.OK, new Action(this.GoBack), null, null, null, null, false, true);
                 }
             }
 	    }
@@ -236,7 +236,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                         this,
                         title,
                         message,
-                        MessageBuilder.MessageType.Info,
+                        MessageBuilder.MessageType.Message,
                         null,
                         new Action(() =>
                         {

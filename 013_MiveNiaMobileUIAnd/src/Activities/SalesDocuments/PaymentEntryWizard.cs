@@ -83,7 +83,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 				// payment, so the method selection step is skipped.
 				if (this._existingTransaction != null)
 				{
-					this.SelectedPaymentMethod = Payment_Methods.CreditCard;
+					this.SelectedPaymentMethod = Payment_Methods.Credit_Card;
 				}
 			}
 		}
@@ -187,19 +187,19 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 				// A card-based method is offered only if at least one transaction type is left for
 				// it after AvailableTransactionTypes filters them. This keeps the user from
 				// picking a method that leads to an empty transaction type page.
-				if (availablePaymentMethods.Contains(Payment_Methods.CreditCard))
+				if (availablePaymentMethods.Contains(Payment_Methods.Credit_Card))
 				{
-					if (AvailableTransactionTypes(Payment_Methods.CreditCard).Any() == false)
+					if (AvailableTransactionTypes(Payment_Methods.Credit_Card).Any() == false)
 					{
-						availablePaymentMethods.Remove(Payment_Methods.CreditCard);
+						availablePaymentMethods.Remove(Payment_Methods.Credit_Card);
 					}
 				}
 
-				if (availablePaymentMethods.Contains(Payment_Methods.PayFabricTransactions))
+				if (availablePaymentMethods.Contains(Payment_Methods.Nodus_PayFabric))
 				{
-					if (AvailableTransactionTypes(Payment_Methods.PayFabricTransactions).Any() == false)
+					if (AvailableTransactionTypes(Payment_Methods.Nodus_PayFabric).Any() == false)
 					{
-						availablePaymentMethods.Remove(Payment_Methods.PayFabricTransactions);
+						availablePaymentMethods.Remove(Payment_Methods.Nodus_PayFabric);
 					}
 				}
 
@@ -208,10 +208,10 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 		}
 
 		/// <summary>
-		/// Returns an empty list for any method other than PayFabric or CreditCard, and for
+		/// Returns an empty list for any method other than Nodus_PayFabric or Credit_Card, and for
 		/// documents that are neither orders nor invoices. For example, if orders allow
-		/// {ManualCreditCard, Refund}, PayFabric yields {Refund} and CreditCard yields
-		/// {ManualCreditCard}.
+		/// {Manual, Credit}, Nodus_PayFabric yields {Credit} and Credit_Card yields
+		/// {Manual}.
 		/// </summary>
 		protected List<Transaction_Types> AvailableTransactionTypes(Payment_Methods method)
 		{
@@ -232,16 +232,16 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
 			List<Transaction_Types> paymentMethodTransactionTypes;
 
-			if (method == Payment_Methods.PayFabricTransactions)
+			if (method == Payment_Methods.Nodus_PayFabric)
 			{
 				paymentMethodTransactionTypes = new List<Transaction_Types> 
 				{ 
-					Transaction_Types.Refund, 
-					Transaction_Types.PayFabricCapture };
+					Transaction_Types.Credit, 
+					Transaction_Types.Capture };
 			}
-			else if (method == Payment_Methods.CreditCard)
+			else if (method == Payment_Methods.Credit_Card)
 			{
-				paymentMethodTransactionTypes = new List<Transaction_Types> { Transaction_Types.ManualCreditCard };
+				paymentMethodTransactionTypes = new List<Transaction_Types> { Transaction_Types.Manual };
 			}
 			else
 			{
@@ -278,7 +278,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 		{
 			get
 			{
-				return SelectedPaymentMethod == Payment_Methods.PayFabricTransactions
+				return SelectedPaymentMethod == Payment_Methods.Nodus_PayFabric
 					&& PayFabricUtils.ShouldUseWebView;
 			}
 		}
@@ -348,14 +348,14 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 					errorMessage = ResourceMessages.PaymentWizardMissingPaymentTypes;
 				}
 				else if (AvailablePaymentMethods.Count() == 1
-					&& AvailablePaymentMethods[0] == Payment_Methods.CreditCard
-					&& AvailableTransactionTypes(Payment_Methods.CreditCard).Any() == false)
+					&& AvailablePaymentMethods[0] == Payment_Methods.Credit_Card
+					&& AvailableTransactionTypes(Payment_Methods.Credit_Card).Any() == false)
 				{
 					errorMessage = ResourceMessages.PaymentWizardMissingTransactionTypes;
 				}
 				else if (AvailablePaymentMethods.Count() == 1
-					&& AvailablePaymentMethods[0] == Payment_Methods.PayFabricTransactions
-					&& AvailableTransactionTypes(Payment_Methods.PayFabricTransactions).Any() == false)
+					&& AvailablePaymentMethods[0] == Payment_Methods.Nodus_PayFabric
+					&& AvailableTransactionTypes(Payment_Methods.Nodus_PayFabric).Any() == false)
 				{
 					errorMessage = ResourceMessages.PaymentWizardMissingTransactionTypes;
 				}
@@ -365,7 +365,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 					// Cancel because of an error
 					this.RunOnUiThread(() =>
 					{
-						MessageBuilder.ShowMessage(this, ResourceMessages.Error, errorMessage, MessageBuilder.MessageType.Error,
+						MessageBuilder.ShowMessage(this, ResourceMessages.Error, errorMessage, MessageBuilder.MessageType.Message,
 							ResourceControls.OK, () =>
 							{
 								this.SetResult(Result.Canceled);
@@ -386,15 +386,15 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 			// Skip selecting transaction type if we use a non-credit card payment type or if only one transaction type is available
 			if (SelectedTransactionType == Transaction_Types.None)
 			{
-				if ((SelectedPaymentMethod == Payment_Methods.PayFabricTransactions || AvailablePaymentMethods.Contains(Payment_Methods.CreditCard) == false)
-					&& AvailableTransactionTypes(Payment_Methods.PayFabricTransactions).Count() == 1)
+				if ((SelectedPaymentMethod == Payment_Methods.Nodus_PayFabric || AvailablePaymentMethods.Contains(Payment_Methods.Credit_Card) == false)
+					&& AvailableTransactionTypes(Payment_Methods.Nodus_PayFabric).Count() == 1)
 				{
-					this.SelectedTransactionType = AvailableTransactionTypes(Payment_Methods.PayFabricTransactions).First();
+					this.SelectedTransactionType = AvailableTransactionTypes(Payment_Methods.Nodus_PayFabric).First();
 				}
-				else if ((SelectedPaymentMethod == Payment_Methods.CreditCard || AvailablePaymentMethods.Contains(Payment_Methods.PayFabricTransactions) == false)
-					&& AvailableTransactionTypes(Payment_Methods.CreditCard).Count() == 1)
+				else if ((SelectedPaymentMethod == Payment_Methods.Credit_Card || AvailablePaymentMethods.Contains(Payment_Methods.Nodus_PayFabric) == false)
+					&& AvailableTransactionTypes(Payment_Methods.Credit_Card).Count() == 1)
 				{
-					this.SelectedTransactionType = AvailableTransactionTypes(Payment_Methods.CreditCard).First();
+					this.SelectedTransactionType = AvailableTransactionTypes(Payment_Methods.Credit_Card).First();
 				}
 			}
 
@@ -417,17 +417,17 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 				}
 			}
 			else if (CCHolder != null
-			         && (AvailablePaymentMethods.Contains(Payment_Methods.PayFabricTransactions) || AvailablePaymentMethods.Contains(Payment_Methods.CreditCard)))
+			         && (AvailablePaymentMethods.Contains(Payment_Methods.Nodus_PayFabric) || AvailablePaymentMethods.Contains(Payment_Methods.Credit_Card)))
 			{
 				if (PayFabricUtils.IsPayFabricEnabled
 				    && !PayFabricUtils.ShouldUseWebView
-				    && AvailablePaymentMethods.Contains(Payment_Methods.PayFabricTransactions))
+				    && AvailablePaymentMethods.Contains(Payment_Methods.Nodus_PayFabric))
 				{
-					SelectedPaymentMethod = Payment_Methods.PayFabricTransactions;
+					SelectedPaymentMethod = Payment_Methods.Nodus_PayFabric;
 				}
 				else
 				{
-					SelectedPaymentMethod = Payment_Methods.CreditCard;
+					SelectedPaymentMethod = Payment_Methods.Credit_Card;
 				}
 
 				if (SelectedTransactionType == Transaction_Types.None)
@@ -443,11 +443,11 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 					await TryInitializePaymentAndAddHeaderPageAsync();
 				}
 			}
-			else if (SelectedPaymentMethod == Payment_Methods.NotSelected)
+			else if (SelectedPaymentMethod == Payment_Methods.None)
 			{
 				this.AddPage(this.PaymentMethodSelectPage);
 			}
-			else if (SelectedPaymentMethod == Payment_Methods.CreditCard || SelectedPaymentMethod == Payment_Methods.PayFabricTransactions)
+			else if (SelectedPaymentMethod == Payment_Methods.Credit_Card || SelectedPaymentMethod == Payment_Methods.Nodus_PayFabric)
 			{
 				if (SelectedTransactionType == Transaction_Types.None)
 				{
@@ -497,13 +497,13 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 			{
 				if (PayFabricUtils.IsPayFabricEnabled
 				    && !PayFabricUtils.ShouldUseWebView
-				    && AvailablePaymentMethods.Contains(Payment_Methods.PayFabricTransactions))
+				    && AvailablePaymentMethods.Contains(Payment_Methods.Nodus_PayFabric))
 				{
-					SelectedPaymentMethod = Payment_Methods.PayFabricTransactions;
+					SelectedPaymentMethod = Payment_Methods.Nodus_PayFabric;
 				}
-				else if (AvailablePaymentMethods.Contains(Payment_Methods.CreditCard))
+				else if (AvailablePaymentMethods.Contains(Payment_Methods.Credit_Card))
 				{
-					SelectedPaymentMethod = Payment_Methods.CreditCard;
+					SelectedPaymentMethod = Payment_Methods.Credit_Card;
 				}
 
 				// Neither card method is offered, so the user stays on the method page to choose.
@@ -533,7 +533,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
 		private async Task PaymentMethodSelectPageAddNextPageAsync()
 		{
-			if ((SelectedPaymentMethod == Payment_Methods.CreditCard || SelectedPaymentMethod == Payment_Methods.PayFabricTransactions)
+			if ((SelectedPaymentMethod == Payment_Methods.Credit_Card || SelectedPaymentMethod == Payment_Methods.Nodus_PayFabric)
 				&& SelectedTransactionType == Transaction_Types.None)
 			{
 				this.AddPage(this.TransactionTypeSelectPage);
@@ -563,8 +563,8 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 					this.SelectedTransactionType = selectedTransactionType;
 					// Only these two types go through payment type selection. Any other type goes
 					// straight to payment initialization.
-					if (SelectedTransactionType == Transaction_Types.PayFabricCapture
-					    || SelectedTransactionType == Transaction_Types.ManualCreditCard)
+					if (SelectedTransactionType == Transaction_Types.Capture
+					    || SelectedTransactionType == Transaction_Types.Manual)
 					{
 						if (this.SelectedPaymentType == Payment_Types.None)
 						{
@@ -632,15 +632,15 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 				{
 					prefix = "Check";
 				}
-				else if (this.SelectedTransactionType == Transaction_Types.ReattemptSaveCreditCardToGP)
+				else if (this.SelectedTransactionType == Transaction_Types.Reattempt_Save_To_GP)
 				{
 					prefix = "ReattemptSaveToGP";
 				}
-				else if (this.SelectedTransactionType == Transaction_Types.ManualCreditCard)
+				else if (this.SelectedTransactionType == Transaction_Types.Manual)
 				{
 					prefix = "ManualCreditCard";
 				}
-				else if (this.SelectedPaymentMethod == Payment_Methods.PayFabricTransactions)
+				else if (this.SelectedPaymentMethod == Payment_Methods.Nodus_PayFabric)
 				{
 					prefix = "PayFabric";
 				}
@@ -648,7 +648,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 				IWizardEditListPage editListPage;
 				WizardEntryPage wizardPage;
 
-				if (this.SelectedPaymentMethod == Payment_Methods.PayFabricTransactions)
+				if (this.SelectedPaymentMethod == Payment_Methods.Nodus_PayFabric)
 				{
 					var paymentPage = new PaymentWizardEditListPage<PayFabricPaymentEditHelper>{SalesDoc = this.FocusedSalesDocument};
 					paymentPage.InitFromValues(prefix, this.FocusedPayment);
@@ -673,7 +673,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 				// may be edited. It is added before GoToNextPage so the wizard moves onto it.
 				wizardPage.ProcessNextButtonPress = () =>
 				{
-					if (this.SelectedPaymentMethod == Payment_Methods.PayFabricTransactions
+					if (this.SelectedPaymentMethod == Payment_Methods.Nodus_PayFabric
 						&& this.FocusedPayment.IsNewCard 
 						&& PaymentHelper.Instance.CanEditBillTo)
 					{
@@ -745,12 +745,12 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 				webView.WebViewLoaded -= (WebViewLoaded);
 				if (parsedUrl.Successful == true)
 				{
-					MessageBuilder.ShowMessage(this, ResourceMessages.Success, parsedUrl.Message, MessageBuilder.MessageType.Info,
+					MessageBuilder.ShowMessage(this, ResourceMessages.Success, parsedUrl.Message, MessageBuilder.MessageType.Message,
 					ResourceControls.OK, GoToNextPage, null, null, null, null, false);
 				}
 				else
 				{
-					MessageBuilder.ShowMessage(this, ResourceMessages.Error, parsedUrl.Message, MessageBuilder.MessageType.Info,
+					MessageBuilder.ShowMessage(this, ResourceMessages.Error, parsedUrl.Message, MessageBuilder.MessageType.Message,
 					ResourceControls.OK, GoBack, null, null, null, null, false);
 				}
 			}
@@ -791,7 +791,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
 			if (!result.Succeeded)
 			{
-				MessageBuilder.ShowMessage(this, ResourceMessages.Error, result.Message, MessageBuilder.MessageType.Error,
+				MessageBuilder.ShowMessage(this, ResourceMessages.Error, result.Message, MessageBuilder.MessageType.Message,
 					ResourceControls.OK, () =>
 					{
 						this.SetResult(Result.Canceled);
@@ -827,7 +827,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 				payment.Vals.Credit_Card_Cardholder_Name = this.CCHolder.Data.FullName;
 				payment.Vals.Card_Name = this.CCHolder.Data.CreditCardType;
 
-				if (SelectedPaymentMethod == Payment_Methods.PayFabricTransactions)
+				if (SelectedPaymentMethod == Payment_Methods.Nodus_PayFabric)
 				{
 					PayFabricUtils.UpdateCardData(payment, FocusedSalesDocument, this.CCHolder.Data.Pan);
 				}
@@ -852,7 +852,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
 				if (result.Successful)
 				{
-					MessageBuilder.ShowMessage(this, ResourceMessages.Success, result.Message, MessageBuilder.MessageType.Info,
+					MessageBuilder.ShowMessage(this, ResourceMessages.Success, result.Message, MessageBuilder.MessageType.Message,
 						null, () => { 
 							// PayFabric results add to AmountReceived only once WasSavedToGP is
 							// set. All other results always add. The addition runs when the
@@ -868,7 +868,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 				{
 					if (this.ShouldUseWebView)
 					{
-						MessageBuilder.ShowMessage(this, ResourceMessages.Error, result.Message, MessageBuilder.MessageType.Info,
+						MessageBuilder.ShowMessage(this, ResourceMessages.Error, result.Message, MessageBuilder.MessageType.Message,
 						null, () => {
 							this.SetResult(Result.Canceled);
 							this.Finish();
@@ -884,7 +884,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 							: result.Message;
 
 						MessageBuilder.ShowMessage(this, ResourceMessages.Failed, message, 
-							MessageBuilder.MessageType.Info);
+							MessageBuilder.MessageType.Message);
 					}
 				}
 			}
@@ -915,8 +915,8 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 				{
 					// Reattempting a save to GP goes through the mobile service even for PayFabric
 					// payments. Only other PayFabric transactions use PayFabricUtils.
-					if (FocusedPayment.Vals.Payment_Method != Payment_Methods.PayFabricTransactions
-					    || SelectedTransactionType == Transaction_Types.ReattemptSaveCreditCardToGP)
+					if (FocusedPayment.Vals.Payment_Method != Payment_Methods.Nodus_PayFabric
+					    || SelectedTransactionType == Transaction_Types.Reattempt_Save_To_GP)
 					{
 						result = (PaymentProcessingResult)MobileService.SVC.ProcessPayment(FocusedPayment.Serialize(), FocusedSalesDocument.Serialize());
 					}

@@ -187,7 +187,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             }
             else
             {
-                MessageBuilder.ShowMessage(this, ResourceStrings.NoItemsSelected, ResourceMessages.YouHaveNotAddedItem, MessageBuilder.MessageType.Confirm, ResourceControls.OK);
+                MessageBuilder.ShowMessage(this, ResourceStrings.NoItemsSelected, ResourceMessages.YouHaveNotAddedItem, MessageBuilder.MessageType.Question, ResourceControls.OK);
             }
         }
 

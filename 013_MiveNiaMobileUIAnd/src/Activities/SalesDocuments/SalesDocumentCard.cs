@@ -216,7 +216,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
         protected override void CreateTabs(bool isInitialLoad)
         {
             // Order By the Tab's Position, Populating as we go
-            foreach (var tab in Utils.TabManagerTabsInfo.Where(tab => tab.Vals.BO_Type == BO_Types.SalesDoc).OrderBy(tab => tab.Vals.Sequence))
+            foreach (var tab in Utils.TabManagerTabsInfo.Where(tab => tab.Vals.BO_Type == BO_Types.Sales_Document).OrderBy(tab => tab.Vals.Sequence))
             {
                 switch (tab.Vals.Tab_Type)
                 {
@@ -303,6 +303,8 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
         private async void BoLoaded(object sender, EventArgs eventArgs)
         {
             this.LoadSignatureToCache();
+            // As where the menu is built, the spinner LoadSignatureToCache shows is cleared here.
+            RunOnUiThread(() => Loading = false);
 
             if (this.IsEditing)
             {
@@ -393,6 +395,13 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
         // for the fragment's views before refreshing them.
         protected async Task LoadDetailsTabAsync()
         {
+            // Opened with its ids (not restored from saved state), the document is looked up here,
+            // as the other cards' details tabs do; a lookup already running is awaited instead.
+            if (this._helper.RefreshTask != null)
+                await this._helper.RefreshTask;
+            else if (this.PassedIds != null && this._shouldLoadUDFs)
+                await this._helper.LookupObjectAsync(this._cancellationTokenSource.Token, this.PassedIds);
+
             // The check needs both the number and the type to be missing. If only one is empty,
             // loading carries on.
             if (string.IsNullOrEmpty(this._helper.BO.Vals.Sales_Doc_Num)
@@ -754,7 +763,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             if (wifiIsConnected && printerIsSettedUp)
             {
                 MessageBuilder.ShowMessage(this, ResourceControls.SelectPrinter, ResourceMessages.SelectPrinterType,
-                    MessageBuilder.MessageType.Info,
+                    MessageBuilder.MessageType.Question,
                     ResourceControls.ZebraPrinter, async () =>
                         {
                             try
@@ -834,7 +843,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
                 if (defaultFontIsInstalled && !showFontNotInstalledPrompt)
                 {
-                    MessageBuilder.ShowMessage(this, ResourceControls.BoldFontNotInstalledTitle, ResourceMessages.BoldFontNotInstalledMessage, MessageBuilder.MessageType.Info, ResourceControls.OK, async () => await this.PrintOnZebraAsync(),
+                    MessageBuilder.ShowMessage(this, ResourceControls.BoldFontNotInstalledTitle, ResourceMessages.BoldFontNotInstalledMessage, MessageBuilder.MessageType.Question, ResourceControls.OK, async () => await this.PrintOnZebraAsync(),
                        ResourceControls.Cancel, null, ResourceControls.DontShowAgain, async () => await this.IgnoreFontNotInstalledAndPrintOnZebraAsync());
                     return;
                 }
@@ -843,7 +852,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                 // are the same.
                 if (!showFontNotInstalledPrompt)
                 {
-                    MessageBuilder.ShowMessage(this, ResourceControls.NoFontsInstalledTitle, ResourceMessages.NoFontsInstalledMessage, MessageBuilder.MessageType.Info, ResourceControls.Continue, async () => await this.PrintOnZebraAsync(),
+                    MessageBuilder.ShowMessage(this, ResourceControls.NoFontsInstalledTitle, ResourceMessages.NoFontsInstalledMessage, MessageBuilder.MessageType.Question, ResourceControls.Continue, async () => await this.PrintOnZebraAsync(),
                        ResourceControls.Cancel, null, ResourceControls.DontShowAgain, async () => await this.IgnoreFontNotInstalledAndPrintOnZebraAsync());
                     return;
                 }
@@ -965,7 +974,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
         {
             this.RunOnUiThread(() =>
                         MessageBuilder.ShowMessage(this, ResourceStrings.PrintError, errorMessage,
-                            MessageBuilder.MessageType.Info, ResourceControls.Retry, async () => await this.PrintOnZebraAsync(), ResourceControls.Cancel));
+                            MessageBuilder.MessageType.Question, ResourceControls.Retry, async () => await this.PrintOnZebraAsync(), ResourceControls.Cancel));
         }
 
         // Offline, only documents with unsynced changes can be deleted. A document created since
@@ -977,12 +986,12 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             {
                 if (!this._helper.BO.Vals.Synced && this._helper.BO.Vals.Created_On > Synchronization.GetLastSuccessfulSyncTime(Synchronization.CurrentDataBaseName))
                 {
-                    MessageBuilder.ShowMessage(this, ResourceControls.Delete, $"{ResourceMessages.AreYouSureYouWantToDelete} {this._helper.BO.Vals.Sales_Doc_Num}?", MessageBuilder.MessageType.Info,
+                    MessageBuilder.ShowMessage(this, ResourceControls.Delete, $"{ResourceMessages.AreYouSureYouWantToDelete} {this._helper.BO.Vals.Sales_Doc_Num}?", MessageBuilder.MessageType.Question,
                         ResourceControls.Yes, () => this.DeleteSalesDocument(), ResourceControls.No);
                 }
                 else if (!this._helper.BO.Vals.Synced)
                 {
-                    MessageBuilder.ShowMessage(this, ResourceControls.Delete, ResourceMessages.PromptDeleteDocOfflineChanges, MessageBuilder.MessageType.Info,
+                    MessageBuilder.ShowMessage(this, ResourceControls.Delete, ResourceMessages.PromptDeleteDocOfflineChanges, MessageBuilder.MessageType.Question,
                         ResourceControls.Yes, () => this.DeleteSalesDocument(), ResourceControls.No);
                 }
                 else
@@ -992,7 +1001,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             }
             else
             {
-                MessageBuilder.ShowMessage(this, ResourceControls.Delete, $"{ResourceMessages.AreYouSureYouWantToDelete} {this._helper.BO.Vals.Sales_Doc_Num}?", MessageBuilder.MessageType.Info,
+                MessageBuilder.ShowMessage(this, ResourceControls.Delete, $"{ResourceMessages.AreYouSureYouWantToDelete} {this._helper.BO.Vals.Sales_Doc_Num}?", MessageBuilder.MessageType.Question,
                     ResourceControls.Yes, () => this.DeleteSalesDocument(), ResourceControls.No);
             }
         }
@@ -1094,7 +1103,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
         private void LaunchForwardDoc()
         {
-            MessageBuilder.ShowMessage(this, string.Empty, ResourceMessages.PromptToForwardSalesDoc, MessageBuilder.MessageType.Info,
+            MessageBuilder.ShowMessage(this, string.Empty, ResourceMessages.PromptToForwardSalesDoc, MessageBuilder.MessageType.Question,
                                 ResourceControls.Forward, async () => await this.ForwardSalesDocumentAsync(), ResourceControls.Cancel);
         }
 
@@ -1249,7 +1258,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                     ResourceMessages.SignatureExists,
                     ResourceMessages.PromptToOverwriteSignature,
                     this,
-                    MessageBuilder.MessageType.Info,
+                    MessageBuilder.MessageType.Question,
                     dialogClickEventHandler: (obj, dialogClickEventArgs) =>
                     {
                         if (dialogClickEventArgs.Which == (int)DialogButtonType.Positive)
@@ -1349,7 +1358,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
         {
             MessageBuilder.ShowMessage(this, ResourceControls.Transfer,
                 ResourceMessages.AreYouSureYouWantToTransfer + " " + this._helper.BO.Vals.Sales_Doc_Num + "?",
-                MessageBuilder.MessageType.Info, ResourceControls.Yes, async () => await this.TransferQuoteAsync(), ResourceControls.No);
+                MessageBuilder.MessageType.Question, ResourceControls.Yes, async () => await this.TransferQuoteAsync(), ResourceControls.No);
         }
 
         // Online or demo, the quote is transferred now and the card reopens on the resulting
@@ -1510,7 +1519,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             PaymentEntryWizard.PassedSalesDoc = this._helper.BO;
             PaymentEntryWizard.PassedSwipeData = args?.SwipeArgs;
             PaymentEntryWizard.PassedExistingTransaction = args?.ExistingTransaction;
-            PaymentEntryWizard.PassedSelectedTransactionType = args?.SelectedTransactionType ?? Transaction_Types.Payment;
+            PaymentEntryWizard.PassedSelectedTransactionType = args?.SelectedTransactionType ?? Transaction_Types.None;
             this.StartActivityForResult(intent, 27);
         }
 

@@ -857,8 +857,9 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
         }
         private bool _isError;
 
-        // base.WizardEndAction runs first so the wizard closes; saving then runs in the background
-        // and only the result messages go back to the UI thread.
+        // Saving runs in the background and the result messages go back to the UI thread; once the
+        // document is saved the wizard closes, giving the caller (the customer card) the new
+        // document's IDs to open it for its lines.
         protected override void WizardEndAction()
         {
             if (_isError)
@@ -871,7 +872,17 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             Task.Run(() =>
                      {
                          List<SaveResult> saveResults = SaveSalesDocument();
-                         RunOnUiThread(() => Utils.ShowSaveResultMessages(saveResults));
+                         RunOnUiThread(() =>
+                         {
+                             Utils.ShowSaveResultMessages(saveResults);
+                             if (saveResults.All(result => result == null || result.Succeeded))
+                             {
+                                 var data = new Intent();
+                                 data.PutExtra("IDs", new App.BOHelpers.SalesDocumentHelper { BO = SavedDoc }.GetIds());
+                                 SetResult(Result.Ok, data);
+                                 Finish();
+                             }
+                         });
                      });
         }
 
@@ -1030,9 +1041,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
                     MiveNia.Core.Misc.Utils.WrapCall(() =>
                     {
-                        // forceMethodUse reads the addresses from the server, not a local copy, which
-                        // may lack the customer's primary addresses.
-                        addrPuller = Utils.SetupDataPuller<CustomerAddr, CustomerAddr_List>(combinedFilter.Serialize(), MobileService.SVC.GetCustomerAddrList, forceMethodUse: true);
+                        addrPuller = Utils.SetupDataPuller<CustomerAddr, CustomerAddr_List>(combinedFilter.Serialize(), MobileService.SVC.GetCustomerAddrList);
                     });
 
                     // Codes are matched ignoring case, so "w1" on the customer finds address "W1".

@@ -274,6 +274,17 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
             BO.Deserialize(xml);
         }
 
+        /// <summary>
+        /// A new T holding only the ids a card was opened with (matched to IDCols by position), so
+        /// Ids gives them to the card's first lookup.
+        /// </summary>
+        public void InitBOWithIds(params string[] ids)
+        {
+            BO = new T();
+            for (var i = 0; i < IDCols.Count && i < ids.Length; i++)
+                BO.SetValue(IDCols[i].Name, ids[i]);
+        }
+
         public void ReloadObject()
         {
             // Fire-and-forget; errors from the lookup are not observed here.

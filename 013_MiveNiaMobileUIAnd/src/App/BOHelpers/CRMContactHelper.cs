@@ -1,3 +1,4 @@
+using System.Linq;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers;
@@ -45,6 +46,14 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers {
 		}
 		public BusinessColumn TitleColumn {
 			get { return CRMContact.Cols.Last_Name; }
+		}
+
+		/// <summary>
+		/// Sends only the changed user field values, or null when there is no user field edit
+		/// helper.
+		/// </summary>
+		protected override PresenterLogic.Misc.SaveResult SaveAndDeserializeBO() {
+			return new PresenterLogic.SaveHelpers.CRMContactSaveHelper(BO).SaveAndReloadCRMContact(UdfEditHelper?.ChangedUserFieldValues.Values.ToArray());
 		}
 	}
 }

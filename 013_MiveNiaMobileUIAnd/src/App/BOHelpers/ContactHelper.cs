@@ -3,12 +3,14 @@ using MiveNia.Mobile.Localization.Device.PCL;
 namespace MiveNia.Mobile.UI.And.App.BOHelpers
 {
     using System.Collections.Generic;
+    using System.Linq;
 
     using MiveNia.Data.Ares.Data;
     using MiveNia.Mobile.Bus;
     using MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers;
     using static MiveNia.Mobile.PresenterLogic.MobileService;
     using MiveNia.Mobile.PresenterLogic.Misc;
+    using MiveNia.Mobile.PresenterLogic.SaveHelpers;
 
     /// <summary>
     /// Helper for one customer address record, keyed by address code and customer number.
@@ -59,6 +61,15 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
         public BusinessColumn TitleColumn
         {
             get { return CustomerAddr.Cols.Contact_Person; }
+        }
+
+        /// <summary>
+        /// Sends only the changed user field values, or null when there is no user field edit
+        /// helper.
+        /// </summary>
+        protected override SaveResult SaveAndDeserializeBO()
+        {
+            return new ContactSaveHelper(BO).SaveAndReloadContact(UdfEditHelper?.ChangedUserFieldValues.Values.ToArray());
         }
     }
 }

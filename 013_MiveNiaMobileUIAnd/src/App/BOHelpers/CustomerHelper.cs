@@ -12,6 +12,7 @@ using MiveNia.Mobile.PresenterLogic;
 using MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers;
 using MiveNia.Mobile.PresenterLogic.EditLists.UserFieldEditHelpers;
 using MiveNia.Mobile.PresenterLogic.Misc;
+using MiveNia.Mobile.PresenterLogic.SaveHelpers;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using MiveNia.Mobile.UI.And.Activities.SalesDocuments;
 #endregion using
@@ -68,6 +69,15 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
         public BusinessColumn TitleColumn
         {
             get { return Customer.Cols.Customer_Name; }
+        }
+
+        /// <summary>
+        /// Sends only the changed user field values, or null when there is no user field edit
+        /// helper.
+        /// </summary>
+        protected override SaveResult SaveAndDeserializeBO()
+        {
+            return new CustomerSaveHelper(BO).SaveAndReloadCustomer(UdfEditHelper?.ChangedUserFieldValues.Values.ToArray());
         }
 
         #endregion IBOHelper

@@ -33,6 +33,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers {
         event Action<SaveResult> ShowSaveResult;
 
         void InitBOWithXML(string xml);
+        void InitBOWithIds(params string[] ids);
         void LoadBOFromBundle(Bundle b);
         /// <summary>
         /// The bundle is passed by ref, so an implementation may swap in a new Bundle instance.

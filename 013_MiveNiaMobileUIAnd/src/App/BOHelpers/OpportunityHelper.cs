@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.ListContainers;
@@ -82,6 +83,15 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers {
 		    await t;
 		    BOLoaded();
 		}   
+
+        /// <summary>
+        /// Saves the opportunity with its lines, sending the changed user field values of both.
+        /// </summary>
+        protected override PresenterLogic.Misc.SaveResult SaveAndDeserializeBO() {
+            return new PresenterLogic.SaveHelpers.OpportunitySaveHelper(BO).SaveAndReloadOpportunityAndLines(
+                UdfEditHelper?.ChangedUserFieldValues.Values.ToArray(),
+                oppLineUdfs: OpportunityLineItemUDFHelper.Instance.ChangedOpportunityLineUDFs.Values.ToList());
+        }
 
         public void SetListContainerLines() {
             // Deleted lines are left out of the container.

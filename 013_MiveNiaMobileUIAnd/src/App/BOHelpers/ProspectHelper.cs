@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using System.Threading;
 using MiveNia.Mobile.Bus;
@@ -92,6 +93,14 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers {
             // contacts.
             SetCachedBO();
         }
+
+		/// <summary>
+		/// Sends only the changed user field values, or null when there is no user field edit
+		/// helper.
+		/// </summary>
+		protected override PresenterLogic.Misc.SaveResult SaveAndDeserializeBO() {
+			return new PresenterLogic.SaveHelpers.ProspectSaveHelper(BO).SaveAndReloadProspect(UdfEditHelper?.ChangedUserFieldValues.Values.ToArray());
+		}
 
 		/// <summary>
 		/// Contacts are copied into fresh objects and marked unchanged, so the snapshot does not

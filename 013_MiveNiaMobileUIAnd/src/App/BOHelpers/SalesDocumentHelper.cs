@@ -214,6 +214,15 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
             this.BOLoaded();
         }
 
+        /// <summary>
+        /// Saves the document with its lines, sending only the changed user field values, or null
+        /// when there is no user field edit helper.
+        /// </summary>
+        protected override SaveResult SaveAndDeserializeBO()
+        {
+            return new PresenterLogic.SaveHelpers.SalesDocumentSaveHelper(BO).SaveAndReloadSalesDocumentAndLines(UdfEditHelper?.ChangedUserFieldValues.Values.ToArray());
+        }
+
         public override void SaveBO()
         {
             // The save action must be set before base.SaveBO, since the same save path also serves

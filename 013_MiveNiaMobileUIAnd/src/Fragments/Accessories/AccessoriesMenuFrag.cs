@@ -74,6 +74,29 @@ namespace MiveNia.Mobile.UI.And.Fragments.Accessories
 
         #region [ Methods ]
 
+        /// <summary>
+        /// One row a device: the printer and the SocketMobile scanner open their settings, DataWedge
+        /// shows how to set it up; the printer's stored connection is tested at once.
+        /// </summary>
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            var layout = new LinearLayout(Activity) { Orientation = Orientation.Vertical };
+
+            _zebraPrinterRow = CreateTableRow(ResourceControls.ZebraPrinter, string.Empty, ZebraPrinterSettings);
+            _socketMobileRow = CreateTableRow(ResourceControls.SocketmobileScanner, SocketMobileConnectionStatus, TriggerSocketMobileSelected);
+            _milaRexRow = CreateTableRow(ResourceControls.MilaRexShuttle, AccessoryController.DeviceConnected<MILAREXShuttle>() ? ResourceControls.Connected : ResourceControls.NotConnected);
+            _dataWedgeRow = CreateTableRow(ResourceStrings.DataWedge, DataWedgeConnectionStatus, ShowDataWedgeInstructions);
+
+            layout.AddView(_zebraPrinterRow);
+            layout.AddView(_socketMobileRow);
+            layout.AddView(_milaRexRow);
+            layout.AddView(_dataWedgeRow);
+
+            TestConnections();
+
+            return layout;
+        }
+
         public override void OnResume()
         {
             UpdateSettings();

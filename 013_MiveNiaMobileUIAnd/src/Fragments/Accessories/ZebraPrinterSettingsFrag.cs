@@ -630,7 +630,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Accessories
         {
             // There are three choices: install only the missing fonts, cancel, or force a
             // reinstall of both.
-            MessageBuilder.ShowMessage( Activity, ResourceControls.InstallFontsTitle, ResourceMessages.InstallFontsMessage, MessageBuilder.MessageType.YESNO, ResourceControls.InstallFonts, new Action(FixInstalledFontsCallback), ResourceControls.Cancel, null, ResourceControls.ReinstallFonts, new Action(ReinstallFontsCallback) );
+            MessageBuilder.ShowMessage( Activity, ResourceControls.InstallFontsTitle, ResourceMessages.InstallFontsMessage, MessageBuilder.MessageType.Question, ResourceControls.InstallFonts, new Action(FixInstalledFontsCallback), ResourceControls.Cancel, null, ResourceControls.ReinstallFonts, new Action(ReinstallFontsCallback) );
         }
 
         void ReinstallFontsCallback()

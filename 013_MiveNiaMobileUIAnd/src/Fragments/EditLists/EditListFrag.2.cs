@@ -71,7 +71,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists
         {
             if (this.Activity != null)
             {
-                MessageBuilder.ShowMessage(this.Activity, promptEventArgs.Title, promptEventArgs.Message, MessageBuilder.MessageType.Info, promptEventArgs.PositiveTitle, promptEventArgs.PositiveAction, promptEventArgs.NegativeTitle, promptEventArgs.NegativeAction, promptEventArgs.NeutralTitle, promptEventArgs.NeutralAction);
+                MessageBuilder.ShowMessage(this.Activity, promptEventArgs.Title, promptEventArgs.Message, string.IsNullOrWhiteSpace(promptEventArgs.NegativeTitle) ? MessageBuilder.MessageType.Message : MessageBuilder.MessageType.Question, promptEventArgs.PositiveTitle, promptEventArgs.PositiveAction, promptEventArgs.NegativeTitle, promptEventArgs.NegativeAction, promptEventArgs.NeutralTitle, promptEventArgs.NeutralAction);
             }
         }
 
@@ -209,7 +209,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists
             // null helper throws before reaching it.
             if (this.Helper != null && !this.Helper.GetDefs().Any() && !this.Helper.ShouldLoadWithoutDefs && !this.Helper.HasExtraCells)
             {
-                MessageBuilder.ShowMessage(this.Activity, ResourceMessages.Error, ResourceMessages.EditListPermissionsError, MessageBuilder.MessageType.Okay, ResourceControls.OK, () =>
+                MessageBuilder.ShowMessage(this.Activity, ResourceMessages.Error, ResourceMessages.EditListPermissionsError, MessageBuilder.MessageType.Message, ResourceControls.OK, () =>
                 {
                     if (this.Activity is EditListContainerActivity)
                     {

@@ -193,7 +193,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists
             }
             else
             {
-                MessageBuilder.ShowMessage(this.Activity, ResourceStrings.NoColumnsSelected, ResourceStrings.AtLeastOneColumn, MessageBuilder.MessageType.Warning, ResourceControls.OK);
+                MessageBuilder.ShowMessage(this.Activity, ResourceStrings.NoColumnsSelected, ResourceStrings.AtLeastOneColumn, MessageBuilder.MessageType.Message, ResourceControls.OK);
             }
         }
 

@@ -151,7 +151,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists
             }
             else
             {
-                MessageBuilder.ShowMessage(this.Activity, ResourceStrings.Error, $"{ResourceStrings.PleaseSelectAtLeast} {this.Helper.MinimumNumberOfEnabledOptions} {ResourceStrings.OptionLowercase}", MessageBuilder.MessageType.Warning, ResourceControls.OK);
+                MessageBuilder.ShowMessage(this.Activity, ResourceStrings.Error, $"{ResourceStrings.PleaseSelectAtLeast} {this.Helper.MinimumNumberOfEnabledOptions} {ResourceStrings.OptionLowercase}", MessageBuilder.MessageType.Message, ResourceControls.OK);
             }
         }
 

@@ -116,7 +116,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Exceptions
                     Activity,
                     ResourceMessages.ExtendedErrorInfo,
                     ex.ExceptionText,
-                    MessageBuilder.MessageType.Info);
+                    MessageBuilder.MessageType.Message);
             }
             else
             {
@@ -124,7 +124,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Exceptions
                     Activity,
                     ResourceMessages.ExtendedErrorInfo,
                     ex.ExceptionText,
-                    MessageBuilder.MessageType.Optional,
+                    MessageBuilder.MessageType.Question,
                     ResourceControls.OK,
                     null,
                     ResourceControls.SendToMiveNia,
@@ -224,7 +224,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Exceptions
                     Activity,
                     ResourceMessages.NothingToSend,
                     ResourceMessages.AllErrorsAreAlreadySentToMiveNia,
-                    MessageBuilder.MessageType.Info);
+                    MessageBuilder.MessageType.Message);
             }
         }
     }

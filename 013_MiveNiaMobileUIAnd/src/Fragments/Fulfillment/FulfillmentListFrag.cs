@@ -210,7 +210,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Fulfillment
                     message = ResourceMessages.ThisLineItemHasNoRemainingQuantityToPick;
                 }
 
-                MessageBuilder.ShowMessage(Activity, ResourceMessages.CannotAddFulfillment, message, MessageBuilder.MessageType.Info);
+                MessageBuilder.ShowMessage(Activity, ResourceMessages.CannotAddFulfillment, message, MessageBuilder.MessageType.Message);
                 return;
             }
 
@@ -314,7 +314,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Fulfillment
             {
                 MessageBuilder.ShowMessage(Activity, ResourceMessages.DeleteFulfillment,
                     ResourceMessages.WouldYouLikeToDelete + " " + fulfillment.Vals.Serial_Lot_Number + "?",
-                    MessageBuilder.MessageType.Optional, ResourceControls.Yes,
+                    MessageBuilder.MessageType.Question, ResourceControls.Yes,
                     () => { FulfillmentContainer.DeleteFulfillment(fulfillment); }, ResourceControls.No);
             }
             else if (_lineItem.IsLotTracked)

@@ -337,7 +337,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Interactions
             {
                 // Uses the field at confirmation time, which is the interaction clicked most
                 // recently.
-                MessageBuilder.ShowMessage(Activity, ResourceControls.DeleteInteraction, ResourceMessages.PromptToDeleteInteraction, MessageBuilder.MessageType.YesNo, ResourceControls.Yes, () => DeleteInteractionAsync(_selectedInteractionId), ResourceControls.No, null, null, null);
+                MessageBuilder.ShowMessage(Activity, ResourceControls.DeleteInteraction, ResourceMessages.PromptToDeleteInteraction, MessageBuilder.MessageType.Question, ResourceControls.Yes, () => DeleteInteractionAsync(_selectedInteractionId), ResourceControls.No, null, null, null);
             }
         }
 

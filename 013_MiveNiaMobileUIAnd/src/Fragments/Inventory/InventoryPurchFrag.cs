@@ -59,7 +59,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Inventory
                     {
                         // Caption comes from visible userfield metadata when present; a missing or
                         // blank caption falls back to the raw field name.
-                        var udfCaption = PresenterLogic.Misc.Utils.HasVisibleUserfieldMetadata(BO_Types.PurchaseLineItem) ? PresenterLogic.Misc.Utils.VisibleUserfieldMetadata[BO_Types.PurchaseLineItem].FirstOrDefault(u => u.FieldName.spEquals(udfName))?.Caption : null;
+                        var udfCaption = PresenterLogic.Misc.Utils.HasVisibleUserfieldMetadata(BO_Types.Purchase_Line_Item) ? PresenterLogic.Misc.Utils.VisibleUserfieldMetadata[BO_Types.Purchase_Line_Item].FirstOrDefault(u => u.FieldName.spEquals(udfName))?.Caption : null;
                         if (string.IsNullOrWhiteSpace(udfCaption))
                             udfCaption = udfName;
 

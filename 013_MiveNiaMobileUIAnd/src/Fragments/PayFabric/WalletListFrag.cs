@@ -242,7 +242,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.PayFabric
 			else if(args.Which == this._deletePosition)
 			{
 				// The delete runs only after the user confirms Yes.
-				MessageBuilder.ShowMessage(this.Activity, Localize.ResourceControls.Delete, Localize.ResourceMessages.AreYouSureYouWantToDelete + " " + card.Account + "?", MessageBuilder.MessageType.YesNo, Localize.ResourceControls.Yes, () => this.DeleteCard(card), Localize.ResourceControls.No);
+				MessageBuilder.ShowMessage(this.Activity, Localize.ResourceControls.Delete, Localize.ResourceMessages.AreYouSureYouWantToDelete + " " + card.Account + "?", MessageBuilder.MessageType.Question, Localize.ResourceControls.Yes, () => this.DeleteCard(card), Localize.ResourceControls.No);
 			}
 		}
 

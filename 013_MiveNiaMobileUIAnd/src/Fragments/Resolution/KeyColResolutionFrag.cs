@@ -115,7 +115,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Resolution
 			// generate the key, or say something went wrong
 			string errorMessage;
 			if (!_bo.TryGenKey(out errorMessage)) {
-				MessageBuilder.ShowMessage(Activity, ResourceMessages.Error, errorMessage, MessageBuilder.MessageType.Error);
+				MessageBuilder.ShowMessage(Activity, ResourceMessages.Error, errorMessage, MessageBuilder.MessageType.Message);
 				return;
 			}
 
@@ -132,7 +132,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Resolution
 				Finished();
 			}
 			else {
-				Activity.RunOnUiThread(() => MessageBuilder.ShowMessage(Activity, ResourceMessages.CouldNotSaveChanges, ResourceMessages.KeyOrValueAlreadyInUse, MessageBuilder.MessageType.Error));
+				Activity.RunOnUiThread(() => MessageBuilder.ShowMessage(Activity, ResourceMessages.CouldNotSaveChanges, ResourceMessages.KeyOrValueAlreadyInUse, MessageBuilder.MessageType.Message));
 			}
 		}
 

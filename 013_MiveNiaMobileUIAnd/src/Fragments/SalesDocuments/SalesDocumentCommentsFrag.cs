@@ -183,14 +183,14 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
         {
             if (MiveNia.Core.Framework.App.IsOffline && !MiveNia.Core.Framework.App.IsDemo)
             {
-                MessageBuilder.ShowMessage(Activity, ResourceMessages.FeatureUnavailable, ResourceStrings.AddingCommentsNotAvailableOffline, MessageBuilder.MessageType.Information, ResourceControls.OK);
+                MessageBuilder.ShowMessage(Activity, ResourceMessages.FeatureUnavailable, ResourceStrings.AddingCommentsNotAvailableOffline, MessageBuilder.MessageType.Message, ResourceControls.OK);
                 return;
             }
 
             // The picker is not opened when there are no predefined comments to choose from.
             if (!OrderEntryUtils.SalesComments.Any())
             {
-                MessageBuilder.ShowMessage(Activity, ResourceStrings.NoCommentsTitle, ResourceStrings.NoCommentsDescription, MessageBuilder.MessageType.Information, ResourceControls.OK);
+                MessageBuilder.ShowMessage(Activity, ResourceStrings.NoCommentsTitle, ResourceStrings.NoCommentsDescription, MessageBuilder.MessageType.Message, ResourceControls.OK);
                 return;
             }
 
@@ -280,7 +280,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
             // belongs with.
             if (!refreshCommentsContent.Equals(_previousComments))
             {
-                MessageBuilder.ShowMessage(Activity, ResourceControls.Error, ResourceStrings.CommentsChangedWhileEditing, MessageBuilder.MessageType.Information, ResourceControls.OK);
+                MessageBuilder.ShowMessage(Activity, ResourceControls.Error, ResourceStrings.CommentsChangedWhileEditing, MessageBuilder.MessageType.Message, ResourceControls.OK);
 
                 _textComments.Text = refreshCommentsContent;
                 _previousComments = refreshCommentsContent;

@@ -919,7 +919,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
 					                  });
 
 					//Update the cached udfs/fulfillments
-					if(Utils.CanViewUDFs(BO_Types.SalesLineItem) || Utils.CanEditUDFs(BO_Types.SalesLineItem))
+					if(Utils.CanViewUDFs(BO_Types.Sales_Line_Item) || Utils.CanEditUDFs(BO_Types.Sales_Line_Item))
 						await PerformSalesLineItemUdfRolldownsAsync(newLineItems).ConfigureAwait(false);
 
 					// RefreshLines also clears Loading on the UI thread.
@@ -1306,7 +1306,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
 						initedLineItems.Deserialize(OfflineMappedUtils.GPInitSalesLines(sqArgs));
 						AddLineItemsToSalesDoc(initedLineItems);
 
-						if (Utils.CanViewUDFs(BO_Types.SalesLineItem) || Utils.CanEditUDFs(BO_Types.SalesLineItem))
+						if (Utils.CanViewUDFs(BO_Types.Sales_Line_Item) || Utils.CanEditUDFs(BO_Types.Sales_Line_Item))
 						{
 							var itemUserFields = OfflineMappedUtils.GetSalesLineItemsSharedItemMasterUserFieldValues(initedLineItems.Select(sli => sli.Vals.Item_Number).ToList()).ToList();
 							await AddLineItemUserFieldsToSalesDocAsync(initedLineItems, itemUserFields).ConfigureAwait(false);
@@ -1336,7 +1336,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
 							AddLineItemsToSalesDoc(initedLineItems);
 							newLineItems.AddRange(initedLineItems);
 
-							if (Utils.CanViewUDFs(BO_Types.SalesLineItem) || Utils.CanEditUDFs(BO_Types.SalesLineItem))
+							if (Utils.CanViewUDFs(BO_Types.Sales_Line_Item) || Utils.CanEditUDFs(BO_Types.Sales_Line_Item))
 							{
 								var itemNums = initedLineItems.Select(sli => sli.Vals.Item_Number).ToArray();
 								ItemUserfieldValueDTO[] itemUserFields = null;
@@ -1713,7 +1713,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
 
 					if (addNewItems.Any())
 					{
-						if(Utils.CanViewUDFs(BO_Types.SalesLineItem) || Utils.CanEditUDFs(BO_Types.SalesLineItem))
+						if(Utils.CanViewUDFs(BO_Types.Sales_Line_Item) || Utils.CanEditUDFs(BO_Types.Sales_Line_Item))
 							await PerformSalesLineItemUdfRolldownsAsync(addNewItems).ConfigureAwait(false);
 					}
 				}

@@ -275,13 +275,13 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
                 var selectedTransactionType = availTransactionTypes.First();
                 // Retrying a saved attempt has its own wording. Other actions build the question
                 // from the action's display name.
-                var title = selectedTransactionType == Transaction_Types.Attempted ? ResourceMessages.DoYouWantToReattemptSavingThisTransactionToGP : ResourceMessages.DoYouWantTo + " " + selectedTransactionType.GetStringValue() + " " + ResourceMessages.ThisTransactionLowercase + "?";
+                var title = selectedTransactionType == Transaction_Types.Reattempt_Save_To_GP ? ResourceMessages.DoYouWantToReattemptSavingThisTransactionToGP : ResourceMessages.DoYouWantTo + " " + selectedTransactionType.GetStringValue() + " " + ResourceMessages.ThisTransactionLowercase + "?";
                 
                 MessageBuilder.ShowMessage(
                     Activity, 
                     ResourceMessages.TransactionActions, 
                     title, 
-                    MessageBuilder.MessageType.YesNo, 
+                    MessageBuilder.MessageType.Question, 
                     ResourceControls.Yes, 
                     async () =>
                     {
@@ -325,7 +325,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
 
             // Retrying an attempt goes back through payment entry with the original payment, not
             // through the gateway.
-            if (selectedTransactionType == Transaction_Types.Attempted)
+            if (selectedTransactionType == Transaction_Types.Reattempt_Save_To_GP)
             {
                 if (LaunchPaymentEntry != null)
                     LaunchPaymentEntry(this, new PaymentEntryEventArgs(paymentSearch, selectedTransactionType));

@@ -222,7 +222,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
             MessageBuilder.ShowMessage(Activity,
                 ResourceControls.Delete,
                 ResourceMessages.DoYouWantToDelete + " " + trackingNum.Vals.Tracking_Number + "?",
-                MessageBuilder.MessageType.Confirm,
+                MessageBuilder.MessageType.Question,
                 ResourceControls.Yes,
                 () => DeleteTrackingNumber(trackingNum),
                 ResourceControls.No

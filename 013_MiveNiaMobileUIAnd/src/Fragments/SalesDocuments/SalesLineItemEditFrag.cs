@@ -278,7 +278,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
                 Activity,
                 ResourceMessages.DeleteSalesLineItem,
                 ResourceMessages.PromptToDeleteSalesLineItem,
-                MessageBuilder.MessageType.Ok_Cancel,
+                MessageBuilder.MessageType.Question,
                 ResourceControls.Yes, HandleDeleteClick,
                 ResourceControls.No);
         }
@@ -544,7 +544,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
                 Activity,
                 ResourceMessages.MatrixItem,
                 string.Format(ResourceMessages.ItemIsParentMatrixAskAddChildMatrixFormatted, itemNumber),
-                MessageBuilder.MessageType.Ok_Cancel,
+                MessageBuilder.MessageType.Question,
                 ResourceControls.Yes,
                 () => LaunchMatrixItemEntry(itemNumber, itemDescription), ResourceControls.No);
         }
@@ -614,7 +614,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
                         Activity,
                         ResourceMessages.InvalidItem,
                         ResourceMessages.NonInventoryItemCannotBeAdded,
-                        MessageBuilder.MessageType.Ok,
+                        MessageBuilder.MessageType.Message,
                         ResourceControls.OK);
                     return false;
                 }

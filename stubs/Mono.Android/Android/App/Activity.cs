@@ -216,6 +216,21 @@ namespace Android.App
             OnRestart();
             OnStart();
             OnResume();
+            LayOut(_contentView, Resources.DisplayMetrics.WidthPixels, Resources.DisplayMetrics.HeightPixels);
+        }
+
+        /// <summary>
+        /// Lays the window out once the screen shows, as Android does: the content view gets the
+        /// screen's size and each view its parent's (the stand-in knows no finer layout).
+        /// </summary>
+        private static void LayOut(View view, int width, int height)
+        {
+            if (view == null)
+                return;
+            view.Layout(0, 0, width, height);
+            if (view is ViewGroup group)
+                for (var i = 0; i < group.ChildCount; i++)
+                    LayOut(group.GetChildAt(i), width, height);
         }
 
         /// <summary>Starts the intent's activity on top of the stack and runs it up to resumed.</summary>
@@ -253,6 +268,7 @@ namespace Android.App
                 return;
             activity.OnStart();
             activity.OnResume();
+            LayOut(activity._contentView, activity.Resources.DisplayMetrics.WidthPixels, activity.Resources.DisplayMetrics.HeightPixels);
             if (below != null && !below.IsFinishing)
                 below.OnStop();
         }

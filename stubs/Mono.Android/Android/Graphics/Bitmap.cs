@@ -130,9 +130,73 @@ namespace Android.Graphics
             public override string ToString() { return _name; }
         }
 
-        /// <summary>PNG writing: RGBA rows in stored zlib blocks.</summary>
+        /// <summary>The picture in PNG bytes (8-bit RGB or RGBA, as Compress writes them); null for other bytes.</summary>
+        internal static Bitmap DecodePng(byte[] data, int offset, int length)
+        {
+            return Png.Decode(data, offset, length);
+        }
+
+        /// <summary>PNG writing: RGBA rows in stored zlib blocks; reading of 8-bit RGB and RGBA.</summary>
         private static class Png
         {
+            public static Bitmap Decode(byte[] data, int offset, int length)
+            {
+                if (length < 33 || data[offset + 1] != 'P' || data[offset + 2] != 'N' || data[offset + 3] != 'G')
+                    return null;
+                int width = 0, height = 0, channels = 0;
+                var idat = new MemoryStream();
+                for (var pos = offset + 8; pos + 8 <= offset + length;)
+                {
+                    var len = ReadInt(data, pos);
+                    var type = System.Text.Encoding.ASCII.GetString(data, pos + 4, 4);
+                    if (type == "IHDR")
+                    {
+                        width = ReadInt(data, pos + 8);
+                        height = ReadInt(data, pos + 12);
+                        channels = data[pos + 16] == 8 && data[pos + 17] == 6 ? 4 : data[pos + 16] == 8 && data[pos + 17] == 2 ? 3 : 0;
+                        if (channels == 0 || data[pos + 20] != 0)
+                            return null;
+                    }
+                    else if (type == "IDAT")
+                        idat.Write(data, pos + 8, len);
+                    pos += 12 + len;
+                }
+                if (width <= 0 || height <= 0 || idat.Length < 2)
+                    return null;
+                var stride = width * channels;
+                var raw = new byte[(stride + 1) * height];
+                idat.Position = 2;
+                using (var inflate = new System.IO.Compression.DeflateStream(idat, System.IO.Compression.CompressionMode.Decompress))
+                    for (int read, got = 0; got < raw.Length && (read = inflate.Read(raw, got, raw.Length - got)) > 0;)
+                        got += read;
+                var bitmap = CreateBitmap(width, height, Config.Argb8888);
+                var prev = new byte[stride];
+                var row = new byte[stride];
+                for (var y = 0; y < height; y++)
+                {
+                    var filter = raw[y * (stride + 1)];
+                    for (var i = 0; i < stride; i++)
+                    {
+                        int x = raw[y * (stride + 1) + 1 + i], a = i >= channels ? row[i - channels] : 0, b = prev[i], c = i >= channels ? prev[i - channels] : 0;
+                        int p = a + b - c, pa = Math.Abs(p - a), pb = Math.Abs(p - b), pc = Math.Abs(p - c);
+                        row[i] = (byte)(x + (filter == 1 ? a : filter == 2 ? b : filter == 3 ? (a + b) / 2 : filter == 4 ? (pa <= pb && pa <= pc ? a : pb <= pc ? b : c) : 0));
+                    }
+                    for (var x = 0; x < width; x++)
+                    {
+                        var i = x * channels;
+                        var alpha = channels == 4 ? row[i + 3] : 255;
+                        bitmap._pixels[y * width + x] = alpha << 24 | row[i] << 16 | row[i + 1] << 8 | row[i + 2];
+                    }
+                    var swap = prev; prev = row; row = swap;
+                }
+                return bitmap;
+            }
+
+            private static int ReadInt(byte[] data, int pos)
+            {
+                return data[pos] << 24 | data[pos + 1] << 16 | data[pos + 2] << 8 | data[pos + 3];
+            }
+
             public static byte[] Encode(int width, int height, int[] argb)
             {
                 var raw = new MemoryStream();

@@ -7,10 +7,10 @@ namespace Android.Graphics
     [Register("android/graphics/BitmapFactory", DoNotGenerateAcw = true)]
     public class BitmapFactory : Java.Lang.Object
     {
-        /// <summary>Null when there are no bytes to decode, as on the device.</summary>
+        /// <summary>Null when there are no bytes to decode, as on the device; a PNG gives its picture, other images a blank one.</summary>
         public static Bitmap DecodeByteArray(byte[] data, int offset, int length)
         {
-            return data == null || length <= 0 ? null : new Bitmap();
+            return data == null || length <= 0 ? null : Bitmap.DecodePng(data, offset, length) ?? new Bitmap();
         }
 
         /// <summary>The stream's bytes, read to the end; null when it holds none.</summary>

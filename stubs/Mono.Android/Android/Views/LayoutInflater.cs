@@ -69,7 +69,13 @@ namespace Android.Views
 
             var id = (string)element.Attribute(AndroidNs + "id");
             if (id != null)
-                view.Id = Context.Resources.GetIdentifier(id.Split('/').Last(), "id", null);
+            {
+                // "@android:id/list" is one of Android's own ids (Android.Resource.Id.List), the others the app's.
+                var idName = id.Split('/').Last();
+                view.Id = id.StartsWith("@android:")
+                    ? (int)(typeof(Android.Resource.Id).GetField(char.ToUpperInvariant(idName[0]) + idName.Substring(1))?.GetRawConstantValue() ?? 0)
+                    : Context.Resources.GetIdentifier(idName, "id", null);
+            }
             var visibility = (string)element.Attribute(AndroidNs + "visibility");
             if (visibility == "gone")
                 view.Visibility = ViewStates.Gone;

@@ -20,12 +20,23 @@ namespace Android.Widget
             Context = context;
             _resource = resource;
             _textViewResourceId = textViewResourceId;
+            // Given an array, Java keeps it as a fixed-size list (Arrays.asList).
+            FixedSize = objects is System.Array;
             if (objects != null)
                 foreach (var item in objects)
                     Items.Add(item);
         }
 
         protected internal List<object> Items { get; } = new List<object>();
+
+        /// <summary>Adding to a fixed-size list, or removing what it holds, throws UnsupportedOperationException.</summary>
+        protected internal bool FixedSize { get; }
+
+        protected internal void CheckResizable()
+        {
+            if (FixedSize)
+                throw new Java.Lang.UnsupportedOperationException();
+        }
 
         public Context Context { get; }
 
@@ -40,7 +51,7 @@ namespace Android.Widget
 
         public override long GetItemId(int position) { return position; }
 
-        public void Clear() { Items.Clear(); NotifyDataSetChanged(); }
+        public void Clear() { if (Items.Count > 0) CheckResizable(); Items.Clear(); NotifyDataSetChanged(); }
 
         public override View GetView(int position, View convertView, ViewGroup parent)
         {

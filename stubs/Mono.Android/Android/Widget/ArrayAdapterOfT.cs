@@ -18,9 +18,9 @@ namespace Android.Widget
 
         public int GetPosition(T item) { return Items.IndexOf(item); }
 
-        public void Add(T item) { Items.Add(item); NotifyDataSetChanged(); }
-        public void AddAll(ICollection<T> collection) { foreach (var item in collection) Items.Add(item); NotifyDataSetChanged(); }
-        public void Insert(T item, int index) { Items.Insert(index, item); NotifyDataSetChanged(); }
-        public void Remove(T item) { Items.Remove(item); NotifyDataSetChanged(); }
+        public void Add(T item) { CheckResizable(); Items.Add(item); NotifyDataSetChanged(); }
+        public void AddAll(ICollection<T> collection) { if (collection.Count > 0) CheckResizable(); foreach (var item in collection) Items.Add(item); NotifyDataSetChanged(); }
+        public void Insert(T item, int index) { CheckResizable(); Items.Insert(index, item); NotifyDataSetChanged(); }
+        public void Remove(T item) { if (Items.Contains(item)) CheckResizable(); Items.Remove(item); NotifyDataSetChanged(); }
     }
 }

@@ -22,9 +22,10 @@ namespace Android.Widget
         public ListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected ListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
+        /// <summary>As on Android, with header views the adapter handed out is a wrapper over them.</summary>
         public IListAdapter Adapter
         {
-            get { return _adapter; }
+            get { return _headers.Count > 0 && _adapter != null ? new HeaderViewListAdapter(_headers, _adapter) : _adapter; }
             set
             {
                 if (_adapter is BaseAdapter old)

@@ -1,0 +1,47 @@
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace MiveNia.Tests
+{
+    /// <summary>
+    /// Prospects and opportunities (jobs 17 and 18) on the phone, from the demo login.
+    /// </summary>
+    public class JobsCrmTests
+    {
+        private static string LastScreen(string commands)
+        {
+            return Regex.Split(StartTests.RunDevice("tap Sign in\n" + commands + "quit\n"), "^(?=== )", RegexOptions.Multiline).Last();
+        }
+
+        [Fact]
+        public void ProspectCreatedFromTheMenuShowsInTheProspectList()
+        {
+            // Prospects, the slide menu's "Create prospect", the prospect's number and name, no
+            // contact; then back out and open the prospects again.
+            var screen = LastScreen("item 6\nmenu Menu\nitem 15\ntype Prospect Number P-0003\ntype Prospect Name Northwind Florists\n"
+                + "menu Next\ntap Skip\nback\nback\nback\nitem 6\n");
+
+            Assert.StartsWith("== ProspectListActivity", screen);
+            Assert.Contains("Northwind Florists", screen);
+            Assert.Contains("Evergreen Landscaping", screen);
+        }
+
+        [Fact]
+        public void OpportunityCreatedOnAProspectOpensWithAnAddedLine()
+        {
+            // The prospect's opportunities tab creates one; its card opens for editing, where a line
+            // is added from the item lookup and the opportunity saved. Then the card's slide menu.
+            var screen = LastScreen("item 6\nitem 0\ntap Opportunities\ntap Create opportunity\ntype Opportunity Number OPP-0003\n"
+                + "type Opportunity Description Shop fit-out\nmenu Save\ntap Add item\ntap btnSearchItemNumber\nitem 0\nmenu Accept\nmenu Save\nmenu Menu\n");
+
+            Assert.StartsWith("== OpportunityCard \"OPP-0003\"", screen);
+            Assert.Contains("Shop fit-out", screen);
+            Assert.Matches(@"HW-1001 \| 129\.99 \| Cordless drill 18V", screen);
+            Assert.DoesNotContain("-- dialog", screen);
+            // Converting to a quote asks the server, so offline (the demo) the card does not offer it.
+            Assert.Contains("Edit Opportunity", screen);
+            Assert.DoesNotContain("Convert to quote", screen);
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace MiveNia.Tests
+{
+    /// <summary>
+    /// Jobs 10, 24 and 25 on the demo database, driven through the phone: the item lookup and the
+    /// item card's tabs, a barcode read by the Socket Mobile scanner, and the reports.
+    /// </summary>
+    public class JobsInventoryTests
+    {
+        private static string[] Screens(string commands)
+        {
+            return Regex.Split(StartTests.RunDevice(commands), "^(?=== )", RegexOptions.Multiline);
+        }
+
+        [Fact]
+        public void ItemLookupOpensTheItemCardWithItsTabs()
+        {
+            // Inventory, the drill (row 0), then its warehouses, purchases and (past "...") prices.
+            var screens = Screens("tap Sign in\nitem 4\nitem 0\ntap Warehouses\ntap Purchases\ntap ...\ntap Prices\nquit\n");
+
+            Assert.Contains("#0 HW-1001 | Qty on hand capitalized | Cordless drill 18V | 40", screens[3]);
+            Assert.StartsWith("== InventoryCard \"HW-1001\"", screens[4]);
+            Assert.Contains("CaptionLabel \"38\"", screens[4]);
+            Assert.Contains("#1 NORTH | On hand | 8 |", screens[5]);
+            Assert.Contains("#0 Purchase order number | PO2001 |", screens[6]);
+            Assert.DoesNotContain("PO2002", screens[6]);
+            Assert.Contains("#1 WHOLESALE : Each | USD |", screens[8]);
+        }
+
+        [Fact]
+        public void ScannedBarcodeFindsTheItemAndAddsItToTheSalesDocument()
+        {
+            // ORD1001 (row 3 of the sales documents); the scanner reads the work light's UPC twice.
+            var screens = Screens("tap Sign in\nitem 7\nitem 3\nscan 012345678929\ntap Enable editing\nscan 012345678929\ntap Price and add\nquit\n");
+
+            Assert.Contains("-- dialog \"Item scanned\"", screens[5]);
+            Assert.StartsWith("== ItemScanActivity", screens[6]);
+            Assert.Contains("#0 HW-2001 | 1", screens[6]);
+            Assert.Contains("#0 HW-2001 | 2", screens[7]);
+            Assert.Contains("HW-2001 | 119.90 | LED work light 40W", screens[8]);
+        }
+
+        [Fact]
+        public void ReportsOpenFromTheSalesDocumentsPrintAction()
+        {
+            // ORD1001, its slide menu, Print (row 6 of the menu).
+            var screens = Screens("tap Sign in\nitem 7\nitem 3\nmenu Menu\nitem 6\nquit\n");
+
+            Assert.Contains("#6 Print", screens[5]);
+            Assert.StartsWith("== SalesDocNativeWifiPrintingActivity \"Print\"", screens[6]);
+        }
+    }
+}

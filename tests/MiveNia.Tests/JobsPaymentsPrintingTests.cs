@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace MiveNia.Tests
+{
+    /// <summary>
+    /// Jobs 13, 14 and 15 on the demo database, driven through the phone: a payment, a signature
+    /// and a printout of sales document ORD1002 (the first row of the sales documents).
+    /// </summary>
+    public class JobsPaymentsPrintingTests
+    {
+        private static string[] Screens(string commands)
+        {
+            return Regex.Split(StartTests.RunDevice(commands), "^(?=== )", RegexOptions.Multiline);
+        }
+
+        [Fact]
+        public void ManualCardPaymentShowsInThePaymentsTab()
+        {
+            // The card's menu, Make payment (row 5), Credit Card, Payment, the card's number and
+            // name, Save; then OK and the Payments tab.
+            var screens = Screens("tap Sign in\nitem 7\nitem 0\nmenu Menu\nitem 5\nitem 0\nitem 0\n" +
+                "type txtValue 4111111111111111\ntap btnNext\nitem 0\nmenu Save\ntap OK\ntap ...\ntap Payments\nquit\n");
+
+            Assert.Contains("#5 Make payment", screens[5]);
+            Assert.Contains("TextView #lblEditValue \"VISA\"", screens[11]);
+            Assert.Contains("Successfully saved payment", screens[12]);
+            Assert.Contains("#0 MANUAL CHARGE  | 360.40 |", screens[15]);
+        }
+
+        [Fact]
+        public void SavedSignatureTurnsSignIntoEditSignature()
+        {
+            // Sign doc (row 4) opens the pad; Save hands the picture back to the card, which keeps it.
+            var screens = Screens("tap Sign in\nitem 7\nitem 0\nmenu Menu\nitem 4\ntap Save\nmenu Menu\nitem 4\nquit\n");
+
+            Assert.Contains("#4 Sign doc", screens[5]);
+            Assert.StartsWith("== SignatureCaptureActivity", screens[6]);
+            Assert.StartsWith("== SalesDocumentCard \"ORD1002\"", screens[7]);
+            Assert.Contains("#4 Edit signature", screens[8]);
+            Assert.StartsWith("== SignatureCaptureActivity", screens[9]);
+        }
+
+        [Fact]
+        public void DocumentPrintsOnThePairedZebraPrinter()
+        {
+            // A paired Zebra printer, picked in the accessory settings (slide menu row 17); then the
+            // document's Print (row 6), the Zebra route, and printing without the fonts.
+            var data = Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(data);
+            try
+            {
+                File.WriteAllText(Path.Combine(data, "bluetooth_bonded.txt"), "AC:3F:A4:11:22:33 XXZEBRA01\n");
+                var screens = Regex.Split(StartTests.RunDevice("tap Sign in\nmenu Menu\nitem 17\ntap Zebra printer\ntap Select device\nitem 0\n" +
+                    "back\nback\nitem 7\nitem 0\nmenu Menu\nitem 6\ntap Zebra printer\ntap Continue\nquit\n", data), "^(?=== )", RegexOptions.Multiline);
+
+                Assert.Contains("TextView \"XXZEBRA01\"", screens[7]);
+                Assert.Contains("[Zebra printer] [Wi fi printer]", screens[13]);
+                var printed = File.ReadAllText(Path.Combine(data, "zebra-printers", "AC-3F-A4-11-22-33", "received.prn"));
+                Assert.Contains("^FDORD1002^FS", printed);
+                Assert.Contains("^FDMR-4001^FS", printed);
+            }
+            finally
+            {
+                Directory.Delete(data, true);
+            }
+        }
+    }
+}

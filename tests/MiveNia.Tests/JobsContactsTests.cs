@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace MiveNia.Tests
@@ -10,17 +9,12 @@ namespace MiveNia.Tests
     /// </summary>
     public class JobsContactsTests
     {
-        private static string[] Screens(string commands)
-        {
-            return Regex.Split(StartTests.RunDevice(commands), "^(?=== )", RegexOptions.Multiline);
-        }
-
         [Fact]
         public void ContactEditIsSavedAndShownAgain()
         {
             // Contacts, Ruth Alden (row 5), Edit Contact, its properties: a new e-mail, accepted and
             // saved; then the card is opened again from the lookup.
-            var screens = Screens("tap Sign in\nitem 1\nitem 5\nmenu Menu\nitem 1\ntap PROPERTIES\n" +
+            var screens = StartTests.Screens("tap Sign in\nitem 1\nitem 5\nmenu Menu\nitem 1\ntap PROPERTIES\n" +
                 "type txtValue ruth.alden@aldenhardware.example.com\nmenu Accept\nmenu Save\nback\nitem 5\nquit\n");
 
             Assert.Contains("#5 Ruth Alden | ALDEN001 | Alden Hardware Supply | PRIMARY", screens[3]);
@@ -35,7 +29,7 @@ namespace MiveNia.Tests
         {
             // Customers, Alden, its Interactions tab: a new one with Ruth Alden, saved without a
             // schedule; then the new row opens for editing.
-            var screens = Screens("tap Sign in\nitem 2\nitem 0\ntap ...\ntap Interactions\ntap Add interaction\nitem 1\n" +
+            var screens = StartTests.Screens("tap Sign in\nitem 2\nitem 0\ntap ...\ntap Interactions\ntap Add interaction\nitem 1\n" +
                 "type txtValue Spring order follow-up\nmenu Next\ntap Cancel\nmenu Save\nitem 0\nitem 0\nquit\n");
 
             var list = screens[screens.Length - 3];

@@ -1,4 +1,3 @@
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace MiveNia.Tests
@@ -10,16 +9,11 @@ namespace MiveNia.Tests
     /// </summary>
     public class JobsCustomersTests
     {
-        private static string[] Screens(string commands)
-        {
-            return Regex.Split(StartTests.RunDevice(commands), "^(?=== )", RegexOptions.Multiline);
-        }
-
         [Fact]
         public void CustomerSearchOpensTheCardWithItsTabs()
         {
             // Customers, search "CASC", the one hit, then the AR tab and the Notes tab behind "...".
-            var screens = Screens("tap Sign in\nitem 2\ntype search CASC\ntap SEARCH\nitem 0\ntap AR\ntap ...\ntap Notes\nquit\n");
+            var screens = StartTests.Screens("tap Sign in\nitem 2\ntype search CASC\ntap SEARCH\nitem 0\ntap AR\ntap ...\ntap Notes\nquit\n");
 
             Assert.Contains("#0 CASCADE OFFICE INTERIORS | SR-MARK | CASCADE01", screens[5]);
             Assert.DoesNotContain("ALDEN001", screens[5]);
@@ -34,7 +28,7 @@ namespace MiveNia.Tests
         {
             // Create customer from the list's menu, skip the contact, back to the list and find it;
             // then edit its name on the card and find it under the new name.
-            var screens = Screens("tap Sign in\nitem 2\nmenu Menu\nitem 13\ntype Customer Num EVER001\ntype Customer Name Evergreen Garden Center\nmenu Next\ntap Skip\nback\nback\n" +
+            var screens = StartTests.Screens("tap Sign in\nitem 2\nmenu Menu\nitem 13\ntype Customer Num EVER001\ntype Customer Name Evergreen Garden Center\nmenu Next\ntap Skip\nback\nback\n" +
                 "type search EVER\ntap SEARCH\nitem 0\nmenu Menu\nitem 1\ntap Customer Num\ntype Customer Name Evergreen Garden Centre\nmenu Accept\nmenu Save\nback\ntap SEARCH\nquit\n");
 
             Assert.Contains("#0 EVERGREEN GARDEN CENTER | EVER001", screens[13]);
@@ -48,7 +42,7 @@ namespace MiveNia.Tests
         {
             // Cascade's card, Edit Customer, its properties: a user-defined field is set, saved, and
             // read back when the card is opened again.
-            var screens = Screens("tap Sign in\nitem 2\nitem 2\nmenu Menu\nitem 1\ntap Customer Num\ntype User defined 1 Gold tier\nmenu Accept\nmenu Save\nback\n" +
+            var screens = StartTests.Screens("tap Sign in\nitem 2\nitem 2\nmenu Menu\nitem 1\ntap Customer Num\ntype User defined 1 Gold tier\nmenu Accept\nmenu Save\nback\n" +
                 "item 2\nmenu Menu\nitem 1\ntap Customer Num\nquit\n");
 
             Assert.StartsWith("== CustomerEditActivity \"Properties\"", screens[15]);

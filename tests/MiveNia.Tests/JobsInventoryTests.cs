@@ -1,4 +1,3 @@
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace MiveNia.Tests
@@ -9,16 +8,11 @@ namespace MiveNia.Tests
     /// </summary>
     public class JobsInventoryTests
     {
-        private static string[] Screens(string commands)
-        {
-            return Regex.Split(StartTests.RunDevice(commands), "^(?=== )", RegexOptions.Multiline);
-        }
-
         [Fact]
         public void ItemLookupOpensTheItemCardWithItsTabs()
         {
             // Inventory, the drill (row 0), then its warehouses, purchases and (past "...") prices.
-            var screens = Screens("tap Sign in\nitem 4\nitem 0\ntap Warehouses\ntap Purchases\ntap ...\ntap Prices\nquit\n");
+            var screens = StartTests.Screens("tap Sign in\nitem 4\nitem 0\ntap Warehouses\ntap Purchases\ntap ...\ntap Prices\nquit\n");
 
             Assert.Contains("#0 HW-1001 | Qty on hand capitalized | Cordless drill 18V | 40", screens[3]);
             Assert.StartsWith("== InventoryCard \"HW-1001\"", screens[4]);
@@ -33,7 +27,7 @@ namespace MiveNia.Tests
         public void ScannedBarcodeFindsTheItemAndAddsItToTheSalesDocument()
         {
             // ORD1001 (row 3 of the sales documents); the scanner reads the work light's UPC twice.
-            var screens = Screens("tap Sign in\nitem 7\nitem 3\nscan 012345678929\ntap Enable editing\nscan 012345678929\ntap Price and add\nquit\n");
+            var screens = StartTests.Screens("tap Sign in\nitem 7\nitem 3\nscan 012345678929\ntap Enable editing\nscan 012345678929\ntap Price and add\nquit\n");
 
             Assert.Contains("-- dialog \"Item scanned\"", screens[5]);
             Assert.StartsWith("== ItemScanActivity", screens[6]);
@@ -46,7 +40,7 @@ namespace MiveNia.Tests
         public void ReportsOpenFromTheSalesDocumentsPrintAction()
         {
             // ORD1001, its slide menu, Print (row 6 of the menu).
-            var screens = Screens("tap Sign in\nitem 7\nitem 3\nmenu Menu\nitem 6\nquit\n");
+            var screens = StartTests.Screens("tap Sign in\nitem 7\nitem 3\nmenu Menu\nitem 6\nquit\n");
 
             Assert.Contains("#6 Print", screens[5]);
             Assert.StartsWith("== SalesDocNativeWifiPrintingActivity \"Print\"", screens[6]);

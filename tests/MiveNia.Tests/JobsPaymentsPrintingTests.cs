@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace MiveNia.Tests
@@ -11,17 +10,12 @@ namespace MiveNia.Tests
     /// </summary>
     public class JobsPaymentsPrintingTests
     {
-        private static string[] Screens(string commands)
-        {
-            return Regex.Split(StartTests.RunDevice(commands), "^(?=== )", RegexOptions.Multiline);
-        }
-
         [Fact]
         public void ManualCardPaymentShowsInThePaymentsTab()
         {
             // The card's menu, Make payment (row 5), Credit Card, Payment, the card's number and
             // name, Save; then OK and the Payments tab.
-            var screens = Screens("tap Sign in\nitem 7\nitem 0\nmenu Menu\nitem 5\nitem 0\nitem 0\n" +
+            var screens = StartTests.Screens("tap Sign in\nitem 7\nitem 0\nmenu Menu\nitem 5\nitem 0\nitem 0\n" +
                 "type txtValue 4111111111111111\ntap btnNext\nitem 0\nmenu Save\ntap OK\ntap ...\ntap Payments\nquit\n");
 
             Assert.Contains("#5 Make payment", screens[5]);
@@ -34,7 +28,7 @@ namespace MiveNia.Tests
         public void SavedSignatureTurnsSignIntoEditSignature()
         {
             // Sign doc (row 4) opens the pad; Save hands the picture back to the card, which keeps it.
-            var screens = Screens("tap Sign in\nitem 7\nitem 0\nmenu Menu\nitem 4\ntap Save\nmenu Menu\nitem 4\nquit\n");
+            var screens = StartTests.Screens("tap Sign in\nitem 7\nitem 0\nmenu Menu\nitem 4\ntap Save\nmenu Menu\nitem 4\nquit\n");
 
             Assert.Contains("#4 Sign doc", screens[5]);
             Assert.StartsWith("== SignatureCaptureActivity", screens[6]);
@@ -53,8 +47,8 @@ namespace MiveNia.Tests
             try
             {
                 File.WriteAllText(Path.Combine(data, "bluetooth_bonded.txt"), "AC:3F:A4:11:22:33 XXZEBRA01\n");
-                var screens = Regex.Split(StartTests.RunDevice("tap Sign in\nmenu Menu\nitem 17\ntap Zebra printer\ntap Select device\nitem 0\n" +
-                    "back\nback\nitem 7\nitem 0\nmenu Menu\nitem 6\ntap Zebra printer\ntap Continue\nquit\n", data), "^(?=== )", RegexOptions.Multiline);
+                var screens = StartTests.Screens("tap Sign in\nmenu Menu\nitem 17\ntap Zebra printer\ntap Select device\nitem 0\n" +
+                    "back\nback\nitem 7\nitem 0\nmenu Menu\nitem 6\ntap Zebra printer\ntap Continue\nquit\n", data);
 
                 Assert.Contains("TextView \"XXZEBRA01\"", screens[7]);
                 Assert.Contains("[Zebra printer] [Wi fi printer]", screens[13]);

@@ -1,4 +1,3 @@
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace MiveNia.Tests
@@ -9,17 +8,12 @@ namespace MiveNia.Tests
     /// </summary>
     public class JobsSalesDocumentsTests
     {
-        private static string[] Screens(string commands)
-        {
-            return Regex.Split(StartTests.RunDevice(commands), "^(?=== )", RegexOptions.Multiline);
-        }
-
         [Fact]
         public void SalesDocumentCardShowsLinesAndTabs()
         {
             // Sales documents, ORD1001 on Alden (row 3), then its tracking tab; each
             // tab loads in the background, so the screen is read again once it has.
-            var screens = Screens("tap Sign in\nitem 7\nitem 3\nscreen\ntap ...\ntap Tracking\nscreen\nquit\n");
+            var screens = StartTests.Screens("tap Sign in\nitem 7\nitem 3\nscreen\ntap ...\ntap Tracking\nscreen\nquit\n");
 
             Assert.Contains("#3 ORD1001 | 406.39 | ALDEN HARDWARE SUPPLY | ORDER", screens[3]);
             Assert.StartsWith("== SalesDocumentCard \"ORD1001\"", screens[5]);
@@ -33,7 +27,7 @@ namespace MiveNia.Tests
         public void WorkflowBatchListsItsDocuments()
         {
             // Alle via: the workflows, the order workflow's batches, the ORDERS batch's documents.
-            var screens = Screens("tap Sign in\nitem 0\nitem 0\nitem 0\nquit\n");
+            var screens = StartTests.Screens("tap Sign in\nitem 0\nitem 0\nitem 0\nquit\n");
 
             Assert.StartsWith("== WorkflowListActivity", screens[3]);
             Assert.Contains("#0 STDORD ORDER | 766.79", screens[3]);

@@ -4,6 +4,10 @@ using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
+// The app keeps its settings and database in one data folder per process: test classes that use
+// them in this process would race, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace MiveNia.Tests
 {
     /// <summary>
@@ -13,6 +17,14 @@ namespace MiveNia.Tests
     public class StartTests
     {
         /// <summary>The screens the commands give; a test that passes its own data folder prepares and cleans it.</summary>
+        /// <summary>
+        /// The phone's output cut into screens: the start, then one after each command.
+        /// </summary>
+        internal static string[] Screens(string commands, string dataFolder = null)
+        {
+            return Regex.Split(RunDevice(commands, dataFolder), "^(?=== )", RegexOptions.Multiline);
+        }
+
         internal static string RunDevice(string commands, string dataFolder = null)
         {
             var root = AppDomain.CurrentDomain.BaseDirectory;
@@ -50,7 +62,7 @@ namespace MiveNia.Tests
         [Fact]
         public void DemoLoginShowsTheModulesAndBackLogsOut()
         {
-            var screens = Regex.Split(RunDevice("tap Sign in\nback\ntap Yes\nquit\n"), "^(?=== )", RegexOptions.Multiline);
+            var screens = Screens("tap Sign in\nback\ntap Yes\nquit\n");
 
             // The start, then one screen after each command.
             Assert.Equal(5, screens.Length);

@@ -18,9 +18,10 @@ namespace MiveNia.Tests
         public void ProspectCreatedFromTheMenuShowsInTheProspectList()
         {
             // Prospects, the slide menu's "Create prospect", the prospect's number and name, no
-            // contact; then back out and open the prospects again.
+            // contact (the wizard closes back to the list); then back out and open the prospects
+            // again.
             var screen = LastScreen("item 6\nmenu Menu\nitem 15\ntype Prospect Number P-0003\ntype Prospect Name Northwind Florists\n"
-                + "menu Next\ntap Skip\nback\nback\nback\nitem 6\n");
+                + "menu Next\ntap Skip\nback\nitem 6\n");
 
             Assert.StartsWith("== ProspectListActivity", screen);
             Assert.Contains("Northwind Florists", screen);

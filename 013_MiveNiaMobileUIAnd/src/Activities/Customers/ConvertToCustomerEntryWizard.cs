@@ -171,6 +171,11 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
                     var count = NumberOfPagesToGoBack;
                     Loading = false;
                     RunOnUiThread(() => {
+                        // The new customer's ids go back to the prospect card, which opens them
+                        // once the wizard closes.
+                        var data = new Intent();
+                        data.PutExtra("IDs", new App.BOHelpers.CustomerHelper { BO = saveResult.Result }.GetIds());
+                        SetResult(Result.Ok, data);
                         MessageBuilder.ShowOperationResultCancellable(this, saveResult, task: () => 
                             {
                                 var al = new AlertDialog.Builder(this);

@@ -424,6 +424,15 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
                 RunOnUiThread(() =>
                 {
                     Utils.ShowSaveResultMessages(saveResults);
+
+                    // The new customer's ids go back to the opener, and the wizard closes.
+                    if (saveResults.All(result => result == null || result.Succeeded))
+                    {
+                        var data = new Intent();
+                        data.PutExtra("IDs", new App.BOHelpers.CustomerHelper { BO = SavedCustomer }.GetIds());
+                        SetResult(Result.Ok, data);
+                        Finish();
+                    }
                 });
             });
         }

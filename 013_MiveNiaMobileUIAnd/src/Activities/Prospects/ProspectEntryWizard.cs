@@ -257,8 +257,16 @@ namespace MiveNia.Mobile.UI.And.Activities.Prospects
                 // Show messages on UI thread.
                 RunOnUiThread(() => Loading = false);
 
+                // On success the new prospect's ids go back to the opener, and the wizard closes.
                 if (saveResult.Succeeded)
-                    RunOnUiThread(() => Utils.ShowSaveResultMessage(saveResult));
+                    RunOnUiThread(() =>
+                    {
+                        Utils.ShowSaveResultMessage(saveResult);
+                        var data = new Android.Content.Intent();
+                        data.PutExtra("IDs", new App.BOHelpers.ProspectHelper { BO = SavedProspect }.GetIds());
+                        SetResult(Result.Ok, data);
+                        Finish();
+                    });
             });
         }
 

@@ -306,9 +306,10 @@ INSERT INTO PurchaseLineSearch (PO_Number, Line_Num, PO_Date, PO_Type, Item_Numb
  ('PO2001', 16384, '2026-11-28 00:00:00', 'Standard', 'HW-1001', 20, 0, 'Each', 82.00, 1640.00, '2026-12-20 00:00:00', 'Released', 'TOOLCO', 'Toolco Supply', 1),
  ('PO2002', 16384, '2026-12-01 00:00:00', 'Standard', 'OF-3001', 10, 0, 'Each', 190.00, 1900.00, '2027-01-08 00:00:00', 'Released', 'SEATWORKS', 'Seatworks Ltd.', 4);
 
+-- Open to all groups (empty Security_Group): offline, the current user's group is empty (Utils.GetSystemUser).
 INSERT INTO QuickPickCategory (Category_ID, Category_Name, Parent_Category_ID, Sequence, Created_By, Created_On, Security_Group) VALUES
- (1, 'Tools', 0, 1, 'demo', '2026-10-01 08:00:00', 'Admin'),
- (2, 'Office', 0, 2, 'demo', '2026-10-01 08:00:00', 'Admin');
+ (1, 'Tools', 0, 1, 'demo', '2026-10-01 08:00:00', ''),
+ (2, 'Office', 0, 2, 'demo', '2026-10-01 08:00:00', '');
 
 INSERT INTO QuickPickItem (Category_Item_ID, Category_ID, Item_Number, Item_Name, Default_Qty, Default_UOfM, UOfM_Schedule, Sequence, Created_By, Created_On, Inactive) VALUES
  (1, 1, 'HW-1001', 'Cordless drill 18V', 1, 'Each', 'EACH', 1, 'demo', '2026-10-01 08:00:00', 0),

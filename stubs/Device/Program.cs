@@ -125,9 +125,9 @@ namespace Device
                     return "";
                 case "tap":
                     Func<View, bool> named = v => v.Visibility == ViewStates.Visible && (Label(v) == arg || IdName(v) == arg);
-                    // A view in a list's row (a button in a header row) when none outside the lists fits.
-                    var view = Find(arg, named) ?? Views(dialog?.ContentView ?? activity?.ContentView).OfType<ListView>().Where(l => l.Visibility == ViewStates.Visible)
-                        .SelectMany(l => Enumerable.Range(0, l.Count).SelectMany(i => Views(l.GetRowView(i)))).FirstOrDefault(named);
+                    // A view in a list's row (a button in a header row) or a grid's cell when none outside them fits.
+                    var view = Find(arg, named) ?? Views(dialog?.ContentView ?? activity?.ContentView).OfType<AdapterView>().Where(l => IsList(l) && l.Visibility == ViewStates.Visible)
+                        .SelectMany(l => Enumerable.Range(0, RowCount(l)).SelectMany(i => Views(RowView(l, i)))).FirstOrDefault(named);
                     if (view == null)
                         return "no view '" + arg + "'\n";
                     // As on Android, a tap on a view that takes none goes to the nearest parent that does,
@@ -168,10 +168,10 @@ namespace Device
                         alert.ClickItem(position);
                         return "";
                     }
-                    var list = (parts.Length > 1 ? Find(parts[1], v => IdName(v) == parts[1]) : Find(null, v => v is ListView && v.Visibility == ViewStates.Visible, true)) as ListView;
-                    if (list == null || position < 0 || position >= list.Count)
+                    var list = (parts.Length > 1 ? Find(parts[1], v => IdName(v) == parts[1]) : Find(null, v => IsList(v) && v.Visibility == ViewStates.Visible, true)) as AdapterView;
+                    if (list == null || position < 0 || position >= RowCount(list))
                         return "no row " + position + "\n";
-                    list.PerformItemClick(list.GetRowView(position), position, list.RawAdapter?.GetItemId(position - list.HeaderViewsCount) ?? position);
+                    list.PerformItemClick(RowView(list, position), position, list.RawAdapter?.GetItemId(position - ((list as ListView)?.HeaderViewsCount ?? 0)) ?? position);
                     return "";
                 case "menu":
                     var menu = activity?.OptionsMenu;
@@ -252,6 +252,17 @@ namespace Device
                         yield return child;
         }
 
+        /// <summary>A list, or a grid whose cells the phone shows and taps as rows.</summary>
+        private static bool IsList(View view) { return view is ListView || view is GridView; }
+
+        /// <summary>A list's rows (headers first), or a grid's cells.</summary>
+        private static int RowCount(AdapterView view) { return (view as ListView)?.Count ?? view.Count; }
+
+        private static View RowView(AdapterView view, int position)
+        {
+            return view is ListView list ? list.GetRowView(position) : ((GridView)view).GetItemView(position);
+        }
+
         private static string IdName(View view)
         {
             if (view.Id == View.NoId)
@@ -260,12 +271,14 @@ namespace Device
             catch (Resources.NotFoundException) { return view.Id.ToString(); }
         }
 
-        /// <summary>A view's text; a button without text goes by its picture (@ and the drawable's name).</summary>
+        /// <summary>A view's text; a button without text goes by its picture (@ and the drawable's name):
+        /// its background, else a check box's button.</summary>
         private static string Label(View view)
         {
             var text = (view as TextView)?.Text;
-            if (string.IsNullOrEmpty(text) && view is Button && view.BackgroundResourceId != 0)
-                return "@" + view.Context.Resources.GetResourceEntryName(view.BackgroundResourceId);
+            var picture = view.BackgroundResourceId != 0 ? view.BackgroundResourceId : (view as CompoundButton)?.ButtonDrawableId ?? 0;
+            if (string.IsNullOrEmpty(text) && view is Button && picture != 0)
+                return "@" + view.Context.Resources.GetResourceEntryName(picture);
             return text;
         }
 
@@ -317,11 +330,12 @@ namespace Device
                     sb.Append(" (focused)");
                 sb.AppendLine();
             }
-            if (view is ListView list)
+            if (IsList(view))
             {
-                for (int i = 0; i < list.Count; i++)
+                var list = (AdapterView)view;
+                for (int i = 0; i < RowCount(list); i++)
                 {
-                    var row = list.GetRowView(i);
+                    var row = RowView(list, i);
                     var texts = Views(row).OfType<TextView>().Select(t => t.Text).Where(t => !string.IsNullOrEmpty(t));
                     sb.Append(' ', depth * 2 + 2).Append("#").Append(i).Append(' ').AppendLine(string.Join(" | ", texts));
                 }

@@ -29,5 +29,22 @@ namespace MiveNia.Tests
             Assert.StartsWith("== SalesDocumentListActivity", list);
             Assert.Contains("#0 ORD0003 | 276.23 | ALDEN HARDWARE SUPPLY | ORDER", list);
         }
+
+        [Fact]
+        public void CatalogAndQuickPickAddLinesToANewOrder()
+        {
+            // On the new document's card: Alden's catalog (a list of grid rows), HW-1001 raised to 2,
+            // added; then the quick pick's grid, Tools, HW-1001 raised from its default 1 to 2, ticked,
+            // added: two lines of 2 at the RETAIL price, taxed.
+            var screens = StartTests.Screens("tap Sign in\nitem 2\nitem 0\nmenu Menu\nitem 2\nmenu Save\n" +
+                "tap Add catalog items\ntap +\ntap +\nmenu Add items\n" +
+                "tap Quick pick\ntap Tools\ntap +\ntap @and_icon_quickpick\nmenu Add items\nquit\n");
+
+            Assert.Contains(screens, s => s.StartsWith("== CatalogItemListViewActivity \"Alden restock\"") && s.Contains("#0 HW-1001 | Drill 18V | Cordless drill 18V | Par QTY: 4 | - | 2 | +"));
+            Assert.Contains(screens, s => s.StartsWith("== QuickPickGridViewActivity") && s.Contains("#1 HW-1002 | Drill bit set, 20 pieces | Unit Of Measure: Each | - | 1 | +"));
+            var card = screens.Last(s => s.StartsWith("== SalesDocumentCard \"ORD0003\""));
+            Assert.Equal(2, Regex.Matches(card, "HW-1001 \\| 259.98 \\| Cordless drill 18V").Count);
+            Assert.Contains("ALDEN001 | 552.46 | Alden Hardware Supply", card);
+        }
     }
 }

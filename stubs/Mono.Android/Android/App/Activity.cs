@@ -223,7 +223,7 @@ namespace Android.App
         /// Lays the window out once the screen shows, as Android does: the content view gets the
         /// screen's size and each view its parent's (the stand-in knows no finer layout).
         /// </summary>
-        private static void LayOut(View view, int width, int height)
+        internal static void LayOut(View view, int width, int height)
         {
             if (view == null)
                 return;

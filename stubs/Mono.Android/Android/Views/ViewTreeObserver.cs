@@ -1,5 +1,5 @@
-// Stand-in for Android.Views.ViewTreeObserver: tells listeners when the views were laid out. The
-// phone stand-in lays out once, when a listener asks (DispatchOnGlobalLayout).
+// Stand-in for Android.Views.ViewTreeObserver: tells listeners when the views were laid out
+// (DispatchOnGlobalLayout; a ListView calls it for each row it lays out).
 using System.Collections.Generic;
 using Android.Runtime;
 

@@ -1,6 +1,7 @@
 // Stand-in for Android.Widget.ListView: a vertical list of the adapter's rows under its header
 // views. Positions count the headers first, as on Android. The rows are made by the adapter when
-// read (GetRowView), as a scroll would make them.
+// read (GetRowView), as a scroll would make them; they are laid out when the list's size or data
+// change (LayOutRows).
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -75,6 +76,29 @@ namespace Android.Widget
         private void OnDataSetChanged(object sender, EventArgs e)
         {
             Invalidate();
+            LayOutRows();
+        }
+
+        protected override void OnSizeChanged(int w, int h, int oldw, int oldh)
+        {
+            base.OnSizeChanged(w, h, oldw, oldh);
+            LayOutRows();
+        }
+
+        /// <summary>
+        /// As Android lays out the rows once the list has a size or its data change: each row gets the
+        /// list's size, then its layout listeners are told.
+        /// </summary>
+        private void LayOutRows()
+        {
+            if (Width == 0)
+                return;
+            for (var i = 0; i < Count; i++)
+            {
+                var row = GetRowView(i);
+                Android.App.Activity.LayOut(row, Width, Height);
+                row?.ViewTreeObserver.DispatchOnGlobalLayout();
+            }
         }
     }
 }

@@ -183,10 +183,7 @@ namespace MiveNia.Mobile.UI.And.Activities.CRMContacts
                     // The card that opened the wizard opens the saved contact by its id.
                     if (saveResult.Succeeded)
                     {
-                        var data = new Android.Content.Intent();
-                        data.PutExtra("IDs", new[] { SavedContact.Vals.Contact_ID.ToString() });
-                        SetResult(Android.App.Result.Ok, data);
-                        Finish();
+                        FinishWithIds(new[] { SavedContact.Vals.Contact_ID.ToString() });
                     }
                 });
             });

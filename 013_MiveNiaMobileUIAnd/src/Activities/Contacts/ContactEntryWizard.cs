@@ -311,10 +311,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Contacts
                         // (address code, then customer number).
                         if (saveResults.All(result => result == null || result.Succeeded))
                         {
-                            var data = new Android.Content.Intent();
-                            data.PutExtra("IDs", new[] { this.SavedContact.Vals.Address_Code, this.SavedContact.Vals.Customer_Num });
-                            SetResult(Result.Ok, data);
-                            Finish();
+                            FinishWithIds(new[] { this.SavedContact.Vals.Address_Code, this.SavedContact.Vals.Customer_Num });
                         }
                     });
                 }

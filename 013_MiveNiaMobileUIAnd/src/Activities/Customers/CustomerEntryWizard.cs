@@ -428,10 +428,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
                     // The new customer's ids go back to the opener, and the wizard closes.
                     if (saveResults.All(result => result == null || result.Succeeded))
                     {
-                        var data = new Intent();
-                        data.PutExtra("IDs", new App.BOHelpers.CustomerHelper { BO = SavedCustomer }.GetIds());
-                        SetResult(Result.Ok, data);
-                        Finish();
+                        FinishWithIds(new App.BOHelpers.CustomerHelper { BO = SavedCustomer }.GetIds());
                     }
                 });
             });

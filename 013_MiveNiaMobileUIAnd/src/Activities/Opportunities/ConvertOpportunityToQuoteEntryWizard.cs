@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Android.App;
 using Android.OS;
-using Android.Content;
 using MiveNia.Mobile.UI.And.App.BOHelpers;
 using MiveNia.Core.Attributes;
 using MiveNia.Core.Misc;
@@ -350,10 +349,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
                         MessageBuilder.ShowOperationResultError(this, result);
                         return;
                     }
-                    var data = new Intent();
-                    data.PutExtra("IDs", new SalesDocumentHelper { BO = result.Result }.GetIds());
-                    SetResult(Result.Ok, data);
-                    Finish();
+                    FinishWithIds(new SalesDocumentHelper { BO = result.Result }.GetIds());
                 });
             });
         }

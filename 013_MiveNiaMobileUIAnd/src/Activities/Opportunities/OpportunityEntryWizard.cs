@@ -113,10 +113,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 					if (saveResult.Succeeded)
 						RunOnUiThread(() =>
 						{
-							var data = new Android.Content.Intent();
-							data.PutExtra("IDs", new MiveNia.Mobile.UI.And.App.BOHelpers.OpportunityHelper { BO = SavedOpportunity }.GetIds());
-							SetResult(Result.Ok, data);
-							Finish();
+							FinishWithIds(new MiveNia.Mobile.UI.And.App.BOHelpers.OpportunityHelper { BO = SavedOpportunity }.GetIds());
 						});
 				}
 				finally

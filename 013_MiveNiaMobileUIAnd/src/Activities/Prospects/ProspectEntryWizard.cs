@@ -262,10 +262,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Prospects
                     RunOnUiThread(() =>
                     {
                         Utils.ShowSaveResultMessage(saveResult);
-                        var data = new Android.Content.Intent();
-                        data.PutExtra("IDs", new App.BOHelpers.ProspectHelper { BO = SavedProspect }.GetIds());
-                        SetResult(Result.Ok, data);
-                        Finish();
+                        FinishWithIds(new App.BOHelpers.ProspectHelper { BO = SavedProspect }.GetIds());
                     });
             });
         }

@@ -877,10 +877,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                              Utils.ShowSaveResultMessages(saveResults);
                              if (saveResults.All(result => result == null || result.Succeeded))
                              {
-                                 var data = new Intent();
-                                 data.PutExtra("IDs", new App.BOHelpers.SalesDocumentHelper { BO = SavedDoc }.GetIds());
-                                 SetResult(Result.Ok, data);
-                                 Finish();
+                                 FinishWithIds(new App.BOHelpers.SalesDocumentHelper { BO = SavedDoc }.GetIds());
                              }
                          });
                      });

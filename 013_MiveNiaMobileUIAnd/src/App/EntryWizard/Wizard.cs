@@ -336,6 +336,18 @@ namespace MiveNia.Mobile.UI.And.App.EntryWizard
             }).Start();
         }
 
+        /// <summary>
+        /// Hands the saved record's ids ("IDs", as the opener's OnActivityResult reads them) back to
+        /// the opener and closes the wizard.
+        /// </summary>
+        protected void FinishWithIds(string[] ids)
+        {
+            var data = new Android.Content.Intent();
+            data.PutExtra("IDs", ids);
+            SetResult(Android.App.Result.Ok, data);
+            Finish();
+        }
+
         protected virtual void WizardEndAction()
         {
             Loading = true;

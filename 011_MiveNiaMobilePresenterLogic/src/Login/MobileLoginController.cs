@@ -902,7 +902,7 @@ namespace MiveNia.Mobile.PresenterLogic.Login
 
         private string GetServerName(string dirtyServerAddr)
         {
-            return Regex.Match(dirtyServerAddr, @"(?:http(s)?)://([.a-zA-Z0-9]+):").Groups[1].Value;
+            return Regex.Match(dirtyServerAddr, @"(?:http(s)?)://([.a-zA-Z0-9]+):").Groups[2].Value;
         }
 
         private const string Dont_Show_Culture_Warning_Again_Key = "DontShowCultureWarning";

@@ -31,6 +31,8 @@ namespace Device
             Resources.Load(Path.Combine(home, "Resources"), app.GetType(designer?.FullName ?? AppAssembly + ".Resource", true));
             AssetManager.Folder = Path.Combine(home, "Assets");
 
+            // The Java libraries the bindings call stand in as C# classes found by their Java name.
+            JavaClasses.Register(typeof(JavaLibraries.Peldavel.PdfWriter).Assembly);
             // Socket Mobile's companion app is on the phone, so the app opens Capture for its scanner.
             Android.Content.PM.PackageManager.InstalledPackages.Add("com.socketmobile.companion");
             Looper.PrepareMainLooper();

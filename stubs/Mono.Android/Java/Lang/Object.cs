@@ -1,5 +1,6 @@
 // Stand-in for Java.Lang.Object: the managed peer of a Java object. No Java runs here, so a peer
-// made in C# has no handle; one made from a handle keeps it.
+// made in C# has no handle (JavaClasses gives it one when it crosses JNI); one made from a handle
+// keeps it.
 using System;
 using Android.Runtime;
 
@@ -38,12 +39,12 @@ namespace Java.Lang
 
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class
         {
-            return null;
+            return JavaClasses.PeerOf(handle, typeof(T)) as T;
         }
 
         public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class
         {
-            return null;
+            return GetObject<T>(handle, transfer);
         }
 
         public void Dispose()

@@ -46,5 +46,20 @@ namespace MiveNia.Tests
             Assert.Equal(2, Regex.Matches(card, "HW-1001 \\| 259.98 \\| Cordless drill 18V").Count);
             Assert.Contains("ALDEN001 | 552.46 | Alden Hardware Supply", card);
         }
+
+        [Fact]
+        public void NewOrderWithTwoLinesKeepsBothAfterSaving()
+        {
+            // A line from the lookup and one from the quick pick, the document saved; reopened from
+            // the sales document list it holds both lines (Line_Num 16384 and 32768) and their total.
+            var screens = StartTests.Screens("tap Sign in\nitem 2\nitem 0\nmenu Menu\nitem 2\nmenu Save\n" +
+                "tap Add item\ntap btnSearchItemNumber\nitem 0\nmenu Accept\ntap Quick pick\ntap Tools\ntap @and_icon_quickpick\nmenu Add items\n" +
+                "menu Save\nback\nback\nback\nitem 7\nitem 0\nquit\n");
+
+            var card = screens.Last();
+            Assert.StartsWith("== SalesDocumentCard \"ORD0003\"", card);
+            Assert.Equal(2, Regex.Matches(card, "HW-1001 \\| 129.99 \\| Cordless drill 18V").Count);
+            Assert.Contains("ALDEN001 | 276.24 | Alden Hardware Supply", card);
+        }
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for Android.OS.Build: what the phone stand-in says it is (Android 13).
+// Stand-in for Android.OS.Build: what the phone stand-in says it is. Its Android version is a
+// setting: $ANDROID_SDK_INT (API level, default 33) and $ANDROID_RELEASE (default "13").
 namespace Android.OS
 {
     public static class Build
@@ -8,8 +9,9 @@ namespace Android.OS
 
         public static class VERSION
         {
-            public static BuildVersionCodes SdkInt => BuildVersionCodes.Tiramisu;
-            public const string Release = "13";
+            public static BuildVersionCodes SdkInt =>
+                (BuildVersionCodes)int.Parse(System.Environment.GetEnvironmentVariable("ANDROID_SDK_INT") ?? "33");
+            public static string Release => System.Environment.GetEnvironmentVariable("ANDROID_RELEASE") ?? "13";
         }
     }
 }

@@ -48,6 +48,8 @@ namespace AlleViaServer
         {
             var method = typeof(Operations).GetMethod(Op, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
             object result;
+            if (method?.Name == nameof(Run))
+                method = null;
             if (method != null)
                 result = method.Invoke(this, null);
             else if (Request.Has("filter") && Request.Has("serializableColumns"))

@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Threading;
 using MiveNia.Core.Framework;
+using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic;
+using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using MiveNia.Mobile.PresenterLogic.Licensing;
 using MiveNia.Mobile.PresenterLogic.ListContainers;
 using MiveNia.Mobile.PresenterLogic.Misc;
@@ -48,6 +51,22 @@ namespace MiveNia.Tests
             Assert.Equal(1, vendorItems.Count);
             Assert.Equal("OF-3001", found.Vals.Item_Number);
             Assert.Equal("SEATWORKS", found.Vals.Vendor_ID);
+        }
+
+        [Fact]
+        public void OpportunityConvertsToAQuoteOfItsLines()
+        {
+            // As the wizard does: the one linked company from the info, then the conversion.
+            var info = ((AlleViaService)MobileService.SVC).GetConvertOpportunityToQuoteInfo(1, true);
+            var company = new OpportunityLinkSearch();
+            company.Deserialize(info.CompanyLinkXml);
+
+            var result = OpportunityUtils.ConvertToQuote(1, company, null, false);
+
+            Assert.True(result.Succeeded, result.Message);
+            Assert.Equal("QTE1002", result.Result.Vals.Sales_Doc_Num);
+            var lines = Utils.SetupDataPuller<SalesLineItem, SalesLineItem_List>(new SqlWhere(SalesLineItem.Cols.Sales_Doc_Num, "=", "QTE1002"), MobileService.SVC.GetSalesLineItemList).List;
+            Assert.Equal(new[] { "OF-3001 12", "OF-3002 1" }, lines.Select(l => l.Vals.Item_Number.Trim() + " " + l.Vals.Quantity.ToString("0")));
         }
     }
 }

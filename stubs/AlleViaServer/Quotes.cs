@@ -1,0 +1,82 @@
+// Stand-in for the app's SOAP back end: converting an opportunity to a quote
+// (013's ConvertOpportunityToQuoteEntryWizard, 011's OpportunityUtils.ConvertToQuote).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
+
+namespace AlleViaServer
+{
+    public partial class Operations
+    {
+        /// <summary>The opportunity's linked companies (the one link's row when there is one) and whether it has contacts.</summary>
+        public XElement GetConvertOpportunityToQuoteInfo()
+        {
+            int id = Request.Int("opportunityID");
+            var links = Db.Query("SELECT * FROM OpportunityLinkSearch WHERE Opportunity_ID = @p0", id);
+            bool contacts = Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM OpportunityContactLink WHERE Opportunity_ID = @p0", id)) > 0;
+            return Result(
+                Dto("CompanyLinkXml", links.Count == 1 ? RowXml("OpportunityLinkSearch", links[0]).ToString(SaveOptions.DisableFormatting) : null),
+                Dto("HasCompanyLinks", links.Count > 0),
+                Dto("HasExactlyOneCompanyLink", links.Count == 1),
+                Dto("HasOpportunityContacts", contacts));
+        }
+
+        /// <summary>
+        /// A quote of the user's Opportunity_Sales_Doc_ID for the customer, numbered by the quote type's
+        /// next number, a line for each of the opportunity's lines; the opportunity takes the status
+        /// Convert_Opportunity_Status names. A new contact address sent with it is saved for the
+        /// customer. Prospects are not converted here: the customer is needed.
+        /// </summary>
+        public XElement ConvertOpportunityToQuote()
+        {
+            var req = Request.Element("request").Elements().ToDictionary(e => e.Name.LocalName, e => (string)e.Attribute(Request.Xsi + "nil") == "true" ? null : e.Value);
+            int id = int.Parse(req["OpportunityId"]);
+            req.TryGetValue("CustomerNum", out var customerNum);
+            var opportunity = Db.Query("SELECT * FROM Opportunity WHERE Opportunity_ID = @p0", id).FirstOrDefault();
+            var customer = Db.Query("SELECT * FROM Customer WHERE Customer_Num = @p0", customerNum).FirstOrDefault();
+            if (opportunity == null || customer == null)
+                return Result(Dto("Message", opportunity == null ? "No opportunity " + id + "." : "The opportunity's company is not a customer."),
+                    Dto("SalesDocXml", null), Dto("Successful", false));
+            lock (Db.Lock)
+            {
+                if (req.TryGetValue("CustomerAddrXml", out var addr) && !string.IsNullOrWhiteSpace(addr))
+                    Upsert(ParseBo(addr), "CustomerAddr", new Dictionary<string, object> { ["Customer_Num"] = customerNum });
+                string number = Db.Scalar("SELECT Next_Doc_Num FROM SalesDocType WHERE Sales_Doc_Type = 'QUOTE'") as string;
+                var digits = Regex.Match(number, @"\d+$");
+                Db.Execute("UPDATE SalesDocType SET Next_Doc_Num = @p0 WHERE Sales_Doc_Type = 'QUOTE'",
+                    number.Substring(0, digits.Index) + (long.Parse(digits.Value) + 1).ToString(new string('0', digits.Length)));
+                var lines = Db.Query("SELECT * FROM OpportunityLineItem WHERE Opportunity_ID = @p0 ORDER BY Line_Num", id);
+                decimal subTotal = lines.Sum(l => Convert.ToDecimal(l["Quantity"]) * Convert.ToDecimal(l["Unit_Price"]));
+                decimal misc = Convert.ToDecimal(opportunity["Misc_Charge"] ?? 0m);
+                var header = Upsert(new XElement("SalesDocument"), null, new Dictionary<string, object>
+                {
+                    ["Sales_Doc_Type"] = "QUOTE", ["Sales_Doc_Num"] = number, ["Sales_Doc_ID"] = SecurityValue("Opportunity_Sales_Doc_ID"),
+                    ["Doc_Date"] = DateTime.Today, ["Created_On"] = DateTime.Now, ["Created_By"] = Request.User, ["Source"] = "Open",
+                    ["Customer_Num"] = customerNum, ["Customer_Name"] = customer["Customer_Name"], ["Sales_Person_ID"] = opportunity["Sales_Person_ID"],
+                    ["Sales_Territory"] = opportunity["Sales_Territory"], ["Payment_Terms"] = customer["Payment_Terms"], ["Shipping_Method"] = customer["Shipping_Method"],
+                    ["Price_Level"] = customer["Price_Level"], ["Tax_Schedule"] = customer["Tax_Schedule"], ["Currency"] = customer["Currency_ID"],
+                    ["Bill_To_Addr_Code"] = customer["Primary_Bill_To_Addr_Code"], ["Ship_To_Addr_Code"] = customer["Primary_Ship_To_Addr_Code"],
+                    ["Notes"] = opportunity["Opportunity_Number"] + " " + opportunity["Opportunity_Description"],
+                    ["Sub_Total"] = subTotal, ["Misc_Amt"] = misc, ["Total"] = subTotal + misc,
+                });
+                var parent = new Dictionary<string, object> { ["Sales_Doc_Type"] = "QUOTE", ["Sales_Doc_Num"] = number };
+                foreach (var line in lines.Select((l, i) => new { l, num = (i + 1) * 16384 }))
+                    Upsert(new XElement("SalesLineItem"), null, new Dictionary<string, object>(parent)
+                    {
+                        ["Line_Num"] = line.num, ["Component_Seq_Num"] = 0, ["Doc_ID"] = header["Doc_ID"], ["Source"] = "Open",
+                        ["Item_Number"] = line.l["Item_Number"], ["Item_Description"] = line.l["Item_Description"], ["Unit_Of_Measure"] = line.l["UOfM"],
+                        ["Quantity"] = line.l["Quantity"], ["Unit_Price"] = line.l["Unit_Price"], ["Qty_Base_UofM"] = 1m,
+                        ["Extended_Price"] = Convert.ToDecimal(line.l["Quantity"]) * Convert.ToDecimal(line.l["Unit_Price"]),
+                    });
+                string status = SecurityValue("Convert_Opportunity_Status");
+                Db.Execute("UPDATE Opportunity SET Opportunity_Status = @p0, Opportunity_Status_ID = IFNULL((SELECT Opportunity_Status_ID FROM OpportunityStatus WHERE Opportunity_Status = @p0), Opportunity_Status_ID) WHERE Opportunity_ID = @p1", status, id);
+                var saved = Db.Query("SELECT * FROM SalesLineItem WHERE Sales_Doc_Type = 'QUOTE' AND Sales_Doc_Num = @p0 ORDER BY Line_Num", number);
+                var xml = RowXml("SalesDocument", header);
+                xml.Add(new XElement("LineItems", XElement.Parse(PageXml("SalesLineItem", saved, saved.Count))));
+                return Result(Dto("Message", null), Dto("SalesDocXml", xml.ToString(SaveOptions.DisableFormatting)), Dto("Successful", true));
+            }
+        }
+    }
+}

@@ -1,6 +1,6 @@
 // Stand-in for the phone (the device): starts the app as Android would - the [Application] class,
 // then the MainLauncher activity - on a main thread that runs the main looper, and takes typed
-// commands on stdin: screen, tap, type, item, menu, scan, back, quit. After each command it prints the
+// commands on stdin: screen, tap, type, item, menu, scan, swipe, back, quit. After each command it prints the
 // screen as text. The app's own code does all the work.
 using System;
 using System.Collections.Generic;
@@ -201,8 +201,11 @@ namespace Device
                     _scannerInRange = true;
                     SocketMobile.Capture.CaptureHelper.ReadBarcode(arg);
                     return "";
+                case "swipe":
+                    // A card is swiped on the UniMag reader plugged into the phone.
+                    return JavaLibraries.UniMag.UniMagReader.Swipe(arg) ? "" : "no card reader waits for a swipe\n";
                 default:
-                    return "commands: screen, tap X, type FIELD TEXT, item N [LIST], menu [ITEM], scan TEXT, back, quit\n";
+                    return "commands: screen, tap X, type FIELD TEXT, item N [LIST], menu [ITEM], scan TEXT, swipe TRACKDATA, back, quit\n";
             }
         }
 

@@ -25,6 +25,39 @@ namespace MiveNia.Tests
         }
 
         [Fact]
+        public void CardSwipedOnTheDocumentFillsThePaymentPage()
+        {
+            // The card reader reads a card on the open document; the wizard asks Payment or Deposit, then
+            // shows the payment with the card's number and expiry.
+            var screens = StartTests.Screens("tap Sign in\nitem 7\nitem 0\n" +
+                "swipe %B4111111111111111^DOE/JOHN^2812101?;4111111111111111=2812101?\nitem 0\nquit\n");
+
+            Assert.StartsWith("== PaymentEntryWizard", screens[5]);
+            Assert.Contains("EditText #txtValue \"4111111111111111\"", screens[6]);
+            Assert.Contains("TextView #txtDate \"12/01/2028\"", screens[6]);
+        }
+
+        [Fact]
+        public void PrintWritesTheDocumentAsPdf()
+        {
+            // The card's Print (row 6) goes to the Android print service, which keeps the PDF.
+            var data = Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                StartTests.Screens("tap Sign in\nitem 7\nitem 0\nmenu Menu\nitem 6\nquit\n", data);
+
+                var pdf = File.ReadAllText(Path.Combine(data, "printed", "ORD1002.pdf"));
+                Assert.StartsWith("%PDF-", pdf);
+                Assert.Contains("(ORD1002) Tj", pdf);
+                Assert.Contains("( MR-4001) Tj", pdf);
+            }
+            finally
+            {
+                Directory.Delete(data, true);
+            }
+        }
+
+        [Fact]
         public void SavedSignatureTurnsSignIntoEditSignature()
         {
             // Sign doc (row 4) opens the pad; Save hands the picture back to the card, which keeps it.

@@ -471,9 +471,6 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 				await TryInitializePaymentAndAddHeaderPageAsync();
 			}
 
-			// Runs after the page setup above, which may have created FocusedPayment, so the
-			// launch swipe data can be copied into it.
-			PopulateWithSwipeArgs();
 			GoToNextPage();
 
 		}
@@ -801,6 +798,8 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 			}
 
 			this.FocusedPayment = result.Result;
+			// The launch swipe data is copied into the payment once it exists.
+			PopulateWithSwipeArgs();
 			this.AddPage(this.ShouldUseWebView ? this.PayFabricHeaderWebPage : this.PaymentHeaderEditPage);
 			return true;
 		}

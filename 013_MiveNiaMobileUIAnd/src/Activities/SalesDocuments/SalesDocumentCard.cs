@@ -656,6 +656,14 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
             string filename = string.Empty;
 
+            Java.IO.File dirFile = new Java.IO.File(documentsDirectoryPath);
+            // The Documents folder may not exist on some devices, so it is created before
+            // writing.
+            if (!dirFile.Exists())
+            {
+                dirFile.Mkdirs();
+            }
+
             if (App.IsOffline)
             {
                 // Offline report
@@ -688,13 +696,6 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                     // of spaces.
                     filename = System.IO.Path.Combine(documentsDirectoryPath, $"{selection.Vals.Report_Name.Replace(' ', '_')}_{this._helper.BO.Vals.Sales_Doc_Num}_{DateTime.Now.ToString(DateTime.Now.ToString("yyyyMMdd_HHmmss"))}.pdf");
 
-                    Java.IO.File dirFile = new Java.IO.File(documentsDirectoryPath);
-                    // The Documents folder may not exist on some devices, so it is created before
-                    // writing.
-                    if (!dirFile.Exists())
-                    {
-                        dirFile.Mkdirs();
-                    }
                     if (data != null)
                     {
                         System.IO.File.WriteAllBytes(filename, data);

@@ -477,6 +477,19 @@ INSERT INTO SalesDocumentPayment (Sales_Doc_Num, Sales_Doc_Type, Seq_Num, Paymen
 INSERT INTO SalesDocumentID (Doc_ID, Sales_Doc_Type, Use_Manual_Fulfillment, Allocate_By) VALUES
  ('STDORD', 'ORDER', 0, 1), ('STDQUOTE', 'QUOTE', 0, 0), ('STDINV', 'INVOICE', 0, 1), ('STDRTN', 'RETURN', 0, 0);
 
+-- The server's report layouts (online: print, download and e-mail a report), the user's mail
+-- account and templates (EmailReportActivity).
+INSERT INTO SystemReport (Layout_ID, Report_Name, Report_Type, Inactive, Category, IsDefault, Report_Type_Caption) VALUES
+ (1, 'Sales Document', 'Sales Document', 0, 'Standard', 1, 'Sales Document'),
+ (2, 'Packing Slip', 'Sales Document', 0, 'Standard', 0, 'Sales Document'),
+ (3, 'Customer Statement', 'Customer', 0, 'Standard', 1, 'Customer');
+
+INSERT INTO SystemUserEmail (User_Name, Email, Email_User_Name, Server_Address, Server_Port, Use_SSL, Outgoing_Name, Send_Report_As_HTML, Exchange_Version) VALUES
+ ('demo', 'demo@example.com', 'demo', 'mail.example.com', 587, 1, 'Demo Wholesale Co.', 0, 0);
+
+INSERT INTO EmailTemplate (ID, Template_Name, Template_Body, Created_By, Template_Type) VALUES
+ (1, 'Document attached', 'Please find your document attached. Thank you for your business.', 'demo', 'Sales Document');
+
 INSERT INTO PaymentSearch (Sales_Doc_Num, Sales_Doc_Type, Seq_Num, Transaction_Type, Amount, Date, Check_Number, PayerName, Payment_Source) VALUES
  ('INV1001', 'INVOICE', 1, 'Check', 179.85, '2026-11-25 00:00:00', '2291', 'Brightwater Cafe', 1);
 

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text;
 using System.Threading;
 using MiveNia.Core.Framework;
 using MiveNia.Data.Ares.Data;
@@ -67,6 +69,48 @@ namespace MiveNia.Tests
             Assert.Equal("QTE1002", result.Result.Vals.Sales_Doc_Num);
             var lines = Utils.SetupDataPuller<SalesLineItem, SalesLineItem_List>(new SqlWhere(SalesLineItem.Cols.Sales_Doc_Num, "=", "QTE1002"), MobileService.SVC.GetSalesLineItemList).List;
             Assert.Equal(new[] { "OF-3001 12", "OF-3002 1" }, lines.Select(l => l.Vals.Item_Number.Trim() + " " + l.Vals.Quantity.ToString("0")));
+        }
+
+        /// <summary>The sales document reports as the card's report choice lists them, and order ORD1001.</summary>
+        static List<SystemReport> Reports(out SalesDocument order)
+        {
+            order = Utils.SetupDataPuller<SalesDocument, SalesDocument_List>(new SqlWhere(SalesDocument.Cols.Sales_Doc_Num, "=", "ORD1001"), MobileService.SVC.GetSalesDocumentList).GetAt(0);
+            var reports = new DataPuller<SystemReport, SystemReport_List>(MobileService.SVC.GetSystemReportList);
+            reports.Init(new SqlWhere(SystemReport.Cols.Report_Type, "=", "Sales Document").Serialize(), null, 0);
+            reports.RefreshData(false);
+            return reports.List;
+        }
+
+        [Fact]
+        public void ReportPdfNamesTheReportAndHoldsTheDocumentsLines()
+        {
+            var reports = Reports(out var order);
+
+            var pdf = Encoding.ASCII.GetString(((AlleViaService)MobileService.SVC).GetReportPdfBytes(reports[1].Serialize(), order.Serialize()));
+
+            Assert.Equal(new[] { "Sales Document", "Packing Slip" }, reports.Select(r => r.Vals.Report_Name));
+            Assert.StartsWith("%PDF-1.4", pdf);
+            Assert.Contains("(Packing Slip) Tj", pdf);
+            Assert.Contains("(ORDER ORD1001  2026-11-20) Tj", pdf);
+            Assert.Contains("(HW-1001  Cordless drill 18V  2 x 129.99 = 259.98) Tj", pdf);
+        }
+
+        [Fact]
+        public void EmailedReportLandsInTheOutbox()
+        {
+            // As the send button does: the user's address, the report and the template from their lists.
+            var reports = Reports(out var order);
+            var from = Utils.SetupDataPuller<SystemUserEmail, SystemUserEmail_List>(string.Empty, MobileService.SVC.GetSystemUserEmailList).GetAt(0);
+            var template = Utils.SetupDataPuller<EmailTemplate, EmailTemplate_List>(string.Empty, MobileService.SVC.GetEmailTemplateList).GetAt(0);
+
+            MobileService.SVC.Email_Report("ruth@example.com", from.Vals.Email, "", "office@example.com", reports[0].Serialize(), order.Serialize(),
+                "Your order ORD1001", template.Serialize(), string.Empty);
+
+            var mail = File.ReadAllText(Directory.GetFiles(Path.Combine(_server.DataFolder, "outbox")).Single());
+            Assert.Contains("From: demo@example.com\r\nTo: ruth@example.com\r\nCc: office@example.com\r\nSubject: Your order ORD1001\r\n", mail);
+            Assert.Contains("Please find your document attached.", mail);
+            Assert.Contains("Content-Type: application/pdf", mail);
+            Assert.Contains("filename=\"ORD1001.pdf\"", mail);
         }
     }
 }

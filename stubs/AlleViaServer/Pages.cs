@@ -31,7 +31,8 @@ namespace AlleViaServer
 
         /// <summary>
         /// The page a DataFetcher request asks of the table: its SqlWhere filter, its sort, the rows
-        /// from pos, at most chunkSize of them. An unknown table gives an empty page.
+        /// from pos, at most chunkSize of them, with the serializableColumns when it names them.
+        /// An unknown table gives an empty page.
         /// </summary>
         public string Page(string table)
         {
@@ -52,7 +53,12 @@ namespace AlleViaServer
             args.Add(chunk > 0 ? chunk : -1);
             args.Add(Math.Max(0, Request.Int("pos")));
             sql += " LIMIT @p" + (args.Count - 2) + " OFFSET @p" + (args.Count - 1);
-            return PageXml(table, Db.Query(sql, args.ToArray()), all);
+            var rows = Db.Query(sql, args.ToArray());
+            // Only the columns asked for, when the request names them.
+            var only = Request.Strings("serializableColumns");
+            if (only != null && only.Length > 0)
+                rows = rows.Select(r => r.Where(c => only.Contains(c.Key, StringComparer.OrdinalIgnoreCase)).ToDictionary(c => c.Key, c => c.Value)).ToList();
+            return PageXml(table, rows, all);
         }
 
         /// <summary>"Col [asc|desc], ..." as ORDER BY, on the table's own columns.</summary>

@@ -52,12 +52,12 @@ namespace AlleViaServer
             }
         }
 
-        /// <summary>Saves the object sent in the parameter and returns its saved row's XML.</summary>
+        /// <summary>Saves the object sent in the parameter, and the user-field values sent with it; returns its saved row's XML.</summary>
         protected string SaveXml(string param, string table = null)
         {
             var bo = ParseBo(Request[param]);
             table = table ?? bo.Name.LocalName;
-            return RowXml(table, Upsert(bo, table)).ToString(SaveOptions.DisableFormatting);
+            return RowXml(table, StoreUdfs(table, Upsert(bo, table))).ToString(SaveOptions.DisableFormatting);
         }
 
         /// <summary>The user-defined fields' pre-script result the saves answer: no script, so it succeeds.</summary>
@@ -117,7 +117,7 @@ namespace AlleViaServer
             var bo = ParseBo(Request[param]);
             lock (Db.Lock)
             {
-                var header = Upsert(bo, table);
+                var header = StoreUdfs(table, Upsert(bo, table));
                 var parent = parentKeys.ToDictionary(k => k, k => header[k]);
                 foreach (var line in bo.Element("LineItems")?.Elements().FirstOrDefault()?.Elements() ?? Enumerable.Empty<XElement>())
                     Upsert(line, lineTable, parent);

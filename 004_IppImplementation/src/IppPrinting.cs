@@ -17,23 +17,24 @@ namespace IppImplementation
 		private static int _lastRequestId;
 
 		/// <summary>
-		/// Sends the PDF to the printer at the address as one Print-Job request and returns the
-		/// printer's response; a failed connection throws.
+		/// Sends the PDF to the printer at the address (host, or host:port as discovery gives it) as
+		/// one Print-Job request and returns the printer's response; a failed connection throws.
 		/// </summary>
 		public static IppPacket Print(string address, byte[] pdf, int copies)
 		{
+			var host = address.Contains(":") ? address : address + ":" + IPP_PORT;
 			var request = new IppPacket(OperationId.IPP_PRINT_JOB, Interlocked.Increment(ref _lastRequestId));
 			request.BeginGroup(IppPacket.OperationAttributesTag);
 			request.Add(IppPacket.CharsetTag, "attributes-charset", "utf-8");
 			request.Add(IppPacket.NaturalLanguageTag, "attributes-natural-language", "en");
-			request.Add(IppPacket.UriTag, "printer-uri", string.Format("ipp://{0}:{1}{2}", address, IPP_PORT, IPP_PATH));
+			request.Add(IppPacket.UriTag, "printer-uri", string.Format("ipp://{0}{1}", host, IPP_PATH));
 			request.Add(IppPacket.MimeMediaTypeTag, "document-format", "application/pdf");
 			request.BeginGroup(IppPacket.JobAttributesTag);
 			request.Add(IppPacket.IntegerTag, "copies", copies);
 			request.Data = pdf;
 
 			var body = request.ToArray();
-			var http = (HttpWebRequest)WebRequest.Create(string.Format("http://{0}:{1}{2}", address, IPP_PORT, IPP_PATH));
+			var http = (HttpWebRequest)WebRequest.Create(string.Format("http://{0}{1}", host, IPP_PATH));
 			http.Method = "POST";
 			http.ContentType = "application/ipp";
 			http.ContentLength = body.Length;

@@ -1,5 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using Xunit;
 
 namespace MiveNia.Tests
@@ -91,6 +94,46 @@ namespace MiveNia.Tests
             }
             finally
             {
+                Directory.Delete(data, true);
+            }
+        }
+
+        [Fact]
+        public void DocumentPrintsOnTheListedWifiPrinterBelowApi21()
+        {
+            // A phone on Android 4.4 (API 19); the printer stand-in on a free port, listed for mDNS.
+            // The document's Print (row 6) opens the Wi-Fi printing screen; the printer, then Print.
+            var root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "MiveNia.slnx")))
+                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+            var data = Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"));
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var exe = Path.Combine(root, "stubs", "IppPrinter", "bin", "Debug", "IppPrinter.exe");
+            var printer = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {port} \"{Path.Combine(data, "printer")}\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            try
+            {
+                Assert.Equal("ready", printer.StandardOutput.ReadLine());
+                File.WriteAllText(Path.Combine(data, "mdns_services.txt"), $"_ipp._tcp.local. 127.0.0.1 {port} Office printer\n");
+                Environment.SetEnvironmentVariable("ANDROID_SDK_INT", "19");
+                var screens = StartTests.Screens("tap Sign in\nitem 7\nitem 0\nmenu Menu\nitem 6\nitem 0\ntap Print\nscreen\nquit\n", data);
+
+                Assert.Contains($"#0 Office printer - /127.0.0.1:{port}", screens[6]);
+                Assert.StartsWith("== SalesDocumentCard \"ORD1002\"", screens[9]);
+                var pdf = File.ReadAllText(Path.Combine(data, "printer", "job-1.pdf"));
+                Assert.Contains("(ORD1002) Tj", pdf);
+                Assert.Contains("( MR-4001) Tj", pdf);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ANDROID_SDK_INT", null);
+                printer.Kill();
                 Directory.Delete(data, true);
             }
         }

@@ -129,7 +129,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Printing
         void ServiceAdded(object sender, Printer printer)
         {
             _names.Add(printer.Name);
-            _values.Add(printer.Address.ToString());
+            _values.Add(printer.Address + ":" + printer.Port);
 
             if (!Destroyed)
                 RunOnUiThread(() => _selectionFrag.Reset(_names, _values));

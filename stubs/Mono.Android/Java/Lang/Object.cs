@@ -47,6 +47,13 @@ namespace Java.Lang
             return GetObject<T>(handle, transfer);
         }
 
+        /// <summary>Java's toString of the object behind the handle, where one answers it.</summary>
+        public override string ToString()
+        {
+            IntPtr text = Handle == IntPtr.Zero ? IntPtr.Zero : JNIEnv.CallObjectMethod(Handle, JNIEnv.GetMethodID(JNIEnv.GetObjectClass(Handle), "toString", "()Ljava/lang/String;"));
+            return JNIEnv.GetString(text, JniHandleOwnership.TransferLocalRef) ?? base.ToString();
+        }
+
         public void Dispose()
         {
             Dispose(true);

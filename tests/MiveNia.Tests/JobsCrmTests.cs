@@ -18,10 +18,10 @@ namespace MiveNia.Tests
         public void ProspectCreatedFromTheMenuShowsInTheProspectList()
         {
             // Prospects, the slide menu's "Create prospect", the prospect's number and name, no
-            // contact (the wizard closes back to the list); then back out and open the prospects
-            // again.
+            // contact: the new prospect's card opens for editing and is saved; then back out and
+            // open the prospects again.
             var screen = LastScreen("item 6\nmenu Menu\nitem 15\ntype Prospect Number P-0003\ntype Prospect Name Northwind Florists\n"
-                + "menu Next\ntap Skip\nback\nitem 6\n");
+                + "menu Next\ntap Skip\nmenu Save\nback\nback\nitem 6\n");
 
             Assert.StartsWith("== ProspectListActivity", screen);
             Assert.Contains("Northwind Florists", screen);
@@ -43,6 +43,19 @@ namespace MiveNia.Tests
             // Converting to a quote asks the server, so offline (the demo) the card does not offer it.
             Assert.Contains("Edit Opportunity", screen);
             Assert.DoesNotContain("Convert to quote", screen);
+        }
+
+        [Fact]
+        public void ASecondOpportunitysNewLineIsSaved()
+        {
+            // Two opportunities on the prospect, each saved with a new line (offline ids); the
+            // second, opened again from the prospect's opportunities, holds its line.
+            var screen = LastScreen("item 6\nitem 0\ntap Opportunities\ntap Create opportunity\ntype Opportunity Number OPP-0003\nmenu Save\n"
+                + "tap Add item\ntap btnSearchItemNumber\nitem 0\nmenu Accept\nmenu Save\nback\ntap Create opportunity\ntype Opportunity Number OPP-0004\nmenu Save\n"
+                + "tap Add item\ntap btnSearchItemNumber\nitem 1\nmenu Accept\nmenu Save\nback\nback\nitem 0\ntap Opportunities\nitem 2\nitem 0\n");
+
+            Assert.StartsWith("== OpportunityCard \"OPP-0004\"", screen);
+            Assert.Contains("HW-1002 | 24.50 | Drill bit set, 20 pieces", screen);
         }
     }
 }

@@ -26,16 +26,14 @@ namespace MiveNia.Tests
         [Fact]
         public void NewCustomerIsSavedAndEdited()
         {
-            // Create customer from the list's menu, skip the contact (the wizard closes back to the
-            // list) and find it; then edit its name on the card and find it under the new name.
+            // Create customer from the list's slide menu, skip the contact: the new customer's card
+            // opens for editing, where its name is changed and saved; the list finds the new name.
             var screens = StartTests.Screens("tap Sign in\nitem 2\nmenu Menu\nitem 13\ntype Customer Num EVER001\ntype Customer Name Evergreen Garden Center\nmenu Next\ntap Skip\n" +
-                "type search EVER\ntap SEARCH\nitem 0\nmenu Menu\nitem 1\ntap Customer Num\ntype Customer Name Evergreen Garden Centre\nmenu Accept\nmenu Save\nback\ntap SEARCH\nquit\n");
+                "tap Customer Num\ntype Customer Name Evergreen Garden Centre\nmenu Accept\nmenu Save\nback\ntype search EVER\ntap SEARCH\nquit\n");
 
-            Assert.StartsWith("== CustomerListActivity", screens[9]);
-            Assert.Contains("#0 EVERGREEN GARDEN CENTER | EVER001", screens[11]);
-            Assert.StartsWith("== CustomerCard \"Evergreen Garden Center\"", screens[12]);
-            Assert.StartsWith("== CustomerEditActivity \"Properties\"", screens[15]);
-            Assert.Contains("#0 EVERGREEN GARDEN CENTRE | EVER001", screens[20]);
+            Assert.StartsWith("== CustomerCard \"Evergreen Garden Center\"", screens[9]);
+            Assert.StartsWith("== CustomerEditActivity \"Properties\"", screens[10]);
+            Assert.Contains("#0 EVERGREEN GARDEN CENTRE | EVER001", screens[16]);
         }
 
         [Fact]

@@ -988,6 +988,8 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
       opp.Save();
       opp.OpportunityLineItems.ForEach(oli =>
       {
+        if (oli.IsNew)
+          oli.Vals.Opportunity_Line_ID = SqlLiteConnector.GetNextOfflineAutoKey();
         oli.Save();
       });
 

@@ -75,6 +75,7 @@ namespace MiveNia.Mobile.UI.And.Activities
             _helper.PostSave += HelperOnPostSave;
             _helper.SaveError += HelperOnError;
             _helper.ShowErrorPrompt += HelperOnError;
+            _helper.ShowSaveResult += HelperOnSaveResult;
 
             PassedIds = Intent.GetStringArrayExtra("IDs") ?? Intent.GetStringArrayListExtra("IDs")?.ToArray();
             if (bundle != null)
@@ -153,6 +154,7 @@ namespace MiveNia.Mobile.UI.And.Activities
             _helper.PostSave -= HelperOnPostSave;
             _helper.SaveError -= HelperOnError;
             _helper.ShowErrorPrompt -= HelperOnError;
+            _helper.ShowSaveResult -= HelperOnSaveResult;
             _helper.ModuleClosed();
             base.OnDestroy();
         }
@@ -260,6 +262,19 @@ namespace MiveNia.Mobile.UI.And.Activities
             {
                 Loading = false;
                 MessageBuilder.ShowException(this, ex);
+            });
+        }
+
+        /// <summary>
+        /// Shows what the save answered; a failed save ends the loading.
+        /// </summary>
+        private void HelperOnSaveResult(SaveResult result)
+        {
+            RunOnUiThread(() =>
+            {
+                if (!result.Succeeded)
+                    Loading = false;
+                PresenterLogic.Misc.Utils.ShowSaveResultMessage(result);
             });
         }
 

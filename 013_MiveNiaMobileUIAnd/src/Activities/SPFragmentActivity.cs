@@ -35,6 +35,8 @@ namespace MiveNia.Mobile.UI.And.Activities
         private LoadingFrame _loadingFrame;
         private FrameLayout _menuFrame;
         private SlideMenu _slideMenu;
+        private const int EntryRequest = 900;
+        private Type _entryModule;
         /// <summary>
         /// The action bar buttons this screen handles, as registered while the bar is built.
         /// </summary>
@@ -260,7 +262,7 @@ namespace MiveNia.Mobile.UI.And.Activities
             foreach (var module in Mappings.GetAllAccessibleTypes(Mappings.MappingType.Entry))
             {
                 var attribute = ModuleAttribute.Get(module);
-                entry.AddItem(attribute.GetDisplayName(null), attribute.EditMenuIconResourceID, () => StartActivity(new Intent(this, module)));
+                entry.AddItem(attribute.GetDisplayName(null), attribute.EditMenuIconResourceID, () => { _entryModule = module; StartActivityForResult(new Intent(this, module), EntryRequest); });
             }
             if (entry.Items.Any())
                 categories.Add(entry);
@@ -278,6 +280,18 @@ namespace MiveNia.Mobile.UI.And.Activities
             categories.Add(settings);
 
             return categories;
+        }
+
+        /// <summary>
+        /// The record an entry screen of the slide menu hands back (its "IDs") opens in the
+        /// entry module's card.
+        /// </summary>
+        protected override void OnActivityResult(int requestCode, Android.App.Result resultCode, Intent data)
+        {
+            base.OnActivityResult(requestCode, resultCode, data);
+            var card = _entryModule == null ? null : ModuleAttribute.Get(_entryModule).CardHostType;
+            if (requestCode == EntryRequest && resultCode == Android.App.Result.Ok && card != null && data?.GetStringArrayExtra("IDs") != null)
+                this.LaunchCard(card, true, data.GetStringArrayExtra("IDs"));
         }
 
         #endregion Slide menu

@@ -157,6 +157,7 @@ namespace MiveNia.Core
 			var serverType = reader.ReadElementString("ServerType");
 			// Any value other than "Windows", including an empty one, becomes IIS.
 			ServerType = serverType.Equals("Windows", System.StringComparison.InvariantCultureIgnoreCase) ? ServerType.Windows : ServerType.IIS;
+			reader.ReadEndElement();
 		}
 
 		public void WriteXml(XmlWriter writer)

@@ -75,5 +75,24 @@ namespace MiveNia.Tests
             Assert.Contains("-- dialog", screens[3]);
             Assert.StartsWith("== LoginActivity", screens[4]);
         }
+
+        [Fact]
+        public void TwoSavedConnectionsComeBackAfterARestart()
+        {
+            // Two connections made on the login screen; the phone started again lists both.
+            var data = Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                RunDevice("tap @login_settings\ntap Create new\ntype Server Address 127.0.0.1\nmenu Accept\n" +
+                    "tap @login_settings\ntap Create new\ntype Name Second\ntype Server Address 127.0.0.2\nmenu Accept\nquit\n", data);
+                var screens = Screens("tap ▾\nquit\n", data);
+
+                Assert.Contains("#0 Second\n  #1 New1\n  #2 Demo", screens[2]);
+            }
+            finally
+            {
+                Directory.Delete(data, true);
+            }
+        }
     }
 }

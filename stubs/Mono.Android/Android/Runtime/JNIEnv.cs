@@ -45,8 +45,8 @@ namespace Android.Runtime
         public static unsafe void FinishCreateInstance(IntPtr instance, IntPtr jclass, IntPtr constructorId, JValue* parms) { }
 
         /// <summary>A Java array's elements (a copy); a null handle gives null.</summary>
-        public static T[] GetArray<T>(IntPtr array_ptr) => (T[])(JavaClasses.ObjectOf(array_ptr) as T[])?.Clone();
-        public static Array GetArray(IntPtr array_ptr, JniHandleOwnership transfer, Type element_type) => (Array)(JavaClasses.ObjectOf(array_ptr) as Array)?.Clone();
+        public static T[] GetArray<T>(IntPtr array_ptr) => (T[])JavaClasses.ArrayOf(array_ptr, typeof(T));
+        public static Array GetArray(IntPtr array_ptr, JniHandleOwnership transfer, Type element_type) => JavaClasses.ArrayOf(array_ptr, element_type);
         public static IntPtr NewArray<T>(T[] array) => JavaClasses.HandleOf(array?.Clone());
         public static void CopyArray<T>(IntPtr src, T[] dest) => Array.Copy((Array)JavaClasses.ObjectOf(src), dest, dest.Length);
         public static void CopyArray<T>(T[] src, IntPtr dest) => Array.Copy(src, (Array)JavaClasses.ObjectOf(dest), src.Length);

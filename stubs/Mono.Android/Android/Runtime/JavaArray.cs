@@ -1,5 +1,4 @@
-// Stand-in for Mono.Android's JavaArray: carries a Java array across JNI. No Java runs here, so
-// a null handle gives null and a managed array becomes a null handle.
+// Stand-in for Mono.Android's JavaArray: carries a Java array across JNI (a handle of JavaClasses).
 using System;
 using System.Collections.Generic;
 
@@ -7,7 +6,7 @@ namespace Android.Runtime
 {
     public static class JavaArray<T>
     {
-        public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => null;
-        public static IntPtr ToLocalJniHandle(IList<T> items) => IntPtr.Zero;
+        public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => (T[])JavaClasses.ArrayOf(handle, typeof(T));
+        public static IntPtr ToLocalJniHandle(IList<T> items) => items == null ? IntPtr.Zero : JavaClasses.HandleOf(new List<T>(items).ToArray());
     }
 }

@@ -93,6 +93,20 @@ namespace Android.Runtime
             return peer;
         }
 
+        /// <summary>A Java array's elements as a new array of the element type: objects as their managed peers; null for none.</summary>
+        public static Array ArrayOf(IntPtr handle, Type elementType)
+        {
+            if (!(ObjectOf(handle) is Array source))
+                return null;
+            Array result = Array.CreateInstance(elementType, source.Length);
+            for (int i = 0; i < source.Length; i++)
+            {
+                object element = source.GetValue(i);
+                result.SetValue(element == null || elementType.IsInstanceOfType(element) ? element : PeerOf(HandleOf(element), elementType), i);
+            }
+            return result;
+        }
+
         public static IntPtr FindClass(string name)
         {
             lock (gate)

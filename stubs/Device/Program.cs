@@ -277,12 +277,13 @@ namespace Device
         }
 
         /// <summary>A view's text; a button without text goes by its picture (@ and the drawable's name):
-        /// its background, else a check box's button.</summary>
+        /// an image button's image, else its background, else a check box's button.</summary>
         private static string Label(View view)
         {
             var text = (view as TextView)?.Text;
-            var picture = view.BackgroundResourceId != 0 ? view.BackgroundResourceId : (view as CompoundButton)?.ButtonDrawableId ?? 0;
-            if (string.IsNullOrEmpty(text) && view is Button && picture != 0)
+            var picture = view is ImageButton image && image.ImageResourceId != 0 ? image.ImageResourceId
+                : view.BackgroundResourceId != 0 ? view.BackgroundResourceId : (view as CompoundButton)?.ButtonDrawableId ?? 0;
+            if (string.IsNullOrEmpty(text) && (view is Button || view is ImageButton) && picture != 0)
                 return "@" + view.Context.Resources.GetResourceEntryName(picture);
             return text;
         }

@@ -211,10 +211,14 @@ namespace Android.App
 
         private void Return(Activity finished)
         {
-            if (finished._caller == this && finished._requestCode >= 0)
-                OnActivityResult(finished._requestCode, finished._resultCode, finished._resultData);
+            // As on Android: restarted, then the result, then resumed unless the result finished it
+            // or started another activity on top.
             OnRestart();
             OnStart();
+            if (finished._caller == this && finished._requestCode >= 0)
+                OnActivityResult(finished._requestCode, finished._resultCode, finished._resultData);
+            if (IsFinishing || Current != this)
+                return;
             OnResume();
             LayOut(_contentView, Resources.DisplayMetrics.WidthPixels, Resources.DisplayMetrics.HeightPixels);
         }

@@ -1,5 +1,6 @@
 // Stand-in for Android.Views.View: a view keeps its id, tag, visibility, state, focus and
-// listeners; PerformClick fires Click as a tap would.
+// listeners; PerformClick fires Click as a tap would. Hiding a view that holds the focus (itself
+// or a child) clears it, as removing it from its parent does.
 using System;
 using System.Threading;
 using Android.Content;
@@ -15,6 +16,7 @@ namespace Android.Views
         private static int _nextGeneratedId = 1;
 
         private bool _focused;
+        private ViewStates _visibility;
         private IOnClickListener _clickListener;
 
         public View(Context context) { Context = context; }
@@ -25,7 +27,16 @@ namespace Android.Views
         public Context Context { get; private set; }
         public virtual int Id { get; set; } = NoId;
         public Java.Lang.Object Tag { get; set; }
-        public virtual ViewStates Visibility { get; set; }
+        public virtual ViewStates Visibility
+        {
+            get { return _visibility; }
+            set
+            {
+                _visibility = value;
+                if (value != ViewStates.Visible)
+                    ClearFocus();
+            }
+        }
         public virtual bool Enabled { get; set; } = true;
         public bool Focusable { get; set; } = true;
         public bool Clickable { get; set; }
@@ -148,12 +159,15 @@ namespace Android.Views
         {
             if (!Focusable || Visibility != ViewStates.Visible)
                 return false;
+            if (_focused)
+                return true;
             RootView.FindFocus()?.SetFocused(false);
             SetFocused(true);
             return true;
         }
 
-        public void ClearFocus() { if (_focused) SetFocused(false); }
+        /// <summary>Clears the focus of this view or of the child that holds it.</summary>
+        public void ClearFocus() { FindFocus()?.SetFocused(false); }
 
         private void SetFocused(bool focused)
         {

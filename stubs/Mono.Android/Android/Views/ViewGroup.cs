@@ -1,4 +1,5 @@
-// Stand-in for Android.Views.ViewGroup: a view that keeps its children in order.
+// Stand-in for Android.Views.ViewGroup: a view that keeps its children in order; a child removed
+// with the focus in it loses the focus.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -51,7 +52,10 @@ namespace Android.Views
         public virtual void RemoveView(View view)
         {
             if (_children.Remove(view))
+            {
+                view.ClearFocus();
                 view.Parent = null;
+            }
         }
 
         public void RemoveViewAt(int index) { RemoveView(_children[index]); }
@@ -59,7 +63,10 @@ namespace Android.Views
         public virtual void RemoveAllViews()
         {
             foreach (var child in _children)
+            {
+                child.ClearFocus();
                 child.Parent = null;
+            }
             _children.Clear();
         }
 

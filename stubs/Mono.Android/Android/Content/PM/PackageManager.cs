@@ -1,6 +1,9 @@
 // Stand-in for Android.Content.PM.PackageManager: the packages installed on the phone. Here that
-// is the app itself and whatever the host or a test lists in InstalledPackages.
+// is the app itself and whatever the host or a test lists in InstalledPackages. The app's version
+// comes from its AndroidManifest.xml, which its build copies beside the program.
 using System.Collections.Generic;
+using System.IO;
+using System.Xml.Linq;
 using Android.Runtime;
 
 namespace Android.Content.PM
@@ -26,7 +29,13 @@ namespace Android.Content.PM
         {
             if (packageName != _context.PackageName && !InstalledPackages.Contains(packageName))
                 throw new NameNotFoundException(packageName);
-            return new PackageInfo { PackageName = packageName };
+            return new PackageInfo { PackageName = packageName, VersionName = packageName == _context.PackageName ? ManifestVersionName() : null };
+        }
+
+        private static string ManifestVersionName()
+        {
+            var manifest = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "AndroidManifest.xml");
+            return File.Exists(manifest) ? XDocument.Load(manifest).Root.Attribute(XName.Get("versionName", "http://schemas.android.com/apk/res/android"))?.Value : null;
         }
 
         [Register("android/content/pm/PackageManager$NameNotFoundException", DoNotGenerateAcw = true)]

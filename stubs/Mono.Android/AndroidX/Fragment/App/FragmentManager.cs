@@ -3,7 +3,8 @@
 // its view is made by OnCreateView and put in the container view of the id it was added with, then
 // started and resumed with the host. Hide and show switch the view's visibility; remove runs the
 // lifecycle down and takes the view out. Transactions added to the back stack are undone by
-// PopBackStack, as back does.
+// PopBackStack, as back does; a fragment such a transaction removes loses only its view and stays
+// created until it comes back or its host is destroyed.
 using System.Collections.Generic;
 using System.Linq;
 using Android.Runtime;
@@ -46,7 +47,7 @@ namespace AndroidX.Fragment.App
             {
                 switch (op.Op)
                 {
-                    case FragmentTransaction.Op.Add: RemoveFragment(op.Fragment); break;
+                    case FragmentTransaction.Op.Add: RemoveFragment(op.Fragment, false); break;
                     case FragmentTransaction.Op.Remove: AddFragment(op.Fragment, op.ContainerId, op.Tag); break;
                     case FragmentTransaction.Op.Show: SetHidden(op.Fragment, true); break;
                     case FragmentTransaction.Op.Hide: SetHidden(op.Fragment, false); break;
@@ -74,7 +75,7 @@ namespace AndroidX.Fragment.App
                         foreach (var fragment in removed.Where(_added.Contains))
                         {
                             done.Add((FragmentTransaction.Op.Remove, fragment, fragment.Id, fragment.Tag));
-                            RemoveFragment(fragment);
+                            RemoveFragment(fragment, transaction.AddedToBackStack);
                         }
                         break;
                     case FragmentTransaction.Op.Show:
@@ -97,10 +98,10 @@ namespace AndroidX.Fragment.App
             MoveTo(fragment, _hostState);
         }
 
-        private void RemoveFragment(Fragment fragment)
+        private void RemoveFragment(Fragment fragment, bool kept)
         {
             fragment.IsRemoving = true;
-            MoveTo(fragment, Initializing);
+            MoveTo(fragment, kept ? System.Math.Min(_hostState, Created) : Initializing);
             _added.Remove(fragment);
         }
 
@@ -171,6 +172,8 @@ namespace AndroidX.Fragment.App
             _hostState = state;
             foreach (var fragment in _added.ToList())
                 MoveTo(fragment, state);
+            foreach (var op in _backStack.SelectMany(ops => ops).Where(op => op.Op == FragmentTransaction.Op.Remove && !_added.Contains(op.Fragment)))
+                MoveTo(op.Fragment, System.Math.Min(state, Created));
         }
 
         internal void DispatchSaveInstanceState(Android.OS.Bundle outState)

@@ -37,6 +37,15 @@ namespace MiveNia.Tests
         }
 
         [Fact]
+        public void ACheckedOutStopShowsDeparted()
+        {
+            // The first stop checked in, then out (no location fix: each answers with a warning).
+            var screen = LastScreen(StartTests.RunDevice("tap Sign in\nitem " + Row("Dispatch", false) + "\nitem 0\ntap Check in\ntap OK\ntap Check out\ntap OK\nquit\n"));
+
+            Assert.Matches(@"#0 1 - Delivery \|.*\| Departed short .*\| Check in\n", screen);
+        }
+
+        [Fact]
         public void OfflineALotTrackedLineOpensItsItemFulfillmentsBeingOnlineOnly()
         {
             // Sales documents, INV1001 (the third row), its HW-2001 line with lot LOT-2026-11.

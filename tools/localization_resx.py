@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """Writes 010's ResourceStrings.resx, ResourceMessages.resx and ResourceControls.resx: one entry
 per key its designers read, valued with the key's own words ("AddAComment" -> "Add a comment",
-"COL_CC_ID" -> "CC ID"). A digit inside a key ("Convert0ToQuote") becomes {0}; where callers pass
+"COL_CC_ID" -> "CC ID", "PrimaryCapitalized" -> "PRIMARY"). A digit inside a key ("Convert0ToQuote") becomes {0}; where callers pass
 string.Format more arguments than the words hold, "X" (or the end) takes the rest.
 
 usage: localization_resx.py [REPO]
@@ -30,6 +30,8 @@ def words(key):
         out += re.findall(r"[A-Z]{2,}s(?![a-z])|[A-Z]+(?=[A-Z][a-z])|[A-Z]?[a-z]+|[A-Z]+|\d+", part)
     if len(out) > 1 and out[-1] == "Formatted":
         out.pop()
+    if len(out) > 1 and out[-1] in ("Capitalized", "Captialized"):  # the words in capitals
+        return [w.upper() for w in out[:-1]]
     return [w if i == 0 or w.isdigit() or (len(w) > 1 and w.rstrip("s").isupper()) else w.lower() for i, w in enumerate(out)]
 
 

@@ -14,7 +14,7 @@ namespace MiveNia.Tests
             // Inventory, the drill (row 0), then its warehouses, purchases and (past "...") prices.
             var screens = StartTests.Screens("tap Sign in\nitem 4\nitem 0\ntap Warehouses\ntap Purchases\ntap ...\ntap Prices\nquit\n");
 
-            Assert.Contains("#0 HW-1001 | Qty on hand capitalized | Cordless drill 18V | 40", screens[3]);
+            Assert.Contains("#0 HW-1001 | QTY ON HAND | Cordless drill 18V | 40", screens[3]);
             Assert.StartsWith("== InventoryCard \"HW-1001\"", screens[4]);
             Assert.Contains("CaptionLabel \"38\"", screens[4]);
             Assert.Contains("#1 NORTH | On hand | 8 |", screens[5]);

@@ -101,6 +101,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
             {
                 totalAR = new CustomerAR();
                 totalAR.Vals.Period = "Total";
+                totalAR.Vals.Curr_Dec = dp.List.Select(ar => ar.Vals.Curr_Dec).FirstOrDefault();
                 dp.List.Add(totalAR);
                 // PageSize grows by one to make room for the added Total row.
                 dp.PageSize++;

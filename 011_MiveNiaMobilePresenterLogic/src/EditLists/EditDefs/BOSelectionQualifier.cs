@@ -185,7 +185,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<Location, Location_List>),
                 new DataFetcher(MobileService.SVC.GetLocationList),
                 Location.Cols.Location,
-                SelectionColumnDisplayType.ValueAndDescription,
+                SelectionColumnDisplayType.Description,
                 Location.Cols.Warehouse_Name,
                 true,
                 false);
@@ -217,7 +217,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<CheckBookMaster, CheckBookMaster_List>),
                 new DataFetcher(MobileService.SVC.GetCheckBookMasterList),
                 CheckBookMaster.Cols.Checkbook_ID,
-                SelectionColumnDisplayType.ValueAndDescription, 
+                SelectionColumnDisplayType.Description, 
                 CheckBookMaster.Cols.Description, 
                 false);
 
@@ -226,7 +226,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<CreditCardProcessor, CreditCardProcessor_List>),
                 new DataFetcher(MobileService.SVC.GetCreditCardProcessorList),
                 CreditCardProcessor.Cols.CC_Processor_ID,
-                SelectionColumnDisplayType.ValueAndDescription,
+                SelectionColumnDisplayType.Description,
                 CreditCardProcessor.Cols.CC_Processor_Name);
 
         public static BOSelectionQualifier CustomerCreditCardQualifier =>
@@ -234,7 +234,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<CustomerCreditCard, CustomerCreditCard_List>),
                 new DataFetcher(MobileService.SVC.GetCustomerCreditCardList),
                 CustomerCreditCard.Cols.CC_ID,
-                SelectionColumnDisplayType.ValueAndDescription,
+                SelectionColumnDisplayType.Description,
                 CustomerCreditCard.Cols.CC_Description);
 
         public static BOSelectionQualifier CreditCardQualifier =>
@@ -269,7 +269,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<ProspectClass, ProspectClass_List>),
                 new DataFetcher(MobileService.SVC.GetProspectClassList),
                 ProspectClass.Cols.Prospect_Class_ID,
-                SelectionColumnDisplayType.ValueAndDescription,
+                SelectionColumnDisplayType.Description,
                 ProspectClass.Cols.Prospect_Class
             );
 
@@ -278,7 +278,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<ProspectSource, ProspectSource_List>),
                 new DataFetcher(MobileService.SVC.GetProspectSourceList),
                 ProspectSource.Cols.Prospect_Source_ID,
-                SelectionColumnDisplayType.ValueAndDescription,
+                SelectionColumnDisplayType.Description,
                 ProspectSource.Cols.Prospect_Source
             );
 
@@ -291,7 +291,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditDefs
                 typeof(DataPuller<OpportunityStatus, OpportunityStatus_List>),
                 new DataFetcher(MobileService.SVC.GetOpportunityStatusList),
                 OpportunityStatus.Cols.Opportunity_Status_ID,
-                SelectionColumnDisplayType.ValueAndDescription,
+                SelectionColumnDisplayType.Description,
                 OpportunityStatus.Cols.Opportunity_Status,
                 true,
                 false,

@@ -29,6 +29,16 @@ namespace MiveNia.Tests
         }
 
         [Fact]
+        public void ProspectConvertedToACustomerOpensItsCustomerCard()
+        {
+            // Evergreen Landscaping's card, "Convert to customer" from its slide menu, a customer number.
+            var screens = StartTests.Screens("tap Sign in\nitem 6\nitem 0\nmenu Menu\nitem 2\ntype Customer Num EVER002\nmenu Save\ntap OK\nquit\n");
+
+            Assert.DoesNotContain(screens, s => s.Contains("error:"));
+            Assert.StartsWith("== CustomerCard \"Evergreen Landscaping\"", screens.Last());
+        }
+
+        [Fact]
         public void OpportunityCreatedOnAProspectOpensWithAnAddedLine()
         {
             // The prospect's opportunities tab creates one; its card opens for editing, where a line

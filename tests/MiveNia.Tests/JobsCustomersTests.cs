@@ -12,28 +12,30 @@ namespace MiveNia.Tests
         [Fact]
         public void CustomerSearchOpensTheCardWithItsTabs()
         {
-            // Customers, search "CASC", the one hit, then the AR tab and the Notes tab behind "...".
-            var screens = StartTests.Screens("tap Sign in\nitem 2\ntype search CASC\ntap SEARCH\nitem 0\ntap AR\ntap ...\ntap Notes\nquit\n");
+            // Customers, its search columns accepted, search "CASC", the one hit, then the AR tab and
+            // the Notes tab behind "...".
+            var screens = StartTests.Screens("tap Sign in\nitem 2\ntap SettingsImageButton\ntap Accept\ntype search CASC\ntap SEARCH\nitem 0\ntap AR\ntap ...\ntap Notes\nquit\n");
 
-            Assert.Contains("#0 CASCADE OFFICE INTERIORS | SR-MARK | CASCADE01", screens[5]);
-            Assert.DoesNotContain("ALDEN001", screens[5]);
-            Assert.StartsWith("== CustomerCard \"Cascade Office Interiors\"", screens[6]);
-            Assert.Contains("CaptionLabel \"PO Box 4410 Denver, CO 80217 USA\"", screens[6]);
-            Assert.Contains("CaptionLabel \"1,840.00\"", screens[7]);
-            Assert.Contains("TitleLabel \"Contract pricing on office chairs.\"", screens[9]);
+            Assert.Contains("#0 CASCADE OFFICE INTERIORS | SR-MARK | CASCADE01", screens[7]);
+            Assert.DoesNotContain("ALDEN001", screens[7]);
+            Assert.StartsWith("== CustomerCard \"Cascade Office Interiors\"", screens[8]);
+            Assert.Contains("CaptionLabel \"PO Box 4410 Denver, CO 80217 USA\"", screens[8]);
+            Assert.Contains("CaptionLabel \"1,840.00\"", screens[9]);
+            Assert.Contains("TitleLabel \"Contract pricing on office chairs.\"", screens[11]);
         }
 
         [Fact]
         public void NewCustomerIsSavedAndEdited()
         {
-            // Create customer from the list's slide menu, skip the contact: the new customer's card
-            // opens for editing, where its name is changed and saved; the list finds the new name.
-            var screens = StartTests.Screens("tap Sign in\nitem 2\nmenu Menu\nitem 13\ntype Customer Num EVER001\ntype Customer Name Evergreen Garden Center\nmenu Next\ntap Skip\n" +
+            // Create customer from the list's slide menu (its number typed before its class is picked
+            // and the class's defaults taken), skip the contact: the new customer's card opens for
+            // editing, where its name is changed and saved; the list finds the new name.
+            var screens = StartTests.Screens("tap Sign in\nitem 2\nmenu Menu\nitem 13\ntype Customer Num EVER001\ntap btnNext\nitem 0\ntap Yes\ntype Customer Name Evergreen Garden Center\nmenu Next\ntap Skip\n" +
                 "tap Customer Num\ntype Customer Name Evergreen Garden Centre\nmenu Accept\nmenu Save\nback\ntype search EVER\ntap SEARCH\nquit\n");
 
-            Assert.StartsWith("== CustomerCard \"Evergreen Garden Center\"", screens[9]);
-            Assert.StartsWith("== CustomerEditActivity \"Properties\"", screens[10]);
-            Assert.Contains("#0 EVERGREEN GARDEN CENTRE | EVER001", screens[16]);
+            Assert.StartsWith("== CustomerCard \"Evergreen Garden Center\"", screens[12]);
+            Assert.StartsWith("== CustomerEditActivity \"Properties\"", screens[13]);
+            Assert.Contains("#0 EVERGREEN GARDEN CENTRE | SR-ANNA | EVER001", screens[19]);
         }
 
         [Fact]

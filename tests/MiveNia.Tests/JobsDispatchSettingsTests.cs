@@ -29,11 +29,14 @@ namespace MiveNia.Tests
         [Fact]
         public void DispatchShowsTheDriversRouteAndItsStops()
         {
-            var screen = LastScreen(StartTests.RunDevice("tap Sign in\nitem " + Row("Dispatch", false) + "\nitem 0\nquit\n"));
+            // Then the first stop's document button.
+            var screens = StartTests.Screens("tap Sign in\nitem " + Row("Dispatch", false) + "\nitem 0\ntap @documents\nquit\n");
+            var screen = screens[4];
 
             Assert.StartsWith("== DispatchActivity \"Springfield morning\"", screen);
             Assert.Matches(@"#0 1 - Delivery \| Alden Hardware Supply \| ALDEN001 \|.*90 Industrial Park Rd", screen);
             Assert.Contains("#1 2 - Delivery", screen);
+            Assert.StartsWith("== SalesDocumentCard \"ORD1001\"", screens[5]);
         }
 
         [Fact]
@@ -70,14 +73,15 @@ namespace MiveNia.Tests
         {
             var settings = Row("Settings", true);
             var output = StartTests.RunDevice("tap Sign in\nmenu Menu\nitem " + settings + "\ntap checkbox\nback\nmenu Menu\nitem " + settings + "\n"
-                + "back\nmenu Menu\nitem " + Row("Accessory settings title", true) + "\ntap Zebra printer\nquit\n");
+                + "back\nmenu Menu\nitem " + Row("Accessory settings title", true) + "\ntap Zebra printer\ntap Print width\ntype Print width 576\nquit\n");
             var screens = Regex.Split(output, "^(?=== )", RegexOptions.Multiline);
 
-            var reopened = screens[screens.Length - 5];
+            var reopened = screens[screens.Length - 7];
             Assert.StartsWith("== SettingsEditActivity", reopened);
             Assert.Contains("CheckBox #checkbox (checked)", reopened);
             Assert.StartsWith("== AccessorySettingsActivity \"Zebra printer\"", screens.Last());
             Assert.Contains("Print width", screens.Last());
+            Assert.Contains("EditText \"576\"", screens.Last());
         }
     }
 }

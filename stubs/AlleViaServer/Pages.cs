@@ -22,6 +22,9 @@ namespace AlleViaServer
             ["GetUOfMScheduleDetailList"] = "UofmScheduleDetail",
             ["GetFullSystemReportList"] = "SystemReport",
             ["GetVendorItemsList"] = "VendorItem",
+            ["GetCustomerARMeasuresList"] = "CustomerARMeasure",
+            ["GetSalesDocumentHoldsList"] = "SalesDocumentHold",
+            ["GetRecentItems"] = "SalesLineSearch",
         };
 
         static string PageTable(string op) =>

@@ -78,7 +78,24 @@ namespace AlleViaServer
         public string ItemMaster_SaveUdfs() => ItemMaster_Save();
         public XElement ItemMasterSaveUdfs() => Result(Dto("ItemMasterXML", ItemMaster_Save()), PreScriptResult());
         public XElement Prospect_Save() => Result(Dto("BillToXML", null), Dto("ProspectXML", SaveXml("xmlProspect", "Prospect")), Dto("ShipToXML", null), PreScriptResult());
-        public XElement Prospect_SaveWithContact() => Prospect_Save();
+
+        /// <summary>The prospect, then its contact under the prospect's id, then the prospect again with the contact as its bill-to and ship-to.</summary>
+        public XElement Prospect_SaveWithContact()
+        {
+            lock (Db.Lock)
+            {
+                var prospect = Upsert(ParseBo(Request["xmlProspect"]), "Prospect");
+                var contact = Upsert(ParseBo(Request["xmlContact"]), "CRMContact", new Dictionary<string, object> { ["Prospect_ID"] = prospect["Prospect_ID"] });
+                string contactId = Convert.ToString(contact["Contact_ID"]);
+                prospect = Upsert(new XElement("Prospect"), "Prospect", new Dictionary<string, object>
+                {
+                    ["Prospect_ID"] = prospect["Prospect_ID"], ["Primary_Bill_To"] = contactId, ["Primary_Ship_To"] = contactId,
+                });
+                string contactXml = RowXml("CRMContact", contact).ToString(SaveOptions.DisableFormatting);
+                return Result(Dto("BillToXML", contactXml), Dto("ProspectXML", RowXml("Prospect", prospect).ToString(SaveOptions.DisableFormatting)),
+                    Dto("ShipToXML", contactXml), PreScriptResult());
+            }
+        }
         public string DispatchDriver_Save() => SaveXml("xmlDriver", "DispatchDriver");
         public string DispatchDriverSchedule_Save() => SaveXml("xmlDriverSchedule", "DispatchDriverSchedule");
         public string DispatchRouteStop_Save() => SaveXml("xmlRouteStop", "DispatchRouteStop");
@@ -138,7 +155,19 @@ namespace AlleViaServer
         public string SalesDocument_Save() => SaveWithLines("Xml_Sales_Document", "SalesDocument", "SalesLineItem", new[] { "Sales_Doc_Type", "Sales_Doc_Num" }, "Line_Num");
         public XElement SalesDocumentSave() => Result(Dto("LineUDFPreScriptResult", null), Dto("PostScriptMessage", null), Dto("PreScriptMessage", null),
             Dto("SalesDocumentXml", SalesDocument_Save()), PreScriptResult());
-        public XElement Opportunity_Save() => Result(Dto("OpportunityXML", SaveWithLines("xmlOpportunity", "Opportunity", "OpportunityLineItem", new[] { "Opportunity_ID" }, "Opportunity_Line_ID")),
-            PreScriptResult());
+        /// <summary>The opportunity with its lines, linked to the prospect or customer named with it.</summary>
+        public XElement Opportunity_Save()
+        {
+            lock (Db.Lock)
+            {
+                string xml = SaveWithLines("xmlOpportunity", "Opportunity", "OpportunityLineItem", new[] { "Opportunity_ID" }, "Opportunity_Line_ID");
+                var id = BoCols(XElement.Parse(xml))["Opportunity_ID"];
+                if (Request.Int("prospectIdToLink") > 0)
+                    Upsert(new XElement("OpportunityProspectLink"), null, new Dictionary<string, object> { ["Opportunity_ID"] = long.Parse(id), ["Prospect_ID"] = Request.Int("prospectIdToLink") });
+                if (!string.IsNullOrEmpty(Request["customerNumToLink"]))
+                    Upsert(new XElement("OpportunityCustomerLink"), null, new Dictionary<string, object> { ["Opportunity_ID"] = long.Parse(id), ["Customer_Num"] = Request["customerNumToLink"] });
+                return Result(Dto("OpportunityXML", xml), PreScriptResult());
+            }
+        }
     }
 }

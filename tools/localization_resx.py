@@ -1,8 +1,9 @@
 #!/usr/bin/env python3
 """Writes 010's ResourceStrings.resx, ResourceMessages.resx and ResourceControls.resx: one entry
 per key its designers read, valued with the key's own words ("AddAComment" -> "Add a comment",
-"COL_CC_ID" -> "CC ID", "PrimaryCapitalized" -> "PRIMARY"). A digit inside a key ("Convert0ToQuote") becomes {0}; where callers pass
-string.Format more arguments than the words hold, "X" (or the end) takes the rest.
+"COL_CC_ID" -> "CC ID", "PrimaryCapitalized" -> "PRIMARY"). A digit inside a key
+("Convert0ToQuote") becomes {0}; where callers pass string.Format more arguments than the words
+hold, "X" (or the end) takes the rest.
 
 usage: localization_resx.py [REPO]
 """

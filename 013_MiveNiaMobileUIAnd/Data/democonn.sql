@@ -80,8 +80,6 @@ INSERT INTO SystemSetting (Settings_Name, Settings, Changed_On, Changed_By) VALU
     <Non_Inventory_Item_Prefix>ZZ-</Non_Inventory_Item_Prefix>
     <Request_Timeout_Duration>20</Request_Timeout_Duration>
     <Should_Sync_Sales_Document_Audits>true</Should_Sync_Sales_Document_Audits>
-    <Appointment_Status_For_Checkin>Checked In</Appointment_Status_For_Checkin>
-    <Appointment_Status_For_Checkout>Completed</Appointment_Status_For_Checkout>
   </Mobile>
 </Settings>', '2026-11-02 09:00:00', 'demo');
 
@@ -111,6 +109,7 @@ INSERT INTO TabManagerTab (Tab_ID, Name, Description, Sequence, BO_Type, Tab_Typ
  (41, 'Tracking', 'Tracking numbers', 7, 1, 9, 'Admin', 1, 1, 1, 1),
  (42, 'UDFs', 'User-defined fields', 9, 1, 0, 'Admin', 1, 1, 1, 1),
  (8, 'Item', 'Line item', 0, 2, 1, 'Admin', 1, 1, 1, 1),
+ (43, 'Fulfillment', 'Lots and serial numbers', 1, 2, 2, 'Admin', 1, 1, 1, 0),
  (9, 'Item', 'Item details', 0, 3, 1, 'Admin', 1, 0, 0, 1),
  (10, 'Warehouses', 'Quantities by warehouse', 1, 3, 2, 'Admin', 1, 0, 0, 1),
  (11, 'Purchases', 'Vendor items', 2, 3, 3, 'Admin', 1, 0, 0, 1),
@@ -217,9 +216,9 @@ INSERT INTO UofmScheduleDetail (UOfM_Schedule, UOfM, Seq_Number, Equiv_UOfM, Equ
  ('BOX10', 'Box', 2, 'Each', 10, 10);
 
 INSERT INTO ItemMaster (Item_Number, Item_Description, Item_Short_Name, Item_Type, Current_Cost, List_Price, Item_Qty_Dec, Item_Curr_Dec, Item_Class_Code, UofM_Schedule, Price_Level, Price_Method, Purchasing_U_of_M, Selling_U_of_M, Item_Note, On_Hand, Allocated, Back_Ordered, Available, Ordered, Standard_Cost, Item_Blocked, Can_Backorder, Sales_Tax_Option, Item_Tracking_Option, Tax_Schedule, Item_ID, Cost, Average_Cost, Inactive, Item_Group, Valuation_Method) VALUES
- ('HW-1001', 'Cordless drill 18V', 'Drill 18V', 'Sales Inventory', 82.00, 129.99, 0, 2, 'TOOLS', 'EACH', 'RETAIL', 1, 'Each', 'Each', 'Comes with two batteries and a charger.', 40, 2, 0, 38, 20, 80.00, 0, 1, 1, 'Serial', 'IL-SALES', 1, 82.00, 81.50, 0, 'Power tools', 1),
+ ('HW-1001', 'Cordless drill 18V', 'Drill 18V', 'Sales Inventory', 82.00, 129.99, 0, 2, 'TOOLS', 'EACH', 'RETAIL', 1, 'Each', 'Each', 'Comes with two batteries and a charger.', 40, 2, 0, 38, 20, 80.00, 0, 1, 1, 'Serial Numbers', 'IL-SALES', 1, 82.00, 81.50, 0, 'Power tools', 1),
  ('HW-1002', 'Drill bit set, 20 pieces', 'Bit set 20', 'Sales Inventory', 11.20, 24.50, 0, 2, 'TOOLS', 'BOX10', 'RETAIL', 1, 'Box', 'Each', NULL, 250, 5, 0, 245, 0, 11.00, 0, 1, 1, 'None', 'IL-SALES', 2, 11.20, 11.10, 0, 'Accessories', 1),
- ('HW-2001', 'LED work light 40W', 'Work light', 'Sales Inventory', 31.00, 59.95, 0, 2, 'LIGHTING', 'EACH', 'RETAIL', 1, 'Each', 'Each', NULL, 75, 0, 0, 75, 0, 30.00, 0, 1, 1, 'Lot', 'IL-SALES', 3, 31.00, 30.80, 0, 'Lighting', 1),
+ ('HW-2001', 'LED work light 40W', 'Work light', 'Sales Inventory', 31.00, 59.95, 0, 2, 'LIGHTING', 'EACH', 'RETAIL', 1, 'Each', 'Each', NULL, 75, 0, 0, 75, 0, 30.00, 0, 1, 1, 'Lot Numbers', 'IL-SALES', 3, 31.00, 30.80, 0, 'Lighting', 1),
  ('OF-3001', 'Ergonomic office chair', 'Office chair', 'Sales Inventory', 190.00, 349.00, 0, 2, 'FURNITURE', 'EACH', 'RETAIL', 1, 'Each', 'Each', 'Adjustable lumbar support, five-year warranty.', 18, 4, 0, 14, 10, 185.00, 0, 1, 1, 'None', 'CO-SALES', 4, 190.00, 188.00, 0, 'Furniture', 1),
  ('OF-3002', 'Standing desk frame', 'Desk frame', 'Sales Inventory', 270.00, 499.00, 0, 2, 'FURNITURE', 'EACH', 'RETAIL', 1, 'Each', 'Each', NULL, 9, 2, 0, 7, 5, 265.00, 0, 1, 1, 'None', 'CO-SALES', 5, 270.00, 268.00, 0, 'Furniture', 1),
  ('MR-4001', 'Marine rope 50 ft', 'Rope 50ft', 'Sales Inventory', 17.50, 34.00, 0, 2, 'MARINE', 'EACH', 'RETAIL', 1, 'Each', 'Each', NULL, 120, 10, 0, 110, 0, 17.00, 0, 1, 1, 'None', 'FL-SALES', 6, 17.50, 17.40, 0, 'Marine', 1);
@@ -459,11 +458,11 @@ INSERT INTO SalesDocumentLookup (Sales_Doc_Type, Sales_Doc_Num, Sales_Doc_ID, Do
 
 INSERT INTO SalesLineItem (Sales_Doc_Type, Sales_Doc_Num, Line_Num, Component_Seq_Num, Source, Item_Number, Item_Description, UofM_Schedule, Unit_Of_Measure, Base_UofM, Unit_Cost, Unit_Price, Extended_Price, Quantity, Extended_Cost, Curr_Margin_Pct, Is_Non_Inventory, Is_Dropship,
   Qty_Fulfilled, Qty_To_Invoice, Curr_Cost, Qty_Allocated, Curr_Margin_Amt, Item_Tracking, Doc_ID, Qty_Avail, Tax_Schedule, Tax_Ammount, Seq, Item_ID, Ship_To_Address_Code, Item_Type, Warehouse_Code, Sales_Person_ID, Sales_Territory, Price_Level, Item_Curr_Dec, Item_Qty_Dec, Qty_Base_UofM, Qty_Remaining, Price_Source, Standard_Cost) VALUES
- ('ORDER', 'ORD1001', 16384, 0, 'Open', 'HW-1001', 'Cordless drill 18V', 'EACH', 'Each', 'Each', 82.00, 129.99, 259.98, 2, 164.00, 36.92, 0, 0, 0, 0, 82.00, 2, 95.98, 'Serial', 1, 30, 'IL-SALES', 16.25, 1, 1, 'WAREHOUSE', 'Sales Inventory', 'MAIN', 'SR-ANNA', 'NORTH', 'RETAIL', 2, 0, 1, 2, 'List', 80.00),
+ ('ORDER', 'ORD1001', 16384, 0, 'Open', 'HW-1001', 'Cordless drill 18V', 'EACH', 'Each', 'Each', 82.00, 129.99, 259.98, 2, 164.00, 36.92, 0, 0, 0, 0, 82.00, 2, 95.98, 'Serial Numbers', 1, 30, 'IL-SALES', 16.25, 1, 1, 'WAREHOUSE', 'Sales Inventory', 'MAIN', 'SR-ANNA', 'NORTH', 'RETAIL', 2, 0, 1, 2, 'List', 80.00),
  ('ORDER', 'ORD1001', 32768, 0, 'Open', 'HW-1002', 'Drill bit set, 20 pieces', 'BOX10', 'Each', 'Each', 11.20, 24.50, 122.50, 5, 56.00, 54.29, 0, 0, 0, 0, 11.20, 5, 66.50, 'None', 1, 245, 'IL-SALES', 7.66, 2, 2, 'WAREHOUSE', 'Sales Inventory', 'MAIN', 'SR-ANNA', 'NORTH', 'RETAIL', 2, 0, 1, 5, 'List', 11.00),
  ('QUOTE', 'QTE1001', 16384, 0, 'Open', 'OF-3001', 'Ergonomic office chair', 'EACH', 'Each', 'Each', 190.00, 349.00, 1396.00, 4, 760.00, 45.56, 0, 0, 0, 0, 190.00, 0, 636.00, 'None', 2, 14, 'CO-SALES', 40.48, 1, 4, 'PRIMARY', 'Sales Inventory', 'MAIN', 'SR-MARK', 'SOUTH', 'WHOLESALE', 2, 0, 1, 4, 'List', 185.00),
  ('QUOTE', 'QTE1001', 32768, 0, 'Open', 'OF-3002', 'Standing desk frame', 'EACH', 'Each', 'Each', 270.00, 499.00, 998.00, 2, 540.00, 45.89, 0, 0, 0, 0, 270.00, 0, 458.00, 'None', 2, 7, 'CO-SALES', 28.95, 2, 5, 'PRIMARY', 'Sales Inventory', 'MAIN', 'SR-MARK', 'SOUTH', 'WHOLESALE', 2, 0, 1, 2, 'List', 265.00),
- ('INVOICE', 'INV1001', 16384, 0, 'Open', 'HW-2001', 'LED work light 40W', 'EACH', 'Each', 'Each', 31.00, 59.95, 179.85, 3, 93.00, 48.29, 0, 0, 3, 3, 31.00, 3, 86.85, 'Lot', 3, 75, 'EXEMPT', 0, 1, 3, 'PRIMARY', 'Sales Inventory', 'MAIN', 'SR-ANNA', 'NORTH', 'RETAIL', 2, 0, 1, 0, 'List', 30.00),
+ ('INVOICE', 'INV1001', 16384, 0, 'Open', 'HW-2001', 'LED work light 40W', 'EACH', 'Each', 'Each', 31.00, 59.95, 179.85, 3, 93.00, 48.29, 0, 0, 3, 3, 31.00, 3, 86.85, 'Lot Numbers', 3, 75, 'EXEMPT', 0, 1, 3, 'PRIMARY', 'Sales Inventory', 'MAIN', 'SR-ANNA', 'NORTH', 'RETAIL', 2, 0, 1, 0, 'List', 30.00),
  ('ORDER', 'ORD1002', 16384, 0, 'Open', 'MR-4001', 'Marine rope 50 ft', 'EACH', 'Each', 'Each', 17.50, 34.00, 340.00, 10, 175.00, 48.53, 0, 0, 0, 0, 17.50, 10, 165.00, 'None', 4, 110, 'FL-SALES', 20.40, 1, 6, 'PRIMARY', 'Sales Inventory', 'NORTH', 'SR-MARK', 'SOUTH', 'WHOLESALE', 2, 0, 1, 10, 'List', 17.00);
 
 INSERT INTO SalesLineSearch (Sales_Doc_Type, Sales_Doc_Num, Line_Num, Component_Seq_Num, Source, Item_Number, Item_Description, Unit_Of_Measure, Unit_Cost, Extended_Cost, Unit_Price, Extended_Price, Quantity, Customer_Num, Customer, Doc_Date, Doc_ID, Sales_Person_ID, Sales_Person, Inactive, Item_ID, Is_Non_Inventory, Warehouse_Code)

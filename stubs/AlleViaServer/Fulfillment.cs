@@ -45,7 +45,7 @@ namespace AlleViaServer
             string serialLot = old?["Serial_Lot_Number"] as string ?? f["Serial_Lot_Number"];
             decimal qty = delete ? 0m : decimal.Parse(f["Qty"], CultureInfo.InvariantCulture);
             decimal change = qty - Convert.ToDecimal(old?["Qty"] ?? 0m);
-            if ((string)line["Item_Tracking"] == "Serial")
+            if (string.Equals(line["Item_Tracking"] as string, "Serial Numbers", StringComparison.OrdinalIgnoreCase))
                 Db.Execute("UPDATE InventorySerialNum SET Qty_Allocated = Qty_Allocated + @p0 WHERE Item_Number = @p1 AND Serial_Num = @p2 AND Location = @p3", change, line["Item_Number"], serialLot, line["Warehouse_Code"]);
             else
                 Db.Execute("UPDATE InventoryLotNum SET Qty_Allocated = Qty_Allocated + @p0, Qty_Available = Qty_Available - @p0 WHERE Item_Number = @p1 AND Lot_Num = @p2 AND Location = @p3", change, line["Item_Number"], serialLot, line["Warehouse_Code"]);

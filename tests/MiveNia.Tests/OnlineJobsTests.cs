@@ -13,6 +13,7 @@ using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using MiveNia.Mobile.PresenterLogic.Licensing;
 using MiveNia.Mobile.PresenterLogic.ListContainers;
 using MiveNia.Mobile.PresenterLogic.Misc;
+using MiveNia.Mobile.PresenterLogic.SaveHelpers;
 using MiveNia.Mobile.PresenterLogic.Web_References;
 using Xunit;
 
@@ -111,6 +112,33 @@ namespace MiveNia.Tests
             Assert.Contains("Please find your document attached.", mail);
             Assert.Contains("Content-Type: application/pdf", mail);
             Assert.Contains("filename=\"ORD1001.pdf\"", mail);
+        }
+
+        [Fact]
+        public void SerialPickedForAnOrderLineIsSavedOnTheLine()
+        {
+            // The tab manager's fulfillment tab lets the serial-tracked drill line of ORD1001 be fulfilled.
+            Utils.LoadTabManagerInfo();
+            var order = Utils.SetupDataPuller<SalesDocument, SalesDocument_List>(new SqlWhere(SalesDocument.Cols.Sales_Doc_Num, "=", "ORD1001"), MobileService.SVC.GetSalesDocumentList).GetAt(0);
+            var lineWhere = new SqlWhere(SalesLineItem.Cols.Sales_Doc_Num, "=", "ORD1001").And(SalesLineItem.Cols.Line_Num, "=", 16384);
+            var line = Utils.SetupDataPuller<SalesLineItem, SalesLineItem_List>(lineWhere, MobileService.SVC.GetSalesLineItemList).GetAt(0);
+            Assert.True(FulfillmentUtils.ShouldFulfillmentsBeAddable(order, line));
+
+            // The wizard's serial list, the second serial picked, the card's save of the changed fulfillments.
+            var serials = Utils.SetupDataPuller<InventorySerialNum, InventorySerialNum_List>(FulfillmentUtils.GetSerialSelectionSqlWhere(line, new string[0]), MobileService.SVC.GetSerialNumsList);
+            var fulfillments = new FulfillmentListContainer(order, line);
+            fulfillments.AddFulfillment(FulfillmentUtils.InitSerialFulfillment(line, serials.GetAt(1)));
+            var cached = new DualKeyDictionary<int, int, SalesLineLotNum_List>();
+            cached.Add(line.Vals.Line_Num, line.Vals.Component_Seq_Num, fulfillments.Fulfillments);
+            var saved = new SalesDocumentSaveHelper(order).SaveAndReloadSalesDocumentAndLines(serializedFulfillmentsToSave: FulfillmentUtils.GetChangedFulfillments(cached).Serialize());
+
+            Assert.True(saved.Succeeded, saved.Message);
+            var onServer = new FulfillmentListContainer(order, line);
+            onServer.RefreshDataAsync(CancellationToken.None).Wait();
+            Assert.Equal(new[] { "DRL18-000102 1" }, onServer.Fulfillments.Select(f => f.Vals.Serial_Lot_Number + " " + f.Vals.Qty.ToString("0")));
+            // The serial is allocated: the wizard no longer offers it.
+            var left = Utils.SetupDataPuller<InventorySerialNum, InventorySerialNum_List>(FulfillmentUtils.GetSerialSelectionSqlWhere(line, new string[0]), MobileService.SVC.GetSerialNumsList).List;
+            Assert.Equal(new[] { "DRL18-000101", "DRL18-000103" }, left.Select(n => n.Vals.Serial_Num));
         }
     }
 }

@@ -80,6 +80,8 @@ INSERT INTO SystemSetting (Settings_Name, Settings, Changed_On, Changed_By) VALU
     <Non_Inventory_Item_Prefix>ZZ-</Non_Inventory_Item_Prefix>
     <Request_Timeout_Duration>20</Request_Timeout_Duration>
     <Should_Sync_Sales_Document_Audits>true</Should_Sync_Sales_Document_Audits>
+    <Appointment_Status_For_Checkin>Checked In</Appointment_Status_For_Checkin>
+    <Appointment_Status_For_Checkout>Completed</Appointment_Status_For_Checkout>
   </Mobile>
 </Settings>', '2026-11-02 09:00:00', 'demo');
 

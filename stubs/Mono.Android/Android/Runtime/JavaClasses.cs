@@ -83,6 +83,8 @@ namespace Android.Runtime
             object target = ObjectOf(handle);
             if (target == null || type.IsInstanceOfType(target))
                 return target;
+            if (target is string text && type.IsAssignableFrom(typeof(Java.Lang.String)))
+                return new Java.Lang.String(text);
             lock (gate)
                 if (peers.TryGetValue(handle, out IJavaObject known) && type.IsInstanceOfType(known))
                     return known;

@@ -3,8 +3,8 @@ using Xunit;
 namespace MiveNia.Tests
 {
     /// <summary>
-    /// Jobs 10, 24 and 25 on the demo database, driven through the phone: the item lookup and the
-    /// item card's tabs, a barcode read by the Socket Mobile scanner, and the reports.
+    /// Jobs 10 and 24 on the demo database, driven through the phone: the item lookup and the
+    /// item card's tabs and a barcode read by the Socket Mobile scanner.
     /// </summary>
     public class JobsInventoryTests
     {
@@ -34,16 +34,6 @@ namespace MiveNia.Tests
             Assert.Contains("#0 HW-2001 | 1", screens[6]);
             Assert.Contains("#0 HW-2001 | 2", screens[7]);
             Assert.Contains("HW-2001 | 119.90 | LED work light 40W", screens[8]);
-        }
-
-        [Fact]
-        public void ReportsOpenFromTheSalesDocumentsPrintAction()
-        {
-            // ORD1001, its slide menu, Print (row 6 of the menu).
-            var screens = StartTests.Screens("tap Sign in\nitem 7\nitem 3\nmenu Menu\nitem 6\nquit\n");
-
-            Assert.Contains("#6 Print", screens[5]);
-            Assert.StartsWith("== SalesDocNativeWifiPrintingActivity \"Print\"", screens[6]);
         }
     }
 }

@@ -85,6 +85,18 @@ INSERT INTO SystemSetting (Settings_Name, Settings, Changed_On, Changed_By) VALU
   </Mobile>
 </Settings>', '2026-11-02 09:00:00', 'demo');
 
+-- PayFabric (online card payments): the gateway's address (the server program serves a stand-in of
+-- it under /payfabric/ on its own port) and this device's key.
+INSERT INTO SystemSetting (Settings_Name, Settings, Changed_On, Changed_By) VALUES
+ ('PayFabric', '<Settings>
+  <PayFabric>
+    <Transaction_URL>http://127.0.0.1:5501/payfabric/</Transaction_URL>
+    <Device_Key>DEMO-DEVICE-01</Device_Key>
+    <Device_Password>device-pass</Device_Password>
+    <Default_Gateway>EVO</Default_Gateway>
+  </PayFabric>
+</Settings>', '2026-11-02 09:00:00', 'demo');
+
 INSERT INTO CompanySetup (Row_ID, Currency, Next_Customer_Num, Primary_Customer_Addr_Code, Default_Warehouse, Default_Non_Inventory_Uofm, Company_Name, Contact_Person, Street_Address, City, State, Zip, Country, Phones, Email, Web_Site, Currency_Dec) VALUES
  (1, 'USD', 'CUST0001', 'PRIMARY', 'MAIN', 'Each', 'Demo Wholesale Co.', 'Dana Whitfield', '400 Commerce Way', 'Springfield', 'IL', '62701', 'USA', '217-555-0100', 'office@example.com', 'www.example.com', 2);
 

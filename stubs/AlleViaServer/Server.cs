@@ -39,6 +39,11 @@ namespace AlleViaServer
 
         void Handle(HttpListenerContext ctx)
         {
+            if (ctx.Request.Url.AbsolutePath.StartsWith(PayFabricGateway.Path))
+            {
+                new PayFabricGateway(_db).Handle(ctx);
+                return;
+            }
             int status = 200;
             XElement body;
             string op = "?";

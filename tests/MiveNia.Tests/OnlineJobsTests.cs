@@ -32,7 +32,7 @@ namespace MiveNia.Tests
             App.IsDemo = false;
             App.IsOffline = false;
             MobileService.SVC = new CredentialIncludingAlleViaService { Url = _server.Url, Credentials = new NetworkCredential("demo", "password"), Timeout = 60000 };
-            LicenseHandler.LicensedModules = new HashSet<string> { "SUB_Enterprise", "SalesDocumentEntry", "InventoryLookup" };
+            LicenseHandler.LicensedModules = new HashSet<string> { "SUB_Enterprise", "SalesDocumentEntry", "InventoryLookup", "SUB_Credit_Card_Processing" };
             PermissionsController.TryRefreshPermissions(false);
         }
 
@@ -139,6 +139,34 @@ namespace MiveNia.Tests
             // The serial is allocated: the wizard no longer offers it.
             var left = Utils.SetupDataPuller<InventorySerialNum, InventorySerialNum_List>(FulfillmentUtils.GetSerialSelectionSqlWhere(line, new string[0]), MobileService.SVC.GetSerialNumsList).List;
             Assert.Equal(new[] { "DRL18-000101", "DRL18-000103" }, left.Select(n => n.Vals.Serial_Num));
+        }
+
+        [Fact]
+        public void CardPaymentIsChargedAtTheGatewayAndRecordedOnTheDocument()
+        {
+            // The server serves the gateway on its own port: the settings' address, at this server's port.
+            PermissionsController.SetSystemSetting("Transaction_URL", $"http://127.0.0.1:{_server.Port}/payfabric/");
+            PayFabricUtils.ClearCachedValues();
+            Assert.True(PayFabricUtils.IsPayFabricEnabled);
+            var order = Utils.SetupDataPuller<SalesDocument, SalesDocument_List>(new SqlWhere(SalesDocument.Cols.Sales_Doc_Num, "=", "ORD1002"), MobileService.SVC.GetSalesDocumentList).GetAt(0);
+
+            // As the payment wizard: a PayFabric charge, the card typed in, then processed.
+            var payment = PaymentHelper.Instance.InitializePayFabricTransaction(order, Transaction_Types.Charge, Payment_Types.Payment, false).Result;
+            payment.Vals.Amount = 360.40m;
+            payment.Vals.Credit_Card_Number = "4111111111111111";
+            payment.Vals.Credit_Card_Expiration_Date = new DateTime(2030, 12, 1);
+            payment.Vals.Credit_Card_Cardholder_Name = "Carlos Mendez";
+            var result = PayFabricUtils.ProcessTransaction(payment, order);
+
+            Assert.True(result.Successful, result.Message);
+            Assert.True(((PayFabricPaymentProcessingResult)result).WasSavedToGP);
+            var kept = File.ReadAllText(Directory.GetFiles(Path.Combine(_server.DataFolder, "payfabric"), "*.json").Single());
+            Assert.Contains("\"Amount\":\"360.40\"", kept);
+            Assert.Contains("\"Customer\":\"DELTA001\"", kept);
+            Assert.Contains("\"Account\":\"XXXXXXXXXXXX1111\"", kept);
+            Assert.Contains("\"Status\":\"Approved\"", kept);
+            var payments = Utils.SetupDataPuller<PaymentSearch, PaymentSearch_List>(new SqlWhere(PaymentSearch.Cols.Sales_Doc_Num, "=", "ORD1002"), MobileService.SVC.GetPaymentSearchList).List;
+            Assert.Equal(new[] { "PF PAYMENT 360.40" }, payments.Select(x => x.Vals.Transaction_Type + " " + x.Vals.Amount.ToString("0.00")));
         }
     }
 }

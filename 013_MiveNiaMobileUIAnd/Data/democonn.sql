@@ -56,6 +56,7 @@ INSERT INTO SystemSecurity (Row_ID, Security_Group, Plugin_Name, Enabled, Flags,
   <obj Name="Available_Sales_Document_Columns_For_Edit" Value="Sales_Batch; Customer_PO_Num; Doc_Date; Req_Ship_Date; Payment_Terms; Shipping_Method; Sales_Person_ID; Location_Code; Price_Level; Sales_Territory; Tax_Schedule; Ship_To_Contact; Ship_To_Address_1; Ship_To_Address_2; Ship_To_City; Ship_To_State; Ship_To_Zip; Ship_To_Phone; Discount; Trade_Discount_Pct; Misc_Amt; Freight" />
   <obj Name="Available_Line_Item_Columns_For_Edit" Value="Quantity; Unit_Of_Measure; Unit_Price; Extended_Price; Price_Source; Item_Description; Comment; Markdown_Amount; Markdown_Pct; Warehouse_Code; Price_Level" />
   <obj Name="Can_Sign_Sales_Documents" Type="System.Boolean" Value="true" />
+  <obj Name="Can_Email_Reports" Type="System.Boolean" Value="true" />
   <obj Name="Can_Add_Fulfillments" Type="System.Boolean" Value="true" />
   <obj Name="Can_Add_And_Delete_Tracking_Numbers" Type="System.Boolean" Value="true" />
   <obj Name="Can_View_Price_List" Type="System.Boolean" Value="true" />
@@ -80,6 +81,7 @@ INSERT INTO SystemSetting (Settings_Name, Settings, Changed_On, Changed_By) VALU
     <Non_Inventory_Item_Prefix>ZZ-</Non_Inventory_Item_Prefix>
     <Request_Timeout_Duration>20</Request_Timeout_Duration>
     <Should_Sync_Sales_Document_Audits>true</Should_Sync_Sales_Document_Audits>
+    <Vendor_Item_Searching>true</Vendor_Item_Searching>
     <Appointment_Status_For_Checkin>Checked In</Appointment_Status_For_Checkin>
     <Appointment_Status_For_Checkout>Completed</Appointment_Status_For_Checkout>
   </Mobile>

@@ -12,6 +12,7 @@ namespace AlleViaServer
     /// Takes each POST, checks the "Authorization: user:password" header against the SystemUser rows
     /// (403 when they do not match), hands the request to <see cref="Operations"/> and writes its
     /// answer in an envelope, or a fault with HTTP 500.
+    /// Requests under /payfabric/ go to the PayFabric gateway stand-in (PayFabricGateway.cs).
     /// </summary>
     public class Server
     {

@@ -39,6 +39,8 @@ namespace MiveNia.Tests
         public void Dispose()
         {
             LicenseHandler.LicensedModules = null;
+            PayFabricUtils.ClearCachedValues();
+            Utils.ClearTabManager();
             MobileService.ResetSVC();
             _server.Dispose();
         }

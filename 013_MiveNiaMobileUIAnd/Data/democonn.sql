@@ -154,7 +154,24 @@ INSERT INTO TabManagerTab (Tab_ID, Name, Description, Sequence, BO_Type, Tab_Typ
  (53, 'Customers', 'Opportunity customers', 2, 8, 3, 'Admin', 1, 1, 1, 1),
  (54, 'Prospects', 'Opportunity prospects', 3, 8, 4, 'Admin', 1, 1, 1, 1),
  (55, 'Interactions', 'Opportunity interactions', 4, 8, 5, 'Admin', 1, 1, 1, 1),
- (56, 'Item', 'Opportunity line item', 0, 9, 1, 'Admin', 1, 1, 1, 1);
+ (56, 'Item', 'Opportunity line item', 0, 9, 1, 'Admin', 1, 1, 1, 1),
+ (57, 'UDFs', 'User-defined fields', 6, 3, 0, 'Admin', 1, 1, 1, 1),
+ (58, 'UDFs', 'User-defined fields', 2, 5, 0, 'Admin', 1, 1, 1, 1);
+
+-- The user-defined fields on the UDF tabs, which are also their definitions offline
+-- (OfflineUserfieldController): Field_Type names the UserFieldDataType, Label is the caption.
+INSERT INTO TabManagerAssignedUDF (UDFTab_ID, Tab_ID, Field_Name, Field_Type, Sequence, Can_View, Can_Edit, BO_Type, Disabled, Label, Read_Only) VALUES
+ (1, 21, 'Loyalty_Tier', 'ufString', 0, 1, 1, 4, 0, 'Loyalty tier', 0),
+ (2, 21, 'Store_Count', 'ufInteger', 1, 1, 1, 4, 0, 'Store count', 0),
+ (3, 21, 'Credit_Review_Date', 'ufDateTime', 2, 1, 1, 4, 0, 'Credit review date', 0),
+ (4, 58, 'Preferred_Contact_Time', 'ufString', 0, 1, 1, 5, 0, 'Preferred contact time', 0),
+ (5, 58, 'Last_Visit_Date', 'ufDateTime', 1, 1, 1, 5, 0, 'Last visit date', 0),
+ (6, 57, 'Shelf_Location', 'ufString', 0, 1, 1, 3, 0, 'Shelf location', 0),
+ (7, 57, 'Case_Pack', 'ufInteger', 1, 1, 1, 3, 0, 'Case pack', 0),
+ (8, 57, 'Next_Count_Date', 'ufDateTime', 2, 1, 1, 3, 0, 'Next count date', 0),
+ (9, 42, 'Delivery_Window', 'ufString', 0, 1, 1, 1, 0, 'Delivery window', 0),
+ (10, 42, 'Pallet_Count', 'ufInteger', 1, 1, 1, 1, 0, 'Pallet count', 0),
+ (11, 42, 'Requested_Date', 'ufDateTime', 2, 1, 1, 1, 0, 'Requested date', 0);
 
 -- Reference lists ---------------------------------------------------------------------------------
 

@@ -201,11 +201,19 @@ namespace Device
                     _scannerInRange = true;
                     SocketMobile.Capture.CaptureHelper.ReadBarcode(arg);
                     return "";
+                case "date":
+                    // The open dialog's date picker turns to the date (year-month-day).
+                    var picker = Find(null, v => v is DatePicker) as DatePicker;
+                    DateTime date;
+                    if (picker == null || !DateTime.TryParseExact(arg, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date))
+                        return "date takes YYYY-MM-DD while a date picker is open\n";
+                    picker.UpdateDate(date.Year, date.Month - 1, date.Day);
+                    return "";
                 case "swipe":
                     // A card is swiped on the UniMag reader plugged into the phone.
                     return JavaLibraries.UniMag.UniMagReader.Swipe(arg) ? "" : "no card reader waits for a swipe\n";
                 default:
-                    return "commands: screen, tap X, type FIELD TEXT, item N [LIST], menu [ITEM], scan TEXT, swipe TRACKDATA, back, quit\n";
+                    return "commands: screen, tap X, type FIELD TEXT, item N [LIST], menu [ITEM], date YYYY-MM-DD, scan TEXT, swipe TRACKDATA, back, quit\n";
             }
         }
 

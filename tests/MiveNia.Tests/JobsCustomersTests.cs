@@ -49,5 +49,17 @@ namespace MiveNia.Tests
             Assert.StartsWith("== CustomerEditActivity \"Properties\"", screens[15]);
             Assert.Matches("TextView #lblEditCaption \"User defined 1\"\n\\s+EditText #txtValue \"Gold tier\"", screens[15]);
         }
+
+        [Fact]
+        public void UdfTabListsTheDefinitionsAndKeepsAValue()
+        {
+            // Cascade's UDFs tab shows the demo's customer fields; Edit Customer, a value typed there
+            // and saved is shown again when the card is opened anew.
+            var screens = StartTests.Screens("tap Sign in\nitem 2\nitem 2\ntap ...\ntap UDFs\nmenu Menu\nitem 1\ntype Loyalty tier Gold\nmenu Save\nback\n" +
+                "item 2\ntap ...\ntap UDFs\nquit\n");
+
+            Assert.Matches("\"Loyalty tier\"\n.*\n.*\"Store count\"\n.*\n.*\"Credit review date\"", screens[6]);
+            Assert.Matches("\"Loyalty tier\"\n\\s+TextView #lblEditValue \"Gold\"", screens[14]);
+        }
     }
 }

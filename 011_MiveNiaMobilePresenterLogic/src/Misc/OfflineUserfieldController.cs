@@ -13,24 +13,25 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
     /// <summary>
     /// User-field values of records saved while offline, kept in the local database in
     /// OfflineUserfieldValue: one row a value, under the record's type and key. Line items of a
-    /// document are stored under the document's key, one set a line. The local database holds no
-    /// user-field definitions, so offline every definition list is empty.
+    /// document are stored under the document's key, one set a line. The definitions are the
+    /// user fields the tab manager assigns to the record's type (TabManagerAssignedUDF): Label is
+    /// the caption, Field_Type names the UserFieldDataType.
     /// </summary>
     public static class OfflineUserfieldController
     {
         private const string TableName = "OfflineUserfieldValue";
 
-        public static IEnumerable<UserfieldDTO> GetCustomerUserFields() => NoDefinitions();
-        public static IEnumerable<UserfieldDTO> GetContactUserFields() => NoDefinitions();
-        public static IEnumerable<UserfieldDTO> GetCRMContactUserFields() => NoDefinitions();
-        public static IEnumerable<UserfieldDTO> GetProspectUserFields() => NoDefinitions();
-        public static IEnumerable<UserfieldDTO> GetOpportunityUserFields() => NoDefinitions();
-        public static IEnumerable<UserfieldDTO> GetOpportunityLineItemUserFields() => NoDefinitions();
-        public static IEnumerable<UserfieldDTO> GetInteractionUserFields() => NoDefinitions();
-        public static IEnumerable<UserfieldDTO> GetItemMasterUserFields() => NoDefinitions();
-        public static IEnumerable<UserfieldDTO> GetSalesDocumentUserFields() => NoDefinitions();
-        public static IEnumerable<UserfieldDTO> GetSalesLineItemUserFields() => NoDefinitions();
-        public static IEnumerable<UserfieldDTO> GetPurchaseLineItemUserFields() => NoDefinitions();
+        public static IEnumerable<UserfieldDTO> GetCustomerUserFields() => LoadDefinitions(BO_Types.Customer);
+        public static IEnumerable<UserfieldDTO> GetContactUserFields() => LoadDefinitions(BO_Types.Customer_Addr);
+        public static IEnumerable<UserfieldDTO> GetCRMContactUserFields() => LoadDefinitions(BO_Types.CRM_Contact);
+        public static IEnumerable<UserfieldDTO> GetProspectUserFields() => LoadDefinitions(BO_Types.Prospect);
+        public static IEnumerable<UserfieldDTO> GetOpportunityUserFields() => LoadDefinitions(BO_Types.Opportunity);
+        public static IEnumerable<UserfieldDTO> GetOpportunityLineItemUserFields() => LoadDefinitions(BO_Types.Opportunity_Line_Item);
+        public static IEnumerable<UserfieldDTO> GetInteractionUserFields() => LoadDefinitions(BO_Types.Interaction);
+        public static IEnumerable<UserfieldDTO> GetItemMasterUserFields() => LoadDefinitions(BO_Types.Item_Master);
+        public static IEnumerable<UserfieldDTO> GetSalesDocumentUserFields() => LoadDefinitions(BO_Types.Sales_Document);
+        public static IEnumerable<UserfieldDTO> GetSalesLineItemUserFields() => LoadDefinitions(BO_Types.Sales_Line_Item);
+        public static IEnumerable<UserfieldDTO> GetPurchaseLineItemUserFields() => LoadDefinitions(BO_Types.Purchase_Line_Item);
 
         public static IEnumerable<UserfieldValueDTO> GetCustomerUserFieldValues(object customerNum) => LoadValues(BO_Types.Customer, customerNum).FirstOrDefault() ?? new List<UserfieldValueDTO>();
         public static IEnumerable<UserfieldValueDTO> GetGPContactUserFieldValues(object customerNum, object addressCode) => LoadValues(BO_Types.Customer_Addr, customerNum, addressCode).FirstOrDefault() ?? new List<UserfieldValueDTO>();
@@ -61,21 +62,40 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
         public static IEnumerable<UserfieldValueDTO> GetOpportunityLineItemUserFieldValues(object opportunityId, object lineId) =>
             LoadValues(BO_Types.Opportunity_Line_Item, opportunityId).FirstOrDefault(set => HasValue(set, OpportunityLineItem.Cols.Opportunity_Line_ID.Name, lineId)) ?? new List<UserfieldValueDTO>();
 
-        public static void SaveCustomerUserFieldValues(IEnumerable<UserfieldValueDTO> values, object customerNum) => SaveValues(new[] { values }, BO_Types.Customer, customerNum);
-        public static void SaveContactUserFieldValues(IEnumerable<UserfieldValueDTO> values, object customerNum, object addressCode) => SaveValues(new[] { values }, BO_Types.Customer_Addr, customerNum, addressCode);
-        public static void SaveCRMContactUserFieldValues(IEnumerable<UserfieldValueDTO> values, object contactId) => SaveValues(new[] { values }, BO_Types.CRM_Contact, contactId);
-        public static void SaveProspectUserFieldValues(IEnumerable<UserfieldValueDTO> values, object prospectId) => SaveValues(new[] { values }, BO_Types.Prospect, prospectId);
-        public static void SaveOpportunityUserFieldValues(IEnumerable<UserfieldValueDTO> values, object opportunityId) => SaveValues(new[] { values }, BO_Types.Opportunity, opportunityId);
-        public static void SaveInteractionUserFieldValues(IEnumerable<UserfieldValueDTO> values, object interactionId) => SaveValues(new[] { values }, BO_Types.Interaction, interactionId);
-        public static void SaveItemMasterUserFieldValues(IEnumerable<UserfieldValueDTO> values, object itemNum) => SaveValues(new[] { values }, BO_Types.Item_Master, itemNum);
-        public static void SaveGPSalesDocUserFieldValues(IEnumerable<UserfieldValueDTO> values, object docNum, object docType) => SaveValues(new[] { values }, BO_Types.Sales_Document, docNum, docType);
+        public static void SaveCustomerUserFieldValues(IEnumerable<UserfieldValueDTO> values, object customerNum) => SaveRecordValues(values, BO_Types.Customer, customerNum);
+        public static void SaveContactUserFieldValues(IEnumerable<UserfieldValueDTO> values, object customerNum, object addressCode) => SaveRecordValues(values, BO_Types.Customer_Addr, customerNum, addressCode);
+        public static void SaveCRMContactUserFieldValues(IEnumerable<UserfieldValueDTO> values, object contactId) => SaveRecordValues(values, BO_Types.CRM_Contact, contactId);
+        public static void SaveProspectUserFieldValues(IEnumerable<UserfieldValueDTO> values, object prospectId) => SaveRecordValues(values, BO_Types.Prospect, prospectId);
+        public static void SaveOpportunityUserFieldValues(IEnumerable<UserfieldValueDTO> values, object opportunityId) => SaveRecordValues(values, BO_Types.Opportunity, opportunityId);
+        public static void SaveInteractionUserFieldValues(IEnumerable<UserfieldValueDTO> values, object interactionId) => SaveRecordValues(values, BO_Types.Interaction, interactionId);
+        public static void SaveItemMasterUserFieldValues(IEnumerable<UserfieldValueDTO> values, object itemNum) => SaveRecordValues(values, BO_Types.Item_Master, itemNum);
+        public static void SaveGPSalesDocUserFieldValues(IEnumerable<UserfieldValueDTO> values, object docNum, object docType) => SaveRecordValues(values, BO_Types.Sales_Document, docNum, docType);
         public static void SaveGPSalesLineItemUserFieldValuesForDoc(IEnumerable<IEnumerable<UserfieldValueDTO>> lineValues, object docNum, object docType) => SaveValues(lineValues, BO_Types.Sales_Line_Item, docNum, docType);
         public static void SaveOpportunityLineItemUserFieldValuesForOpp(IEnumerable<IEnumerable<UserfieldValueDTO>> lineValues, object opportunityId) => SaveValues(lineValues, BO_Types.Opportunity_Line_Item, opportunityId);
 
         private static bool HasValue(List<UserfieldValueDTO> set, string fieldName, object value) =>
             set.Any(v => v.FieldName == fieldName && Convert.ToString(v.Value, CultureInfo.InvariantCulture) == Convert.ToString(value, CultureInfo.InvariantCulture));
 
-        private static IEnumerable<UserfieldDTO> NoDefinitions() => new List<UserfieldDTO>();
+        /// <summary>
+        /// One definition a field name, in the order of the assignments' Sequence; disabled ones
+        /// are left out.
+        /// </summary>
+        private static IEnumerable<UserfieldDTO> LoadDefinitions(BO_Types boType)
+        {
+            var assigned = new TabManagerAssignedUDF_List();
+            assigned.Load(new SqlWhere(TabManagerAssignedUDF.Cols.BO_Type, "=", boType) { OrderBy = "Sequence ASC" });
+
+            return assigned.Where(udf => !udf.Vals.Disabled)
+                .GroupBy(udf => udf.Vals.Field_Name)
+                .Select(field => new UserfieldDTO
+                {
+                    FieldName = field.Key,
+                    Caption = field.First().Vals.Label,
+                    FieldType = (UserFieldDataType)Enum.Parse(typeof(UserFieldDataType), field.First().Vals.Field_Type, true),
+                    FieldTypeSpecified = true
+                })
+                .ToList();
+        }
 
         private static SqliteDataConnection Connection
         {
@@ -107,6 +127,17 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                     Value = ParseValue((UserFieldDataType)Convert.ToInt32(row["Field_Type"]), row["Value"] as string)
                 }).ToList())
                 .ToList();
+        }
+
+        /// <summary>
+        /// Stores a record's values over those of the same fields; its other fields keep theirs, as
+        /// the saves hand only the changed values.
+        /// </summary>
+        private static void SaveRecordValues(IEnumerable<UserfieldValueDTO> values, BO_Types boType, params object[] keys)
+        {
+            var given = (values ?? Enumerable.Empty<UserfieldValueDTO>()).ToList();
+            var kept = (LoadValues(boType, keys).FirstOrDefault() ?? new List<UserfieldValueDTO>()).Where(v => given.All(g => g.FieldName != v.FieldName));
+            SaveValues(new[] { kept.Concat(given).ToList() }, boType, keys);
         }
 
         /// <summary>

@@ -99,6 +99,14 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers {
             get { return ItemMaster.Cols.Item_Number; }
         }
 
+        /// <summary>
+        /// The card saves only the item's user fields: the changed values, or null when there is no
+        /// user field edit helper.
+        /// </summary>
+        protected override SaveResult SaveAndDeserializeBO() {
+            return new PresenterLogic.SaveHelpers.ItemMasterSaveHelper(BO).SaveUdfsAndReloadItem(UdfEditHelper?.ChangedUserFieldValues.Values.ToArray());
+        }
+
         public bool ShowVendorInformation {
             get { return PermissionsController.GetSecurityPermission<bool>("Show_Vendor_Information_In_Properties", false); }
         }

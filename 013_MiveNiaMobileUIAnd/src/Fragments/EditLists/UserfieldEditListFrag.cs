@@ -135,12 +135,13 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists
             }
             set
             {
-                // Kept in step with Helper.ReadOnly so the next BuildHolders marks the cells
-                // correctly. If the helper does not exist yet, InitHelper applies the value later.
+                // Kept in step with Helper.ReadOnly, and the cells are drawn again for it. If the
+                // helper does not exist yet, InitHelper applies the value later.
                 this._isEditing = value;
                 if (this.Helper != null)
                 {
                     this.Helper.ReadOnly = !this._isEditing;
+                    this.Helper.UpdateUI();
                 }
             }
         }

@@ -272,11 +272,11 @@ namespace MiveNia.Mobile.UI.And.Activities
             settings.AddItem(ResourceControls.Settings, Resource.Drawable.appbar_settings, () => StartActivity(new Intent(this, typeof(EditLists.SettingsEditActivity))));
             settings.AddItem(ResourceControls.AccessorySettingsTitle, -1, () => StartActivity(new Intent(this, typeof(Accessories.AccessorySettingsActivity))));
             settings.AddItem(ResourceStrings.Errors, -1, () => StartActivity(new Intent(this, typeof(Exceptions.ExceptionListActivity))));
-            // Outside the demo: download the offline database and go offline, or push the offline changes and go online.
-            if (!Core.Framework.App.IsDemo && !Core.Framework.App.IsOffline)
-                settings.AddItem(ResourceControls.GoOffline, -1, () => new Sync.SyncToOfflineHelper(this, setOfflineOnFinish: true).PromptGoOffline());
-            else if (!Core.Framework.App.IsDemo)
+            // Outside the demo: push the offline changes and go online, or (where the user may) download the offline database and go offline.
+            if (!Core.Framework.App.IsDemo && Core.Framework.App.IsOffline)
                 settings.AddItem(ResourceControls.GoOnline, -1, () => new Sync.SyncToOnlineHelper(this).PromptSync(ResourceMessages.PushChangesToServerAndGoOnline, ResourceMessages.PromptToSyncAndGoOnline));
+            else if (!Core.Framework.App.IsDemo && PresenterLogic.Sync.Synchronization.CanGoOffline)
+                settings.AddItem(ResourceControls.GoOffline, -1, () => new Sync.SyncToOfflineHelper(this, setOfflineOnFinish: true).PromptGoOffline());
             categories.Add(settings);
 
             return categories;

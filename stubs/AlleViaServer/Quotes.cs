@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Xml.Linq;
 
 namespace AlleViaServer
@@ -43,10 +42,7 @@ namespace AlleViaServer
             {
                 if (req.TryGetValue("CustomerAddrXml", out var addr) && !string.IsNullOrWhiteSpace(addr))
                     Upsert(ParseBo(addr), "CustomerAddr", new Dictionary<string, object> { ["Customer_Num"] = customerNum });
-                string number = Db.Scalar("SELECT Next_Doc_Num FROM SalesDocType WHERE Sales_Doc_Type = 'QUOTE'") as string;
-                var digits = Regex.Match(number, @"\d+$");
-                Db.Execute("UPDATE SalesDocType SET Next_Doc_Num = @p0 WHERE Sales_Doc_Type = 'QUOTE'",
-                    number.Substring(0, digits.Index) + (long.Parse(digits.Value) + 1).ToString(new string('0', digits.Length)));
+                string number = TakeNextNumber("SalesDocType", "Next_Doc_Num", "Sales_Doc_Type", "QUOTE");
                 var lines = Db.Query("SELECT * FROM OpportunityLineItem WHERE Opportunity_ID = @p0 ORDER BY Line_Num", id);
                 decimal subTotal = lines.Sum(l => Convert.ToDecimal(l["Quantity"]) * Convert.ToDecimal(l["Unit_Price"]));
                 decimal misc = Convert.ToDecimal(opportunity["Misc_Charge"] ?? 0m);

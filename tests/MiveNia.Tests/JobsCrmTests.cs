@@ -39,6 +39,20 @@ namespace MiveNia.Tests
         }
 
         [Fact]
+        public void ProspectWithOneContactConvertsToACustomerBilledAndShippedToIt()
+        {
+            // A new prospect with one contact (the wizard's Add new), saved, then converted: the
+            // customer's card names the contact as bill-to and ship-to.
+            var screen = LastScreen("item 6\nmenu Menu\nitem 15\ntype Prospect Number P-0003\ntype Prospect Name Northwind Florists\nmenu Next\n"
+                + "tap Add new\ntype First Name Nora\ntype Last Name Wells\ntype City Salem\nmenu Next\nmenu Save\nmenu Save\n"
+                + "menu Menu\nitem 2\ntype Customer Num NORTH01\nmenu Save\ntap OK\n");
+
+            Assert.StartsWith("== CustomerCard \"Northwind Florists\"", screen);
+            Assert.Matches(@"HeaderLabel ""BILL TO""\n.*\n\s*TitleLabel ""Nora Wells""", screen);
+            Assert.Matches(@"HeaderLabel ""SHIP TO""\n.*\n\s*TitleLabel ""Nora Wells""", screen);
+        }
+
+        [Fact]
         public void OpportunityCreatedOnAProspectOpensWithAnAddedLine()
         {
             // The prospect's opportunities tab creates one; its card opens for editing, where a line

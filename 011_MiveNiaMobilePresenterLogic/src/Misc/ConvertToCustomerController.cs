@@ -263,27 +263,23 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 			}
 
 			if(contact.Vals.Contact_ID.ToString() == pros.Vals.Primary_Bill_To) {
-				// When a primary address exists and this contact is it, the contact keeps the
-				// "Primary" code and also takes the other roles; otherwise the later role label
-				// overwrites the earlier one.
-				if(String.IsNullOrWhiteSpace(pros.Vals.Primary_Address)
-				   || String.IsNullOrWhiteSpace(custAddr.Vals.Address_Code)) {
+				// A contact that already has a code (e.g. "Primary") keeps it and also takes the
+				// other roles, so every code the customer takes names this one address.
+				if(String.IsNullOrWhiteSpace(custAddr.Vals.Address_Code)) {
 					custAddr.Vals.Address_Code = ResourceStrings.BillingCapitalized;
 				}
 
 				cust.Vals.Primary_Bill_To_Addr_Code = custAddr.Vals.Address_Code;
 			}
 			if(contact.Vals.Contact_ID.ToString() == pros.Vals.Primary_Ship_To) {
-				if(String.IsNullOrWhiteSpace(pros.Vals.Primary_Address)
-				   || String.IsNullOrWhiteSpace(custAddr.Vals.Address_Code)) {
+				if(String.IsNullOrWhiteSpace(custAddr.Vals.Address_Code)) {
 					custAddr.Vals.Address_Code = ResourceStrings.ShippingCapitalized;
 				}
 
 				cust.Vals.Primary_Ship_To_Addr_Code = custAddr.Vals.Address_Code;
 			}
 			if(contact.Vals.Contact_ID.ToString() == pros.Vals.Statement_To) {
-				if(String.IsNullOrWhiteSpace(pros.Vals.Primary_Address)
-				   || String.IsNullOrWhiteSpace(custAddr.Vals.Address_Code)) {
+				if(String.IsNullOrWhiteSpace(custAddr.Vals.Address_Code)) {
 					custAddr.Vals.Address_Code = ResourceStrings.StatementCapitalized;
 				}
 

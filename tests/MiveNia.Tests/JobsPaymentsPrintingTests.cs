@@ -8,8 +8,8 @@ using Xunit;
 namespace MiveNia.Tests
 {
     /// <summary>
-    /// Jobs 13, 14 and 15 on the demo database, driven through the phone: a payment, a signature
-    /// and a printout of sales document ORD1002 (the first row of the sales documents).
+    /// Jobs 13, 14 and 15 on the demo database, driven through the phone: payments, a signature
+    /// and printouts of sales documents, mostly ORD1002 (the first row of the sales documents).
     /// </summary>
     public class JobsPaymentsPrintingTests
     {
@@ -28,6 +28,20 @@ namespace MiveNia.Tests
         }
 
         [Fact]
+        public void SecondPaymentOnADocumentHoldingPaymentsIsSaved()
+        {
+            // INV1001 (row 2) holds a payment; two cash payments in a row from its menu (Make payment,
+            // row 5; Cash, row 2), then its Payments tab.
+            var screens = StartTests.Screens("tap Sign in\nitem 7\nitem 2\nmenu Menu\nitem 5\nitem 2\ntype Amount 10\nmenu Save\ntap OK\n" +
+                "menu Menu\nitem 5\nitem 2\ntype Amount 20\nmenu Save\ntap OK\ntap ...\ntap Payments\nquit\n");
+
+            Assert.Contains("Successfully saved payment", screens[15]);
+            Assert.Contains("#0 CASH PAYMENT | 20.00 |", screens[18]);
+            Assert.Contains("#1 CASH PAYMENT | 10.00 |", screens[18]);
+            Assert.Contains("#2 Check | 179.85 |", screens[18]);
+        }
+
+        [Fact]
         public void CardSwipedOnTheDocumentFillsThePaymentPage()
         {
             // The card reader reads a card on the open document; the wizard asks Payment or Deposit, then
@@ -43,16 +57,19 @@ namespace MiveNia.Tests
         [Fact]
         public void PrintWritesTheDocumentAsPdf()
         {
-            // The card's Print (row 6) goes to the Android print service, which keeps the PDF.
+            // ORD1001's (row 3) Print (row 6) goes to the Android print service, which keeps the PDF;
+            // it bills Ruth Alden (left column) and ships to Joe Brandt (right column, x 350).
             var data = Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"));
             try
             {
-                StartTests.Screens("tap Sign in\nitem 7\nitem 0\nmenu Menu\nitem 6\nquit\n", data);
+                StartTests.Screens("tap Sign in\nitem 7\nitem 3\nmenu Menu\nitem 6\nquit\n", data);
 
-                var pdf = File.ReadAllText(Path.Combine(data, "printed", "ORD1002.pdf"));
+                var pdf = File.ReadAllText(Path.Combine(data, "printed", "ORD1001.pdf"));
                 Assert.StartsWith("%PDF-", pdf);
-                Assert.Contains("(ORD1002) Tj", pdf);
-                Assert.Contains("( MR-4001) Tj", pdf);
+                Assert.Contains("(ORD1001) Tj", pdf);
+                Assert.Contains("( HW-1001) Tj", pdf);
+                Assert.Matches(@"30 \d+ Td \(Ruth Alden\) Tj", pdf);
+                Assert.Matches(@"350 \d+ Td \(Joe Brandt\) Tj", pdf);
             }
             finally
             {

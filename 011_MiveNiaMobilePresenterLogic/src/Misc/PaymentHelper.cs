@@ -224,8 +224,6 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
         }
         #region Demo Things
 
-        private int _currSeq;
-
         public OperationResult<Payment> InitializePayment(SalesDocument sd, PaymentSearch existingTransaction, Payment_Methods paymentMethod, Transaction_Types transactionType, Payment_Types paymentType, bool didSwipe = false)
         {
             try {
@@ -433,16 +431,19 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 
         public PaymentProcessingResult ProcessDemoPayment(Payment payment, SalesDocument sd)
         {
-            // Seq_Num counts from 0 within this helper instance and increases by one per demo
-            // payment. PayerName is the cardholder only for Credit; every other payment, cash
+            // Seq_Num is one past the highest the document's stored payments hold (0 for the
+            // first). PayerName is the cardholder only for Credit; every other payment, cash
             // included, gets CHECK_TAG.
+            var stored = new PaymentSearch_List();
+            stored.Load(new SqlWhere(PaymentSearch.Cols.Sales_Doc_Num, "=", sd.Vals.Sales_Doc_Num)
+                .And(PaymentSearch.Cols.Sales_Doc_Type, "=", sd.Vals.Sales_Doc_Type));
             new PaymentSearch
             {
                 Vals =
                 {
                     Sales_Doc_Num = sd.Vals.Sales_Doc_Num,
                     Sales_Doc_Type = sd.Vals.Sales_Doc_Type,
-                    Seq_Num = _currSeq++,
+                    Seq_Num = stored.Select(p => p.Vals.Seq_Num).DefaultIfEmpty(-1).Max() + 1,
                     Transaction_Type = this.GetPaymentSearchTransactionType(payment),
                     Amount = payment.Vals.Amount,
                     Date = DateTime.Now,

@@ -230,8 +230,8 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 SalesLineItemsPerPage.Count - 1), 
             true);                        
 
-            // The ship-to block prints the bill-to address text, at the same Y as the bill-to box.
-            var spaceSep = this._doc.Vals.Bill_To_Addr_Compiled.Replace("\r", "").Split('\n');
+            // The ship-to block prints the ship-to address text, at the same Y as the bill-to box.
+            var spaceSep = this._doc.Vals.Ship_To_Addr_Compiled.Replace("\r", "").Split('\n');
             if (!spaceSep.Any())
             {
                 return;

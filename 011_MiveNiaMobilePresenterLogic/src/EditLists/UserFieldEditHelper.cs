@@ -157,9 +157,10 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists
                         udv.FieldType = uf.Value.FieldType;
 
                         var type = uf.Value.FieldType.GetMappedDataType();
+                        // A date without a value is the empty date (1 Jan 1900), which shows blank.
                         if (type.IsValueType)
                         {
-                            udv.Value = Activator.CreateInstance(type);
+                            udv.Value = type == typeof(DateTime) ? new DateTime(1900, 1, 1) : Activator.CreateInstance(type);
                         }
                         else if (type == typeof(string))
                         {
@@ -193,7 +194,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists
         private void InitUserFieldValuesFromMetadata()
         {
             // Only fields without a value get one, so values already present are kept. Value types
-            // default to their zero value, such as 0, false or DateTime.MinValue. Strings get ""
+            // default to their zero value, such as 0 or false, dates to 1 Jan 1900. Strings get ""
             // and byte arrays get an empty array.
             UserFields.Where(uf => !UserFieldValues.ContainsKey(uf.Key)).ToList().ForEach(uf =>
             {
@@ -204,7 +205,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists
                 var type = uf.Value.FieldType.GetMappedDataType();
                 if (type.IsValueType)
                 {
-                    udv.Value = Activator.CreateInstance(type);
+                    udv.Value = type == typeof(DateTime) ? new DateTime(1900, 1, 1) : Activator.CreateInstance(type);
                 }
                 else if (type == typeof(string))
                 {

@@ -363,11 +363,12 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             return this._helper.BO.CanEditDoc();
         }
 
-        // Raised by the details fragment when edit mode changes. The card mirrors that state and
-        // re-checks whether the document now needs a signature.
+        // Raised by the details fragment when edit mode changes. The card mirrors that state and its
+        // Save (as editing from its menu does) and re-checks whether the document now needs a signature.
         private void IsEditingChanged(object sender, bool value)
         {
             this._isEditing = value;
+            this.ToggleSaveButtonVisibility(value);
 
             if (this._isEditing && this._helper.BO != null)
             {

@@ -99,12 +99,9 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists.Holders
             base.DefOnRefreshUI(sender, editDefUpdateEventargs);
             if (_txtDate != null)
             {
-                // For the unset date the text is left untouched, so whatever was shown before
-                // stays.
-                if (_def.Value.Year != 1900 || _def.Value.Month != 1 || _def.Value.Day != 1)
-                {
-                    _txtDate.Text = _def.Value.ToShortDateString();
-                }
+                // The unset date shows blank.
+                _txtDate.Text = _def.Value.Year != 1900 || _def.Value.Month != 1 || _def.Value.Day != 1
+                    ? _def.Value.ToShortDateString() : string.Empty;
             }
         }
     }

@@ -216,11 +216,11 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
 
         /// <summary>
         /// Saves the document with its lines, sending only the changed user field values, or null
-        /// when there is no user field edit helper.
+        /// when there is no user field edit helper, and the changed fulfillments the card collected.
         /// </summary>
         protected override SaveResult SaveAndDeserializeBO()
         {
-            return new PresenterLogic.SaveHelpers.SalesDocumentSaveHelper(BO).SaveAndReloadSalesDocumentAndLines(UdfEditHelper?.ChangedUserFieldValues.Values.ToArray());
+            return new PresenterLogic.SaveHelpers.SalesDocumentSaveHelper(BO).SaveAndReloadSalesDocumentAndLines(UdfEditHelper?.ChangedUserFieldValues.Values.ToArray(), serializedFulfillmentsToSave: SerializedFulfillmentsToSave);
         }
 
         public override void SaveBO()

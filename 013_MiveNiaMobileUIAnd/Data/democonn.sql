@@ -18,7 +18,9 @@ INSERT INTO SystemUserExtended (User_Name, Warehouse_GP, Sales_Person_ID_GP, Dis
 INSERT INTO SystemInfo (Row_ID, Site_Name, SystemUser_Exists) VALUES (1, 'Demo', 1);
 
 -- PermissionsController reads every obj of the group's rows; OfflineMappedUtils reads the
--- 'Access Security' row for workflows, edit batches and edit columns.
+-- 'Access Security' row for workflows, edit batches and edit columns. A list (IsArray) holds each
+-- enum member by its place: payment methods 1 card, 2 check, 3 cash, 4 PayFabric; transaction types
+-- 1 authorization, 2 capture, 3 charge, 4 void, 5 credit, 6 manual.
 INSERT INTO SystemSecurity (Row_ID, Security_Group, Plugin_Name, Enabled, Flags, Advanced_Security) VALUES
  (1, 'Admin', 'Access Security', 1, '', '<Security>
   <obj Name="Can_View_Prospects" Type="System.Boolean" Value="true" />
@@ -58,6 +60,10 @@ INSERT INTO SystemSecurity (Row_ID, Security_Group, Plugin_Name, Enabled, Flags,
   <obj Name="Can_Sign_Sales_Documents" Type="System.Boolean" Value="true" />
   <obj Name="Can_Email_Reports" Type="System.Boolean" Value="true" />
   <obj Name="Can_Add_Fulfillments" Type="System.Boolean" Value="true" />
+  <obj Name="Available_Payment_Methods_On_Orders"><Values IsArray="yes"><Value Value="1" /><Value Value="2" /><Value Value="3" /><Value Value="4" /></Values></obj>
+  <obj Name="Available_Payment_Methods_On_Invoices"><Values IsArray="yes"><Value Value="1" /><Value Value="2" /><Value Value="3" /><Value Value="4" /></Values></obj>
+  <obj Name="Available_Transaction_Types_On_Orders"><Values IsArray="yes"><Value Value="1" /><Value Value="2" /><Value Value="3" /><Value Value="4" /><Value Value="5" /><Value Value="6" /></Values></obj>
+  <obj Name="Available_Transaction_Types_On_Invoices"><Values IsArray="yes"><Value Value="2" /><Value Value="3" /><Value Value="4" /><Value Value="5" /><Value Value="6" /></Values></obj>
   <obj Name="Can_Add_And_Delete_Tracking_Numbers" Type="System.Boolean" Value="true" />
   <obj Name="Can_View_Price_List" Type="System.Boolean" Value="true" />
   <obj Name="Can_View_Margins" Type="System.Boolean" Value="true" />

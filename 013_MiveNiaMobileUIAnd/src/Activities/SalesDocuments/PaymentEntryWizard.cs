@@ -197,7 +197,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
 				if (availablePaymentMethods.Contains(Payment_Methods.Nodus_PayFabric))
 				{
-					if (AvailableTransactionTypes(Payment_Methods.Nodus_PayFabric).Any() == false)
+					if (!PayFabricUtils.IsPayFabricEnabled || AvailableTransactionTypes(Payment_Methods.Nodus_PayFabric).Any() == false)
 					{
 						availablePaymentMethods.Remove(Payment_Methods.Nodus_PayFabric);
 					}

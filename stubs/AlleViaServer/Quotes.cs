@@ -26,21 +26,24 @@ namespace AlleViaServer
         /// A quote of the user's Opportunity_Sales_Doc_ID for the customer, numbered by the quote type's
         /// next number, a line for each of the opportunity's lines; the opportunity takes the status
         /// Convert_Opportunity_Status names. A new contact address sent with it is saved for the
-        /// customer. Prospects are not converted here: the customer is needed.
+        /// customer. A prospect sent in place of a customer first becomes one (CustomerOfProspect).
         /// </summary>
         public XElement ConvertOpportunityToQuote()
         {
             var req = Request.Element("request").Elements().ToDictionary(e => e.Name.LocalName, e => (string)e.Attribute(Request.Xsi + "nil") == "true" ? null : e.Value);
             int id = int.Parse(req["OpportunityId"]);
             req.TryGetValue("CustomerNum", out var customerNum);
+            req.TryGetValue("CustomerAddrXml", out var addr);
             var opportunity = Db.Query("SELECT * FROM Opportunity WHERE Opportunity_ID = @p0", id).FirstOrDefault();
-            var customer = Db.Query("SELECT * FROM Customer WHERE Customer_Num = @p0", customerNum).FirstOrDefault();
-            if (opportunity == null || customer == null)
-                return Result(Dto("Message", opportunity == null ? "No opportunity " + id + "." : "The opportunity's company is not a customer."),
-                    Dto("SalesDocXml", null), Dto("Successful", false));
             lock (Db.Lock)
             {
-                if (req.TryGetValue("CustomerAddrXml", out var addr) && !string.IsNullOrWhiteSpace(addr))
+                if (opportunity != null && string.IsNullOrEmpty(customerNum) && req.TryGetValue("ProspectId", out var prospectId) && prospectId != null)
+                    customerNum = CustomerOfProspect(int.Parse(prospectId), string.IsNullOrWhiteSpace(addr) ? null : ParseBo(addr));
+                var customer = Db.Query("SELECT * FROM Customer WHERE Customer_Num = @p0", customerNum).FirstOrDefault();
+                if (opportunity == null || customer == null)
+                    return Result(Dto("Message", opportunity == null ? "No opportunity " + id + "." : "The opportunity's company is not a customer."),
+                        Dto("SalesDocXml", null), Dto("Successful", false));
+                if (!string.IsNullOrWhiteSpace(addr))
                     Upsert(ParseBo(addr), "CustomerAddr", new Dictionary<string, object> { ["Customer_Num"] = customerNum });
                 string number = TakeNextNumber("SalesDocType", "Next_Doc_Num", "Sales_Doc_Type", "QUOTE");
                 var lines = Db.Query("SELECT * FROM OpportunityLineItem WHERE Opportunity_ID = @p0 ORDER BY Line_Num", id);
@@ -73,6 +76,28 @@ namespace AlleViaServer
                 xml.Add(new XElement("LineItems", XElement.Parse(PageXml("SalesLineItem", saved, saved.Count))));
                 return Result(Dto("Message", null), Dto("SalesDocXml", xml.ToString(SaveOptions.DisableFormatting)), Dto("Successful", true));
             }
+        }
+
+        /// <summary>
+        /// The prospect made a customer, numbered as GetNextCustomerNum numbers one: its name (its number
+        /// when it has none), sales person and territory, the contact sent its main, bill-to and ship-to
+        /// address; the prospect becomes historical, naming the customer. Null when there is no such prospect.
+        /// </summary>
+        string CustomerOfProspect(int prospectId, XElement contact)
+        {
+            var prospect = Db.Query("SELECT * FROM Prospect WHERE Prospect_ID = @p0", prospectId).FirstOrDefault();
+            if (prospect == null) return null;
+            string number = GetNextCustomerNum(), name = prospect["Prospect_Name"] as string;
+            string code = contact == null ? null : BoCols(contact).TryGetValue("Address_Code", out var c) ? c : null;
+            Upsert(new XElement("Customer"), null, new Dictionary<string, object>
+            {
+                ["Customer_Num"] = number, ["Customer_Name"] = string.IsNullOrWhiteSpace(name) ? prospect["Prospect_Number"] : name,
+                ["Sales_Person_ID"] = prospect["Sales_Person_ID"], ["Sales_Territory"] = prospect["Sales_Territory"],
+                ["Main_Addr_Code"] = code, ["Primary_Bill_To_Addr_Code"] = code, ["Primary_Ship_To_Addr_Code"] = code,
+                ["Created_On"] = DateTime.Now, ["Changed_On"] = DateTime.Now,
+            });
+            Upsert(new XElement("Prospect"), null, new Dictionary<string, object> { ["Prospect_ID"] = prospectId, ["Historical"] = true, ["Customer_Num"] = number });
+            return number;
         }
     }
 }

@@ -138,18 +138,30 @@ namespace AlleViaServer
                 var parent = parentKeys.ToDictionary(k => k, k => header[k]);
                 foreach (var line in bo.Element("LineItems")?.Elements().FirstOrDefault()?.Elements() ?? Enumerable.Empty<XElement>())
                     Upsert(line, lineTable, parent);
-                string where = string.Join(" AND ", parentKeys.Select((k, i) => "[" + k + "] IS @p" + i));
+                string where = ParentWhere(parentKeys);
                 var args = parentKeys.Select(k => header[k]).ToList();
                 foreach (var seq in ((string)bo.Element("LinesToDelete") ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     var lineArgs = args.Concat(new[] { DbValue(Db.ColumnNamed(lineTable, lineKey), seq) }).ToArray();
                     Db.Execute("DELETE FROM [" + lineTable + "] WHERE " + where + " AND [" + lineKey + "] = @p" + args.Count, lineArgs);
                 }
-                var lines = Db.Query("SELECT * FROM [" + lineTable + "] WHERE " + where + " ORDER BY [" + lineKey + "]", args.ToArray());
-                var xml = RowXml(table, header);
-                xml.Add(new XElement("LineItems", XElement.Parse(PageXml(lineTable, lines, lines.Count))));
-                return xml.ToString(SaveOptions.DisableFormatting);
+                return WithLines(table, header, lineTable, parentKeys, lineKey).ToString(SaveOptions.DisableFormatting);
             }
+        }
+
+        static string ParentWhere(string[] parentKeys) => string.Join(" AND ", parentKeys.Select((k, i) => "[" + k + "] IS @p" + i));
+
+        /// <summary>The rows of the line table under the header's key columns, in the line key's order.</summary>
+        protected List<Dictionary<string, object>> LinesOf(Dictionary<string, object> header, string lineTable, string[] parentKeys, string lineKey) =>
+            Db.Query("SELECT * FROM [" + lineTable + "] WHERE " + ParentWhere(parentKeys) + " ORDER BY [" + lineKey + "]", parentKeys.Select(k => header[k]).ToArray());
+
+        /// <summary>The header's XML with its lines in LineItems, as the documents' Deserialize reads them.</summary>
+        protected XElement WithLines(string table, Dictionary<string, object> header, string lineTable, string[] parentKeys, string lineKey)
+        {
+            var lines = LinesOf(header, lineTable, parentKeys, lineKey);
+            var xml = RowXml(table, header);
+            xml.Add(new XElement("LineItems", XElement.Parse(PageXml(lineTable, lines, lines.Count))));
+            return xml;
         }
 
         public string SalesDocument_Save() => SaveWithLines("Xml_Sales_Document", "SalesDocument", "SalesLineItem", new[] { "Sales_Doc_Type", "Sales_Doc_Num" }, "Line_Num");

@@ -24,6 +24,15 @@ namespace MiveNia.Tests
         }
 
         [Fact]
+        public void EditedPropertiesApplyToTheDocument()
+        {
+            // ORD1001 in edit mode (the card's menu), its Properties screen, a new PO number accepted.
+            var screens = StartTests.Screens("tap Sign in\nitem 7\nitem 3\nmenu Menu\nitem 1\ntap PROPERTIES\ntype Customer PO Num PO-99999\nmenu Accept\nquit\n");
+
+            Assert.Contains("Customer PO Num | PO-99999", screens[screens.Length - 1]);
+        }
+
+        [Fact]
         public void WorkflowBatchListsItsDocuments()
         {
             // Alle via: the workflows, the order workflow's batches, the ORDERS batch's documents.

@@ -1527,13 +1527,13 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
 			var localSettingsKey = data.GetStringExtra("boInLocalSettingsKey");
 			var documentSerialized = LocalSettingsController.GetString(localSettingsKey, string.Empty);
 			LocalSettingsController.Remove(localSettingsKey);
-			// The serialised document is read as XML, and its number is taken from
-			// Root/Columns/<Sales_Doc_Num>; the null checks allow for a missing element.
+			// The serialised document is read as XML, and its number is taken from the root's
+			// <Col N="Sales_Doc_Num">; the null checks allow for a missing element.
 			var extractedDocumentNumber =
 				XDocument.Parse(documentSerialized)?
 				         .Root?
-				         .Element("Columns")?
-				         .Element(SalesDocument.Cols.Sales_Doc_Num.Name)?
+				         .Elements("Col")
+				         .FirstOrDefault(c => (string)c.Attribute("N") == SalesDocument.Cols.Sales_Doc_Num.Name)?
 				         .Value;
 
 			//The document could have changed, so we want to reconcile this.

@@ -67,9 +67,7 @@ namespace AlleViaServer
         public string Customer_Save() => SaveXml("xmlCustomer", "Customer");
         public XElement CustomerSave() => Result(Dto("CustomerXml", Customer_Save()), PreScriptResult());
         public string Contact_Save() => SaveXml("xmlContact");
-        public string ContactSaveWithUDFs() => SaveXml("xmlContact");
         public XElement ContactSave() => Result(Dto("ContactXml", SaveXml("xmlContact")), PreScriptResult());
-        public XElement ContactSaveAndCopyUDFs() => ContactSave();
         public string CRMContact_Save() => SaveXml("xmlContact", "CRMContact");
         public XElement CRMContactSave() => Result(Dto("CRMContactXml", CRMContact_Save()), PreScriptResult());
         public string GenericInteraction_Save() => SaveXml("xmlInteraction", "Interaction");
@@ -77,7 +75,7 @@ namespace AlleViaServer
         public string ItemMaster_Save() => SaveXml("xmlItem", "ItemMaster");
         public string ItemMaster_SaveUdfs() => ItemMaster_Save();
         public XElement ItemMasterSaveUdfs() => Result(Dto("ItemMasterXML", ItemMaster_Save()), PreScriptResult());
-        public XElement Prospect_Save() => Result(Dto("BillToXML", null), Dto("ProspectXML", SaveXml("xmlProspect", "Prospect")), Dto("ShipToXML", null), PreScriptResult());
+        public XElement Prospect_Save() => FullProspect(long.Parse(BoCols(ParseBo(SaveXml("xmlProspect", "Prospect")))["Prospect_ID"]), PreScriptResult());
 
         /// <summary>The prospect, then its contact under the prospect's id, then the prospect again with the contact as its bill-to and ship-to.</summary>
         public XElement Prospect_SaveWithContact()

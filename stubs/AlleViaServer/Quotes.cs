@@ -55,7 +55,7 @@ namespace AlleViaServer
                     ["Doc_Date"] = DateTime.Today, ["Created_On"] = DateTime.Now, ["Created_By"] = Request.User, ["Source"] = "Open",
                     ["Customer_Num"] = customerNum, ["Customer_Name"] = customer["Customer_Name"], ["Sales_Person_ID"] = opportunity["Sales_Person_ID"],
                     ["Sales_Territory"] = opportunity["Sales_Territory"], ["Payment_Terms"] = customer["Payment_Terms"], ["Shipping_Method"] = customer["Shipping_Method"],
-                    ["Price_Level"] = customer["Price_Level"], ["Tax_Schedule"] = customer["Tax_Schedule"], ["Currency"] = customer["Currency_ID"],
+                    ["Price_Level"] = customer["Price_Level"], ["Tax_Schedule"] = customer["Tax_Schedule"], ["Currency"] = customer["Currency_ID"], ["Currency_Decimals"] = customer["Currency_Dec"],
                     ["Bill_To_Addr_Code"] = customer["Primary_Bill_To_Addr_Code"], ["Ship_To_Addr_Code"] = customer["Primary_Ship_To_Addr_Code"],
                     ["Notes"] = opportunity["Opportunity_Number"] + " " + opportunity["Opportunity_Description"],
                     ["Sub_Total"] = subTotal, ["Misc_Amt"] = misc, ["Total"] = subTotal + misc,
@@ -80,8 +80,9 @@ namespace AlleViaServer
 
         /// <summary>
         /// The prospect made a customer, numbered as GetNextCustomerNum numbers one: its name (its number
-        /// when it has none), sales person and territory, the contact sent its main, bill-to and ship-to
-        /// address; the prospect becomes historical, naming the customer. Null when there is no such prospect.
+        /// when it has none), sales person and territory, the company's currency, the contact sent its main,
+        /// bill-to and ship-to address; the prospect becomes historical, naming the customer. Null when there
+        /// is no such prospect.
         /// </summary>
         string CustomerOfProspect(int prospectId, XElement contact)
         {
@@ -89,10 +90,12 @@ namespace AlleViaServer
             if (prospect == null) return null;
             string number = GetNextCustomerNum(), name = prospect["Prospect_Name"] as string;
             string code = contact == null ? null : BoCols(contact).TryGetValue("Address_Code", out var c) ? c : null;
+            var company = Db.Query("SELECT Currency, Currency_Dec FROM CompanySetup ORDER BY Row_ID LIMIT 1").First();
             Upsert(new XElement("Customer"), null, new Dictionary<string, object>
             {
                 ["Customer_Num"] = number, ["Customer_Name"] = string.IsNullOrWhiteSpace(name) ? prospect["Prospect_Number"] : name,
                 ["Sales_Person_ID"] = prospect["Sales_Person_ID"], ["Sales_Territory"] = prospect["Sales_Territory"],
+                ["Currency_ID"] = company["Currency"], ["Currency_Dec"] = company["Currency_Dec"],
                 ["Main_Addr_Code"] = code, ["Primary_Bill_To_Addr_Code"] = code, ["Primary_Ship_To_Addr_Code"] = code,
                 ["Created_On"] = DateTime.Now, ["Changed_On"] = DateTime.Now,
             });

@@ -12,9 +12,10 @@ using MiveNia.Mobile.PresenterLogic;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using MiveNia.Mobile.PresenterLogic.Licensing;
 using MiveNia.Mobile.PresenterLogic.ListContainers;
+using MiveNia.Mobile.PresenterLogic.Loading;
 using MiveNia.Mobile.PresenterLogic.Misc;
-using MiveNia.Mobile.PresenterLogic.SaveHelpers;
 using MiveNia.Mobile.PresenterLogic.Web_References;
+using MiveNia.Mobile.UI.And.App.BOHelpers;
 using Xunit;
 
 namespace MiveNia.Tests
@@ -58,26 +59,52 @@ namespace MiveNia.Tests
             Assert.Equal("SEATWORKS", found.Vals.Vendor_ID);
         }
 
-        [Fact]
-        public void OpportunityConvertsToAQuoteOfItsLines()
+        /// <summary>
+        /// As the opportunity card and its wizard: the opportunity loaded, its one linked company from the
+        /// info, the conversion; then the quote loaded as the card it opens loads it.
+        /// </summary>
+        static SalesDocument ConvertToQuote(int opportunityId)
         {
-            // As the wizard does: the one linked company from the info, then the conversion.
-            var info = ((AlleViaService)MobileService.SVC).GetConvertOpportunityToQuoteInfo(1, true);
+            var opportunity = OpportunityLoadingHelper.LoadOpportunity(opportunityId);
+            var info = ((AlleViaService)MobileService.SVC).GetConvertOpportunityToQuoteInfo(opportunity.Vals.Opportunity_ID, true);
             var company = new OpportunityLinkSearch();
             company.Deserialize(info.CompanyLinkXml);
 
-            var result = OpportunityUtils.ConvertToQuote(1, company, null, false);
+            var result = OpportunityUtils.ConvertToQuote(opportunity.Vals.Opportunity_ID, company, null, false);
 
             Assert.True(result.Succeeded, result.Message);
-            Assert.Equal("QTE1002", result.Result.Vals.Sales_Doc_Num);
-            var lines = Utils.SetupDataPuller<SalesLineItem, SalesLineItem_List>(new SqlWhere(SalesLineItem.Cols.Sales_Doc_Num, "=", "QTE1002"), MobileService.SVC.GetSalesLineItemList).List;
-            Assert.Equal(new[] { "OF-3001 12", "OF-3002 1" }, lines.Select(l => l.Vals.Item_Number.Trim() + " " + l.Vals.Quantity.ToString("0")));
+            return SalesDocumentLoadingHelper.LoadSalesDocument(result.Result.Vals.Sales_Doc_Num, "QUOTE", "Open");
         }
+
+        static string[] Lines(SalesDocument doc) => doc.SalesLineItems.Select(l => l.Vals.Item_Number.Trim() + " " + l.Vals.Quantity.ToString("0") + " " + l.Vals.Extended_Price.ToString("0.00")).ToArray();
+
+        [Fact]
+        public void OpportunityConvertsToAQuoteOfItsLines()
+        {
+            var quote = ConvertToQuote(1);
+
+            Assert.Equal("QTE1002 CASCADE01", quote.Vals.Sales_Doc_Num + " " + quote.Vals.Customer_Num);
+            Assert.Equal(new[] { "OF-3001 12 3828.00", "OF-3002 1 660.00" }, Lines(quote));
+        }
+
+        [Fact]
+        public void ProspectsOpportunityConvertsToAQuoteOfANewCustomer()
+        {
+            var quote = ConvertToQuote(2);
+
+            Assert.Equal("QTE1002 CUST0001", quote.Vals.Sales_Doc_Num + " " + quote.Vals.Customer_Num);
+            Assert.Equal(new[] { "HW-2001 12 719.40" }, Lines(quote));
+            var prospect = Utils.SetupDataPuller<Prospect, Prospect_List>(new SqlWhere(Prospect.Cols.Prospect_ID, "=", 1), MobileService.SVC.GetProspectList).GetAt(0);
+            Assert.Equal("True CUST0001", prospect.Vals.Historical + " " + prospect.Vals.Customer_Num);
+        }
+
+        /// <summary>The order as its card loads it.</summary>
+        static SalesDocument Order(string number) => SalesDocumentLoadingHelper.LoadSalesDocument(number, "ORDER", "Open");
 
         /// <summary>The sales document reports as the card's report choice lists them, and order ORD1001.</summary>
         static List<SystemReport> Reports(out SalesDocument order)
         {
-            order = Utils.SetupDataPuller<SalesDocument, SalesDocument_List>(new SqlWhere(SalesDocument.Cols.Sales_Doc_Num, "=", "ORD1001"), MobileService.SVC.GetSalesDocumentList).GetAt(0);
+            order = Order("ORD1001");
             var reports = new DataPuller<SystemReport, SystemReport_List>(MobileService.SVC.GetSystemReportList);
             reports.Init(new SqlWhere(SystemReport.Cols.Report_Type, "=", "Sales Document").Serialize(), null, 0);
             reports.RefreshData(false);
@@ -119,23 +146,32 @@ namespace MiveNia.Tests
         [Fact]
         public void SerialPickedForAnOrderLineIsSavedOnTheLine()
         {
-            // The tab manager's fulfillment tab lets the serial-tracked drill line of ORD1001 be fulfilled.
+            // The card's helper loads ORD1001; the tab manager's fulfillment tab lets its serial-tracked drill line be fulfilled.
             Utils.LoadTabManagerInfo();
-            var order = Utils.SetupDataPuller<SalesDocument, SalesDocument_List>(new SqlWhere(SalesDocument.Cols.Sales_Doc_Num, "=", "ORD1001"), MobileService.SVC.GetSalesDocumentList).GetAt(0);
-            var lineWhere = new SqlWhere(SalesLineItem.Cols.Sales_Doc_Num, "=", "ORD1001").And(SalesLineItem.Cols.Line_Num, "=", 16384);
-            var line = Utils.SetupDataPuller<SalesLineItem, SalesLineItem_List>(lineWhere, MobileService.SVC.GetSalesLineItemList).GetAt(0);
+            var card = new SalesDocumentHelper();
+            card.LookupObjectAsync(CancellationToken.None, "ORD1001", "ORDER", "Open").Wait();
+            var order = card.BO;
+            var line = order.SalesLineItems.Single(l => l.Vals.Line_Num == 16384);
             Assert.True(FulfillmentUtils.ShouldFulfillmentsBeAddable(order, line));
 
-            // The wizard's serial list, the second serial picked, the card's save of the changed fulfillments.
+            // The wizard's serial list, the second serial picked into the tab's cache; the card's save hands the changed ones to its helper.
             var serials = Utils.SetupDataPuller<InventorySerialNum, InventorySerialNum_List>(FulfillmentUtils.GetSerialSelectionSqlWhere(line, new string[0]), MobileService.SVC.GetSerialNumsList);
             var fulfillments = new FulfillmentListContainer(order, line);
             fulfillments.AddFulfillment(FulfillmentUtils.InitSerialFulfillment(line, serials.GetAt(1)));
             var cached = new DualKeyDictionary<int, int, SalesLineLotNum_List>();
             cached.Add(line.Vals.Line_Num, line.Vals.Component_Seq_Num, fulfillments.Fulfillments);
-            var saved = new SalesDocumentSaveHelper(order).SaveAndReloadSalesDocumentAndLines(serializedFulfillmentsToSave: FulfillmentUtils.GetChangedFulfillments(cached).Serialize());
+            card.SerializedFulfillmentsToSave = FulfillmentUtils.GetChangedFulfillments(cached).Serialize();
+            SaveResult saved = null;
+            var done = new ManualResetEventSlim();
+            card.ShowSaveResult += result => saved = result;
+            card.PostRefresh += done.Set;
+            card.SaveBO();
+            done.Wait(60000);
 
-            Assert.True(saved.Succeeded, saved.Message);
-            var onServer = new FulfillmentListContainer(order, line);
+            Assert.True(saved?.Succeeded, saved?.Message);
+            line = card.BO.SalesLineItems.Single(l => l.Vals.Line_Num == 16384);
+            Assert.Equal(1m, line.Vals.Qty_Fulfilled);
+            var onServer = new FulfillmentListContainer(card.BO, line);
             onServer.RefreshDataAsync(CancellationToken.None).Wait();
             Assert.Equal(new[] { "DRL18-000102 1" }, onServer.Fulfillments.Select(f => f.Vals.Serial_Lot_Number + " " + f.Vals.Qty.ToString("0")));
             // The serial is allocated: the wizard no longer offers it.
@@ -150,7 +186,7 @@ namespace MiveNia.Tests
             PermissionsController.SetSystemSetting("Transaction_URL", $"http://127.0.0.1:{_server.Port}/payfabric/");
             PayFabricUtils.ClearCachedValues();
             Assert.True(PayFabricUtils.IsPayFabricEnabled);
-            var order = Utils.SetupDataPuller<SalesDocument, SalesDocument_List>(new SqlWhere(SalesDocument.Cols.Sales_Doc_Num, "=", "ORD1002"), MobileService.SVC.GetSalesDocumentList).GetAt(0);
+            var order = Order("ORD1002");
 
             // As the payment wizard: a PayFabric charge, the card typed in, then processed.
             var payment = PaymentHelper.Instance.InitializePayFabricTransaction(order, Transaction_Types.Charge, Payment_Types.Payment, false).Result;

@@ -1,7 +1,8 @@
 // Stand-in for AndroidX.Fragment.App.FragmentManager: the fragments of one activity. Each follows
 // its host's lifecycle: a fragment added to a created host is created; once the host has started,
 // its view is made by OnCreateView and put in the container view of the id it was added with, then
-// started and resumed with the host. Hide and show switch the view's visibility; remove runs the
+// started and resumed with the host. Hide and show switch the view's visibility (OnHiddenChanged
+// once after the transaction, for a fragment whose hidden state it changed); remove runs the
 // lifecycle down and takes the view out. Transactions added to the back stack are undone by
 // PopBackStack, as back does; a fragment such a transaction removes loses only its view and stays
 // created until it comes back or its host is destroyed.
@@ -43,22 +44,25 @@ namespace AndroidX.Fragment.App
             if (_backStack.Count == 0)
                 return false;
             var ops = _backStack.Pop();
+            var wasHidden = new Dictionary<Fragment, bool>();
             foreach (var op in Enumerable.Reverse(ops))
             {
                 switch (op.Op)
                 {
                     case FragmentTransaction.Op.Add: RemoveFragment(op.Fragment, false); break;
                     case FragmentTransaction.Op.Remove: AddFragment(op.Fragment, op.ContainerId, op.Tag); break;
-                    case FragmentTransaction.Op.Show: SetHidden(op.Fragment, true); break;
-                    case FragmentTransaction.Op.Hide: SetHidden(op.Fragment, false); break;
+                    case FragmentTransaction.Op.Show: SetHidden(op.Fragment, true, wasHidden); break;
+                    case FragmentTransaction.Op.Hide: SetHidden(op.Fragment, false, wasHidden); break;
                 }
             }
+            DispatchHiddenChanged(wasHidden);
             return true;
         }
 
         private void Run(FragmentTransaction transaction)
         {
             var done = new List<(FragmentTransaction.Op, Fragment, int, string)>();
+            var wasHidden = new Dictionary<Fragment, bool>();
             foreach (var op in transaction.Ops)
             {
                 switch (op.Op)
@@ -80,11 +84,12 @@ namespace AndroidX.Fragment.App
                         break;
                     case FragmentTransaction.Op.Show:
                     case FragmentTransaction.Op.Hide:
-                        SetHidden(op.Fragment, op.Op == FragmentTransaction.Op.Hide);
+                        SetHidden(op.Fragment, op.Op == FragmentTransaction.Op.Hide, wasHidden);
                         done.Add(op);
                         break;
                 }
             }
+            DispatchHiddenChanged(wasHidden);
             if (transaction.AddedToBackStack)
                 _backStack.Push(done);
         }
@@ -105,14 +110,24 @@ namespace AndroidX.Fragment.App
             _added.Remove(fragment);
         }
 
-        private void SetHidden(Fragment fragment, bool hidden)
+        /// <summary>Hides or shows the fragment's view; wasHidden keeps its state before the transaction.</summary>
+        private void SetHidden(Fragment fragment, bool hidden, Dictionary<Fragment, bool> wasHidden)
         {
             if (fragment.IsHidden == hidden)
                 return;
+            if (!wasHidden.ContainsKey(fragment))
+                wasHidden[fragment] = fragment.IsHidden;
             fragment.IsHidden = hidden;
             if (fragment.View != null)
                 fragment.View.Visibility = hidden ? ViewStates.Gone : ViewStates.Visible;
-            fragment.OnHiddenChanged(hidden);
+        }
+
+        /// <summary>After a transaction's ops: OnHiddenChanged once for each fragment whose hidden state
+        /// the transaction changed (a hide and a show that cancel out call none).</summary>
+        private static void DispatchHiddenChanged(Dictionary<Fragment, bool> wasHidden)
+        {
+            foreach (var change in wasHidden.Where(f => f.Key.IsHidden != f.Value))
+                change.Key.OnHiddenChanged(change.Key.IsHidden);
         }
 
         /// <summary>Runs the fragment's lifecycle callbacks up or down to the state.</summary>

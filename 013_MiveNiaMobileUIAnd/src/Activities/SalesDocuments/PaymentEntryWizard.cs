@@ -828,7 +828,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
 				if (SelectedPaymentMethod == Payment_Methods.Nodus_PayFabric)
 				{
-					PayFabricUtils.UpdateCardData(payment, FocusedSalesDocument, this.CCHolder.Data.Pan);
+					PayFabricUtils.UpdateCardData(payment, FocusedSalesDocument, this.CCHolder.Data.Pan, didSwipe: true);
 				}
 			}
 		}

@@ -1,7 +1,8 @@
 // Stand-in for the app's SOAP back end: the interactions tabs of the customer, prospect and CRM
 // contact cards (013's *InteractionListFrag): an interaction deleted with its links, as the app does
 // offline (011's OfflineMappedUtils.DeleteInteraction), and each card's interactions as its links
-// to them are now (CustomerInteraction, ProspectInteraction, CRMContactInteraction).
+// to them are now (CustomerInteraction, ProspectInteraction, CRMContactInteraction,
+// OpportunityInteraction, SalesDocumentInteraction).
 using System.Linq;
 
 namespace AlleViaServer
@@ -20,13 +21,15 @@ namespace AlleViaServer
         public string GetCustomerInteractionList() => LinkedInteractions("CustomerInteraction", "CustomerInteractionLink", "Customer_Num");
         public string GetProspectInteractionList() => LinkedInteractions("ProspectInteraction", "ProspectInteractionLink", "Prospect_ID");
         public string GetCRMContactInteractionList() => LinkedInteractions("CRMContactInteraction", "CRMContactInteractionLink", "Contact_ID");
+        public string GetOpportunityInteractionList() => LinkedInteractions("OpportunityInteraction", "OpportunityInteractionLink", "Opportunity_ID");
+        public string GetSalesDocumentInteractionList() => LinkedInteractions("SalesDocumentInteraction", "SalesDocumentInteractionLink", "Sales_Doc_Type", "Sales_Doc_Num");
 
-        /// <summary>The view table made again: each interaction under the key of each link to it; then the page asked for.</summary>
-        string LinkedInteractions(string view, string linkTable, string key)
+        /// <summary>The view table made again: each interaction under the key columns of each link to it; then the page asked for.</summary>
+        string LinkedInteractions(string view, string linkTable, params string[] keys)
         {
-            var columns = Db.Columns(view).Select(c => c.Name).Where(c => c != key).ToList();
-            return PageMadeAgain(view, "DELETE FROM [" + view + "]; INSERT INTO [" + view + "] ([" + key + "], " + string.Join(", ", columns.Select(c => "[" + c + "]")) + ")"
-                + " SELECT l.[" + key + "], " + string.Join(", ", columns.Select(c => "i.[" + c + "]")) + " FROM Interaction i JOIN [" + linkTable + "] l ON l.Interaction_ID = i.Interaction_ID");
+            var columns = Db.Columns(view).Select(c => c.Name).Where(c => !keys.Contains(c)).ToList();
+            return PageMadeAgain(view, "DELETE FROM [" + view + "]; INSERT INTO [" + view + "] (" + string.Join(", ", keys.Concat(columns).Select(c => "[" + c + "]")) + ")"
+                + " SELECT " + string.Join(", ", keys.Select(k => "l.[" + k + "]").Concat(columns.Select(c => "i.[" + c + "]"))) + " FROM Interaction i JOIN [" + linkTable + "] l ON l.Interaction_ID = i.Interaction_ID");
         }
     }
 }

@@ -13,8 +13,13 @@ namespace AlleViaServer
         public XElement GetConvertOpportunityToQuoteInfo()
         {
             int id = Request.Int("opportunityID");
-            var links = Db.Query("SELECT * FROM OpportunityLinkSearch WHERE Opportunity_ID = @p0", id);
-            bool contacts = Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM OpportunityContactLink WHERE Opportunity_ID = @p0", id)) > 0;
+            List<Dictionary<string, object>> links;
+            lock (Db.Lock)
+            {
+                Db.Execute(OpportunityLinkSearchAgain);
+                links = Db.Query("SELECT * FROM OpportunityLinkSearch WHERE Opportunity_ID = @p0", id);
+            }
+            bool contacts = OpportunityContactsOf(id).Count > 0;
             return Result(
                 Dto("CompanyLinkXml", links.Count == 1 ? RowXml("OpportunityLinkSearch", links[0]).ToString(SaveOptions.DisableFormatting) : null),
                 Dto("HasCompanyLinks", links.Count > 0),
@@ -24,9 +29,13 @@ namespace AlleViaServer
 
         /// <summary>
         /// A quote of the user's Opportunity_Sales_Doc_ID for the customer, numbered by the quote type's
-        /// next number, a line for each of the opportunity's lines; the opportunity takes the status
-        /// Convert_Opportunity_Status names. A new contact address sent with it is saved for the
-        /// customer. A prospect sent in place of a customer first becomes one (CustomerOfProspect).
+        /// next number, billed and shipped to its primary addresses, a line for each of the opportunity's
+        /// lines; the opportunity takes the status Convert_Opportunity_Status names. A prospect sent in
+        /// place of a customer first becomes one (CustomerOfProspect). With CopyOpportunityContacts the
+        /// opportunity's contacts become addresses of the customer (as a prospect's contacts do). A
+        /// contact sent (the wizard sends one for a company without contacts) is saved for the customer
+        /// as its main, bill-to and ship-to address, as the app saves a customer's first contact (013's
+        /// ContactEntryWizard).
         /// </summary>
         public XElement ConvertOpportunityToQuote()
         {
@@ -34,22 +43,32 @@ namespace AlleViaServer
             int id = int.Parse(req["OpportunityId"]);
             req.TryGetValue("CustomerNum", out var customerNum);
             req.TryGetValue("CustomerAddrXml", out var addr);
+            req.TryGetValue("ProspectId", out var prospectId);
             var opportunity = Db.Query("SELECT * FROM Opportunity WHERE Opportunity_ID = @p0", id).FirstOrDefault();
             lock (Db.Lock)
             {
-                if (opportunity != null && string.IsNullOrEmpty(customerNum) && req.TryGetValue("ProspectId", out var prospectId) && prospectId != null)
-                    customerNum = CustomerOfProspect(int.Parse(prospectId), string.IsNullOrWhiteSpace(addr) ? null : ParseBo(addr));
+                var copied = req.TryGetValue("CopyOpportunityContacts", out var copy) && copy == "true" ? OpportunityContactsOf(id) : new List<Dictionary<string, object>>();
+                bool fromProspect = opportunity != null && string.IsNullOrEmpty(customerNum) && prospectId != null;
+                if (fromProspect)
+                    customerNum = CustomerOfProspect(int.Parse(prospectId), copied);
                 var customer = Db.Query("SELECT * FROM Customer WHERE Customer_Num = @p0", customerNum).FirstOrDefault();
                 if (opportunity == null || customer == null)
                     return Result(Dto("Message", opportunity == null ? "No opportunity " + id + "." : "The opportunity's company is not a customer."),
                         Dto("SalesDocXml", null), Dto("Successful", false));
+                if (!fromProspect && copied.Count > 0)
+                    ConvertContacts(null, customer, copied);
                 if (!string.IsNullOrWhiteSpace(addr))
-                    Upsert(ParseBo(addr), "CustomerAddr", new Dictionary<string, object> { ["Customer_Num"] = customerNum });
+                {
+                    object code = Upsert(ParseBo(addr), "CustomerAddr", new Dictionary<string, object> { ["Customer_Num"] = customerNum })["Address_Code"];
+                    Upsert(new XElement("Customer"), null, new Dictionary<string, object>
+                        { ["Customer_Num"] = customerNum, ["Main_Addr_Code"] = code, ["Primary_Bill_To_Addr_Code"] = code, ["Primary_Ship_To_Addr_Code"] = code });
+                }
+                customer = Db.Query("SELECT * FROM Customer WHERE Customer_Num = @p0", customerNum).First();
                 string number = TakeNextNumber("SalesDocType", "Next_Doc_Num", "Sales_Doc_Type", "QUOTE");
                 var lines = Db.Query("SELECT * FROM OpportunityLineItem WHERE Opportunity_ID = @p0 ORDER BY Line_Num", id);
                 decimal subTotal = lines.Sum(l => Convert.ToDecimal(l["Quantity"]) * Convert.ToDecimal(l["Unit_Price"]));
                 decimal misc = Convert.ToDecimal(opportunity["Misc_Charge"] ?? 0m);
-                var header = Upsert(new XElement("SalesDocument"), null, new Dictionary<string, object>
+                var values = new Dictionary<string, object>
                 {
                     ["Sales_Doc_Type"] = "QUOTE", ["Sales_Doc_Num"] = number, ["Sales_Doc_ID"] = SecurityValue("Opportunity_Sales_Doc_ID"),
                     ["Doc_Date"] = DateTime.Today, ["Created_On"] = DateTime.Now, ["Created_By"] = Request.User, ["Source"] = "Open",
@@ -57,9 +76,13 @@ namespace AlleViaServer
                     ["Sales_Territory"] = opportunity["Sales_Territory"], ["Payment_Terms"] = customer["Payment_Terms"], ["Shipping_Method"] = customer["Shipping_Method"],
                     ["Price_Level"] = customer["Price_Level"], ["Tax_Schedule"] = customer["Tax_Schedule"], ["Currency"] = customer["Currency_ID"], ["Currency_Decimals"] = customer["Currency_Dec"],
                     ["Bill_To_Addr_Code"] = customer["Primary_Bill_To_Addr_Code"], ["Ship_To_Addr_Code"] = customer["Primary_Ship_To_Addr_Code"],
+                    ["Ship_To_Name"] = customer["Customer_Name"],
                     ["Notes"] = opportunity["Opportunity_Number"] + " " + opportunity["Opportunity_Description"],
                     ["Sub_Total"] = subTotal, ["Misc_Amt"] = misc, ["Total"] = subTotal + misc,
-                });
+                };
+                foreach (var column in DocAddress(customer, "Bill_To_").Concat(DocAddress(customer, "Ship_To_")))
+                    values[column.Key] = column.Value;
+                var header = Upsert(new XElement("SalesDocument"), null, values);
                 var parent = new Dictionary<string, object> { ["Sales_Doc_Type"] = "QUOTE", ["Sales_Doc_Num"] = number };
                 foreach (var line in lines.Select((l, i) => new { l, num = (i + 1) * 16384 }))
                     Upsert(new XElement("SalesLineItem"), null, new Dictionary<string, object>(parent)
@@ -79,28 +102,49 @@ namespace AlleViaServer
         }
 
         /// <summary>
-        /// The prospect made a customer, numbered as GetNextCustomerNum numbers one: its name (its number
-        /// when it has none), sales person and territory, the company's currency, the contact sent its main,
-        /// bill-to and ship-to address; the prospect becomes historical, naming the customer. Null when there
-        /// is no such prospect.
+        /// The prospect made a customer as ConvertProspectToCustomer makes one (CustomerFromProspect, the
+        /// more contacts given becoming addresses too), numbered as GetNextCustomerNum numbers one, in the
+        /// company's currency. Null when there is no such prospect.
         /// </summary>
-        string CustomerOfProspect(int prospectId, XElement contact)
+        string CustomerOfProspect(int prospectId, List<Dictionary<string, object>> moreContacts)
         {
             var prospect = Db.Query("SELECT * FROM Prospect WHERE Prospect_ID = @p0", prospectId).FirstOrDefault();
             if (prospect == null) return null;
-            string number = GetNextCustomerNum(), name = prospect["Prospect_Name"] as string;
-            string code = contact == null ? null : BoCols(contact).TryGetValue("Address_Code", out var c) ? c : null;
             var company = Db.Query("SELECT Currency, Currency_Dec FROM CompanySetup ORDER BY Row_ID LIMIT 1").First();
-            Upsert(new XElement("Customer"), null, new Dictionary<string, object>
+            return (string)CustomerFromProspect(prospect, new XElement("Customer"), new Dictionary<string, object>
             {
-                ["Customer_Num"] = number, ["Customer_Name"] = string.IsNullOrWhiteSpace(name) ? prospect["Prospect_Number"] : name,
-                ["Sales_Person_ID"] = prospect["Sales_Person_ID"], ["Sales_Territory"] = prospect["Sales_Territory"],
-                ["Currency_ID"] = company["Currency"], ["Currency_Dec"] = company["Currency_Dec"],
-                ["Main_Addr_Code"] = code, ["Primary_Bill_To_Addr_Code"] = code, ["Primary_Ship_To_Addr_Code"] = code,
+                ["Customer_Num"] = GetNextCustomerNum(), ["Currency_ID"] = company["Currency"], ["Currency_Dec"] = company["Currency_Dec"],
                 ["Created_On"] = DateTime.Now, ["Changed_On"] = DateTime.Now,
-            });
-            Upsert(new XElement("Prospect"), null, new Dictionary<string, object> { ["Prospect_ID"] = prospectId, ["Historical"] = true, ["Customer_Num"] = number });
-            return number;
+            }, moreContacts)["Customer_Num"];
+        }
+
+        /// <summary>The CRM contacts of the opportunity (OpportunityContacts).</summary>
+        List<Dictionary<string, object>> OpportunityContactsOf(long opportunityId) =>
+            Db.Query("SELECT c.* FROM (" + OpportunityContacts + ") o JOIN CRMContact c ON c.Contact_ID = o.Contact_ID WHERE o.Opportunity_ID = @p0", opportunityId);
+
+        /// <summary>
+        /// A document's bill-to or ship-to columns (by their prefix) from the customer's address its
+        /// code names, as 009's SalesDocument.PopulateWithCustomerAddress fills them; none without it.
+        /// </summary>
+        IEnumerable<KeyValuePair<string, object>> DocAddress(Dictionary<string, object> customer, string prefix)
+        {
+            bool ship = prefix == "Ship_To_";
+            var address = Db.Query("SELECT * FROM CustomerAddr WHERE Customer_Num = @p0 AND Address_Code = @p1",
+                customer["Customer_Num"], customer[ship ? "Primary_Ship_To_Addr_Code" : "Primary_Bill_To_Addr_Code"]).FirstOrDefault();
+            if (address == null)
+                yield break;
+            var columns = new Dictionary<string, string>
+            {
+                ["Contact"] = "Contact_Person", ["Address_1"] = "Address_Line_1", ["Address_2"] = "Address_Line_2", ["Address_3"] = "Address_Line_3",
+                ["City"] = "City", ["State"] = "State", ["Zip"] = "Zip", ["Country"] = "Country", ["Email"] = "Email", ["Fax"] = "Fax", ["Phone"] = "Phone_1",
+            };
+            if (ship)
+                foreach (var column in new[] { "Country_Code", "Phone_2", "Phone_3" })
+                    columns[column] = column;
+            if (ship && !string.IsNullOrWhiteSpace(address["Alt_Company_Name"] as string))
+                columns["Name"] = "Alt_Company_Name";
+            foreach (var column in columns)
+                yield return new KeyValuePair<string, object>(prefix + column.Key, address[column.Value]);
         }
     }
 }

@@ -94,6 +94,7 @@ namespace MiveNia.Tests
 
             Assert.Equal("QTE1002 CUST0001", quote.Vals.Sales_Doc_Num + " " + quote.Vals.Customer_Num);
             Assert.Equal(new[] { "HW-2001 12 719.40" }, Lines(quote));
+            Assert.Equal("PRIMARY Nora Quinn", quote.Vals.Bill_To_Addr_Code + " " + quote.Vals.Bill_To_Contact);
             var prospect = Utils.SetupDataPuller<Prospect, Prospect_List>(new SqlWhere(Prospect.Cols.Prospect_ID, "=", 1), MobileService.SVC.GetProspectList).GetAt(0);
             Assert.Equal("True CUST0001", prospect.Vals.Historical + " " + prospect.Vals.Customer_Num);
         }

@@ -19,12 +19,16 @@ namespace AlleViaServer
         public XElement GetItemPrice()
         {
             var req = Request.Element("request").Elements().ToDictionary(e => e.Name.LocalName, e => (string)e.Attribute(Request.Xsi + "nil") == "true" ? null : e.Value);
-            Func<string, string> arg = name => req.TryGetValue(name, out var v) ? v : null;
-            Func<decimal, string, bool, XElement> answer = (price, source, found) =>
-                Result(Dto("DiscountAmount", 0m), Dto("DiscountPercent", 0m), Dto("Price", price), Dto("PriceSource", source), Dto("Successful", found));
+            var (price, source, found) = ItemPrice(name => req.TryGetValue(name, out var v) ? v : null);
+            return Result(Dto("DiscountAmount", 0m), Dto("DiscountPercent", 0m), Dto("Price", price), Dto("PriceSource", source), Dto("Successful", found));
+        }
+
+        /// <summary>GetItemPrice's price for the request's fields by name (ItemNumber, Qty, UOfM, Currency, PriceLevel, CustomerNum).</summary>
+        (decimal Price, string Source, bool Found) ItemPrice(Func<string, string> arg)
+        {
             var item = Db.Query("SELECT * FROM ItemMaster WHERE Item_Number = @p0", arg("ItemNumber")).FirstOrDefault();
             if (item == null)
-                return answer(0m, null, false);
+                return (0m, null, false);
             decimal qty = decimal.Parse(arg("Qty") ?? "1", CultureInfo.InvariantCulture);
             var levels = new[] { arg("PriceLevel"), Db.Scalar("SELECT Price_Level FROM Customer WHERE Customer_Num = @p0", arg("CustomerNum")) as string, item["Price_Level"] as string };
             var row = levels.Where(level => !string.IsNullOrWhiteSpace(level)).Distinct()
@@ -37,7 +41,7 @@ namespace AlleViaServer
             decimal? standard = row == null ? (decimal?)null
                 : method == 1 ? Convert.ToDecimal(row["UOfM_Price"])
                 : method == 2 ? Convert.ToDecimal(row["UOfM_Price"]) / 100 * list * Convert.ToDecimal(row["Qty_Base_UOfM"]) : (decimal?)null;
-            return answer(Math.Round(standard ?? list, Convert.ToInt32(item["Item_Curr_Dec"] ?? 2L)), standard == null ? "List Price" : "STANDARD", true);
+            return (Math.Round(standard ?? list, Convert.ToInt32(item["Item_Curr_Dec"] ?? 2L)), standard == null ? "List Price" : "STANDARD", true);
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the app's SOAP back end: fulfilling sales lines with lots and serial numbers (013's
 // fulfillment screens, 011's FulfillmentListContainer and SalesDocumentSaveHelper). The lots and
-// serials to pick from are the paged handler's (GetLotNumsList, GetSerialNumsList).
+// serials to pick from are the paged handler's (GetLotNumsList, GetSerialNumsList). A saved sales
+// document's lines are allocated here (Saves.cs SalesDocument_Save), so their fulfillments can be picked.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -25,6 +26,50 @@ namespace AlleViaServer
                 foreach (var fulfillment in sent)
                     Fulfill(doc["Sales_Doc_Type"], doc["Sales_Doc_Num"], BoCols(fulfillment));
                 return saved;
+            }
+        }
+
+        /// <summary>
+        /// The sales document saved by <paramref name="save"/>, then its lines kept as the back end keeps a
+        /// saved line: its Qty_Remaining moves by its change in Quantity (a new line's is its quantity) and,
+        /// where the document's workflow allocates by line item (Allocate_By 1), what each line held is given
+        /// back to its warehouse (InventoryByLoc; a line taken out gives back all) and its quantity in base
+        /// units allocated again as far as the warehouse has it available. Returns the document's XML with
+        /// its lines as they now stand.
+        /// </summary>
+        string Allocating(Func<string> save)
+        {
+            lock (Db.Lock)
+            {
+                var doc = BoCols(ParseBo(Request["Xml_Sales_Document"]));
+                var header = DocKeys.ToDictionary(k => k, k => (object)doc[k]);
+                Func<Dictionary<string, object>, string> lineKey = l => l["Line_Num"] + "/" + l["Component_Seq_Num"];
+                Func<object, decimal> dec = v => Convert.ToDecimal(v ?? 0m, CultureInfo.InvariantCulture);
+                Func<Dictionary<string, object>, decimal> unit = l => dec(l["Qty_Base_UofM"]) == 0 ? 1 : dec(l["Qty_Base_UofM"]);
+                Action<Dictionary<string, object>, decimal> allocate = (l, qty) => Db.Execute("UPDATE InventoryByLoc SET Allocated = Allocated + @p0, Available = Available - @p0"
+                    + " WHERE Item_Number = @p1 AND Location = @p2", qty, l["Item_Number"], l["Warehouse_Code"]);
+                var before = LinesOf(header, "SalesLineItem", DocKeys, "Line_Num").ToDictionary(lineKey);
+                save();
+                bool byLine = Convert.ToInt64(Db.Scalar("SELECT Allocate_By FROM Workflow WHERE Sales_Doc_Type = @p0 AND Sales_Doc_ID = @p1",
+                    doc["Sales_Doc_Type"], doc.TryGetValue("Sales_Doc_ID", out var id) ? id : null) ?? 0L) == 1;
+                if (byLine)
+                    foreach (var old in before.Values)
+                        allocate(old, -dec(old["Qty_Allocated"]) * unit(old));
+                foreach (var line in LinesOf(header, "SalesLineItem", DocKeys, "Line_Num"))
+                {
+                    before.TryGetValue(lineKey(line), out var old);
+                    decimal qty = dec(line["Quantity"]), allocated = dec(line["Qty_Allocated"]) * unit(line);
+                    if (byLine)
+                    {
+                        allocated = Math.Max(0m, Math.Min(qty * unit(line), dec(Db.Scalar("SELECT Available FROM InventoryByLoc WHERE Item_Number = @p0 AND Location = @p1",
+                            line["Item_Number"], line["Warehouse_Code"]))));
+                        allocate(line, allocated);
+                    }
+                    Db.Execute("UPDATE SalesLineItem SET Qty_Remaining = @p0, Qty_Allocated = @p1 WHERE Sales_Doc_Type = @p2 AND Sales_Doc_Num = @p3 AND Line_Num = @p4 AND Component_Seq_Num = @p5",
+                        dec(old?["Qty_Remaining"]) + qty - dec(old?["Quantity"]), allocated / unit(line), doc["Sales_Doc_Type"], doc["Sales_Doc_Num"], line["Line_Num"], line["Component_Seq_Num"]);
+                }
+                var saved = Db.Query("SELECT * FROM SalesDocument WHERE Sales_Doc_Type = @p0 AND Sales_Doc_Num = @p1", doc["Sales_Doc_Type"], doc["Sales_Doc_Num"]).First();
+                return WithLines("SalesDocument", saved, "SalesLineItem", DocKeys, "Line_Num").ToString(SaveOptions.DisableFormatting);
             }
         }
 

@@ -68,6 +68,7 @@ namespace MiveNia.Mobile.UI.And.Fragments
         private bool _stillLoading;
         private Task _loadingTask;
         protected IListContainer _listContainer;
+        private readonly object _listContainerLock = new object();
         protected int _listContainerId;
         private List<Tuple<BusinessColumn, string, object>> _filters;
         private List<SqlWhere> _compoundFilters;
@@ -418,14 +419,18 @@ namespace MiveNia.Mobile.UI.And.Fragments
             get
             {
 				// The container is created lazily on first access. DefineListContainer must assign
-				// _listContainer, or SetUpListContainer and every caller will see null.
-				if (this._listContainer == null)
+				// _listContainer, or SetUpListContainer and every caller will see null. A tab's load
+				// (a worker thread) and the main thread may ask at once: the lock makes one container.
+                lock (this._listContainerLock)
                 {
-                    this.DefineListContainer();
-                    this.SetUpListContainer();
-                }
+                    if (this._listContainer == null)
+                    {
+                        this.DefineListContainer();
+                        this.SetUpListContainer();
+                    }
 
-                return this._listContainer;
+                    return this._listContainer;
+                }
             }
         }
 

@@ -30,7 +30,7 @@ namespace AlleViaServer
         static string PageTable(string op) =>
             PageTables.TryGetValue(op, out var table) ? table : Regex.Replace(op, "^Get|List$", "");
 
-        static readonly string[] Comparisons = { "=", "<>", "<", ">", "<=", ">=", "LIKE", "NOT LIKE" };
+        static readonly string[] Comparisons = { "=", "<>", "!=", "<", ">", "<=", ">=", "LIKE", "NOT LIKE" };
 
         /// <summary>
         /// The page a DataFetcher request asks of the table: its SqlWhere filter, its sort, the rows

@@ -514,6 +514,10 @@ INSERT INTO SalesLineLotNum (Sales_Doc_Type, Sales_Doc_Num, Line_Num, Component_
 INSERT INTO SalesDocumentPayment (Sales_Doc_Num, Sales_Doc_Type, Seq_Num, Payment_Type, Payment_Number, Customer_Num, Recv_Type, Check_Book, Amount_Paid, Doc_Date, Currency_ID, Is_Deleted, Transaction_Amount) VALUES
  ('INV1001', 'INVOICE', 1, 1, '2291', 'BRIGHT001', 1, 'OPERATING', 179.85, '2026-11-25 00:00:00', 'USD', 0, 179.85);
 
+-- On account: what a document's total leaves unpaid, the total less the payments it holds.
+UPDATE SalesDocument SET On_Account = Total - IFNULL((SELECT SUM(p.Amount_Paid) FROM SalesDocumentPayment p
+  WHERE p.Sales_Doc_Num = SalesDocument.Sales_Doc_Num AND p.Sales_Doc_Type = SalesDocument.Sales_Doc_Type AND NOT p.Is_Deleted), 0);
+
 INSERT INTO SalesDocumentID (Doc_ID, Sales_Doc_Type, Use_Manual_Fulfillment, Allocate_By) VALUES
  ('STDORD', 'ORDER', 0, 1), ('STDQUOTE', 'QUOTE', 0, 0), ('STDINV', 'INVOICE', 0, 1), ('STDRTN', 'RETURN', 0, 0);
 

@@ -94,8 +94,7 @@ namespace AlleViaServer
             var card = trx.Element("Card") ?? new XElement("Card", new XAttribute("type", "object"));
             string number = new string(((string)card.Element("Account") ?? "").Where(char.IsDigit).ToArray());
             string exp = (string)card.Element("ExpDate") ?? "";
-            string denied = !Luhn(number) ? "Invalid card number"
-                : exp.Length != 4 || new DateTime(2000 + int.Parse(exp.Substring(2)), int.Parse(exp.Substring(0, 2)), 1).AddMonths(1) <= DateTime.Today ? "Card expired" : null;
+            string denied = Refusal(number, exp);
             card.SetElementValue("Account", number.Length < 4 ? number : new string('X', number.Length - 4) + number.Substring(number.Length - 4));
             card.Elements("CVC").Remove();
             Set(card, "CardName", number.StartsWith("4") ? "Visa" : number.StartsWith("5") ? "MasterCard" : number.StartsWith("3") ? "AmericanExpress" : "Discover");
@@ -129,6 +128,10 @@ namespace AlleViaServer
             var cards = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.json").Select(f => { var c = Read(File.OpenRead(f)); c.Name = "item"; return c; }) : Enumerable.Empty<XElement>();
             return new XElement("root", new XAttribute("type", "array"), cards);
         }
+
+        /// <summary>Why a card (its digits, its expiry as MMyy) is refused: a number failing the Luhn check, an expiry passed; null when approved.</summary>
+        public static string Refusal(string number, string exp) => !Luhn(number) ? "Invalid card number"
+            : exp.Length != 4 || new DateTime(2000 + int.Parse(exp.Substring(2)), int.Parse(exp.Substring(0, 2)), 1).AddMonths(1) <= DateTime.Today ? "Card expired" : null;
 
         static bool Luhn(string digits)
         {

@@ -189,9 +189,8 @@ namespace MiveNia.Tests
             Assert.True(PayFabricUtils.IsPayFabricEnabled);
             var order = Order("ORD1002");
 
-            // As the payment wizard: a PayFabric charge, the card typed in, then processed.
+            // As the payment wizard: a PayFabric charge of what the order leaves unpaid, the card typed in, then processed.
             var payment = PaymentHelper.Instance.InitializePayFabricTransaction(order, Transaction_Types.Charge, Payment_Types.Payment, false).Result;
-            payment.Vals.Amount = 360.40m;
             payment.Vals.Credit_Card_Number = "4111111111111111";
             payment.Vals.Credit_Card_Expiration_Date = new DateTime(2030, 12, 1);
             payment.Vals.Credit_Card_Cardholder_Name = "Carlos Mendez";
@@ -206,6 +205,7 @@ namespace MiveNia.Tests
             Assert.Contains("\"Status\":\"Approved\"", kept);
             var payments = Utils.SetupDataPuller<PaymentSearch, PaymentSearch_List>(new SqlWhere(PaymentSearch.Cols.Sales_Doc_Num, "=", "ORD1002"), MobileService.SVC.GetPaymentSearchList).List;
             Assert.Equal(new[] { "PF PAYMENT 360.40" }, payments.Select(x => x.Vals.Transaction_Type + " " + x.Vals.Amount.ToString("0.00")));
+            Assert.Equal(0m, Order("ORD1002").Vals.On_Account);
         }
     }
 }

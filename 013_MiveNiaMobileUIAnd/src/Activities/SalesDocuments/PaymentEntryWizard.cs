@@ -413,7 +413,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 				}
 				else
 				{
-					await TryInitializePaymentAndAddHeaderPageAsync();
+					if (!await TryInitializePaymentAndAddHeaderPageAsync()) return;
 				}
 			}
 			else if (CCHolder != null
@@ -440,7 +440,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 				}
 				else
 				{
-					await TryInitializePaymentAndAddHeaderPageAsync();
+					if (!await TryInitializePaymentAndAddHeaderPageAsync()) return;
 				}
 			}
 			else if (SelectedPaymentMethod == Payment_Methods.None)
@@ -459,7 +459,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 				}
 				else
 				{
-					await TryInitializePaymentAndAddHeaderPageAsync();
+					if (!await TryInitializePaymentAndAddHeaderPageAsync()) return;
 				}
 			}
 			else if (SelectedPaymentType == Payment_Types.None)
@@ -468,7 +468,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 			}
 			else 
 			{
-				await TryInitializePaymentAndAddHeaderPageAsync();
+				if (!await TryInitializePaymentAndAddHeaderPageAsync()) return;
 			}
 
 			GoToNextPage();
@@ -541,7 +541,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 			}
 			else
 			{
-				await TryInitializePaymentAndAddHeaderPageAsync();
+				if (!await TryInitializePaymentAndAddHeaderPageAsync()) return;
 			}
 
 			GoToNextPage();
@@ -569,12 +569,12 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 						}
 						else
 						{
-							await TryInitializePaymentAndAddHeaderPageAsync();
+							if (!await TryInitializePaymentAndAddHeaderPageAsync()) return;
 						}
 					}
 					else
 					{
-						await TryInitializePaymentAndAddHeaderPageAsync();
+						if (!await TryInitializePaymentAndAddHeaderPageAsync()) return;
 					}
 					GoToNextPage();
 				}, "");
@@ -599,7 +599,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 				async (selectedPaymentType) =>
 				{
 					this.SelectedPaymentType = selectedPaymentType;
-					await TryInitializePaymentAndAddHeaderPageAsync();
+					if (!await TryInitializePaymentAndAddHeaderPageAsync()) return;
 					GoToNextPage();
 				}, "");
 				return new WizardEntryPage(paymentTypeSelectPage,

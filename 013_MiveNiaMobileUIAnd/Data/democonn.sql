@@ -60,6 +60,7 @@ INSERT INTO SystemSecurity (Row_ID, Security_Group, Plugin_Name, Enabled, Flags,
   <obj Name="Can_Sign_Sales_Documents" Type="System.Boolean" Value="true" />
   <obj Name="Can_Email_Reports" Type="System.Boolean" Value="true" />
   <obj Name="Can_Add_Fulfillments" Type="System.Boolean" Value="true" />
+  <obj Name="Can_Edit_And_Delete_Fulfillments" Type="System.Boolean" Value="true" />
   <obj Name="Available_Payment_Methods_On_Orders"><Values IsArray="yes"><Value Value="1" /><Value Value="2" /><Value Value="3" /><Value Value="4" /></Values></obj>
   <obj Name="Available_Payment_Methods_On_Invoices"><Values IsArray="yes"><Value Value="1" /><Value Value="2" /><Value Value="3" /><Value Value="4" /></Values></obj>
   <obj Name="Available_Transaction_Types_On_Orders"><Values IsArray="yes"><Value Value="1" /><Value Value="2" /><Value Value="3" /><Value Value="4" /><Value Value="5" /><Value Value="6" /></Values></obj>
@@ -501,7 +502,7 @@ INSERT INTO SalesLineItem (Sales_Doc_Type, Sales_Doc_Num, Line_Num, Component_Se
  ('ORDER', 'ORD1001', 32768, 0, 'Open', 'HW-1002', 'Drill bit set, 20 pieces', 'BOX10', 'Each', 'Each', 11.20, 24.50, 122.50, 5, 56.00, 54.29, 0, 0, 0, 0, 11.20, 5, 66.50, 'None', 1, 245, 'IL-SALES', 7.66, 2, 2, 'WAREHOUSE', 'Sales Inventory', 'MAIN', 'SR-ANNA', 'NORTH', 'RETAIL', 2, 0, 1, 5, 'List', 11.00),
  ('QUOTE', 'QTE1001', 16384, 0, 'Open', 'OF-3001', 'Ergonomic office chair', 'EACH', 'Each', 'Each', 190.00, 349.00, 1396.00, 4, 760.00, 45.56, 0, 0, 0, 0, 190.00, 0, 636.00, 'None', 2, 14, 'CO-SALES', 40.48, 1, 4, 'PRIMARY', 'Sales Inventory', 'MAIN', 'SR-MARK', 'SOUTH', 'WHOLESALE', 2, 0, 1, 4, 'List', 185.00),
  ('QUOTE', 'QTE1001', 32768, 0, 'Open', 'OF-3002', 'Standing desk frame', 'EACH', 'Each', 'Each', 270.00, 499.00, 998.00, 2, 540.00, 45.89, 0, 0, 0, 0, 270.00, 0, 458.00, 'None', 2, 7, 'CO-SALES', 28.95, 2, 5, 'PRIMARY', 'Sales Inventory', 'MAIN', 'SR-MARK', 'SOUTH', 'WHOLESALE', 2, 0, 1, 2, 'List', 265.00),
- ('INVOICE', 'INV1001', 16384, 0, 'Open', 'HW-2001', 'LED work light 40W', 'EACH', 'Each', 'Each', 31.00, 59.95, 179.85, 3, 93.00, 48.29, 0, 0, 3, 3, 31.00, 3, 86.85, 'Lot Numbers', 3, 75, 'EXEMPT', 0, 1, 3, 'PRIMARY', 'Sales Inventory', 'MAIN', 'SR-ANNA', 'NORTH', 'RETAIL', 2, 0, 1, 0, 'List', 30.00),
+ ('INVOICE', 'INV1001', 16384, 0, 'Open', 'HW-2001', 'LED work light 40W', 'EACH', 'Each', 'Each', 31.00, 59.95, 179.85, 3, 93.00, 48.29, 0, 0, 3, 3, 31.00, 3, 86.85, 'Lot Numbers', 3, 75, 'EXEMPT', 0, 1, 3, 'PRIMARY', 'Sales Inventory', 'MAIN', 'SR-ANNA', 'NORTH', 'RETAIL', 2, 0, 1, 3, 'List', 30.00),
  ('ORDER', 'ORD1002', 16384, 0, 'Open', 'MR-4001', 'Marine rope 50 ft', 'EACH', 'Each', 'Each', 17.50, 34.00, 340.00, 10, 175.00, 48.53, 0, 0, 0, 0, 17.50, 10, 165.00, 'None', 4, 110, 'FL-SALES', 20.40, 1, 6, 'PRIMARY', 'Sales Inventory', 'NORTH', 'SR-MARK', 'SOUTH', 'WHOLESALE', 2, 0, 1, 10, 'List', 17.00);
 
 INSERT INTO SalesLineSearch (Sales_Doc_Type, Sales_Doc_Num, Line_Num, Component_Seq_Num, Source, Item_Number, Item_Description, Unit_Of_Measure, Unit_Cost, Extended_Cost, Unit_Price, Extended_Price, Quantity, Customer_Num, Customer, Doc_Date, Doc_ID, Sales_Person_ID, Sales_Person, Inactive, Item_ID, Is_Non_Inventory, Warehouse_Code)

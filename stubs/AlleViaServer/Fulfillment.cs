@@ -34,10 +34,9 @@ namespace AlleViaServer
         /// saved line: its Qty_Remaining moves by its change in Quantity (a new line's is its quantity) and,
         /// where the document's workflow allocates by line item (Allocate_By 1), what each line held is given
         /// back to its warehouse (InventoryByLoc; a line taken out gives back all) and its quantity in base
-        /// units allocated again as far as the warehouse has it available. Returns the document's XML with
-        /// its lines as they now stand.
+        /// units allocated again as far as the warehouse has it available.
         /// </summary>
-        string Allocating(Func<string> save)
+        void Allocating(Action save)
         {
             lock (Db.Lock)
             {
@@ -68,8 +67,6 @@ namespace AlleViaServer
                     Db.Execute("UPDATE SalesLineItem SET Qty_Remaining = @p0, Qty_Allocated = @p1 WHERE Sales_Doc_Type = @p2 AND Sales_Doc_Num = @p3 AND Line_Num = @p4 AND Component_Seq_Num = @p5",
                         dec(old?["Qty_Remaining"]) + qty - dec(old?["Quantity"]), allocated / unit(line), doc["Sales_Doc_Type"], doc["Sales_Doc_Num"], line["Line_Num"], line["Component_Seq_Num"]);
                 }
-                var saved = Db.Query("SELECT * FROM SalesDocument WHERE Sales_Doc_Type = @p0 AND Sales_Doc_Num = @p1", doc["Sales_Doc_Type"], doc["Sales_Doc_Num"]).First();
-                return WithLines("SalesDocument", saved, "SalesLineItem", DocKeys, "Line_Num").ToString(SaveOptions.DisableFormatting);
             }
         }
 

@@ -76,9 +76,7 @@ namespace AlleViaServer
         /// <summary>The device key and password the server's settings give (Device_Key|Device_Password).</summary>
         bool IsDevice(string auth)
         {
-            var settings = _db.Query("SELECT Settings FROM SystemSetting WHERE Settings IS NOT NULL")
-                .SelectMany(r => XElement.Parse((string)r["Settings"]).Descendants()).ToList();
-            string key = settings.FirstOrDefault(e => e.Name == "Device_Key")?.Value, password = settings.FirstOrDefault(e => e.Name == "Device_Password")?.Value;
+            string key = Operations.Setting(_db, "Device_Key"), password = Operations.Setting(_db, "Device_Password");
             return !string.IsNullOrEmpty(key) && auth == key + "|" + password;
         }
 

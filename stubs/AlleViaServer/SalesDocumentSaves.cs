@@ -19,7 +19,7 @@ namespace AlleViaServer
         /// written into the request so the save and what follows it read them; then its taxes and totals are
         /// worked out from its stored rows (DocumentTaxes). Returns the document's XML with its lines.
         /// </summary>
-        string SalesDocumentSaved(Func<string> save)
+        string SalesDocumentSaved(Action save)
         {
             lock (Db.Lock)
             {

@@ -24,7 +24,9 @@ namespace AlleViaServer
         }
 
         /// <summary>The server's setting of that name (any group of SystemSetting), or null.</summary>
-        string Setting(string name) => Db.Query("SELECT Settings FROM SystemSetting WHERE Settings IS NOT NULL")
+        string Setting(string name) => Setting(Db, name);
+
+        internal static string Setting(Database db, string name) => db.Query("SELECT Settings FROM SystemSetting WHERE Settings IS NOT NULL")
             .SelectMany(r => XElement.Parse((string)r["Settings"]).Descendants(name)).FirstOrDefault()?.Value;
 
         /// <summary>

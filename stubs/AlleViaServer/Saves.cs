@@ -162,7 +162,7 @@ namespace AlleViaServer
             return xml;
         }
 
-        public string SalesDocument_Save() => SalesDocumentSaved(() => Allocating(() => SaveWithLines("Xml_Sales_Document", "SalesDocument", "SalesLineItem", new[] { "Sales_Doc_Type", "Sales_Doc_Num" }, "Line_Num")));
+        public string SalesDocument_Save() => SalesDocumentSaved(() => Allocating(() => SaveWithLines("Xml_Sales_Document", "SalesDocument", "SalesLineItem", DocKeys, "Line_Num")));
         public XElement SalesDocumentSave() => Result(Dto("LineUDFPreScriptResult", null), Dto("PostScriptMessage", null), Dto("PreScriptMessage", null),
             Dto("SalesDocumentXml", SalesDocument_Save()), PreScriptResult());
         /// <summary>The opportunity with its lines, linked to the prospect or customer named with it.</summary>

@@ -106,7 +106,7 @@ namespace MiveNia.Tests
         [Fact]
         public void SqlWhereLoadsOnlyTheMatchingRows()
         {
-            using (new TestDatabase(typeof(Customer)))
+            using (var db = new TestDatabase(typeof(Customer), typeof(DispatchRoute)))
             {
                 NewCustomer("C1", "One", "RETAIL").Save();
                 NewCustomer("C2", "Two", "WHOLESALE").Save();
@@ -115,6 +115,11 @@ namespace MiveNia.Tests
                 var list = new Customer_List(new SqlWhere(Customer.Cols.Customer_Class, op.Equals, "RETAIL"));
 
                 Assert.Equal(new[] { "C1", "C3" }, list.Select(c => c.Vals.Customer_Num).OrderBy(n => n));
+
+                // A midnight bound (as dispatch's window) keeps that day's route before 10:00, stored as SQLite's datetime() writes it.
+                db.Execute("insert into DispatchRoute (Dispatch_ID, Route_Start_Time) values (1, '2026-03-02 07:30:00'), (2, '2026-03-01 23:00:00')");
+                var routes = new DispatchRoute_List(new SqlWhere(DispatchRoute.Cols.Route_Start_Time, ">=", new DateTime(2026, 3, 2)));
+                Assert.Equal(new[] { 1 }, routes.Select(r => r.Vals.Dispatch_ID));
             }
         }
 

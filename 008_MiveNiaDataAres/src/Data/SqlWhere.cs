@@ -107,7 +107,7 @@ namespace MiveNia.Data.Ares.Data
         {
             if (v is DateTime)
             {
-                return string.Format("'{0}'", ((DateTime)v).ToString("yyyy-MM-dd H:mm:ss.fff").Replace("'", "''"));
+                return string.Format("'{0}'", ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss.fff").Replace("'", "''"));
             }
             else
             {

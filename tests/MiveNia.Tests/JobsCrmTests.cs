@@ -62,6 +62,7 @@ namespace MiveNia.Tests
 
             Assert.StartsWith("== OpportunityCard \"OPP-0003\"", screen);
             Assert.Contains("Shop fit-out", screen);
+            Assert.Contains("Created BY | mivenia |", screen);
             Assert.Matches(@"HW-1001 \| 129\.99 \| Cordless drill 18V", screen);
             Assert.DoesNotContain("-- dialog", screen);
             // Converting to a quote asks the server, so offline (the demo) the card does not offer it.

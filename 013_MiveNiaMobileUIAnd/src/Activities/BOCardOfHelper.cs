@@ -242,6 +242,7 @@ namespace MiveNia.Mobile.UI.And.Activities
             {
                 Loading = false;
                 IsEditing = false;
+                Title = _helper.GetValue(_helper.TitleColumn);
 
                 if (Intent.GetBooleanExtra(FINISH_ON_DONE, false))
                 {

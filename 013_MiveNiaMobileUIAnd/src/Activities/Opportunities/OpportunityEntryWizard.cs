@@ -131,6 +131,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 			OpportunitySaveHelper helper = new OpportunitySaveHelper(SavedOpportunity);
 
 			return helper.SaveAndReloadOpportunityAndLines(
+				isNew: true,
 				prospectIdToLink: SelectedProspect?.Vals.Prospect_ID, 
 				customerNumToLink: SelectedCustomer?.Vals.Customer_Num);
 		}

@@ -67,7 +67,9 @@ namespace AlleViaServer
         /// number, its amount taken off the document's On_Account. Its kind (CC, PF for PayFabric, CHECK,
         /// CASH) and PAYMENT or DEPOSIT name it. A card through the server's own processor (CC) is
         /// refused as the PayFabric gateway refuses one. A void marks the payment it names
-        /// (Prev_Transaction_ID) VOID and puts its amount back on account.
+        /// (Prev_Transaction_ID) VOID and puts its amount back on account. A credit gives money back:
+        /// it is recorded as CREDIT (PaymentHelper.CREDIT_TAG), paid as a negative amount, its amount
+        /// added back to On_Account.
         /// </summary>
         public XElement ProcessPayment()
         {
@@ -85,7 +87,8 @@ namespace AlleViaServer
                 DateTime.Parse(col("Credit_Card_Expiration_Date") ?? "1900-01-01", CultureInfo.InvariantCulture).ToString("MMyy"));
             if (refused != null)
                 return Result(Dto("Message", refused), Dto("Successful", false));
-            string tag = kind + (col("Payment_Type") == "2" ? " DEPOSIT" : " PAYMENT");
+            bool credit = col("Transaction_Type") == "5";
+            string tag = credit ? "CREDIT" : kind + (col("Payment_Type") == "2" ? " DEPOSIT" : " PAYMENT");
             string masked = card.Length <= 4 ? card : new string('X', card.Length - 4) + card.Substring(card.Length - 4);
             lock (Db.Lock)
             {
@@ -96,7 +99,7 @@ namespace AlleViaServer
                 {
                     ["Payment_Type"] = col("Payment_Type"), ["Payment_Number"] = col("Check_Number") ?? col("Auth_Code"), ["Customer_Num"] = doc["Customer_Num"],
                     ["Recv_Type"] = method, ["Credit_Card_Name"] = col("Card_Name"), ["Credit_Card_Number"] = masked, ["Auth_Code"] = col("Auth_Code"),
-                    ["Amount_Paid"] = amount, ["Transaction_Amount"] = amount, ["Doc_Date"] = DateTime.Now, ["Currency_ID"] = doc.TryGetValue("Currency", out var currency) ? currency : null,
+                    ["Amount_Paid"] = credit ? -amount : amount, ["Transaction_Amount"] = amount, ["Doc_Date"] = DateTime.Now, ["Currency_ID"] = doc.TryGetValue("Currency", out var currency) ? currency : null,
                     ["Is_Deleted"] = false, ["Transaction_Type"] = tag, ["Cardholder_Name"] = col("Credit_Card_Cardholder_Name"), ["Processor_Name"] = col("CC_Processor_Name"),
                 });
                 Upsert(new XElement("PaymentSearch"), null, new Dictionary<string, object>(keys)
@@ -104,7 +107,7 @@ namespace AlleViaServer
                     ["Transaction_Type"] = tag, ["Amount"] = amount, ["Date"] = DateTime.Now, ["Masked_Credit_Card_Number"] = masked, ["Check_Number"] = col("Check_Number"),
                     ["PayerName"] = doc.TryGetValue("Customer_Name", out var name) ? name : null, ["CC_Type"] = col("Card_Name"), ["Auth_Code"] = col("Auth_Code"), ["Transaction_ID"] = col("Auth_Code_2"),
                 });
-                Db.Execute("UPDATE SalesDocument SET On_Account = ROUND(On_Account - @p2, 5) WHERE Sales_Doc_Type = @p0 AND Sales_Doc_Num = @p1", doc["Sales_Doc_Type"], doc["Sales_Doc_Num"], amount);
+                Db.Execute("UPDATE SalesDocument SET On_Account = ROUND(On_Account - @p2, 5) WHERE Sales_Doc_Type = @p0 AND Sales_Doc_Num = @p1", doc["Sales_Doc_Type"], doc["Sales_Doc_Num"], credit ? -amount : amount);
             }
             return Result(Dto("Message", string.Format(CultureInfo.InvariantCulture, "Payment of {0:0.00} recorded.", amount)), Dto("Successful", true));
         }

@@ -30,8 +30,9 @@ namespace AlleViaServer
         /// <summary>
         /// A quote of the user's Opportunity_Sales_Doc_ID for the customer, numbered by the quote type's
         /// next number, billed and shipped to its primary addresses, a line for each of the opportunity's
-        /// lines; the opportunity takes the status Convert_Opportunity_Status names. A prospect sent in
-        /// place of a customer first becomes one (CustomerOfProspect). With CopyOpportunityContacts the
+        /// lines, its tax and totals worked out as a save works them out (DocumentTaxes); the opportunity
+        /// takes the status Convert_Opportunity_Status names. A prospect sent in place of a customer first
+        /// becomes one (CustomerOfProspect). With CopyOpportunityContacts the
         /// opportunity's contacts become addresses of the customer (as a prospect's contacts do). A
         /// contact sent (the wizard sends one for a company without contacts) is saved for the customer
         /// as its main, bill-to and ship-to address, as the app saves a customer's first contact (013's
@@ -66,7 +67,6 @@ namespace AlleViaServer
                 customer = Db.Query("SELECT * FROM Customer WHERE Customer_Num = @p0", customerNum).First();
                 string number = TakeNextNumber("SalesDocType", "Next_Doc_Num", "Sales_Doc_Type", "QUOTE");
                 var lines = Db.Query("SELECT * FROM OpportunityLineItem WHERE Opportunity_ID = @p0 ORDER BY Line_Num", id);
-                decimal subTotal = lines.Sum(l => Convert.ToDecimal(l["Quantity"]) * Convert.ToDecimal(l["Unit_Price"]));
                 decimal misc = Convert.ToDecimal(opportunity["Misc_Charge"] ?? 0m);
                 var values = new Dictionary<string, object>
                 {
@@ -78,7 +78,7 @@ namespace AlleViaServer
                     ["Bill_To_Addr_Code"] = customer["Primary_Bill_To_Addr_Code"], ["Ship_To_Addr_Code"] = customer["Primary_Ship_To_Addr_Code"],
                     ["Ship_To_Name"] = customer["Customer_Name"],
                     ["Notes"] = opportunity["Opportunity_Number"] + " " + opportunity["Opportunity_Description"],
-                    ["Sub_Total"] = subTotal, ["Misc_Amt"] = misc, ["Total"] = subTotal + misc,
+                    ["Misc_Amt"] = misc,
                 };
                 foreach (var column in DocAddress(customer, "Bill_To_").Concat(DocAddress(customer, "Ship_To_")))
                     values[column.Key] = column.Value;
@@ -92,6 +92,7 @@ namespace AlleViaServer
                         ["Quantity"] = line.l["Quantity"], ["Unit_Price"] = line.l["Unit_Price"], ["Qty_Base_UofM"] = 1m,
                         ["Extended_Price"] = Convert.ToDecimal(line.l["Quantity"]) * Convert.ToDecimal(line.l["Unit_Price"]),
                     });
+                DocumentTaxes(header);
                 string status = SecurityValue("Convert_Opportunity_Status");
                 Db.Execute("UPDATE Opportunity SET Opportunity_Status = @p0, Opportunity_Status_ID = IFNULL((SELECT Opportunity_Status_ID FROM OpportunityStatus WHERE Opportunity_Status = @p0), Opportunity_Status_ID) WHERE Opportunity_ID = @p1", status, id);
                 var saved = Db.Query("SELECT * FROM SalesLineItem WHERE Sales_Doc_Type = 'QUOTE' AND Sales_Doc_Num = @p0 ORDER BY Line_Num", number);

@@ -66,7 +66,8 @@ namespace AlleViaServer
         /// freight and misc pay each of the document's details, rounded up the same way. Sub_Total is the sum
         /// of the lines' extended prices, Total the sub-total, tax, misc and freight less the discount
         /// (Trade_Discount_Pct of the sub-total, else Discount, rounded); a historical document keeps its totals.
-        /// The header row given takes the new values.
+        /// On_Account is the total less the document's recorded payments (its SalesDocumentPayment rows not
+        /// deleted; a credit's is negative). The header row given takes the new values.
         /// </summary>
         void DocumentTaxes(Dictionary<string, object> header)
         {
@@ -115,7 +116,8 @@ namespace AlleViaServer
                 decimal discount = dec(header["Trade_Discount_Pct"]) > 0 ? Math.Round(subTotal * dec(header["Trade_Discount_Pct"]) / 100, places) : Math.Round(dec(header["Discount"]), places);
                 header["Total"] = subTotal + tax + dec(header["Misc_Amt"]) - discount + dec(header["Freight"]);
             }
-            Db.Execute("UPDATE SalesDocument SET Tax = @p0, Sub_Total = @p1, Total = @p2 WHERE Doc_ID = @p3", header["Tax"], header["Sub_Total"], header["Total"], header["Doc_ID"]);
+            header["On_Account"] = dec(header["Total"]) - dec(Db.Scalar("SELECT SUM(Amount_Paid) FROM SalesDocumentPayment WHERE Sales_Doc_Type = @p0 AND Sales_Doc_Num = @p1 AND NOT Is_Deleted", header["Sales_Doc_Type"], header["Sales_Doc_Num"]));
+            Db.Execute("UPDATE SalesDocument SET Tax = @p0, Sub_Total = @p1, Total = @p2, On_Account = @p4 WHERE Doc_ID = @p3", header["Tax"], header["Sub_Total"], header["Total"], header["Doc_ID"], header["On_Account"]);
         }
 
         /// <summary>

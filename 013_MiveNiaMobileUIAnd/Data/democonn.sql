@@ -455,23 +455,23 @@ INSERT INTO SalesDocType (SOPTYPE, Sales_Doc_Type, Seq, Next_Doc_Num, Workflow_I
 
 INSERT INTO Workflow (Sales_Doc_Type, Sales_Doc_ID, Workflow_ID, Workflow_Name, Workflow_Count, Workflow_Total, Sequence, Use_Manual_Fulfillment, Allocate_By) VALUES
  ('ORDER', 'STDORD', 1, 'STDORD ORDER', 2, 766.79, 1, 0, 1),
- ('QUOTE', 'STDQUOTE', 2, 'STDQUOTE QUOTE', 1, 2463.43, 2, 0, 0),
+ ('QUOTE', 'STDQUOTE', 2, 'STDQUOTE QUOTE', 1, 2463.44, 2, 0, 0),
  ('INVOICE', 'STDINV', 3, 'STDINV INVOICE', 1, 179.85, 3, 0, 1),
  ('RETURN', 'STDRTN', 4, 'STDRTN RETURN', 0, 0, 4, 0, 0);
 
 INSERT INTO SalesBatch (Workflow_Name, Sales_Batch, Batch_Source, Doc_Count, Doc_Total, Sequence, Next_Batch, Workflow_ID) VALUES
  ('STDORD ORDER', 'ORDERS', 'Sales Entry', 2, 766.79, 1, 'INVOICES', 1),
- ('STDQUOTE QUOTE', 'QUOTES', 'Sales Entry', 1, 2463.43, 1, 'ORDERS', 2),
+ ('STDQUOTE QUOTE', 'QUOTES', 'Sales Entry', 1, 2463.44, 1, 'ORDERS', 2),
  ('STDINV INVOICE', 'INVOICES', 'Sales Entry', 1, 179.85, 1, NULL, 3);
 
 INSERT INTO WorkflowSummary (Workflow_Name, Sales_Doc_Type, Sales_Doc_ID, Doc_Count, Doc_Total, GP_Sales_Person_ID) VALUES
  ('STDORD ORDER', 'ORDER', 'STDORD', 2, 766.79, 'SR-ANNA'),
- ('STDQUOTE QUOTE', 'QUOTE', 'STDQUOTE', 1, 2463.43, 'SR-MARK'),
+ ('STDQUOTE QUOTE', 'QUOTE', 'STDQUOTE', 1, 2463.44, 'SR-MARK'),
  ('STDINV INVOICE', 'INVOICE', 'STDINV', 1, 179.85, 'SR-ANNA');
 
 INSERT INTO WorkflowQueueSummary (Sales_Doc_Type, Sales_Doc_ID, Queue, Workflow_ID, Forward_To_Queue, Doc_Count, Doc_Total, Sequence, Sales_Person_ID) VALUES
  ('ORDER', 'STDORD', 'ORDERS', 1, 'INVOICES', 2, 766.79, 1, 'SR-ANNA'),
- ('QUOTE', 'STDQUOTE', 'QUOTES', 2, 'ORDERS', 1, 2463.43, 1, 'SR-MARK'),
+ ('QUOTE', 'STDQUOTE', 'QUOTES', 2, 'ORDERS', 1, 2463.44, 1, 'SR-MARK'),
  ('INVOICE', 'STDINV', 'INVOICES', 3, NULL, 1, 179.85, 1, 'SR-ANNA');
 
 INSERT INTO SalesDocument (Doc_ID, Sales_Doc_Type, Sales_Doc_Num, Sales_Doc_ID, Doc_Date, Source, Sales_Batch, Customer_Num, Customer_PO_Num, Total, Req_Ship_Date, Sales_Person_ID, Payment_Terms, Notes, Created_By, Customer_Name, Shipping_Method, Workflow_Name,
@@ -480,9 +480,9 @@ INSERT INTO SalesDocument (Doc_ID, Sales_Doc_Type, Sales_Doc_Num, Sales_Doc_ID, 
  (1, 'ORDER', 'ORD1001', 'STDORD', '2026-11-20 00:00:00', 'Open', 'ORDERS', 'ALDEN001', 'PO-88231', 406.39, '2026-12-18 00:00:00', 'SR-ANNA', 'Net 30', 'Deliver to dock 3.', 'demo', 'Alden Hardware Supply', 'GROUND', 'STDORD ORDER',
   'Joe Brandt', '90 Industrial Park Rd', 'Springfield', 'IL', '62707', 'USA', '217-555-0199', 'Ruth Alden', '12 Market Street', 'Springfield', 'IL', '62704', 'USA', '217-555-0142', 'WAREHOUSE', 'PRIMARY',
   382.48, 'MAIN', 'RETAIL', 'IL-SALES', 'USD', 23.91, 2, 0, 1, '2026-11-20 10:15:00', '2026-11-20 10:15:00', 'Anna Lindqvist', 'Deliver to the loading dock at the rear of the building.', 0, 'NORTH', 1, 'Main Warehouse', '2026-12-20 00:00:00'),
- (2, 'QUOTE', 'QTE1001', 'STDQUOTE', '2026-12-01 00:00:00', 'Open', 'QUOTES', 'CASCADE01', NULL, 2463.43, '2027-01-15 00:00:00', 'SR-MARK', 'Net 15', 'Fourth-floor refit, phase one.', 'demo', 'Cascade Office Interiors', 'LOCAL DELIVERY', 'STDQUOTE QUOTE',
+ (2, 'QUOTE', 'QTE1001', 'STDQUOTE', '2026-12-01 00:00:00', 'Open', 'QUOTES', 'CASCADE01', NULL, 2463.44, '2027-01-15 00:00:00', 'SR-MARK', 'Net 15', 'Fourth-floor refit, phase one.', 'demo', 'Cascade Office Interiors', 'LOCAL DELIVERY', 'STDQUOTE QUOTE',
   'Priya Natarajan', '1550 Larimer Street', 'Denver', 'CO', '80202', 'USA', '303-555-0180', 'Accounts Payable', 'PO Box 4410', 'Denver', 'CO', '80217', 'USA', '303-555-0185', 'PRIMARY', 'BILLING',
-  2394.00, 'MAIN', 'WHOLESALE', 'CO-SALES', 'USD', 69.43, 2, 0, 2, '2026-12-01 16:40:00', '2026-12-01 16:40:00', 'Mark Osei', NULL, 0, 'SOUTH', 1, 'Main Warehouse', '2026-12-16 00:00:00'),
+  2394.00, 'MAIN', 'WHOLESALE', 'CO-SALES', 'USD', 69.44, 2, 0, 2, '2026-12-01 16:40:00', '2026-12-01 16:40:00', 'Mark Osei', NULL, 0, 'SOUTH', 1, 'Main Warehouse', '2026-12-16 00:00:00'),
  (3, 'INVOICE', 'INV1001', 'STDINV', '2026-11-25 00:00:00', 'Open', 'INVOICES', 'BRIGHT001', NULL, 179.85, '2026-11-25 00:00:00', 'SR-ANNA', 'Due on receipt', NULL, 'demo', 'Brightwater Cafe', 'PICKUP', 'STDINV INVOICE',
   'Lena Brightwater', '7 River Road', 'Portland', 'OR', '97201', 'USA', '503-555-0117', 'Lena Brightwater', '7 River Road', 'Portland', 'OR', '97201', 'USA', '503-555-0117', 'PRIMARY', 'PRIMARY',
   179.85, 'MAIN', 'RETAIL', 'EXEMPT', 'USD', 0, 2, 0, 3, '2026-11-25 14:00:00', '2026-11-25 14:00:00', 'Anna Lindqvist', 'Thank you for your business!', 0, 'NORTH', 1, 'Main Warehouse', '2026-11-25 00:00:00'),
@@ -500,7 +500,7 @@ INSERT INTO SalesLineItem (Sales_Doc_Type, Sales_Doc_Num, Line_Num, Component_Se
   Qty_Fulfilled, Qty_To_Invoice, Curr_Cost, Qty_Allocated, Curr_Margin_Amt, Item_Tracking, Doc_ID, Qty_Avail, Tax_Schedule, Tax_Ammount, Seq, Item_ID, Ship_To_Address_Code, Item_Type, Warehouse_Code, Sales_Person_ID, Sales_Territory, Price_Level, Item_Curr_Dec, Item_Qty_Dec, Qty_Base_UofM, Qty_Remaining, Price_Source, Standard_Cost) VALUES
  ('ORDER', 'ORD1001', 16384, 0, 'Open', 'HW-1001', 'Cordless drill 18V', 'EACH', 'Each', 'Each', 82.00, 129.99, 259.98, 2, 164.00, 36.92, 0, 0, 0, 0, 82.00, 2, 95.98, 'Serial Numbers', 1, 30, 'IL-SALES', 16.25, 1, 1, 'WAREHOUSE', 'Sales Inventory', 'MAIN', 'SR-ANNA', 'NORTH', 'RETAIL', 2, 0, 1, 2, 'List', 80.00),
  ('ORDER', 'ORD1001', 32768, 0, 'Open', 'HW-1002', 'Drill bit set, 20 pieces', 'BOX10', 'Each', 'Each', 11.20, 24.50, 122.50, 5, 56.00, 54.29, 0, 0, 0, 0, 11.20, 5, 66.50, 'None', 1, 245, 'IL-SALES', 7.66, 2, 2, 'WAREHOUSE', 'Sales Inventory', 'MAIN', 'SR-ANNA', 'NORTH', 'RETAIL', 2, 0, 1, 5, 'List', 11.00),
- ('QUOTE', 'QTE1001', 16384, 0, 'Open', 'OF-3001', 'Ergonomic office chair', 'EACH', 'Each', 'Each', 190.00, 349.00, 1396.00, 4, 760.00, 45.56, 0, 0, 0, 0, 190.00, 0, 636.00, 'None', 2, 14, 'CO-SALES', 40.48, 1, 4, 'PRIMARY', 'Sales Inventory', 'MAIN', 'SR-MARK', 'SOUTH', 'WHOLESALE', 2, 0, 1, 4, 'List', 185.00),
+ ('QUOTE', 'QTE1001', 16384, 0, 'Open', 'OF-3001', 'Ergonomic office chair', 'EACH', 'Each', 'Each', 190.00, 349.00, 1396.00, 4, 760.00, 45.56, 0, 0, 0, 0, 190.00, 0, 636.00, 'None', 2, 14, 'CO-SALES', 40.49, 1, 4, 'PRIMARY', 'Sales Inventory', 'MAIN', 'SR-MARK', 'SOUTH', 'WHOLESALE', 2, 0, 1, 4, 'List', 185.00),
  ('QUOTE', 'QTE1001', 32768, 0, 'Open', 'OF-3002', 'Standing desk frame', 'EACH', 'Each', 'Each', 270.00, 499.00, 998.00, 2, 540.00, 45.89, 0, 0, 0, 0, 270.00, 0, 458.00, 'None', 2, 7, 'CO-SALES', 28.95, 2, 5, 'PRIMARY', 'Sales Inventory', 'MAIN', 'SR-MARK', 'SOUTH', 'WHOLESALE', 2, 0, 1, 2, 'List', 265.00),
  ('INVOICE', 'INV1001', 16384, 0, 'Open', 'HW-2001', 'LED work light 40W', 'EACH', 'Each', 'Each', 31.00, 59.95, 179.85, 3, 93.00, 48.29, 0, 0, 3, 3, 31.00, 3, 86.85, 'Lot Numbers', 3, 75, 'EXEMPT', 0, 1, 3, 'PRIMARY', 'Sales Inventory', 'MAIN', 'SR-ANNA', 'NORTH', 'RETAIL', 2, 0, 1, 3, 'List', 30.00),
  ('ORDER', 'ORD1002', 16384, 0, 'Open', 'MR-4001', 'Marine rope 50 ft', 'EACH', 'Each', 'Each', 17.50, 34.00, 340.00, 10, 175.00, 48.53, 0, 0, 0, 0, 17.50, 10, 165.00, 'None', 4, 110, 'FL-SALES', 20.40, 1, 6, 'PRIMARY', 'Sales Inventory', 'NORTH', 'SR-MARK', 'SOUTH', 'WHOLESALE', 2, 0, 1, 10, 'List', 17.00);

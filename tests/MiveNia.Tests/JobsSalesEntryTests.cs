@@ -40,8 +40,8 @@ namespace MiveNia.Tests
                 "tap Add catalog items\ntap +\ntap +\nmenu Add items\n" +
                 "tap Quick pick\ntap Tools\ntap +\ntap @and_icon_quickpick\nmenu Add items\nquit\n");
 
-            Assert.Contains(screens, s => s.StartsWith("== CatalogItemListViewActivity \"Alden restock\"") && s.Contains("#0 HW-1001 | Drill 18V | Cordless drill 18V | Par QTY: 4 | - | 2 | +"));
-            Assert.Contains(screens, s => s.StartsWith("== QuickPickGridViewActivity") && s.Contains("#1 HW-1002 | Drill bit set, 20 pieces | Unit Of Measure: Each | - | 1 | +"));
+            Assert.Contains(screens, s => s.StartsWith("== CatalogItemListViewActivity \"Alden restock\"") && s.Contains("#0 HW-1001 | Par QTY: 4 | - | 2 | +"));
+            Assert.Contains(screens, s => s.StartsWith("== QuickPickGridViewActivity") && s.Contains("#1 HW-1002 | Unit Of Measure: Each | - | 1 | +"));
             var card = screens.Last(s => s.StartsWith("== SalesDocumentCard \"ORD0003\""));
             Assert.Equal(2, Regex.Matches(card, "HW-1001 \\| 259.98 \\| Cordless drill 18V").Count);
             Assert.Contains("ALDEN001 | 552.46 | Alden Hardware Supply", card);

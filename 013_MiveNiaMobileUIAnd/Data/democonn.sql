@@ -527,7 +527,8 @@ INSERT INTO SalesDocumentID (Doc_ID, Sales_Doc_Type, Use_Manual_Fulfillment, All
 INSERT INTO SystemReport (Layout_ID, Report_Name, Report_Type, Inactive, Category, IsDefault, Report_Type_Caption) VALUES
  (1, 'Sales Document', 'Sales Document', 0, 'Standard', 1, 'Sales Document'),
  (2, 'Packing Slip', 'Sales Document', 0, 'Standard', 0, 'Sales Document'),
- (3, 'Customer Statement', 'Customer', 0, 'Standard', 1, 'Customer');
+ (3, 'Customer Statement', 'Customer', 0, 'Standard', 1, 'Customer'),
+ (4, 'Opportunity Summary', 'Opportunity', 0, 'Standard', 1, 'Opportunity');
 
 INSERT INTO SystemUserEmail (User_Name, Email, Email_User_Name, Server_Address, Server_Port, Use_SSL, Outgoing_Name, Send_Report_As_HTML, Exchange_Version) VALUES
  ('demo', 'demo@example.com', 'demo', 'mail.example.com', 587, 1, 'Demo Wholesale Co.', 0, 0);

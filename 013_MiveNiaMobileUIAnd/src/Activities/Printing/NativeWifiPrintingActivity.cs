@@ -10,6 +10,7 @@ using Android.Runtime;
 using Java.IO;
 using MiveNia.Core.Misc;
 using MiveNia.Data.Ares.Data;
+using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic;
 using MiveNia.Mobile.UI.And.Fragments.Printing;
@@ -69,6 +70,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Printing
             }
 
             _reportFrag = new ReportListFrag { OnSelected = OnReportSelected };
+            _reportFrag.AddFilter(SystemReport.Cols.Report_Type, "=", ReportType);
             var tr = SupportFragmentManager.BeginTransaction();
             tr.Add(_mainContents.Id, _reportFrag);
             tr.Commit();

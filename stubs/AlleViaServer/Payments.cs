@@ -107,7 +107,7 @@ namespace AlleViaServer
                     ["Transaction_Type"] = tag, ["Amount"] = amount, ["Date"] = DateTime.Now, ["Masked_Credit_Card_Number"] = masked, ["Check_Number"] = col("Check_Number"),
                     ["PayerName"] = doc.TryGetValue("Customer_Name", out var name) ? name : null, ["CC_Type"] = col("Card_Name"), ["Auth_Code"] = col("Auth_Code"), ["Transaction_ID"] = col("Auth_Code_2"),
                 });
-                Db.Execute("UPDATE SalesDocument SET On_Account = ROUND(On_Account - @p2, 5) WHERE Sales_Doc_Type = @p0 AND Sales_Doc_Num = @p1", doc["Sales_Doc_Type"], doc["Sales_Doc_Num"], credit ? -amount : amount);
+                OnAccountAgain(doc["Sales_Doc_Type"], doc["Sales_Doc_Num"]);
             }
             return Result(Dto("Message", string.Format(CultureInfo.InvariantCulture, "Payment of {0:0.00} recorded.", amount)), Dto("Successful", true));
         }
@@ -124,7 +124,7 @@ namespace AlleViaServer
                     return Result(Dto("Message", "No payment " + seq + " to void."), Dto("Successful", false));
                 Db.Execute("UPDATE PaymentSearch SET Transaction_Type = @p3" + where, keys);
                 Db.Execute("UPDATE SalesDocumentPayment SET Transaction_Type = @p3, Is_Deleted = 1" + where, keys);
-                Db.Execute("UPDATE SalesDocument SET On_Account = ROUND(On_Account + @p2, 5) WHERE Sales_Doc_Type = @p0 AND Sales_Doc_Num = @p1", keys[0], keys[1], amount);
+                OnAccountAgain(keys[0], keys[1]);
             }
             return Result(Dto("Message", "Payment voided."), Dto("Successful", true));
         }

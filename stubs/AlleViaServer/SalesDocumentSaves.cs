@@ -66,8 +66,7 @@ namespace AlleViaServer
         /// freight and misc pay each of the document's details, rounded up the same way. Sub_Total is the sum
         /// of the lines' extended prices, Total the sub-total, tax, misc and freight less the discount
         /// (Trade_Discount_Pct of the sub-total, else Discount, rounded); a historical document keeps its totals.
-        /// On_Account is the total less the document's recorded payments (its SalesDocumentPayment rows not
-        /// deleted; a credit's is negative). The header row given takes the new values.
+        /// On_Account follows (OnAccountAgain). The header row given takes the new values.
         /// </summary>
         void DocumentTaxes(Dictionary<string, object> header)
         {
@@ -116,8 +115,19 @@ namespace AlleViaServer
                 decimal discount = dec(header["Trade_Discount_Pct"]) > 0 ? Math.Round(subTotal * dec(header["Trade_Discount_Pct"]) / 100, places) : Math.Round(dec(header["Discount"]), places);
                 header["Total"] = subTotal + tax + dec(header["Misc_Amt"]) - discount + dec(header["Freight"]);
             }
-            header["On_Account"] = dec(header["Total"]) - dec(Db.Scalar("SELECT SUM(Amount_Paid) FROM SalesDocumentPayment WHERE Sales_Doc_Type = @p0 AND Sales_Doc_Num = @p1 AND NOT Is_Deleted", header["Sales_Doc_Type"], header["Sales_Doc_Num"]));
-            Db.Execute("UPDATE SalesDocument SET Tax = @p0, Sub_Total = @p1, Total = @p2, On_Account = @p4 WHERE Doc_ID = @p3", header["Tax"], header["Sub_Total"], header["Total"], header["Doc_ID"], header["On_Account"]);
+            Db.Execute("UPDATE SalesDocument SET Tax = @p0, Sub_Total = @p1, Total = @p2 WHERE Doc_ID = @p3", header["Tax"], header["Sub_Total"], header["Total"], header["Doc_ID"]);
+            header["On_Account"] = OnAccountAgain(header["Sales_Doc_Type"], header["Sales_Doc_Num"]);
+        }
+
+        /// <summary>
+        /// The document's On_Account made again, as the demo rows hold it: its total less its recorded payments
+        /// (its SalesDocumentPayment rows not deleted; a credit's is negative). Returns it.
+        /// </summary>
+        object OnAccountAgain(object type, object number)
+        {
+            const string where = " WHERE Sales_Doc_Type = @p0 AND Sales_Doc_Num = @p1";
+            Db.Execute("UPDATE SalesDocument SET On_Account = ROUND(Total - IFNULL((SELECT SUM(Amount_Paid) FROM SalesDocumentPayment" + where + " AND NOT Is_Deleted), 0), 5)" + where, type, number);
+            return Db.Scalar("SELECT On_Account FROM SalesDocument" + where, type, number);
         }
 
         /// <summary>

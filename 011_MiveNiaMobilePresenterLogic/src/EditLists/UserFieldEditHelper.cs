@@ -160,7 +160,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists
                         // A date without a value is the empty date (1 Jan 1900), which shows blank.
                         if (type.IsValueType)
                         {
-                            udv.Value = type == typeof(DateTime) ? new DateTime(1900, 1, 1) : Activator.CreateInstance(type);
+                            udv.Value = type == typeof(DateTime) ? Utils.DEFAULT_DATE : Activator.CreateInstance(type);
                         }
                         else if (type == typeof(string))
                         {
@@ -205,7 +205,7 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists
                 var type = uf.Value.FieldType.GetMappedDataType();
                 if (type.IsValueType)
                 {
-                    udv.Value = type == typeof(DateTime) ? new DateTime(1900, 1, 1) : Activator.CreateInstance(type);
+                    udv.Value = type == typeof(DateTime) ? Utils.DEFAULT_DATE : Activator.CreateInstance(type);
                 }
                 else if (type == typeof(string))
                 {

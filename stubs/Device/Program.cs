@@ -126,9 +126,13 @@ namespace Device
                 case "screen":
                     return "";
                 case "tap":
-                    Func<View, bool> named = v => v.Visibility == ViewStates.Visible && (Label(v) == arg || IdName(v) == arg);
+                    // "tap TEXT #N" takes the N-th view (counting from 0) of that text or id, where several show it.
+                    var nth = System.Text.RegularExpressions.Regex.Match(arg, @"^(.+) #(\d+)$");
+                    var text = nth.Success ? nth.Groups[1].Value : arg;
+                    var skip = nth.Success ? int.Parse(nth.Groups[2].Value) : 0;
+                    Func<View, bool> named = v => v.Visibility == ViewStates.Visible && (Label(v) == text || IdName(v) == text) && skip-- == 0;
                     // A view in a list's row (a button in a header row) or a grid's cell when none outside them fits.
-                    var view = Find(arg, named) ?? Views(dialog?.ContentView ?? activity?.ContentView).OfType<AdapterView>().Where(l => IsList(l) && l.Visibility == ViewStates.Visible)
+                    var view = Find(text, named) ?? Views(dialog?.ContentView ?? activity?.ContentView).OfType<AdapterView>().Where(l => IsList(l) && l.Visibility == ViewStates.Visible)
                         .SelectMany(l => Enumerable.Range(0, RowCount(l)).SelectMany(i => Views(RowView(l, i)))).FirstOrDefault(named);
                     if (view == null)
                         return "no view '" + arg + "'\n";
@@ -213,7 +217,7 @@ namespace Device
                     // A card is swiped on the UniMag reader plugged into the phone.
                     return JavaLibraries.UniMag.UniMagReader.Swipe(arg) ? "" : "no card reader waits for a swipe\n";
                 default:
-                    return "commands: screen, tap X, type FIELD TEXT, item N [LIST], menu [ITEM], date YYYY-MM-DD, scan TEXT, swipe TRACKDATA, back, quit\n";
+                    return "commands: screen, tap X [#N], type FIELD TEXT, item N [LIST], menu [ITEM], date YYYY-MM-DD, scan TEXT, swipe TRACKDATA, back, quit\n";
             }
         }
 

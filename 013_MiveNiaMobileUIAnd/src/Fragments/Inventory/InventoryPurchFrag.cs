@@ -77,8 +77,9 @@ namespace MiveNia.Mobile.UI.And.Fragments.Inventory
             if (!Destroyed && Activity != null)
                 Activity.RunOnUiThread(() =>
                 {
-                    // The no-results text is added to the header only when the list is empty.
-                    if (ListContainer.Count == 0)
+                    // The no-results text is added to the header only when the list is empty and
+                    // the text is not already attached (the tab's two refreshes may both end empty).
+                    if (ListContainer.Count == 0 && _noResultsFoundTextView.Parent == null)
                         Header.AddView(_noResultsFoundTextView);
                 });
         }

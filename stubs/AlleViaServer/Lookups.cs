@@ -4,7 +4,9 @@
 // the sales document list, a customer's Documents tab), the companies (CompanySearch) and an
 // opportunity's companies (OpportunityLinkSearch: the quote wizard), the CRM contacts
 // (CRMContactLookup), the opportunities (OpportunityLookup), an opportunity's contacts
-// (OpportunityContact), customers (OpportunityCustomer) and prospects (OpportunityProspect).
+// (OpportunityContact), customers (OpportunityCustomer) and prospects (OpportunityProspect), and the
+// sales monitor's counts and totals of the documents by workflow (WorkflowSummary) and by workflow and
+// batch (WorkflowQueueSummary: a workflow's batches).
 using System.Linq;
 
 namespace AlleViaServer
@@ -26,6 +28,23 @@ namespace AlleViaServer
             string columns = string.Join(", ", SalesDocumentLookupColumns.Select(c => "[" + c + "]"));
             return PageMadeAgain("SalesDocumentLookup", "DELETE FROM SalesDocumentLookup; INSERT INTO SalesDocumentLookup (" + columns + ") SELECT " + columns + " FROM SalesDocument");
         }
+
+        /// <summary>The sales documents, each with its workflow (by document type and ID).</summary>
+        const string WorkflowDocuments = " FROM SalesDocument d JOIN Workflow w ON w.Sales_Doc_Type = d.Sales_Doc_Type AND w.Sales_Doc_ID = d.Sales_Doc_ID";
+
+        /// <summary>WorkflowSummary made again: each workflow's documents counted and totalled; then the page asked for.</summary>
+        public string GetWorkflowSummaryList() => PageMadeAgain("WorkflowSummary", "DELETE FROM WorkflowSummary; INSERT INTO WorkflowSummary (Workflow_Name, Sales_Doc_Type,"
+            + " Sales_Doc_ID, Doc_Count, Doc_Total, GP_Sales_Person_ID) SELECT w.Workflow_Name, w.Sales_Doc_Type, w.Sales_Doc_ID, COUNT(*), SUM(d.Total), MIN(d.Sales_Person_ID)"
+            + WorkflowDocuments + " GROUP BY w.Workflow_Name");
+
+        /// <summary>
+        /// WorkflowQueueSummary made again: each workflow's documents counted and totalled by batch, with
+        /// the batch's place in the workflow and the batch it goes on to; then the page asked for.
+        /// </summary>
+        public string GetWorkflowQueueSummaryList() => PageMadeAgain("WorkflowQueueSummary", "DELETE FROM WorkflowQueueSummary; INSERT INTO WorkflowQueueSummary (Sales_Doc_Type,"
+            + " Sales_Doc_ID, Queue, Workflow_ID, Forward_To_Queue, Doc_Count, Doc_Total, Sequence, Sales_Person_ID) SELECT w.Sales_Doc_Type, w.Sales_Doc_ID, d.Sales_Batch,"
+            + " w.Workflow_ID, b.Next_Batch, COUNT(*), SUM(d.Total), IFNULL(b.Sequence, 0), MIN(d.Sales_Person_ID)" + WorkflowDocuments
+            + " LEFT JOIN SalesBatch b ON b.Workflow_Name = w.Workflow_Name AND b.Sales_Batch = d.Sales_Batch GROUP BY w.Sales_Doc_Type, w.Sales_Doc_ID, d.Sales_Batch");
 
         /// <summary>CompanySearch made again: the customers (type 4) with their addresses' count, the prospects (6) with their contacts' count.</summary>
         const string CompanySearchAgain = "DELETE FROM CompanySearch; INSERT INTO CompanySearch (Company_Number, Company_Name, Company_Type, Historical, Sales_Person_ID, Num_Contacts)"

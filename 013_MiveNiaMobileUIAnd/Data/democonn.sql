@@ -11,9 +11,11 @@
 INSERT INTO SystemUser (User_Name, Password, Display_Name, Email, Security_Group, Locked, Reset_Password_Next_Login, Warehouse, Mobile_Layout) VALUES
  ('demo', 'password', 'Demo User', 'demo@example.com', 'Admin', 0, 0, 'MAIN', 0);
 
--- The demo mode's current user is 'mivenia' (Utils.GetCurrentUserName), whose extended info is read.
+-- The demo mode's current user is 'mivenia' (Utils.GetCurrentUserName), whose extended info is read;
+-- online (the server replacement's data) it is 'demo', who drives the same dispatch driver and vehicle.
 INSERT INTO SystemUserExtended (User_Name, Warehouse_GP, Sales_Person_ID_GP, Dispatch_Driver, Dispatch_Vehicle) VALUES
- ('mivenia', 'MAIN', 'SR-ANNA', '1', '1');
+ ('mivenia', 'MAIN', 'SR-ANNA', '1', '1'),
+ ('demo', NULL, NULL, '1', '1');
 
 INSERT INTO SystemInfo (Row_ID, Site_Name, SystemUser_Exists) VALUES (1, 'Demo', 1);
 

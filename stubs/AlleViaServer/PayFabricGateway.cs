@@ -17,6 +17,7 @@ namespace AlleViaServer
 {
     /// <summary>
     /// token/create (device key|password → token), transaction/process (charge → TrxResponse),
+    /// reference/KEY?trxtype= (void or capture of a kept one → TrxResponse),
     /// transaction/KEY (the kept transaction), wallet/create and wallet/get/CUSTOMER, all under
     /// /payfabric/rest/api/, with the token as the authorization header.
     /// </summary>
@@ -51,6 +52,8 @@ namespace AlleViaServer
                 XElement body = ctx.Request.HasEntityBody ? Read(ctx.Request.InputStream) : null;
                 if (route == "transaction/process" && body != null)
                     answer = Process(body);
+                else if (route.StartsWith("reference/") && File.Exists(Kept(route.Substring(10))))
+                    answer = Reference(route.Substring(10), ctx.Request.QueryString["trxtype"]);
                 else if (route.StartsWith("transaction/") && File.Exists(Kept(route.Substring(12))))
                     answer = Read(File.OpenRead(Kept(route.Substring(12))));
                 else if (route == "wallet/create" && body != null)
@@ -83,25 +86,52 @@ namespace AlleViaServer
         string Kept(string key) => System.IO.Path.Combine(_folder, System.IO.Path.GetFileName(key) + ".json");
 
         /// <summary>
-        /// Keeps the transaction with its key, the card's type and masked number and the answer
-        /// (Approved, or Denied with the reason), and answers with that TrxResponse.
+        /// Keeps the transaction with its key, the card's type, masked number and connector (the
+        /// transaction's gateway, SetupId) and the answer (Approved, or Denied with the reason), and
+        /// answers with that TrxResponse. A card sent masked keeps its number and type.
         /// </summary>
         XElement Process(XElement trx)
         {
-            string key = DateTime.UtcNow.ToString("yyMMddHHmmss") + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpperInvariant();
             var card = trx.Element("Card") ?? new XElement("Card", new XAttribute("type", "object"));
-            string number = new string(((string)card.Element("Account") ?? "").Where(char.IsDigit).ToArray());
+            string account = (string)card.Element("Account") ?? "";
+            string number = new string(account.Where(char.IsDigit).ToArray());
             string exp = (string)card.Element("ExpDate") ?? "";
-            string denied = Refusal(number, exp);
-            card.SetElementValue("Account", number.Length < 4 ? number : new string('X', number.Length - 4) + number.Substring(number.Length - 4));
+            // A card as the gateway hands it back, masked (a kept transaction's, credited), was checked when charged.
+            bool kept = account.StartsWith("X");
+            string denied = Refusal(kept ? null : number, exp);
+            if (!kept)
+            {
+                card.SetElementValue("Account", number.Length < 4 ? number : new string('X', number.Length - 4) + number.Substring(number.Length - 4));
+                Set(card, "CardName", number.StartsWith("4") ? "Visa" : number.StartsWith("5") ? "MasterCard" : number.StartsWith("3") ? "AmericanExpress" : "Discover");
+            }
             card.Elements("CVC").Remove();
-            Set(card, "CardName", number.StartsWith("4") ? "Visa" : number.StartsWith("5") ? "MasterCard" : number.StartsWith("3") ? "AmericanExpress" : "Discover");
+            Set(card, "Connector", (string)trx.Element("SetupId") ?? "");
+            trx.Elements("Card").Remove();
+            trx.Add(card);
+            return Keep(trx, denied);
+        }
+
+        /// <summary>
+        /// A follow-up of the kept transaction (reference/KEY?trxtype=Void, Ship): a new transaction of
+        /// that type for its card and amount, approved while the one it follows was, kept as Process keeps one.
+        /// </summary>
+        XElement Reference(string original, string type)
+        {
+            var trx = Read(File.OpenRead(Kept(original)));
+            bool approved = (string)trx.Element("TrxResponse")?.Element("Status") == "Approved";
+            Set(trx, "Type", type);
+            Set(trx, "ReqOriginid", original);
+            return Keep(trx, approved ? null : "Original transaction not approved");
+        }
+
+        /// <summary>Keeps the transaction under a new key with its answer (denied with the reason given), and answers with that TrxResponse.</summary>
+        XElement Keep(XElement trx, string denied)
+        {
+            string key = DateTime.UtcNow.ToString("yyMMddHHmmss") + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpperInvariant();
             var response = new XElement("TrxResponse", new XAttribute("type", "object"),
                 Str("AuthCode", denied == null ? key.Substring(key.Length - 6) : ""), Str("Message", denied ?? "Approved"), Str("OriginationID", key),
                 Str("ResultCode", denied == null ? "0" : "12"), Str("Status", denied == null ? "Approved" : "Denied"),
                 Str("TrxDate", DateTime.Now.ToString("M/d/yyyy h:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture)), Str("TrxKey", key));
-            trx.Elements("Card").Remove();
-            trx.Add(card);
             Set(trx, "Key", key);
             trx.Elements("TrxResponse").Remove();
             trx.Add(response);
@@ -127,8 +157,8 @@ namespace AlleViaServer
             return new XElement("root", new XAttribute("type", "array"), cards);
         }
 
-        /// <summary>Why a card (its digits, its expiry as MMyy) is refused: a number failing the Luhn check, an expiry passed; null when approved.</summary>
-        public static string Refusal(string number, string exp) => !Luhn(number) ? "Invalid card number"
+        /// <summary>Why a card (its digits, null for one already checked; its expiry as MMyy) is refused: a number failing the Luhn check, an expiry passed; null when approved.</summary>
+        public static string Refusal(string number, string exp) => number != null && !Luhn(number) ? "Invalid card number"
             : exp.Length != 4 || new DateTime(2000 + int.Parse(exp.Substring(2)), int.Parse(exp.Substring(0, 2)), 1).AddMonths(1) <= DateTime.Today ? "Card expired" : null;
 
         static bool Luhn(string digits)

@@ -2,7 +2,7 @@
 // 011's PaymentHelper and PayFabricUtils). A PayFabric card is charged by the PayFabric gateway
 // stand-in (PayFabricGateway.cs); a card through the server's own processor is approved by the same
 // rules, charging nothing. The PayFabric transactions already kept are the paged handler's
-// (GetPayFabricTransactionList).
+// (GetPayFabricTransactionList); a follow-up (void, credit, capture) drops the one it follows.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -65,11 +65,11 @@ namespace AlleViaServer
         /// Records the payment (xmlPayment) on the document (xmlSalesDocument): a SalesDocumentPayment
         /// row and the PaymentSearch row the payments tab lists, under the document's next sequence
         /// number, its amount taken off the document's On_Account. Its kind (CC, PF for PayFabric, CHECK,
-        /// CASH) and PAYMENT or DEPOSIT name it. A card through the server's own processor (CC) is
-        /// refused as the PayFabric gateway refuses one. A void marks the payment it names
-        /// (Prev_Transaction_ID) VOID and puts its amount back on account. A credit gives money back:
-        /// it is recorded as CREDIT (PaymentHelper.CREDIT_TAG), paid as a negative amount, its amount
-        /// added back to On_Account.
+        /// CASH) and PAYMENT or DEPOSIT name it; a PayFabric one's row has Payment_Source PayFabric. A
+        /// card through the server's own processor (CC) is refused as the PayFabric gateway refuses one.
+        /// A void marks the payment it names (Prev_Transaction_ID) VOID and puts its amount back on
+        /// account. A credit gives money back: it is recorded as CREDIT (PaymentHelper.CREDIT_TAG), paid
+        /// as a negative amount, its amount added back to On_Account.
         /// </summary>
         public XElement ProcessPayment()
         {
@@ -106,6 +106,7 @@ namespace AlleViaServer
                 {
                     ["Transaction_Type"] = tag, ["Amount"] = amount, ["Date"] = DateTime.Now, ["Masked_Credit_Card_Number"] = masked, ["Check_Number"] = col("Check_Number"),
                     ["PayerName"] = doc.TryGetValue("Customer_Name", out var name) ? name : null, ["CC_Type"] = col("Card_Name"), ["Auth_Code"] = col("Auth_Code"), ["Transaction_ID"] = col("Auth_Code_2"),
+                    ["Payment_Source"] = kind == "PF" ? 2 : 0,
                 });
                 OnAccountAgain(doc["Sales_Doc_Type"], doc["Sales_Doc_Num"]);
             }
@@ -129,11 +130,59 @@ namespace AlleViaServer
             return Result(Dto("Message", "Payment voided."), Dto("Successful", true));
         }
 
-        /// <summary>Keeps the PayFabric transaction of a document (its gateway key, card and amount).</summary>
+        /// <summary>
+        /// Keeps the PayFabric transaction of a document (its gateway key, card and amount). An
+        /// authorization (Book) records no payment: the payments tab lists it from its transaction, as
+        /// AUTHORIZATION (PaymentHelper.AUTHORIZATION_TAG) under the transaction's sequence number.
+        /// </summary>
         public XElement SavePayFabricTransaction()
         {
-            Upsert(ParseBo(Request["xmlPayFabricTransaction"]), "PayFabricTransaction");
+            var pf = Upsert(ParseBo(Request["xmlPayFabricTransaction"]), "PayFabricTransaction");
+            if ((string)pf["Transaction_Type"] == "Book")
+                Upsert(new XElement("PaymentSearch"), null, new Dictionary<string, object>
+                {
+                    ["Sales_Doc_Num"] = pf["Sales_Doc_Num"], ["Sales_Doc_Type"] = pf["Sales_Doc_Type"], ["Seq_Num"] = pf["Seq_Number"], ["Transaction_Type"] = "AUTHORIZATION",
+                    ["Amount"] = pf["Transaction_Amount"], ["Date"] = pf["Transaction_Time"], ["Masked_Credit_Card_Number"] = pf["Credit_Card_Num"], ["CC_Type"] = pf["Credit_Card_Name"],
+                    ["Transaction_ID"] = pf["Transaction_ID"], ["Payment_Source"] = 2,
+                });
             return Result(Dto("Message", "Transaction saved."), Dto("Successful", true));
+        }
+
+        /// <summary>The document's kept PayFabric transaction of the id, refused while the document is locked (SalesDocumentLock).</summary>
+        public string GetPayFabricTransactionIfDocNotLocked()
+        {
+            string num = Request["salesDocNum"], type = Request["salesDocType"], id = Request["transactionId"];
+            var user = Db.Scalar("SELECT User_Name FROM SalesDocumentLock WHERE Sales_Doc_Num = @p0 AND Sales_Doc_Type = @p1 AND Is_Locked", num, type);
+            if (user != null)
+                throw new SoapFault("The document is locked by " + user + ".");
+            var row = Db.Query("SELECT * FROM PayFabricTransaction WHERE Sales_Doc_Num = @p0 AND Sales_Doc_Type = @p1 AND Transaction_ID = @p2", num, type, id).FirstOrDefault()
+                ?? throw new SoapFault("No PayFabric transaction " + id + " on " + num + ".");
+            return RowXml("PayFabricTransaction", row).ToString(SaveOptions.DisableFormatting);
+        }
+
+        /// <summary>
+        /// Drops a kept PayFabric transaction (voided, credited or captured at the gateway), the
+        /// authorization listed from it, and, when a payment is handed in (xmlPayment), that payment's
+        /// SalesDocumentPayment and PaymentSearch rows.
+        /// </summary>
+        public XElement ProcessDeletePayFabric()
+        {
+            var pf = BoCols(ParseBo(Request["xmlPayFabricTransaction"]));
+            var keys = new object[] { pf["Sales_Doc_Type"], pf["Sales_Doc_Num"], long.Parse(pf["Seq_Number"]), "AUTHORIZATION" };
+            lock (Db.Lock)
+            {
+                Db.Execute("DELETE FROM PayFabricTransaction WHERE Sales_Doc_Type = @p0 AND Sales_Doc_Num = @p1 AND Seq_Number = @p2", keys);
+                Db.Execute("DELETE FROM PaymentSearch WHERE Sales_Doc_Type = @p0 AND Sales_Doc_Num = @p1 AND Seq_Num = @p2 AND Transaction_Type = @p3", keys);
+                if (Request["xmlPayment"] != null)
+                {
+                    var payment = BoCols(ParseBo(Request["xmlPayment"]));
+                    foreach (var table in new[] { "SalesDocumentPayment", "PaymentSearch" })
+                        Db.Execute("DELETE FROM " + table + " WHERE Sales_Doc_Type = @p0 AND Sales_Doc_Num = @p1 AND Seq_Num = @p2",
+                            payment["Sales_Doc_Type"], payment["Sales_Doc_Num"], long.Parse(payment["Seq_Num"]));
+                }
+                OnAccountAgain(pf["Sales_Doc_Type"], pf["Sales_Doc_Num"]);
+            }
+            return Result(Dto("Message", "Transaction deleted."), Dto("Successful", true));
         }
     }
 }

@@ -8,6 +8,7 @@ using System.Threading;
 using MiveNia.Core.Framework;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
+using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
 using MiveNia.Mobile.PresenterLogic.Licensing;
@@ -206,6 +207,16 @@ namespace MiveNia.Tests
             var payments = Utils.SetupDataPuller<PaymentSearch, PaymentSearch_List>(new SqlWhere(PaymentSearch.Cols.Sales_Doc_Num, "=", "ORD1002"), MobileService.SVC.GetPaymentSearchList).List;
             Assert.Equal(new[] { "PF PAYMENT 360.40" }, payments.Select(x => x.Vals.Transaction_Type + " " + x.Vals.Amount.ToString("0.00")));
             Assert.Equal(0m, Order("ORD1002").Vals.On_Account);
+
+            // Its row tapped on the payments tab and Void chosen, as SalesDocumentPaymentsFrag does: the follow-up found, then voided at the gateway.
+            var paid = payments.Single();
+            Assert.Equal(Payment_Sources.PayFabric, paid.Vals.Payment_Source);
+            Assert.Contains(Transaction_Types.Void, PaymentHelper.Instance.GetTransactionTypesForPaymentsList(paid.Vals.Transaction_Type, order.Vals.Sales_Doc_Type, paid.Vals.Date));
+            var followUp = PayFabricUtils.InitFollowUpTransaction(paid, order, Transaction_Types.Void);
+            Assert.True(followUp.Successful, followUp.Message);
+            Assert.Equal(ResourceStrings.ENUM_VOID + " " + ResourceMessages.Success, PayFabricUtils.ProcessPayFabricVoid(paid, order, followUp.OriginalDbTransaction));
+            Assert.Empty(Utils.SetupDataPuller<PaymentSearch, PaymentSearch_List>(new SqlWhere(PaymentSearch.Cols.Sales_Doc_Num, "=", "ORD1002"), MobileService.SVC.GetPaymentSearchList).List);
+            Assert.Equal(360.40m, Order("ORD1002").Vals.On_Account);
         }
     }
 }

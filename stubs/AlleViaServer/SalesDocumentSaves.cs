@@ -14,7 +14,7 @@ namespace AlleViaServer
     {
         /// <summary>
         /// The document sent (Xml_Sales_Document) saved by <paramref name="save"/>, as a back end saves one:
-        /// first, a new one (RowState Added) without a number takes its type's next number, and one without
+        /// first, a new one (RowState Added) without a number takes its type's next number no document holds, and one without
         /// Currency_Decimals its currency's (the Currency row's, less one, as the app takes it offline), both
         /// written into the request so the save and what follows it read them; then its taxes and totals are
         /// worked out from its stored rows (DocumentTaxes). Returns the document's XML with its lines.
@@ -30,7 +30,7 @@ namespace AlleViaServer
                 cols.TryGetValue("Currency", out var currency);
                 bool changed = false;
                 if ((string)bo.Attribute("RowState") == "Added" && string.IsNullOrWhiteSpace(number))
-                    changed = SetCol(bo, "Sales_Doc_Num", TakeNextNumber("SalesDocType", "Next_Doc_Num", "Sales_Doc_Type", cols["Sales_Doc_Type"]));
+                    changed = SetCol(bo, "Sales_Doc_Num", TakeNextDocNum(cols["Sales_Doc_Type"]));
                 if ((!cols.TryGetValue("Currency_Decimals", out var decimals) || decimals == "0") && !string.IsNullOrWhiteSpace(currency)
                     && Db.Scalar("SELECT Currency_Decimals - 1 FROM Currency WHERE Currency_ID = @p0", currency.Trim()) is object places)
                     changed |= SetCol(bo, "Currency_Decimals", Convert.ToString(places));

@@ -99,7 +99,18 @@ namespace AlleViaServer
         public string DispatchRouteStop_Save() => SaveXml("xmlRouteStop", "DispatchRouteStop");
         public string DispatchVehicle_Save() => SaveXml("xmlVehicle", "DispatchVehicle");
         public string DispatchVehicleSchedule_Save() => SaveXml("xmlVehicleSchedule", "DispatchVehicleSchedule");
-        public string SalesDocumentTrackingNumber_Save() => SaveXml("xmlTrackingNum", "SalesDocumentTrackingNumber");
+        /// <summary>A new tracking number on a document; one the document already has is refused, as the table's key refuses it offline.</summary>
+        public string SalesDocumentTrackingNumber_Save()
+        {
+            var cols = BoCols(ParseBo(Request["xmlTrackingNum"]));
+            lock (Db.Lock)
+            {
+                if (Db.Scalar("SELECT 1 FROM SalesDocumentTrackingNumber WHERE Sales_Doc_Type = @p0 AND Sales_Doc_Num = @p1 AND Tracking_Number = @p2",
+                    cols["Sales_Doc_Type"], cols["Sales_Doc_Num"], cols["Tracking_Number"]) != null)
+                    throw new SoapFault("Tracking number " + cols["Tracking_Number"] + " already belongs to " + cols["Sales_Doc_Type"] + " " + cols["Sales_Doc_Num"] + ".");
+                return SaveXml("xmlTrackingNum", "SalesDocumentTrackingNumber");
+            }
+        }
         public void SalesDocumentHold_Save() => SaveXml("xmlHold", "SalesDocumentHold");
 
         public void SalesDocumentAudit_Save() => Upsert(new XElement("SalesDocumentAudit"), null, new Dictionary<string, object>
@@ -165,11 +176,25 @@ namespace AlleViaServer
         public string SalesDocument_Save() => SalesDocumentSaved(() => Allocating(() => SaveWithLines("Xml_Sales_Document", "SalesDocument", "SalesLineItem", DocKeys, "Line_Num")));
         public XElement SalesDocumentSave() => Result(Dto("LineUDFPreScriptResult", null), Dto("PostScriptMessage", null), Dto("PreScriptMessage", null),
             Dto("SalesDocumentXml", SalesDocument_Save()), PreScriptResult());
-        /// <summary>The opportunity with its lines, linked to the prospect or customer named with it.</summary>
+        /// <summary>
+        /// The opportunity with its lines, linked to the prospect or customer named with it. A new one (RowState Added)
+        /// is created now by the user, and one without a number takes the next opportunity number, as the app does offline
+        /// (011's OfflineMappedUtils.Opportunity_Save).
+        /// </summary>
         public XElement Opportunity_Save()
         {
             lock (Db.Lock)
             {
+                var param = Request.Element("xmlOpportunity");
+                var bo = ParseBo(param.Value);
+                if ((string)bo.Attribute("RowState") == "Added")
+                {
+                    if (string.IsNullOrWhiteSpace(BoCols(bo).TryGetValue("Opportunity_Number", out var number) ? number : null))
+                        SetCol(bo, "Opportunity_Number", (string)DocNumbers()[9]);
+                    SetCol(bo, "Created_On", BoText(DateTime.Now));
+                    SetCol(bo, "Created_By", Request.User);
+                    param.Value = bo.ToString(SaveOptions.DisableFormatting);
+                }
                 string xml = SaveWithLines("xmlOpportunity", "Opportunity", "OpportunityLineItem", new[] { "Opportunity_ID" }, "Opportunity_Line_ID");
                 var id = BoCols(XElement.Parse(xml))["Opportunity_ID"];
                 if (Request.Int("prospectIdToLink") > 0)

@@ -31,7 +31,19 @@ namespace AlleViaServer
         public string GetNextCustomerNum() => TakeNextNumber("CompanySetup", "Next_Customer_Num", "Row_ID", 1);
 
         /// <summary>The document type's next number (one sequence a type, whatever the document ID).</summary>
-        public string GetNextDocNum() => TakeNextNumber("SalesDocType", "Next_Doc_Num", "Sales_Doc_Type", Request["salesDocType"]);
+        public string GetNextDocNum() => TakeNextDocNum(Request["salesDocType"]);
+
+        /// <summary>The type's next number that no document of the type holds (a document pushed from offline keeps its own).</summary>
+        string TakeNextDocNum(object type)
+        {
+            lock (Db.Lock)
+            {
+                string number;
+                do number = TakeNextNumber("SalesDocType", "Next_Doc_Num", "Sales_Doc_Type", type);
+                while (Db.Scalar("SELECT 1 FROM SalesDocument WHERE Sales_Doc_Type = @p0 AND Sales_Doc_Num = @p1", type, number) != null);
+                return number;
+            }
+        }
 
         /// <summary>The number the row holds, which then moves on by one (its trailing digits, their width kept).</summary>
         string TakeNextNumber(string table, string column, string key, object keyValue)

@@ -42,12 +42,19 @@ namespace AlleViaServer
                 answer[i] = new XElement(Tempuri + (i == 0 ? Op + "Result" : names[i + 1].ToLowerInvariant() + "Prefix"), Regex.Match(next, @"^\D*").Value);
                 answer[i + 1] = new XElement(Tempuri + "next" + names[i + 1] + "Num", next);
             }
+            string nextOpportunity = NextOpportunityNum();
+            answer[8] = new XElement(Tempuri + "opportunityPrefix", Regex.Match(nextOpportunity, @"^\D*").Value);
+            answer[9] = new XElement(Tempuri + "nextOpportunityNum", nextOpportunity);
+            return answer;
+        }
+
+        /// <summary>The next opportunity number: one past the highest the opportunities hold, its prefix and width kept.</summary>
+        string NextOpportunityNum()
+        {
             var last = Db.Query("SELECT Opportunity_Number FROM Opportunity").Select(r => Regex.Match((string)r["Opportunity_Number"] ?? "", @"^(\D*)(\d+)$"))
                 .Where(m => m.Success).OrderBy(m => long.Parse(m.Groups[2].Value)).LastOrDefault();
-            string oppPrefix = last?.Groups[1].Value ?? "", digits = last?.Groups[2].Value ?? "0";
-            answer[8] = new XElement(Tempuri + "opportunityPrefix", oppPrefix);
-            answer[9] = new XElement(Tempuri + "nextOpportunityNum", oppPrefix + (long.Parse(digits) + 1).ToString(new string('0', digits.Length)));
-            return answer;
+            string digits = last?.Groups[2].Value ?? "0";
+            return (last?.Groups[1].Value ?? "") + (long.Parse(digits) + 1).ToString(new string('0', digits.Length));
         }
 
         /// <summary>

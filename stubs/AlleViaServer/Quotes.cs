@@ -65,7 +65,7 @@ namespace AlleViaServer
                         { ["Customer_Num"] = customerNum, ["Main_Addr_Code"] = code, ["Primary_Bill_To_Addr_Code"] = code, ["Primary_Ship_To_Addr_Code"] = code });
                 }
                 customer = Db.Query("SELECT * FROM Customer WHERE Customer_Num = @p0", customerNum).First();
-                string number = TakeNextNumber("SalesDocType", "Next_Doc_Num", "Sales_Doc_Type", "QUOTE");
+                string number = TakeNextDocNum("QUOTE");
                 var lines = Db.Query("SELECT * FROM OpportunityLineItem WHERE Opportunity_ID = @p0 ORDER BY Line_Num", id);
                 decimal misc = Convert.ToDecimal(opportunity["Misc_Charge"] ?? 0m);
                 var values = new Dictionary<string, object>

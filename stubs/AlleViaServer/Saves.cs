@@ -190,7 +190,7 @@ namespace AlleViaServer
                 if ((string)bo.Attribute("RowState") == "Added")
                 {
                     if (string.IsNullOrWhiteSpace(BoCols(bo).TryGetValue("Opportunity_Number", out var number) ? number : null))
-                        SetCol(bo, "Opportunity_Number", (string)DocNumbers()[9]);
+                        SetCol(bo, "Opportunity_Number", NextOpportunityNum());
                     SetCol(bo, "Created_On", BoText(DateTime.Now));
                     SetCol(bo, "Created_By", Request.User);
                     param.Value = bo.ToString(SaveOptions.DisableFormatting);

@@ -29,10 +29,16 @@ namespace AlleViaServer
 
         /// <summary>
         /// A quote of the user's Opportunity_Sales_Doc_ID for the customer, numbered by the quote type's
-        /// next number, billed and shipped to its primary addresses, a line for each of the opportunity's
-        /// lines, its tax and totals worked out as a save works them out (DocumentTaxes); the opportunity
-        /// takes the status Convert_Opportunity_Status names. A prospect sent in place of a customer first
-        /// becomes one (CustomerOfProspect). With CopyOpportunityContacts the
+        /// next number, in the batch a new quote of that ID starts in (GetInitialWorkflowQueue), billed and
+        /// shipped to its primary addresses, with the opportunity's sales person and territory, then as
+        /// 011's SalesDocumentEditHelper.PopulateHeaderForShipTo rolls a new document's ship-to address
+        /// onto it (each unless its Populate_Document_..._From_Ship_To_Address setting is false): the
+        /// address's Warehouse_Code as Location_Code, its Sales_Territory (none without an address) and
+        /// its Sales_Person_ID when it names one. A line for each of the opportunity's lines, costed as a
+        /// new line is (Unit_Cost the item's ValuationCost, Extended_Cost that times the quantity rounded
+        /// to the currency decimals); its tax and totals worked out as a save works them out
+        /// (DocumentTaxes); the opportunity takes the status Convert_Opportunity_Status names. A prospect
+        /// sent in place of a customer first becomes one (CustomerOfProspect). With CopyOpportunityContacts the
         /// opportunity's contacts become addresses of the customer (as a prospect's contacts do). A
         /// contact sent (the wizard sends one for a company without contacts) is saved for the customer
         /// as its main, bill-to and ship-to address, as the app saves a customer's first contact (013's
@@ -82,15 +88,26 @@ namespace AlleViaServer
                 };
                 foreach (var column in DocAddress(customer, "Bill_To_").Concat(DocAddress(customer, "Ship_To_")))
                     values[column.Key] = column.Value;
+                values["Sales_Batch"] = GetInitialWorkflowQueue("QUOTE", (string)values["Sales_Doc_ID"]);
+                var shipTo = PrimaryAddress(customer, true);
+                Func<string, bool> rolls = column => !string.Equals(Setting("Populate_Document_" + column + "_From_Ship_To_Address"), "false", StringComparison.OrdinalIgnoreCase);
+                if (rolls("Location_Code"))
+                    values["Location_Code"] = shipTo?["Warehouse_Code"];
+                if (rolls("Sales_Rep") && !string.IsNullOrEmpty(shipTo?["Sales_Person_ID"] as string))
+                    values["Sales_Person_ID"] = shipTo["Sales_Person_ID"];
+                if (rolls("Sales_Territory"))
+                    values["Sales_Territory"] = shipTo?["Sales_Territory"];
                 var header = Upsert(new XElement("SalesDocument"), null, values);
                 var parent = new Dictionary<string, object> { ["Sales_Doc_Type"] = "QUOTE", ["Sales_Doc_Num"] = number };
-                foreach (var line in lines.Select((l, i) => new { l, num = (i + 1) * 16384 }))
+                foreach (var line in lines.Select((l, i) => new { l, num = (i + 1) * 16384,
+                    cost = Db.Query("SELECT * FROM ItemMaster WHERE Item_Number = @p0", l["Item_Number"]).Select(ValuationCost).FirstOrDefault() }))
                     Upsert(new XElement("SalesLineItem"), null, new Dictionary<string, object>(parent)
                     {
                         ["Line_Num"] = line.num, ["Component_Seq_Num"] = 0, ["Doc_ID"] = header["Doc_ID"], ["Source"] = "Open",
                         ["Item_Number"] = line.l["Item_Number"], ["Item_Description"] = line.l["Item_Description"], ["Unit_Of_Measure"] = line.l["UOfM"],
                         ["Quantity"] = line.l["Quantity"], ["Unit_Price"] = line.l["Unit_Price"], ["Qty_Base_UofM"] = 1m,
                         ["Extended_Price"] = Convert.ToDecimal(line.l["Quantity"]) * Convert.ToDecimal(line.l["Unit_Price"]),
+                        ["Unit_Cost"] = line.cost, ["Extended_Cost"] = Math.Round(line.cost * Convert.ToDecimal(line.l["Quantity"]), Convert.ToInt32(values["Currency_Decimals"] ?? 0)),
                     });
                 DocumentTaxes(header);
                 string status = SecurityValue("Convert_Opportunity_Status");
@@ -130,8 +147,7 @@ namespace AlleViaServer
         IEnumerable<KeyValuePair<string, object>> DocAddress(Dictionary<string, object> customer, string prefix)
         {
             bool ship = prefix == "Ship_To_";
-            var address = Db.Query("SELECT * FROM CustomerAddr WHERE Customer_Num = @p0 AND Address_Code = @p1",
-                customer["Customer_Num"], customer[ship ? "Primary_Ship_To_Addr_Code" : "Primary_Bill_To_Addr_Code"]).FirstOrDefault();
+            var address = PrimaryAddress(customer, ship);
             if (address == null)
                 yield break;
             var columns = new Dictionary<string, string>
@@ -147,5 +163,10 @@ namespace AlleViaServer
             foreach (var column in columns)
                 yield return new KeyValuePair<string, object>(prefix + column.Key, address[column.Value]);
         }
+
+        /// <summary>The customer's address its primary ship-to (else bill-to) code names, or null.</summary>
+        Dictionary<string, object> PrimaryAddress(Dictionary<string, object> customer, bool ship) =>
+            Db.Query("SELECT * FROM CustomerAddr WHERE Customer_Num = @p0 AND Address_Code = @p1",
+                customer["Customer_Num"], customer[ship ? "Primary_Ship_To_Addr_Code" : "Primary_Bill_To_Addr_Code"]).FirstOrDefault();
     }
 }

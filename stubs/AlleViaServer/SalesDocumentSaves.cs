@@ -134,10 +134,11 @@ namespace AlleViaServer
         /// The queue (batch) a new document of the type and document ID starts in, as the app finds it
         /// offline: its workflow's batch with the lowest Sequence and a name, else the document type.
         /// </summary>
-        public string GetInitialWorkflowQueue()
+        public string GetInitialWorkflowQueue() => GetInitialWorkflowQueue(Request["salesDocType"], Request["salesDocID"]);
+
+        string GetInitialWorkflowQueue(string type, string docId)
         {
-            string type = Request["salesDocType"];
-            var workflow = Db.Scalar("SELECT Workflow_Name FROM Workflow WHERE Sales_Doc_Type = @p0 AND Sales_Doc_ID = @p1", type, Request["salesDocID"]);
+            var workflow = Db.Scalar("SELECT Workflow_Name FROM Workflow WHERE Sales_Doc_Type = @p0 AND Sales_Doc_ID = @p1", type, docId);
             return Db.Scalar("SELECT Sales_Batch FROM SalesBatch WHERE Workflow_Name = @p0 AND Sales_Batch <> '' ORDER BY Sequence LIMIT 1", workflow) as string ?? type;
         }
     }

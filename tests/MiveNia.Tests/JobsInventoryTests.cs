@@ -24,6 +24,16 @@ namespace MiveNia.Tests
         }
 
         [Fact]
+        public void ItemLookupSearchListsOnlyTheMatchingItems()
+        {
+            var screens = StartTests.Screens("tap Sign in\nitem 4\ntype search OF\ntap SEARCH\nquit\n");
+
+            Assert.Contains("#0 OF-3001 | QTY ON HAND | Ergonomic office chair | 18", screens[5]);
+            Assert.Contains("#1 OF-3002 |", screens[5]);
+            Assert.DoesNotContain("HW-1001", screens[5]);
+        }
+
+        [Fact]
         public void ScannedBarcodeFindsTheItemAndAddsItToTheSalesDocument()
         {
             // ORD1001 (row 3 of the sales documents); the scanner reads the work light's UPC twice.

@@ -84,7 +84,7 @@ namespace MiveNia.Tests
         {
             var quote = ConvertToQuote(1);
 
-            Assert.Equal("QTE1002 CASCADE01", quote.Vals.Sales_Doc_Num + " " + quote.Vals.Customer_Num);
+            Assert.Equal("QTE1002 CASCADE01 QUOTES", quote.Vals.Sales_Doc_Num + " " + quote.Vals.Customer_Num + " " + quote.Vals.Sales_Batch);
             Assert.Equal(new[] { "OF-3001 12 3828.00", "OF-3002 1 660.00" }, Lines(quote));
         }
 

@@ -28,7 +28,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Inventory
             _listContainer = new InventoryLookupDataPullerListContainer { Location = Location };
 
             ListContainer.Attributes.Title = ResourceStrings.InventoryLookup;
-            _listContainer.Init();
+            _listContainer.Init(allowsSearching: true);
 
             // Additional filter to disallow inactive items
             if (ShouldHideInactiveItems)

@@ -26,7 +26,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Inventory
             _listContainer = new VendorItemDataPullerListContainer();
 
             ListContainer.Attributes.Title = ResourceStrings.InventoryLookup;
-            _listContainer.Init();
+            _listContainer.Init(allowsSearching: true);
         }
         public override void FillView(BOSummaryView view, int position)
         {

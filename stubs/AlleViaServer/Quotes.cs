@@ -86,10 +86,10 @@ namespace AlleViaServer
                     ["Notes"] = opportunity["Opportunity_Number"] + " " + opportunity["Opportunity_Description"],
                     ["Misc_Amt"] = misc,
                 };
-                foreach (var column in DocAddress(customer, "Bill_To_").Concat(DocAddress(customer, "Ship_To_")))
+                var shipTo = PrimaryAddress(customer, true);
+                foreach (var column in DocAddress(PrimaryAddress(customer, false), "Bill_To_").Concat(DocAddress(shipTo, "Ship_To_")))
                     values[column.Key] = column.Value;
                 values["Sales_Batch"] = GetInitialWorkflowQueue("QUOTE", (string)values["Sales_Doc_ID"]);
-                var shipTo = PrimaryAddress(customer, true);
                 Func<string, bool> rolls = column => !string.Equals(Setting("Populate_Document_" + column + "_From_Ship_To_Address"), "false", StringComparison.OrdinalIgnoreCase);
                 if (rolls("Location_Code"))
                     values["Location_Code"] = shipTo?["Warehouse_Code"];
@@ -141,13 +141,12 @@ namespace AlleViaServer
             Db.Query("SELECT c.* FROM (" + OpportunityContacts + ") o JOIN CRMContact c ON c.Contact_ID = o.Contact_ID WHERE o.Opportunity_ID = @p0", opportunityId);
 
         /// <summary>
-        /// A document's bill-to or ship-to columns (by their prefix) from the customer's address its
-        /// code names, as 009's SalesDocument.PopulateWithCustomerAddress fills them; none without it.
+        /// A document's bill-to or ship-to columns (by their prefix) from the customer's address given
+        /// (PrimaryAddress), as 009's SalesDocument.PopulateWithCustomerAddress fills them; none without it.
         /// </summary>
-        IEnumerable<KeyValuePair<string, object>> DocAddress(Dictionary<string, object> customer, string prefix)
+        IEnumerable<KeyValuePair<string, object>> DocAddress(Dictionary<string, object> address, string prefix)
         {
             bool ship = prefix == "Ship_To_";
-            var address = PrimaryAddress(customer, ship);
             if (address == null)
                 yield break;
             var columns = new Dictionary<string, string>

@@ -191,6 +191,7 @@ namespace Peldavel.Android.Pdfwriter {
 				id_addImage_IILandroid_graphics_Bitmap_ = JNIEnv.GetMethodID (class_ref, "addImage", "(IILandroid/graphics/Bitmap;)V");
 			if (GetType () == ThresholdType) {
 				JNIEnv.CallVoidMethod (Handle, id_addImage_IILandroid_graphics_Bitmap_, new JValue (p0), new JValue (p1), new JValue (p2));
+				GC.KeepAlive (p2);
 				return;
 			} else {
 				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, id_addImage_IILandroid_graphics_Bitmap_, new JValue (p0), new JValue (p1), new JValue (p2));

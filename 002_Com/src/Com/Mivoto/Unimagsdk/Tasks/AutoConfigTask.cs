@@ -50,10 +50,10 @@ namespace Com.Mivoto.Unimagsdk.Tasks {
 			// The managed list is converted to a Java list local reference that must live until
 			// FinishCreateInstance returns, and is deleted only after both creation steps.
 			IntPtr native_p2 = global::Android.Runtime.JavaList<global::MilaRex.MSR.XMLManager.StructConfigParameters>.ToLocalJniHandle (p2);
-			// When the runtime type is exactly AutoConfigTask, creation goes by the managed type
-			// so the Java side of this class is used; a managed subclass instead takes the
+			// When the runtime type is a managed subclass, creation goes by the managed type
+			// so the Java side of that subclass is used; exactly AutoConfigTask instead takes the
 			// explicit constructor id path below.
-			if (GetType () == typeof (AutoConfigTask)) {
+			if (GetType () != typeof (AutoConfigTask)) {
 				// TransferLocalRef hands ownership of the new local reference to this wrapper,
 				// which turns it into its own handle.
 				SetHandle (global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lcom/mivoto/unimagsdk/UniMagManager;ZLjava/util/List;)V", new JValue (p0), new JValue (p1), new JValue (native_p2)), JniHandleOwnership.TransferLocalRef);

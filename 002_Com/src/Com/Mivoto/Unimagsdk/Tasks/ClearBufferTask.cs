@@ -37,14 +37,14 @@ namespace Com.Mivoto.Unimagsdk.Tasks {
 			if (Handle != IntPtr.Zero)
 				return;
 
-			// An exact type builds the Java object through the managed type; a managed subclass
+			// A managed subclass builds the Java object through its managed type; the exact type
 			// uses the cached constructor id against this class.
-			if (GetType () == typeof (ClearBufferTask)) {
+			if (GetType () != typeof (ClearBufferTask)) {
 				SetHandle (global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lcom/mivoto/unimagsdk/UniMagManager;)V", new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lcom/mivoto/unimagsdk/UniMagManager;)V", new JValue (p0));
 				return;
 			}
-			// The constructor id is looked up once on first use by a subclass and then reused from
+			// The constructor id is looked up once on first use by the exact type and then reused from
 			// the static field.
 			if (id_ctor_Lcom_mivoto_unimagsdk_UniMagManager_ == IntPtr.Zero)
 				id_ctor_Lcom_mivoto_unimagsdk_UniMagManager_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/mivoto/unimagsdk/UniMagManager;)V");

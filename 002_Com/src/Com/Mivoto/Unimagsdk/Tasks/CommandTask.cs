@@ -39,7 +39,7 @@ namespace Com.Mivoto.Unimagsdk.Tasks {
 			// The byte array is copied into a new Java array before the call; a null array is
 			// passed as a null handle.
 			IntPtr native_p1 = JNIEnv.NewArray (p1);
-			if (GetType () == typeof (CommandTask)) {
+			if (GetType () != typeof (CommandTask)) {
 				SetHandle (global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lcom/mivoto/unimagsdk/UniMagManager;[BI)V", new JValue (p0), new JValue (native_p1), new JValue (p2)), JniHandleOwnership.TransferLocalRef);
 				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lcom/mivoto/unimagsdk/UniMagManager;[BI)V", new JValue (p0), new JValue (native_p1), new JValue (p2));
 				// After construction the Java array contents are copied back into the managed
@@ -51,12 +51,12 @@ namespace Com.Mivoto.Unimagsdk.Tasks {
 				}
 				return;
 			}
-			// The constructor id is cached on first subclass construction and reused afterwards.
+			// The constructor id is cached on first exact-type construction and reused afterwards.
 			if (id_ctor_Lcom_mivoto_unimagsdk_UniMagManager_arrayBI == IntPtr.Zero)
 				id_ctor_Lcom_mivoto_unimagsdk_UniMagManager_arrayBI = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/mivoto/unimagsdk/UniMagManager;[BI)V");
 			SetHandle (global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_mivoto_unimagsdk_UniMagManager_arrayBI, new JValue (p0), new JValue (native_p1), new JValue (p2)), JniHandleOwnership.TransferLocalRef);
 			global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_mivoto_unimagsdk_UniMagManager_arrayBI, new JValue (p0), new JValue (native_p1), new JValue (p2));
-			// Subclass path mirrors the exact-type path: copy back and free the array only when
+			// Exact-type path mirrors the subclass path: copy back and free the array only when
 			// one was given.
 			if (p1 != null) {
 				JNIEnv.CopyArray (native_p1, p1);

@@ -49,9 +49,9 @@ namespace Com.Mivoto.Unimagsdk.Tasks
 			if (Handle != IntPtr.Zero)
 				return;
 
-			// Exact type: the Java instance is built from this type's own registration. A managed
-			// subclass takes the path below, which calls this class's Java constructor directly.
-			if (GetType () == typeof (CommandTestTask)) {
+			// Managed subclass: the Java instance is built from that type's own registration. The
+			// exact type takes the path below, which calls this class's Java constructor directly.
+			if (GetType () != typeof (CommandTestTask)) {
 				SetHandle (
 						JNIEnv.StartCreateInstance (GetType (), "(Lcom/mivoto/unimagsdk/UniMagManager;)V", new JValue (p0)),
 						JniHandleOwnership.TransferLocalRef);

@@ -48,9 +48,9 @@ namespace Com.Mivoto.Unimagsdk.Tasks
 			if (Handle != IntPtr.Zero)
 				return;
 
-			// Exact type builds through its registration. Subclasses fall through and call
-			// ConnectTask's own Java constructor.
-			if (GetType () == typeof (ConnectTask)) {
+			// A managed subclass builds through its registration. The exact type falls through and
+			// calls ConnectTask's own Java constructor.
+			if (GetType () != typeof (ConnectTask)) {
 				SetHandle (
 						JNIEnv.StartCreateInstance (GetType (), "(Lcom/mivoto/unimagsdk/UniMagManager;Z)V", new JValue (p0), new JValue (p1)),
 						JniHandleOwnership.TransferLocalRef);

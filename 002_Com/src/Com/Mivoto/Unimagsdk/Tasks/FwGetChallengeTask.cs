@@ -48,9 +48,9 @@ namespace Com.Mivoto.Unimagsdk.Tasks
 			if (Handle != IntPtr.Zero)
 				return;
 
-			// For the exact type, the Java class comes from the registration of GetType().
-			// Subclasses use the explicit constructor ID below so the base Java constructor runs.
-			if (GetType () == typeof (FwGetChallengeTask)) {
+			// For a managed subclass, the Java class comes from the registration of GetType().
+			// The exact type uses the explicit constructor ID below.
+			if (GetType () != typeof (FwGetChallengeTask)) {
 				SetHandle (
 						JNIEnv.StartCreateInstance (GetType (), "(Lcom/mivoto/unimagsdk/UniMagManager;LIDTech/MSR/uniMag/UniMagTools/uniMagReaderToolsMsg;)V", new JValue (p0), new JValue (p1)),
 						JniHandleOwnership.TransferLocalRef);

@@ -48,9 +48,9 @@ namespace Com.Mivoto.Unimagsdk.Tasks
 			if (Handle != IntPtr.Zero)
 				return;
 
-			// The exact type is constructed by its registered type. A managed subclass calls
-			// FwSendPowerTask's Java constructor explicitly so that the base state is initialized.
-			if (GetType () == typeof (FwSendPowerTask)) {
+			// A managed subclass is constructed by its registered type. The exact type calls
+			// FwSendPowerTask's Java constructor explicitly.
+			if (GetType () != typeof (FwSendPowerTask)) {
 				SetHandle (
 						JNIEnv.StartCreateInstance (GetType (), "(Lcom/mivoto/unimagsdk/UniMagManager;LIDTech/MSR/uniMag/UniMagTools/uniMagReaderToolsMsg;)V", new JValue (p0), new JValue (p1)),
 						JniHandleOwnership.TransferLocalRef);
@@ -58,7 +58,7 @@ namespace Com.Mivoto.Unimagsdk.Tasks
 				return;
 			}
 
-			// The method ID is fetched once and reused for every subclass construction.
+			// The method ID is fetched once and reused for every exact-type construction.
 			if (id_ctor_Lcom_mivoto_unimagsdk_UniMagManager_LIDTech_MSR_uniMag_UniMagTools_uniMagReaderToolsMsg_ == IntPtr.Zero)
 				id_ctor_Lcom_mivoto_unimagsdk_UniMagManager_LIDTech_MSR_uniMag_UniMagTools_uniMagReaderToolsMsg_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/mivoto/unimagsdk/UniMagManager;LIDTech/MSR/uniMag/UniMagTools/uniMagReaderToolsMsg;)V");
 			SetHandle (

@@ -57,7 +57,7 @@ namespace Javax.Jmdns.Impl {
 
 		/// <summary>
 		/// ThresholdClass and ThresholdType together decide the virtual or nonvirtual split in each
-		/// wrapper. A subclass must not override them, or the recursion guard breaks.
+		/// wrapper. A managed (non-bound) subclass must not override them, or the recursion guard breaks.
 		/// </summary>
 		protected override IntPtr ThresholdClass {
 			get { return class_ref; }
@@ -884,6 +884,19 @@ namespace Javax.Jmdns.Impl {
 		// Metadata.xml XPath class reference: path="/api/package[@name='javax.jmdns.impl']/class[@name='DNSCache.EmptyCache']"
 		[global::Android.Runtime.Register ("javax/jmdns/impl/DNSCache$_EmptyCache", DoNotGenerateAcw=true)]
 		public sealed class _EmptyCache : global::Javax.Jmdns.Impl.DNSCache {
+			internal new static IntPtr java_class_handle;
+			internal new static IntPtr class_ref {
+				get { return JNIEnv.FindClass ("javax/jmdns/impl/DNSCache$_EmptyCache", ref java_class_handle); }
+			}
+
+			protected override IntPtr ThresholdClass {
+				get { return class_ref; }
+			}
+
+			protected override global::System.Type ThresholdType {
+				get { return typeof (_EmptyCache); }
+			}
+
 			/// <summary>
 			/// The constructor is internal and only takes a handle, so instances only wrap Java
 			/// objects, such as the one EmptyCache returns; managed code cannot create a fresh

@@ -803,9 +803,24 @@ namespace Javax.Jmdns.Impl {
 		[global::Android.Runtime.Register ("javax/jmdns/impl/DNSRecord$IPv4Address", DoNotGenerateAcw=true)]
 		public class IPv4Address : global::Javax.Jmdns.Impl.DNSRecord.Address {
 
+			internal new static IntPtr java_class_handle;
+			internal new static IntPtr class_ref {
+				get {
+					return JNIEnv.FindClass ("javax/jmdns/impl/DNSRecord$IPv4Address", ref java_class_handle);
+				}
+			}
+
+			protected override IntPtr ThresholdClass {
+				get { return class_ref; }
+			}
+
+			protected override global::System.Type ThresholdType {
+				get { return typeof (IPv4Address); }
+			}
+
 			/// <summary>
-			/// IPv4Address redeclares no class_ref or ThresholdType, so its calls use Address's
-			/// class and the Address-level exact-type test.
+			/// IPv4Address binds its own class_ref and ThresholdType, so its calls use its own
+			/// class and an IPv4Address-level exact-type test.
 			/// </summary>
 			protected IPv4Address (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 			{
@@ -816,9 +831,23 @@ namespace Javax.Jmdns.Impl {
 		[global::Android.Runtime.Register ("javax/jmdns/impl/DNSRecord$IPv6Address", DoNotGenerateAcw=true)]
 		public class IPv6Address : global::Javax.Jmdns.Impl.DNSRecord.Address {
 
+			internal new static IntPtr java_class_handle;
+			internal new static IntPtr class_ref {
+				get {
+					return JNIEnv.FindClass ("javax/jmdns/impl/DNSRecord$IPv6Address", ref java_class_handle);
+				}
+			}
+
+			protected override IntPtr ThresholdClass {
+				get { return class_ref; }
+			}
+
+			protected override global::System.Type ThresholdType {
+				get { return typeof (IPv6Address); }
+			}
+
 			/// <summary>
-			/// Like IPv4Address, it binds nothing of its own and inherits Address's class and
-			/// dispatch settings.
+			/// Like IPv4Address, it binds its own class and dispatch settings.
 			/// </summary>
 			protected IPv6Address (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 			{

@@ -53,13 +53,13 @@ namespace Java.Interop {
 		static Type lookup_javax_jmdns_impl_package (string klass)
 		{
 			if (package_javax_jmdns_impl_mappings == null) {
-				// Nested Java classes use '$'. A type nested inside a managed class uses '/', as
+				// Nested Java classes use '$'. A type nested inside a managed class uses '+', as
 				// in StarterTimer, which is nested in DNSTaskStarterDNSTaskStarterImpl.
 				package_javax_jmdns_impl_mappings = new string[] {
 					"javax/jmdns/impl/DNSStatefulObject$DefaultImplementation:Javax.Jmdns.Impl.DNSStatefulObjectDefaultImplementation",
 					"javax/jmdns/impl/DNSStatefulObject$DNSStatefulObjectSemaphore:Javax.Jmdns.Impl.DNSStatefulObjectDNSStatefulObjectSemaphore",
 					"javax/jmdns/impl/DNSTaskStarter$DNSTaskStarterImpl:Javax.Jmdns.Impl.DNSTaskStarterDNSTaskStarterImpl",
-					"javax/jmdns/impl/DNSTaskStarter$DNSTaskStarterImpl$StarterTimer:Javax.Jmdns.Impl.DNSTaskStarterDNSTaskStarterImpl/StarterTimer",
+					"javax/jmdns/impl/DNSTaskStarter$DNSTaskStarterImpl$StarterTimer:Javax.Jmdns.Impl.DNSTaskStarterDNSTaskStarterImpl+StarterTimer",
 					"javax/jmdns/impl/DNSTaskStarter$Factory:Javax.Jmdns.Impl.DNSTaskStarterFactory",
 					"javax/jmdns/impl/NameRegister$Factory:Javax.Jmdns.Impl.NameRegisterFactory",
 					"javax/jmdns/impl/NameRegister$NameType:Javax.Jmdns.Impl.NameRegisterNameType",

@@ -12,7 +12,7 @@ namespace MiveNia.Accessories {
             set {
                 // Handlers run before the field is stored, so reading the property inside a
                 // handler still returns the previous value. Every setter below keeps this order.
-                OnInfoChanged(nameof(DeviceName), value, _deviceName);
+                OnInfoChanged(nameof(DeviceName), _deviceName, value);
                 _deviceName = value;
             }
         }
@@ -21,7 +21,7 @@ namespace MiveNia.Accessories {
         public string DeviceSerial {
             get { return _deviceSerial; }
             set {
-                OnInfoChanged(nameof(DeviceSerial), value, _deviceSerial);
+                OnInfoChanged(nameof(DeviceSerial), _deviceSerial, value);
                 _deviceSerial = value;
             }
         }
@@ -30,7 +30,7 @@ namespace MiveNia.Accessories {
         public string DevicePopupInfo {
             get { return _devicePopupInfo; }
             set {
-                OnInfoChanged(nameof(DevicePopupInfo), value, _devicePopupInfo);
+                OnInfoChanged(nameof(DevicePopupInfo), _devicePopupInfo, value);
                 _devicePopupInfo = value;
             }
         }
@@ -39,7 +39,7 @@ namespace MiveNia.Accessories {
         public string DeviceConnectedText {
             get { return _deviceConnectedText; }
             set {
-                OnInfoChanged(nameof(DeviceConnectedText), value, _deviceConnectedText);
+                OnInfoChanged(nameof(DeviceConnectedText), _deviceConnectedText, value);
                 _deviceConnectedText = value;
             }
         }
@@ -48,7 +48,7 @@ namespace MiveNia.Accessories {
         public string DeviceNotConnectedText {
             get { return _deviceNotConnectedText; }
             set {
-                OnInfoChanged(nameof(DeviceNotConnectedText), value, _deviceNotConnectedText);
+                OnInfoChanged(nameof(DeviceNotConnectedText), _deviceNotConnectedText, value);
                 _deviceNotConnectedText = value;
             }
         }
@@ -57,7 +57,7 @@ namespace MiveNia.Accessories {
         public AccessoryType DeviceType {
             get { return _deviceType; }
             set {
-                OnInfoChanged(nameof(DeviceType), value, _deviceType);
+                OnInfoChanged(nameof(DeviceType), _deviceType, value);
                 _deviceType = value;
             }
         }

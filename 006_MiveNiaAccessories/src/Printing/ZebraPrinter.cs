@@ -50,6 +50,8 @@ namespace MiveNia.Accessories.Printing
 					if(!string.IsNullOrWhiteSpace(result.FailureReason))
 					{
 						errorCallback.Invoke(string.Format(ResourceMessages.RetrievingSettingsFromPrinterFailed, result.FailureReason));
+
+						ZebraPrinterOperations.CloseConnection(result.PrinterConnection);
 					}
 					else if(result.Settings.Count > 0)
 					{
@@ -122,11 +124,19 @@ namespace MiveNia.Accessories.Printing
 
 				var connection = result.PrinterConnection;
 
-				//upload necessary files
-				generator.UploadRequirements(connection);
+				try
+				{
+					//upload necessary files
+					generator.UploadRequirements(connection);
 
-				//print the stuff
-				ZebraPrinterOperations.PrintAndClose(connection, _ZPLData);
+					//print the stuff
+					ZebraPrinterOperations.PrintAndClose(connection, _ZPLData);
+				}
+				catch
+				{
+					ZebraPrinterOperations.CloseConnection(connection);
+					throw;
+				}
 			});
 		}
 

@@ -233,7 +233,7 @@ namespace MiveNia.Accessories
 
         private void OnDecodedData(object sender, CaptureHelper.DecodedDataArgs args)
         {
-            AccessoryScan(this, args.DecodedData.DataToUTF8String);
+            AccessoryScan?.Invoke(this, args.DecodedData.DataToUTF8String);
         }
 
         /// <summary>

@@ -105,9 +105,9 @@ namespace MiveNia.Core
 			var s = ServerAddress;
 			s = StripBeginning(s, NonSSLPrefix);
 			s = StripBeginning(s, SSLPrefix);
+			s = StripEnd(s, "/");
 			s = StripEnd(s, EndpointSuffix);
-			// The slash is stripped after the suffix, so "host/svc/" keeps its suffix and ends up
-			// as "host/svc:5501/svc".
+			// A trailing slash is stripped both before and after the suffix.
 			s = StripEnd(s, "/");
 			s = StripEnd(s, PortNumber);
 			s = StripEnd(s, ":");

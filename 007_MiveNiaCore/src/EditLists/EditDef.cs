@@ -53,7 +53,7 @@ namespace MiveNia.Core.EditLists
                 }
                 else if (obj == null)
                 {
-                    return (TColType)obj;
+                    return DefType.IsValueType ? DefaultValue : (TColType)obj;
                 }
                 else
                 {

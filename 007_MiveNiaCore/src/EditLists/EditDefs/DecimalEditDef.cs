@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Globalization;
 
 namespace MiveNia.Core.EditLists.EditDefs
 {
@@ -20,7 +21,15 @@ namespace MiveNia.Core.EditLists.EditDefs
                 // When a fallback column is named and this value is zero, the fallback column's
                 // value is returned instead.
                 if (!string.IsNullOrWhiteSpace(DefaultIdentifierValue) && value == 0.0m)
-                    return (decimal)_helper.GetValue(DefaultIdentifierValue, typeof(decimal));
+                {
+                    var fallback = _helper.GetValue(DefaultIdentifierValue, typeof(decimal));
+                    if (fallback is decimal)
+                        return (decimal)fallback;
+                    decimal parsed;
+                    if (fallback != null && decimal.TryParse(Convert.ToString(fallback), NumberStyles.Float, CultureInfo.CurrentCulture, out parsed))
+                        return parsed;
+                    return value;
+                }
                 else
                     return value;
             }

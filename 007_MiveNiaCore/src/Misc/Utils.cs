@@ -238,7 +238,7 @@ namespace MiveNia.Core.Misc
 		/// </summary>
 		public static bool IsColorCloserToBlack(byte r, byte g, byte b)
 		{
-			return Utils.PerceivedBrightness(r, g, b) > 130;
+			return Utils.PerceivedBrightness(r, g, b) <= 130;
 		}
 
 		public static bool IsDefaultDate(this DateTime date)

@@ -284,7 +284,7 @@ namespace MiveNia.Data.Ares.DB
                                 if (dependency.Name == sqlObject.KeyName)
                                 {
                                     sqlSqlDependency = dependency;
-                                    break;
+                                    dependency.Enabled = false;
                                 }
                             }
 

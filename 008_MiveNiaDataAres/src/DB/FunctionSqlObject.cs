@@ -25,21 +25,27 @@ namespace MiveNia.Data.Ares.DB
         }
 
         /// <summary>
-        /// Unlike procedures, each chunk is trimmed and given its own CREATE header before it is
-        /// appended. A function split over several rows therefore ends up with repeated headers.
+        /// Only the first chunk is trimmed and given a schema-qualified CREATE header; later chunks
+        /// of a function split over several rows are appended as they are.
         /// </summary>
         public override void LoadFromDataRow(DataRow dr)
         {
             Name = dr["name"].ToString();
-            string thisBit = dr["sqlText"].ToString().Trim();
-            if (thisBit.ToLower().StartsWith("create function"))
+            string thisBit = dr["sqlText"].ToString();
+            if (_createCommand.Length == 0)
             {
-                // "create function" is 15 characters long, which is why Substring(15) is used.
-                thisBit = "CREATE function" + thisBit.Substring(15);
+                thisBit = thisBit.Trim();
+                if (thisBit.ToLower().StartsWith("create function"))
+                {
+                    // "create function" is 15 characters long, which is why Substring(15) is used.
+                    thisBit = "CREATE function" + thisBit.Substring(15);
+                }
+                int iPos = thisBit.ToLower().Replace("\r", " ").Replace("\n", " ").Replace("\t", " ").IndexOf(" as");
+                iPos++;
+                string header = thisBit.Substring(0, iPos);
+                int pPos = header.IndexOf('(');
+                thisBit = String.Format("CREATE function [{1}].[{2}] {0}\r\n{3}", new object[] { pPos >= 0 ? header.Substring(pPos) : "", SqlConnector._schema, Name, thisBit.Substring(iPos) });
             }
-            int iPos = thisBit.ToLower().Replace("\r", " ").Replace("\n", " ").Replace("\t", " ").IndexOf(" as");
-            iPos++;
-            thisBit = String.Format("CREATE function [{1}].[{2}] \r\n{3}", new object[] { thisBit.Substring(0, iPos), SqlConnector._schema, Name, thisBit.Substring(iPos) });
             _createCommand += thisBit;
             base.LoadFromDataRow(dr);
         }

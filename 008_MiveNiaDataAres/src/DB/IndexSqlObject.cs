@@ -138,7 +138,7 @@ namespace MiveNia.Data.Ares.DB
 		                    + ']'
 	                    exec sp_executesql @sql
                     end;
-                    alter table [{0}] ADD {2}
+                    alter table [{3}].[{0}] ADD {2}
                     ";
                 return new string[] { string.Format(script, _tableName, Name, _createCommand, SqlConnector._schema) };
             }

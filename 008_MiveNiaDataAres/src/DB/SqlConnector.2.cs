@@ -244,7 +244,7 @@ namespace MiveNia.Data.Ares.DB
 			listSqlText = listSqlText.Substring(0, listSqlText.Length - 4);
 
 			// SortSql is appended after the join condition, so it must be a complete clause such
-			// as "order by ..." and comes before any WHERE that Load adds later.
+			// as "order by ..."; Load places any WHERE it adds before it.
 			if (!string.IsNullOrEmpty(SortSql))
 				listSqlText += " " + SortSql;
 
@@ -428,13 +428,13 @@ namespace MiveNia.Data.Ares.DB
 				return newCommand;
 			}
 
-			// The extension row is deleted after the main row, and its row check fails the batch
-			// when no extension row existed.
+			// The extension row is deleted after the main row; a missing extension row is not
+			// an error.
 			baseDeleteSql = "delete from </table_name> where </where>\n </rowCheck>";
-			// This table name carries no schema prefix, unlike the other extension statements.
-			tableName = string.Format("[{0}]", userTableName);
+			// This table name carries the schema prefix, like the other extension statements.
+			tableName = string.Format("{1}[{0}]", userTableName, Schema);
 			whereSql = GetWhereSql(true, false);
-			rowCheck = GetRowCheck();
+			rowCheck = "";
 
 			newCommand.Sql = string.Format("{0}\n\n{1}", newCommand.Sql, 
                                                      baseDeleteSql.Replace("</table_name>", tableName).Replace("</where>", whereSql).Replace("</rowCheck>", rowCheck).Trim());
@@ -622,9 +622,8 @@ namespace MiveNia.Data.Ares.DB
 
 			retCols = retCols.Substring(0, retCols.Length - 2);
 
-			// This always reads from the main table with the main key, even when userTable is
-			// true.
-			return string.Format("select {0} from {3}[{1}] with (NOLOCK) where {2}", retCols, _tableName, GetWhereSql(false, false), Schema);
+			// This reads from the table its columns are taken from.
+			return string.Format("select {0} from {3}[{1}] with (NOLOCK) where {2}", retCols, userTable ? BusinessObj.GetUserTableName(_busObjType) : _tableName, GetWhereSql(userTable, false), Schema);
 		}
 
 		//=========================
@@ -639,11 +638,9 @@ namespace MiveNia.Data.Ares.DB
 				{
 					if (bc.IsIdentity)
 					{
-						// IDENT_CURRENT gives the last identity issued for the table across all
-						// sessions, so a concurrent insert into the same table can return another
-						// row's id; the schema brackets are removed because IDENT_CURRENT takes a
-						// plain name.
-						retPKId = string.Format("select {0}=IDENT_CURRENT('{2}{1}')\n", bc.ParameterName, _tableName, Schema.Replace("]", "").Trim('['));
+						// SCOPE_IDENTITY gives the identity issued by the insert just run in this
+						// batch, unaffected by inserts from other sessions.
+						retPKId = string.Format("select {0}=SCOPE_IDENTITY()\n", bc.ParameterName);
 						break;
 					}
 				}
@@ -683,7 +680,7 @@ namespace MiveNia.Data.Ares.DB
 
 			// The WHERE uses the key parameters after the identity assignment, so a new key is
 			// read back from the row just inserted.
-			return string.Format("{0}select {1} from {4}[{2}] with (NOLOCK) where {3}", retPKId, retCols, _tableName, GetWhereSql(false, true), Schema);
+			return string.Format("{0}select {1} from {4}[{2}] with (NOLOCK) where {3}", retPKId, retCols, userTable ? BusinessObj.GetUserTableName(_busObjType) : _tableName, GetWhereSql(userTable, true), Schema);
 		}
 
 		//=========================
@@ -968,7 +965,11 @@ namespace MiveNia.Data.Ares.DB
 				}
 				else
 				{
-					cmd.CommandText = string.Format("{0} where {1}", cmd.CommandText, sqlw.ToString());
+					string sortSql = " " + SortSql;
+					if (!string.IsNullOrEmpty(SortSql) && cmd.CommandText.EndsWith(sortSql))
+						cmd.CommandText = string.Format("{0} where {1}{2}", cmd.CommandText.Substring(0, cmd.CommandText.Length - sortSql.Length), sqlw.ToString(), sortSql);
+					else
+						cmd.CommandText = string.Format("{0} where {1}", cmd.CommandText, sqlw.ToString());
 				}
 			}
 

@@ -197,7 +197,7 @@ namespace MiveNia.Data.Ares.DB
             // The extended select left-joins the user table, whose key columns carry a _x suffix.
             // The loop appends one "and" per key, and the last one is cut off afterwards. With no
             // key columns, the cut removes the end of "on " and the SQL is broken.
-            string sql = @"SELECT TOP 1 a.*, </userColumns> from {2}[{0}] as a left join {2}[{1}] as b on ";
+            string sql = @"SELECT a.*, </userColumns> from {2}[{0}] as a left join {2}[{1}] as b on ";
             sql = string.Format(sql, _tableName, userTableName, Schema );
 
             string userCols = GetColumnList(false, true, false);
@@ -269,9 +269,8 @@ namespace MiveNia.Data.Ares.DB
             // A user table adds an upsert on that table. It inserts when no row matches the _x
             // keys and updates otherwise.
             sql = 
-@"</pre_updates>
-if ((select count(*) from </table_name> where </where>) = 0) begin insert into </table_name> (</columnList>) select </paramList> end else begin 
- update </table_name> set </set> where </where> end 
+@"update </table_name> set </set> where </where>;
+ insert into </table_name> (</columnList>) select </paramList> where (select count(*) from </table_name> where </where>) = 0;
  </rowCheck>
  </returnForUpdate>";
 
@@ -327,9 +326,8 @@ if ((select count(*) from </table_name> where </where>) = 0) begin insert into <
                 return cmd;
 
             sql = 
-@"</pre_updates>
-if ((select count(*) from </table_name> where </where>) = 0) begin insert OR REPLACE into </table_name> (</columnList>) select </paramList> end else begin 
- update </table_name> set </set> where </where> end 
+@"update </table_name> set </set> where </where>;
+ insert OR REPLACE into </table_name> (</columnList>) select </paramList> where (select count(*) from </table_name> where </where>) = 0;
  </returnForInsert>";
 
              pre_updates = GetPreUpdates(true, true);
@@ -392,9 +390,8 @@ if ((select count(*) from </table_name> where </where>) = 0) begin insert OR REP
                 return cmd;
 
             sql = 
-@"</pre_updates>
-if ((select count(*) from </table_name> where </where>) = 0) begin insert into </table_name> (</columnList>) select </paramList> end else begin 
- update </table_name> set </set> where </where> end 
+@"update </table_name> set </set> where </where>;
+ insert into </table_name> (</columnList>) select </paramList> where (select count(*) from </table_name> where </where>) = 0;
  </returnForInsert>";
 
              pre_updates = GetPreUpdates(true,true);
@@ -600,9 +597,8 @@ if ((select count(*) from </table_name> where </where>) = 0) begin insert into <
 
             sql = sql.Substring(0, sql.Length - 2);
 
-            // This read-back always targets the main table, even when its columns are taken from
-            // the user table.
-            return string.Format("select {0} from {3}[{1}] where {2}", sql, _tableName, GetWhereSql(false, false), Schema);
+            // This read-back targets the table its columns are taken from.
+            return string.Format("select {0} from {3}[{1}] where {2}", sql, userTable ? BusinessObj.GetUserTableName(_busObjType) : _tableName, GetWhereSql(userTable, false), Schema);
         }
 
         protected string GetReturnForInsert(bool userTable)
@@ -649,7 +645,7 @@ if ((select count(*) from </table_name> where </where>) = 0) begin insert into <
             sql = sql.Substring(0, sql.Length - 2);
 
             string result = "";
-            result += string.Format("select {0} from {3}[{1}] where {2}", sql, _tableName, GetWhereSql(false, true), Schema);
+            result += string.Format("select {0} from {3}[{1}] where {2}", sql, userTable ? BusinessObj.GetUserTableName(_busObjType) : _tableName, GetWhereSql(userTable, true), Schema);
 
             return result;
         }

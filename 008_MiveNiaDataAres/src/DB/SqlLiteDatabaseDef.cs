@@ -75,8 +75,7 @@ namespace MiveNia.Data.Ares.DB
         /// </summary>
         public override bool RunUpdates(string databaseConnectionString, List<string> updateScripts)
         {
-            // Never incremented, and integer division by the script count gives 0 whenever there
-            // are two or more scripts, or 1 for a single script.
+            // Counts the script being run; progress is reported as a percentage of the script count.
             int x = 1;
             using (SqliteConnection cnn = new SqliteConnection(databaseConnectionString))
             {
@@ -107,7 +106,8 @@ namespace MiveNia.Data.Ares.DB
 
                             // Success reports an empty message unless the script carried an
                             // upgrade message.
-                            UpdateProgress(Convert.ToInt16(x / updateScripts.Count), progressMessage);
+                            UpdateProgress(Convert.ToInt16(x * 100 / updateScripts.Count), progressMessage);
+                            x++;
                         }
                         catch (SqliteException ex)
                         {
@@ -122,7 +122,7 @@ namespace MiveNia.Data.Ares.DB
                             progressMessage += "\r\n ----------";
                             progressMessage += string.Format("\r\n\r\n{0}", ResourceMessages.UpdateAborted);
 
-                            UpdateProgress(Convert.ToInt16(x / updateScripts.Count), progressMessage);
+                            UpdateProgress(Convert.ToInt16(x * 100 / updateScripts.Count), progressMessage);
                             hasError = true;
                             break;
                         }

@@ -130,11 +130,12 @@ namespace MiveNia.Data.Ares.DB
                     {
                         if (colSqlo.CompareResult != ComparisonResult.EqualsPeer)
                         {
-                            string identityClause = colSqlo.IsIdentity ? "PRIMARY KEY AUTOINCREMENT" : "";
+                            // SQLite cannot add a PRIMARY KEY column through ALTER TABLE ADD.
+                            string identityClause = "";
 
-                            // Unlike the create path, key and identity columns are also marked NOT
-                            // NULL here.
-                            string nullStatus = (colSqlo.IsKey || colSqlo.IsIdentity || colSqlo.Type.ToLower().Contains("numeric") || colSqlo.Type.ToLower().Contains("int")) ? "NOT NULL" : "NULL";
+                            // ADD COLUMN needs a default for NOT NULL, so only numeric and integer
+                            // columns that are not identity are marked NOT NULL here.
+                            string nullStatus = (!colSqlo.IsIdentity && (colSqlo.Type.ToLower().Contains("numeric") || colSqlo.Type.ToLower().Contains("int"))) ? "NOT NULL" : "NULL";
 
                             if (colSqlo.CompareResult != ComparisonResult.PeerDifferent && !colSqlo.IsIdentity)
                             {

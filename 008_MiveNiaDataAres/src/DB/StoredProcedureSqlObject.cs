@@ -37,7 +37,8 @@ namespace MiveNia.Data.Ares.DB
             // whitespace trimmed; later chunks keep their spacing so the joined text is not
             // changed.
             string sp = dr["sqlText"].ToString();
-            if (_createCommand == "")
+            bool firstChunk = _createCommand == "";
+            if (firstChunk)
             {
                 sp = dr["sqlText"].ToString().TrimStart();
             }
@@ -48,14 +49,21 @@ namespace MiveNia.Data.Ares.DB
                 sp = "CREATE procedure" + sp.Substring(16);
             }
             _createCommand += sp;
-            // Tabs and line breaks are turned into spaces so that " as" is found whatever
-            // whitespace comes before AS. iPos then moves one place to point at the "a".
-            int iPos = sp.ToLower().Replace("\r", " ").Replace("\n", " ").Replace("\t", " ").IndexOf(" as");
-            iPos++;
-            // The text is split at AS and a "CREATE procedure [schema].[name]" header is placed in
-            // front of the original text, so every loaded procedure has the same schema-qualified
-            // prefix.
-            _createCommand = String.Format("CREATE procedure [{1}].[{2}] \r\n{3}", new object[] { _createCommand.Substring(0, iPos), SqlConnector._schema, Name, _createCommand.Substring(iPos) });
+            if (firstChunk)
+            {
+                // Tabs and line breaks are turned into spaces so that " as" is found whatever
+                // whitespace comes before AS. iPos then moves one place to point at the "a".
+                int iPos = sp.ToLower().Replace("\r", " ").Replace("\n", " ").Replace("\t", " ").IndexOf(" as");
+                iPos++;
+                // The text is split at AS; the text after the procedure name (its parameter list) is
+                // kept and a "CREATE procedure [schema].[name]" header is placed in front of it, so
+                // every loaded procedure has the same schema-qualified prefix.
+                string head = _createCommand.Substring(0, iPos);
+                int kPos = head.ToLower().IndexOf("proc");
+                int nPos = kPos < 0 ? -1 : head.ToLower().IndexOf(Name.ToLower(), kPos + 4);
+                head = nPos >= 0 ? head.Substring(nPos + Name.Length).TrimStart(']', '"') : "";
+                _createCommand = String.Format("CREATE procedure [{1}].[{2}] \r\n{0}{3}", new object[] { head, SqlConnector._schema, Name, _createCommand.Substring(iPos) });
+            }
 
             base.LoadFromDataRow(dr);
         }

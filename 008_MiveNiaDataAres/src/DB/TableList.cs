@@ -48,8 +48,8 @@ namespace MiveNia.Data.Ares.DB
                     datatype = case ((select name from sys.types where system_type_id = xtype and user_type_id = xusertype))
                                 when 'nvarchar' then case when [length]=-1 then 'nvarchar(MAX)' else 'nvarchar(' + CAST([length]/2 as varchar(max)) + ')' end
 				                when 'varchar' then case when [length]=-1 then 'varchar(MAX)' else 'varchar(' + CAST([length] as varchar(max)) + ')' end
-                                when 'nchar' then case when [length]=-1 then 'nvarchar(MAX)' else 'nvarchar(' + CAST([length]/2 as varchar(max)) + ')' end
-				                when 'char' then case when [length]=-1 then 'varchar(MAX)' else 'varchar(' + CAST([length] as varchar(max)) + ')' end
+                                when 'nchar' then case when [length]=-1 then 'nchar(MAX)' else 'nchar(' + CAST([length]/2 as varchar(max)) + ')' end
+				                when 'char' then case when [length]=-1 then 'char(MAX)' else 'char(' + CAST([length] as varchar(max)) + ')' end
 				                when 'numeric' then 'numeric(' + CAST([xprec] as varchar(max)) + ', '+ CAST([xscale] as varchar(max)) + ')'
 				                when 'decimal' then 'decimal(' + CAST([xprec] as varchar(max)) + ', '+ CAST([xscale] as varchar(max)) + ')'
 				                when 'binary' then 'binary(' + CAST([length] as varchar(max))+ ')'

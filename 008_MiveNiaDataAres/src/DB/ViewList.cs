@@ -39,7 +39,7 @@ namespace MiveNia.Data.Ares.DB
                             )  +  CHAR(10) + (referenced_entity_name COLLATE SQL_Latin1_General_CP1_CI_AS)
 	                    from sys.sql_expression_dependencies
                         where (select so.type from sys.objects as so join sys.schemas as ss on ss.schema_id=so.schema_id and ss.name = ''/*schemaName*/''
-                            where ss.name = referenced_entity_name) is not null
+                            where so.name = referenced_entity_name) is not null
                         /*loadWildcard2*/'
                 end else begin
                     select top 0 objectName = '', dependsOn = ''

@@ -39,7 +39,8 @@ namespace MiveNia.Data.Ares.DB
             // without any match the index becomes 0 and all of the text is kept.
             int ascIndex = cc.ToLower().Replace("\r", " ").Replace("\n", " ").Replace("\t", " ").IndexOf(" as");
             ascIndex += 1;
-            cc = String.Format("CREATE view [{1}].[{2}] \r\n{3}", cc.Substring(0, ascIndex), SqlConnector._schema, this.Name, cc.Substring(ascIndex));
+            if (string.IsNullOrEmpty(_createCommand))
+                cc = String.Format("CREATE view [{1}].[{2}] \r\n{3}", cc.Substring(0, ascIndex), SqlConnector._schema, this.Name, cc.Substring(ascIndex));
             //  if the create command is empty, remove leading new line if present.
             if (string.IsNullOrEmpty(_createCommand))
                 cc = cc.TrimStart();

@@ -148,12 +148,14 @@ namespace MiveNia.Data.Ares.Data {
 		}
 
 		/// <summary>
-		/// A detached row is added to the table and the RowAdded handler adds the object; an
-		/// attached item is added to the list directly.
+		/// A detached row is added to the table, and the item is added to the list unless the
+		/// RowAdded handler created a new object for the row; an attached item is added to the
+		/// list directly.
 		/// </summary>
 		public void Add<T2>(T2 item) where T2 : T {
 			if ( item.DataRow.RowState == DataRowState.Detached ) {
 				DataTable.Rows.Add(item.DataRow);
+				if ( (item.DataRow as XDataRow).BusinessObj == item ) base.Add(item);
 			}
 			else {
 				base.Add(item);

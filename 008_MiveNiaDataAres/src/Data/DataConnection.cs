@@ -163,8 +163,7 @@ namespace MiveNia.Data.Ares.Data
             }
             catch
             {
-                _connectionString = null;
-                return null;
+                throw;
             }
         }
 
@@ -182,27 +181,32 @@ namespace MiveNia.Data.Ares.Data
         {
             // Connections are keyed by managed thread id, so each thread reuses only its own open
             // connection; the dictionary itself is shared by every thread of this instance.
-            get { return _activeConnections.ContainsKey(Thread.CurrentThread.ManagedThreadId) ? _activeConnections[Thread.CurrentThread.ManagedThreadId] : null; }
+            get { lock (_activeConnections) { return _activeConnections.ContainsKey(Thread.CurrentThread.ManagedThreadId) ? _activeConnections[Thread.CurrentThread.ManagedThreadId] : null; } }
             set
             {
                 // Assigning null to a thread that has no entry adds a null value rather than
                 // skipping, so the getter then reports null through ContainsKey plus the stored
                 // value.
+                lock (_activeConnections)
+                {
                 if (_activeConnections.ContainsKey(Thread.CurrentThread.ManagedThreadId))
                 {
                     if (value == null) _activeConnections.Remove(Thread.CurrentThread.ManagedThreadId); else _activeConnections[Thread.CurrentThread.ManagedThreadId] = value;
                 }
                 else
                     _activeConnections.Add(Thread.CurrentThread.ManagedThreadId, value);
+                }
             }
         }
         private SqlTransaction ActiveTransaction
         {
             // Same per-thread rule as ActiveConnection: a transaction begun on one thread is
             // invisible to commands run on another thread.
-            get { return _activeTransactions.ContainsKey(Thread.CurrentThread.ManagedThreadId) ? _activeTransactions[Thread.CurrentThread.ManagedThreadId] : null; }
+            get { lock (_activeTransactions) { return _activeTransactions.ContainsKey(Thread.CurrentThread.ManagedThreadId) ? _activeTransactions[Thread.CurrentThread.ManagedThreadId] : null; } }
             set
             {
+                lock (_activeTransactions)
+                {
                 if( _activeTransactions.ContainsKey(Thread.CurrentThread.ManagedThreadId) )
                 {
                     if (value == null) _activeTransactions.Remove(Thread.CurrentThread.ManagedThreadId);
@@ -210,6 +214,7 @@ namespace MiveNia.Data.Ares.Data
                 }
                 else
                     _activeTransactions.Add(Thread.CurrentThread.ManagedThreadId, value);
+                }
             }
         }
         /// <summary>
@@ -287,10 +292,12 @@ namespace MiveNia.Data.Ares.Data
 
             try
             {
-                // Only the select command is given the connection and no transaction is set here;
-                // the adapter's Update works from that select command.
+                // The select command is given the connection and the thread's transaction;
+                // the adapter's update commands are built from that select command.
                 selectCmd.Connection = cn;
+                selectCmd.Transaction = this.ActiveTransaction;
                 var da = new SqlDataAdapter(selectCmd);
+                var cb = new SqlCommandBuilder(da);
                 da.Update(tbl);
             }
             finally
@@ -306,7 +313,9 @@ namespace MiveNia.Data.Ares.Data
             try
             {
                 selectCmd.Connection = cn;
+                selectCmd.Transaction = this.ActiveTransaction;
                 var da = new SqlDataAdapter(selectCmd);
+                var cb = new SqlCommandBuilder(da);
                 da.Update(dra);
             }
             finally

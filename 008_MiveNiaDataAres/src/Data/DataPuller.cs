@@ -268,7 +268,8 @@ namespace MiveNia.Data.Ares.Data
 				if (string.IsNullOrEmpty(xml)) return false;
 				list.Deserialize(xml);
 			}
-			r.CopyFrom(list[0]);
+			if (list.Count > 0)
+				r.CopyFrom(list[0]);
 			return true;
 		}
 
@@ -391,6 +392,8 @@ namespace MiveNia.Data.Ares.Data
                     await Task.WhenAll(reloadTasks);
 
 					_list = new List<T>();
+					if (_uniqueTop)
+						_list.Add(new T());
 
                     foreach (var task in reloadTasks)
 					{
@@ -399,6 +402,8 @@ namespace MiveNia.Data.Ares.Data
                         if (!string.IsNullOrWhiteSpace(xml))
                         {
                             list.Deserialize(xml);
+                            if (!(App.IsOffline))
+                                list.ForEach(bo => bo.SyncState = SyncState.Online);
                             _list.AddRange(list);
                         }
                     }
@@ -425,7 +430,7 @@ namespace MiveNia.Data.Ares.Data
 
 		private void GetNextChunk()
 		{
-			string xml = GetDataInternal(_filter, _sort, _page, _list.Count, ChunkSize);
+			string xml = GetDataInternal(_filter, _sort, _page, _uniqueTop && _list.Count > 0 ? _list.Count - 1 : _list.Count, ChunkSize);
 			if (string.IsNullOrEmpty(xml))
 				return;
 			string session = GetSessionID(xml);
@@ -446,7 +451,7 @@ namespace MiveNia.Data.Ares.Data
 
         private async Task GetNextChunkAsync(CancellationToken cancellationToken)
         {
-			var getDataTask = GetDataInternalAsync(_filter, _sort, _page, _list.Count, ChunkSize, cancellationToken);
+			var getDataTask = GetDataInternalAsync(_filter, _sort, _page, _uniqueTop && _list.Count > 0 ? _list.Count - 1 : _list.Count, ChunkSize, cancellationToken);
 			await getDataTask;
             string xml = getDataTask.Result;
 			if (!string.IsNullOrWhiteSpace(xml))
@@ -488,7 +493,12 @@ namespace MiveNia.Data.Ares.Data
 			if (pos >= TotalSize)
 				throw new Exception(ResourceMessages.PositionDoesNotExist);
 			while (pos >= _list.Count && !Errored)
+			{
+				int count = _list.Count;
 				GetNextChunk();
+				if (_list.Count <= count)
+					break;
+			}
 			if (pos >= _list.Count)
 				return new T();
 			return _list[pos];
@@ -504,7 +514,12 @@ namespace MiveNia.Data.Ares.Data
             if (pos >= TotalSize)
                 throw new Exception(ResourceMessages.PositionDoesNotExist);
             while (pos >= _list.Count && !Errored)
+            {
+                int count = _list.Count;
                 await GetNextChunkAsync(cancellationToken);
+                if (_list.Count <= count)
+                    break;
+            }
             if (pos >= _list.Count)
                 return new T();
             return _list[pos];

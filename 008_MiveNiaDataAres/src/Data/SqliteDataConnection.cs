@@ -68,8 +68,8 @@ namespace MiveNia.Data.Ares.Data {
         }
 
         /// <summary>
-        /// Matching is exact and case-sensitive with no spaces around "=". Only the text between
-        /// the first and second "=" is returned, so a value that itself contains "=" is cut short.
+        /// Matching is exact and case-sensitive with no spaces around "=". All text after the
+        /// first "=" is returned, so a value may itself contain "=".
         /// </summary>
         string GetOption(string searchOption, string connectionString) {
             string[] ary = connectionString.Split(new char[] { ';' });
@@ -78,7 +78,7 @@ namespace MiveNia.Data.Ares.Data {
             foreach ( string str in ary ) {
                 opStr = str;
                 if ( opStr.StartsWith(searchOption + "=") ) {
-                    ary2 = opStr.Split(new char[] { '=' });
+                    ary2 = opStr.Split(new char[] { '=' }, 2);
                     return ary2[1];
                 }
             }
@@ -92,6 +92,7 @@ namespace MiveNia.Data.Ares.Data {
         public override void Connect(string name, string connectionString)
         {
             SqliteConnection cnn = ConnectVia(connectionString);
+            if ( cnn == null ) throw new InvalidOperationException("The SQLite database could not be opened.");
             base.Connect(name, connectionString);
             cnn.Close();
                 
@@ -111,14 +112,15 @@ namespace MiveNia.Data.Ares.Data {
 
         /// <summary>
         /// Keyed by managed thread id so each thread reuses its own connection while it has a
-        /// transaction. The plain Dictionary is not synchronized.
+        /// transaction. Access to the Dictionary is synchronized by locking it.
         /// </summary>
         Dictionary<int, SqliteConnection> _activeConnections = new Dictionary<int,SqliteConnection>();
         SqliteConnection ActiveConnection {
-            get { return _activeConnections.ContainsKey(Thread.CurrentThread.ManagedThreadId) ? _activeConnections[Thread.CurrentThread.ManagedThreadId] : null; }
+            get { lock ( _activeConnections ) { return _activeConnections.ContainsKey(Thread.CurrentThread.ManagedThreadId) ? _activeConnections[Thread.CurrentThread.ManagedThreadId] : null; } }
             // Setting null for a thread with no entry stores a null entry instead of doing
             // nothing.
             set {
+              lock ( _activeConnections ) {
                 if ( _activeConnections.ContainsKey(Thread.CurrentThread.ManagedThreadId) ) {
                     if ( value == null ) {
                         _activeConnections.Remove(Thread.CurrentThread.ManagedThreadId);
@@ -130,7 +132,7 @@ namespace MiveNia.Data.Ares.Data {
                 else {
                     _activeConnections.Add(Thread.CurrentThread.ManagedThreadId, value);
                 }
-
+              }
             }
         }
 

@@ -359,43 +359,43 @@ namespace MiveNia.Mobile.Bus {
 			}
 			public object Is_Deleted
 			{
-				get { return _t.DataRow[2]; }
-				set { _t.SetValue(2, value); }
-			}
-			public object Last_Update_On
-			{
-				get { return _t.DataRow[3]; }
-				set { _t.SetValue(3, value); }
-			}
-			public object Cant_Transfer
-			{
 				get { return _t.DataRow[4]; }
 				set { _t.SetValue(4, value); }
 			}
-			public object Cant_Post
-			{
-				get { return _t.DataRow[5]; }
-				set { _t.SetValue(5, value); }
-			}
-			public object Cant_Fulfill
+			public object Last_Update_On
 			{
 				get { return _t.DataRow[6]; }
 				set { _t.SetValue(6, value); }
 			}
-			public object Cant_Print
+			public object Cant_Transfer
 			{
 				get { return _t.DataRow[7]; }
 				set { _t.SetValue(7, value); }
 			}
-			public object Changed_On
+			public object Cant_Post
 			{
 				get { return _t.DataRow[8]; }
 				set { _t.SetValue(8, value); }
 			}
-			public object Synced
+			public object Cant_Fulfill
 			{
 				get { return _t.DataRow[9]; }
 				set { _t.SetValue(9, value); }
+			}
+			public object Cant_Print
+			{
+				get { return _t.DataRow[10]; }
+				set { _t.SetValue(10, value); }
+			}
+			public object Changed_On
+			{
+				get { return _t.DataRow[11]; }
+				set { _t.SetValue(11, value); }
+			}
+			public object Synced
+			{
+				get { return _t.DataRow[12]; }
+				set { _t.SetValue(12, value); }
 			}
 
 

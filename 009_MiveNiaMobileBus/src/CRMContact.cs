@@ -663,15 +663,6 @@ namespace MiveNia.Mobile.Bus
 
 			public object First_Name {
 				get {
-					return _t.DataRow[0];
-				}
-				set {
-					_t.SetValue(0, value);
-				}
-			}
-
-			public object Middle_Name {
-				get {
 					return _t.DataRow[1];
 				}
 				set {
@@ -679,7 +670,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Last_Name {
+			public object Middle_Name {
 				get {
 					return _t.DataRow[2];
 				}
@@ -688,7 +679,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Address {
+			public object Last_Name {
 				get {
 					return _t.DataRow[3];
 				}
@@ -697,7 +688,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object City {
+			public object Address {
 				get {
 					return _t.DataRow[4];
 				}
@@ -706,7 +697,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object State {
+			public object City {
 				get {
 					return _t.DataRow[5];
 				}
@@ -715,7 +706,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Zip {
+			public object State {
 				get {
 					return _t.DataRow[6];
 				}
@@ -724,7 +715,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Country {
+			public object Zip {
 				get {
 					return _t.DataRow[7];
 				}
@@ -733,7 +724,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Country_Code {
+			public object Country {
 				get {
 					return _t.DataRow[8];
 				}
@@ -742,7 +733,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Phone_1 {
+			public object Country_Code {
 				get {
 					return _t.DataRow[9];
 				}
@@ -751,7 +742,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Phone_2 {
+			public object Phone_1 {
 				get {
 					return _t.DataRow[10];
 				}
@@ -760,7 +751,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Phone_3 {
+			public object Phone_2 {
 				get {
 					return _t.DataRow[11];
 				}
@@ -769,7 +760,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Email_Address {
+			public object Phone_3 {
 				get {
 					return _t.DataRow[12];
 				}
@@ -778,7 +769,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Sales_Person_ID {
+			public object Email_Address {
 				get {
 					return _t.DataRow[13];
 				}
@@ -787,7 +778,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Do_Not_Mail {
+			public object Sales_Person_ID {
 				get {
 					return _t.DataRow[14];
 				}
@@ -796,7 +787,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Do_Not_Email {
+			public object Do_Not_Mail {
 				get {
 					return _t.DataRow[15];
 				}
@@ -805,7 +796,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Do_Not_Fax {
+			public object Do_Not_Email {
 				get {
 					return _t.DataRow[16];
 				}
@@ -814,7 +805,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Do_Not_Call_1 {
+			public object Do_Not_Fax {
 				get {
 					return _t.DataRow[17];
 				}
@@ -823,16 +814,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Do_Not_Call_2 {
-				get {
-					return _t.DataRow[18];
-				}
-				set {
-					_t.SetValue(18, value);
-				}
-			}
-
-			public object Opportunity_ID {
+			public object Do_Not_Call_1 {
 				get {
 					return _t.DataRow[19];
 				}
@@ -841,7 +823,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Created_By {
+			public object Do_Not_Call_2 {
 				get {
 					return _t.DataRow[20];
 				}
@@ -850,7 +832,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Created_On {
+			public object Opportunity_ID {
 				get {
 					return _t.DataRow[21];
 				}
@@ -859,7 +841,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Updated_By {
+			public object Created_By {
 				get {
 					return _t.DataRow[22];
 				}
@@ -868,7 +850,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Updated_On {
+			public object Created_On {
 				get {
 					return _t.DataRow[23];
 				}
@@ -877,7 +859,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Synced {
+			public object Updated_By {
 				get {
 					return _t.DataRow[24];
 				}
@@ -886,12 +868,30 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Last_Sync_Attempt_Time {
+			public object Updated_On {
 				get {
 					return _t.DataRow[25];
 				}
 				set {
 					_t.SetValue(25, value);
+				}
+			}
+
+			public object Synced {
+				get {
+					return _t.DataRow[26];
+				}
+				set {
+					_t.SetValue(26, value);
+				}
+			}
+
+			public object Last_Sync_Attempt_Time {
+				get {
+					return _t.DataRow[27];
+				}
+				set {
+					_t.SetValue(27, value);
 				}
 			}
 		}

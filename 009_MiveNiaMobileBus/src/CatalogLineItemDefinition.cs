@@ -270,9 +270,10 @@ namespace MiveNia.Mobile.Bus
 		/// <returns></returns>
 		public override bool Load()
 		{
-			// An empty filter means this reloads from the first row of the whole table, not from
-			// its own key.
+			// The filter is built from both key values, so this reloads the object's own row.
 			SqlWhere w = new SqlWhere();
+			w = w.And(CatalogLineItemDefinition.Cols.Catalog_ID, "=", this.Vals.Catalog_ID);
+			w = w.And(CatalogLineItemDefinition.Cols.CatalogLineItem_ID, "=", this.Vals.CatalogLineItem_ID);
 					   
 			return DataConnector.Load(this, w);
 		}

@@ -265,13 +265,13 @@ namespace MiveNia.Mobile.Bus
             public TableNullableVals(CheckBookMaster t) : base(t) { }
             
             /// <summary>
-            /// The index here is 0, which is the Checkbook_ID position in the table, not
-            /// Description's position (1).
+            /// The index here is 1, which is Description's position in the table, not the
+            /// Checkbook_ID position (0).
             /// </summary>
             public object Description
             {
-                get { return _t.DataRow[0]; }
-                set { _t.SetValue(0, value); }
+                get { return _t.DataRow[1]; }
+                set { _t.SetValue(1, value); }
             }
         }
     }

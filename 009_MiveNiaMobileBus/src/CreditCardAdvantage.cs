@@ -649,6 +649,7 @@ namespace MiveNia.Mobile.Bus
         public override bool Load()
         {
             SqlWhere w = new SqlWhere();
+            w = w.And(CreditCardAdvantage.Cols.Instance_GUID, "=", Vals.Instance_GUID);
             return DataConnector.Load<CreditCardAdvantage>(this, w, null);
         }
 

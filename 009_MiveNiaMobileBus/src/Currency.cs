@@ -565,8 +565,8 @@ namespace MiveNia.Mobile.Bus
     
             public Object SOP_NI_Currency_Decimals
             {
-                get { return _t.DataRow[0]; }
-                set { _t.SetValue(0, value); }
+                get { return _t.DataRow[7]; }
+                set { _t.SetValue(7, value); }
             }
     
             #endregion

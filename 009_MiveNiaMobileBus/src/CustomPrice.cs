@@ -767,18 +767,6 @@ namespace MiveNia.Mobile.Bus
       {
         get
         {
-          return this._t.DataRow[0];
-        }
-        set
-        {
-          this._t.SetValue(0, value);
-        }
-      }
-
-      public Object Customer_Num
-      {
-        get
-        {
           return this._t.DataRow[1];
         }
         set
@@ -787,7 +775,7 @@ namespace MiveNia.Mobile.Bus
         }
       }
 
-      public Object Price
+      public Object Customer_Num
       {
         get
         {
@@ -799,7 +787,7 @@ namespace MiveNia.Mobile.Bus
         }
       }
 
-      public Object UOfM
+      public Object Price
       {
         get
         {
@@ -811,7 +799,7 @@ namespace MiveNia.Mobile.Bus
         }
       }
 
-      public Object Updated_By
+      public Object UOfM
       {
         get
         {
@@ -823,7 +811,7 @@ namespace MiveNia.Mobile.Bus
         }
       }
 
-      public Object Updated_On
+      public Object Updated_By
       {
         get
         {
@@ -835,7 +823,7 @@ namespace MiveNia.Mobile.Bus
         }
       }
 
-      public Object Qty_To
+      public Object Updated_On
       {
         get
         {
@@ -847,7 +835,7 @@ namespace MiveNia.Mobile.Bus
         }
       }
 
-      public Object Qty_From
+      public Object Qty_To
       {
         get
         {
@@ -859,7 +847,7 @@ namespace MiveNia.Mobile.Bus
         }
       }
 
-      public Object Begin_Date
+      public Object Qty_From
       {
         get
         {
@@ -871,7 +859,7 @@ namespace MiveNia.Mobile.Bus
         }
       }
 
-      public Object End_Date
+      public Object Begin_Date
       {
         get
         {
@@ -883,7 +871,7 @@ namespace MiveNia.Mobile.Bus
         }
       }
 
-      public Object Discount_Percent
+      public Object End_Date
       {
         get
         {
@@ -895,7 +883,7 @@ namespace MiveNia.Mobile.Bus
         }
       }
 
-      public Object Short_Descr
+      public Object Discount_Percent
       {
         get
         {
@@ -907,7 +895,7 @@ namespace MiveNia.Mobile.Bus
         }
       }
 
-      public Object Generic_Descr
+      public Object Short_Descr
       {
         get
         {
@@ -919,7 +907,7 @@ namespace MiveNia.Mobile.Bus
         }
       }
 
-      public Object Item_Class
+      public Object Generic_Descr
       {
         get
         {
@@ -931,7 +919,7 @@ namespace MiveNia.Mobile.Bus
         }
       }
 
-      public Object Item_Description
+      public Object Item_Class
       {
         get
         {
@@ -943,7 +931,7 @@ namespace MiveNia.Mobile.Bus
         }
       }
 
-      public Object Cost
+      public Object Item_Description
       {
         get
         {
@@ -955,7 +943,7 @@ namespace MiveNia.Mobile.Bus
         }
       }
 
-      public Object Margin
+      public Object Cost
       {
         get
         {
@@ -967,7 +955,7 @@ namespace MiveNia.Mobile.Bus
         }
       }
 
-      public Object Profit_Percent
+      public Object Margin
       {
         get
         {
@@ -976,6 +964,18 @@ namespace MiveNia.Mobile.Bus
         set
         {
           this._t.SetValue(17, value);
+        }
+      }
+
+      public Object Profit_Percent
+      {
+        get
+        {
+          return this._t.DataRow[18];
+        }
+        set
+        {
+          this._t.SetValue(18, value);
         }
       }
       #endregion

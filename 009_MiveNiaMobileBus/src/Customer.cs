@@ -1482,84 +1482,84 @@ namespace MiveNia.Mobile.Bus
 			public TableNullableVals(Customer t) : base(t) {}
 
 			public object Primary_Bill_To_Address_4 {
-				get {return _t.DataRow[0]; }
-				set { _t.SetValue(0, value);}
+				get {return _t.DataRow[51]; }
+				set { _t.SetValue(51, value);}
 			}
 			public object Primary_Bill_To_Address_5 {
-				get {return _t.DataRow[1]; }
-				set { _t.SetValue(1, value);}
+				get {return _t.DataRow[52]; }
+				set { _t.SetValue(52, value);}
 			}
 			public object Primary_Ship_To_Address_4 {
-				get {return _t.DataRow[2]; }
-				set { _t.SetValue(2, value);}
+				get {return _t.DataRow[53]; }
+				set { _t.SetValue(53, value);}
 			}
 			public object Primary_Ship_To_Address_5 {
-				get {return _t.DataRow[3]; }
-				set { _t.SetValue(3, value);}
+				get {return _t.DataRow[54]; }
+				set { _t.SetValue(54, value);}
 			}
 			public object Primary_Bill_To_Is_Custom {
-				get {return _t.DataRow[4]; }
-				set { _t.SetValue(4, value);}
+				get {return _t.DataRow[55]; }
+				set { _t.SetValue(55, value);}
 			}
 			public object Primary_Ship_To_Is_Custom {
-				get {return _t.DataRow[5]; }
-				set { _t.SetValue(5, value);}
+				get {return _t.DataRow[56]; }
+				set { _t.SetValue(56, value);}
 			}
 			public object Sales_Person {
-				get {return _t.DataRow[6]; }
-				set { _t.SetValue(6, value);}
+				get {return _t.DataRow[57]; }
+				set { _t.SetValue(57, value);}
 			}
 			public object Changed_On {
-				get {return _t.DataRow[7]; }
-				set { _t.SetValue(7, value);}
+				get {return _t.DataRow[58]; }
+				set { _t.SetValue(58, value);}
 			}
 			public object Created_On {
-				get {return _t.DataRow[8]; }
-				set { _t.SetValue(8, value);}
+				get {return _t.DataRow[59]; }
+				set { _t.SetValue(59, value);}
 			}
 			public object Customer_Save_Action {
-				get {return _t.DataRow[9]; }
-				set { _t.SetValue(9, value);}
+				get {return _t.DataRow[60]; }
+				set { _t.SetValue(60, value);}
 			}
 			public object Bill_To_Contact_Link {
-				get {return _t.DataRow[10]; }
-				set { _t.SetValue(10, value);}
+				get {return _t.DataRow[61]; }
+				set { _t.SetValue(61, value);}
 			}
 			public object Ship_To_Contact_Link {
-				get {return _t.DataRow[11]; }
-				set { _t.SetValue(11, value);}
+				get {return _t.DataRow[62]; }
+				set { _t.SetValue(62, value);}
 			}
 			public object Bill_To_Addr_Link {
-				get {return _t.DataRow[12]; }
-				set { _t.SetValue(12, value);}
+				get {return _t.DataRow[63]; }
+				set { _t.SetValue(63, value);}
 			}
 			public object Ship_To_Addr_Link {
-				get {return _t.DataRow[13]; }
-				set { _t.SetValue(13, value);}
+				get {return _t.DataRow[64]; }
+				set { _t.SetValue(64, value);}
 			}
 			public object DEX_ROW_TS {
-				get {return _t.DataRow[14]; }
-				set { _t.SetValue(14, value);}
+				get {return _t.DataRow[66]; }
+				set { _t.SetValue(66, value);}
 			}
 			public object New_Offline {
-				get {return _t.DataRow[15]; }
-				set { _t.SetValue(15, value);}
+				get {return _t.DataRow[67]; }
+				set { _t.SetValue(67, value);}
 			}
 			public object UDF_Text_1 {
-				get {return _t.DataRow[16]; }
-				set { _t.SetValue(16, value);}
+				get {return _t.DataRow[68]; }
+				set { _t.SetValue(68, value);}
 			}
 			public object UDF_Text_2 {
-				get {return _t.DataRow[17]; }
-				set { _t.SetValue(17, value);}
+				get {return _t.DataRow[69]; }
+				set { _t.SetValue(69, value);}
 			}
 			public object Last_Sync_Attempt_Time {
-				get {return _t.DataRow[18]; }
-				set { _t.SetValue(18, value);}
+				get {return _t.DataRow[70]; }
+				set { _t.SetValue(70, value);}
 			}
 			public object Statement_To_Addr_Code {
-				get {return _t.DataRow[19]; }
-				set { _t.SetValue(19, value);}
+				get {return _t.DataRow[71]; }
+				set { _t.SetValue(71, value);}
 			}
 		}
 	}

@@ -552,19 +552,6 @@ namespace MiveNia.Mobile.Bus
 			{
 				get
 				{
-					return _t.DataRow[0];
-				}
-				set
-				{
-					_t.SetValue(0, value);
-				}
-			}
-
-			//Column On_Hold
-			public Object On_Hold
-			{
-				get
-				{
 					return _t.DataRow[1];
 				}
 				set
@@ -573,8 +560,8 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			//Column Balance
-			public Object Balance
+			//Column On_Hold
+			public Object On_Hold
 			{
 				get
 				{
@@ -586,8 +573,8 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			//Column Unapplied_Amount
-			public Object Unapplied_Amount
+			//Column Balance
+			public Object Balance
 			{
 				get
 				{
@@ -599,8 +586,8 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			//Column Last_Pay_Date
-			public Object Last_Pay_Date
+			//Column Unapplied_Amount
+			public Object Unapplied_Amount
 			{
 				get
 				{
@@ -612,21 +599,8 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			//Column Last_Pay_Amt
-			public Object Last_Pay_Amt
-			{
-				get
-				{
-					return _t.DataRow[5];
-				}
-				set
-				{
-					_t.SetValue(5, value);
-				}
-			}
-
-			//Column First_Invoice_Date
-			public Object First_Invoice_Date
+			//Column Last_Pay_Date
+			public Object Last_Pay_Date
 			{
 				get
 				{
@@ -638,8 +612,8 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			//Column Last_Invoice_Date
-			public Object Last_Invoice_Date
+			//Column Last_Pay_Amt
+			public Object Last_Pay_Amt
 			{
 				get
 				{
@@ -651,8 +625,8 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			//Column Last_Invoice_Amt
-			public Object Last_Invoice_Amt
+			//Column First_Invoice_Date
+			public Object First_Invoice_Date
 			{
 				get
 				{
@@ -664,8 +638,8 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			//Column Last_Stmt_Date
-			public Object Last_Stmt_Date
+			//Column Last_Invoice_Date
+			public Object Last_Invoice_Date
 			{
 				get
 				{
@@ -677,8 +651,8 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			//Column Last_Stmt_Amt
-			public Object Last_Stmt_Amt
+			//Column Last_Invoice_Amt
+			public Object Last_Invoice_Amt
 			{
 				get
 				{
@@ -690,8 +664,8 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			//Column Life_Avg_Days
-			public Object Life_Avg_Days
+			//Column Last_Stmt_Date
+			public Object Last_Stmt_Date
 			{
 				get
 				{
@@ -703,8 +677,8 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			//Column Year_Avg_Days
-			public Object Year_Avg_Days
+			//Column Last_Stmt_Amt
+			public Object Last_Stmt_Amt
 			{
 				get
 				{
@@ -716,8 +690,8 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			//Column Total_Amt_NSF_Checks_YTD
-			public Object Total_Amt_NSF_Checks_YTD
+			//Column Life_Avg_Days
+			public Object Life_Avg_Days
 			{
 				get
 				{
@@ -729,8 +703,8 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			//Column Num_NSF_Checks_YTD
-			public Object Num_NSF_Checks_YTD
+			//Column Year_Avg_Days
+			public Object Year_Avg_Days
 			{
 				get
 				{
@@ -739,6 +713,32 @@ namespace MiveNia.Mobile.Bus
 				set
 				{
 					_t.SetValue(14, value);
+				}
+			}
+
+			//Column Total_Amt_NSF_Checks_YTD
+			public Object Total_Amt_NSF_Checks_YTD
+			{
+				get
+				{
+					return _t.DataRow[15];
+				}
+				set
+				{
+					_t.SetValue(15, value);
+				}
+			}
+
+			//Column Num_NSF_Checks_YTD
+			public Object Num_NSF_Checks_YTD
+			{
+				get
+				{
+					return _t.DataRow[16];
+				}
+				set
+				{
+					_t.SetValue(16, value);
 				}
 			}
 		}

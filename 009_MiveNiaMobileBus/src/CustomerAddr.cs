@@ -273,10 +273,12 @@ namespace MiveNia.Mobile.Bus {
         }
         
         /// <summary>
-        /// Loads with an empty where clause, so nothing narrows the result to this record's key.
+        /// Loads with a where clause on this record's two key columns.
         /// </summary>
         public override bool Load() {
             SqlWhere w = new SqlWhere();
+            w = w.And(Cols.Customer_Num, "=", Vals.Customer_Num);
+            w = w.And(Cols.Address_Code, "=", Vals.Address_Code);
             return DataConnector.Load<CustomerAddr>(this, w, null);
         }
         
@@ -932,42 +934,6 @@ namespace MiveNia.Mobile.Bus {
             {
                 get
                 {
-                    return this._t.DataRow[0];
-                }
-                set
-                {
-                    this._t.SetValue(0, value);
-                }
-            }
-
-            public Object Tax_Schedule
-            {
-                get
-                {
-                    return this._t.DataRow[1];
-                }
-                set
-                {
-                    this._t.SetValue(1, value);
-                }
-            }
-
-            public Object Changed_On
-            {
-                get
-                {
-                    return this._t.DataRow[2];
-                }
-                set
-                {
-                    this._t.SetValue(2, value);
-                }
-            }
-
-            public Object Web_Site
-            {
-                get
-                {
                     return this._t.DataRow[3];
                 }
                 set
@@ -976,7 +942,7 @@ namespace MiveNia.Mobile.Bus {
                 }
             }
 
-            public Object Warehouse_Code
+            public Object Tax_Schedule
             {
                 get
                 {
@@ -988,163 +954,7 @@ namespace MiveNia.Mobile.Bus {
                 }
             }
 
-            public Object DEX_ROW_TS
-            {
-                get
-                {
-                    return this._t.DataRow[5];
-                }
-                set
-                {
-                    this._t.SetValue(5, value);
-                }
-            }
-
-            public Object Synced
-            {
-                get
-                {
-                    return this._t.DataRow[6];
-                }
-                set
-                {
-                    this._t.SetValue(6, value);
-                }
-            }
-
-            public Object Alt_Company_Name
-            {
-                get
-                {
-                    return this._t.DataRow[7];
-                }
-                set
-                {
-                    this._t.SetValue(7, value);
-                }
-            }
-
-            public Object Email_To
-            {
-                get
-                {
-                    return this._t.DataRow[8];
-                }
-                set
-                {
-                    this._t.SetValue(8, value);
-                }
-            }
-
-            public Object Email_CC
-            {
-                get
-                {
-                    return this._t.DataRow[9];
-                }
-                set
-                {
-                    this._t.SetValue(9, value);
-                }
-            }
-
-            public Object Email_BCC
-            {
-                get
-                {
-                    return this._t.DataRow[10];
-                }
-                set
-                {
-                    this._t.SetValue(10, value);
-                }
-            }
-
-            public Object UPS_Zone
-            {
-                get
-                {
-                    return this._t.DataRow[11];
-                }
-                set
-                {
-                    this._t.SetValue(11, value);
-                }
-            }
-
-            public Object Dont_Fax
-            {
-                get
-                {
-                    return this._t.DataRow[12];
-                }
-                set
-                {
-                    this._t.SetValue(12, value);
-                }
-            }
-
-            public Object File_Location_1
-            {
-                get
-                {
-                    return this._t.DataRow[13];
-                }
-                set
-                {
-                    this._t.SetValue(13, value);
-                }
-            }
-
-            public Object File_Location_2
-            {
-                get
-                {
-                    return this._t.DataRow[14];
-                }
-                set
-                {
-                    this._t.SetValue(14, value);
-                }
-            }
-
-            public Object UDF_Text_1
-            {
-                get
-                {
-                    return this._t.DataRow[15];
-                }
-                set
-                {
-                    this._t.SetValue(15, value);
-                }
-            }
-
-            public Object UDF_Text_2
-            {
-                get
-                {
-                    return this._t.DataRow[16];
-                }
-                set
-                {
-                    this._t.SetValue(16, value);
-                }
-            }
-
-            public Object Login
-            {
-                get
-                {
-                    return this._t.DataRow[17];
-                }
-                set
-                {
-                    this._t.SetValue(17, value);
-                }
-            }
-
-            public Object Password
+            public Object Changed_On
             {
                 get
                 {
@@ -1156,15 +966,207 @@ namespace MiveNia.Mobile.Bus {
                 }
             }
 
+            public Object Web_Site
+            {
+                get
+                {
+                    return this._t.DataRow[21];
+                }
+                set
+                {
+                    this._t.SetValue(21, value);
+                }
+            }
+
+            public Object Warehouse_Code
+            {
+                get
+                {
+                    return this._t.DataRow[22];
+                }
+                set
+                {
+                    this._t.SetValue(22, value);
+                }
+            }
+
+            public Object DEX_ROW_TS
+            {
+                get
+                {
+                    return this._t.DataRow[26];
+                }
+                set
+                {
+                    this._t.SetValue(26, value);
+                }
+            }
+
+            public Object Synced
+            {
+                get
+                {
+                    return this._t.DataRow[27];
+                }
+                set
+                {
+                    this._t.SetValue(27, value);
+                }
+            }
+
+            public Object Alt_Company_Name
+            {
+                get
+                {
+                    return this._t.DataRow[28];
+                }
+                set
+                {
+                    this._t.SetValue(28, value);
+                }
+            }
+
+            public Object Email_To
+            {
+                get
+                {
+                    return this._t.DataRow[29];
+                }
+                set
+                {
+                    this._t.SetValue(29, value);
+                }
+            }
+
+            public Object Email_CC
+            {
+                get
+                {
+                    return this._t.DataRow[30];
+                }
+                set
+                {
+                    this._t.SetValue(30, value);
+                }
+            }
+
+            public Object Email_BCC
+            {
+                get
+                {
+                    return this._t.DataRow[31];
+                }
+                set
+                {
+                    this._t.SetValue(31, value);
+                }
+            }
+
+            public Object UPS_Zone
+            {
+                get
+                {
+                    return this._t.DataRow[32];
+                }
+                set
+                {
+                    this._t.SetValue(32, value);
+                }
+            }
+
+            public Object Dont_Fax
+            {
+                get
+                {
+                    return this._t.DataRow[33];
+                }
+                set
+                {
+                    this._t.SetValue(33, value);
+                }
+            }
+
+            public Object File_Location_1
+            {
+                get
+                {
+                    return this._t.DataRow[34];
+                }
+                set
+                {
+                    this._t.SetValue(34, value);
+                }
+            }
+
+            public Object File_Location_2
+            {
+                get
+                {
+                    return this._t.DataRow[35];
+                }
+                set
+                {
+                    this._t.SetValue(35, value);
+                }
+            }
+
+            public Object UDF_Text_1
+            {
+                get
+                {
+                    return this._t.DataRow[36];
+                }
+                set
+                {
+                    this._t.SetValue(36, value);
+                }
+            }
+
+            public Object UDF_Text_2
+            {
+                get
+                {
+                    return this._t.DataRow[37];
+                }
+                set
+                {
+                    this._t.SetValue(37, value);
+                }
+            }
+
+            public Object Login
+            {
+                get
+                {
+                    return this._t.DataRow[38];
+                }
+                set
+                {
+                    this._t.SetValue(38, value);
+                }
+            }
+
+            public Object Password
+            {
+                get
+                {
+                    return this._t.DataRow[39];
+                }
+                set
+                {
+                    this._t.SetValue(39, value);
+                }
+            }
+
             public Object Comment
             {
                 get
                 {
-                    return this._t.DataRow[19];
+                    return this._t.DataRow[40];
                 }
                 set
                 {
-                    this._t.SetValue(19, value);
+                    this._t.SetValue(40, value);
                 }
             }
 
@@ -1172,11 +1174,11 @@ namespace MiveNia.Mobile.Bus {
             {
                 get
                 {
-                    return this._t.DataRow[20];
+                    return this._t.DataRow[41];
                 }
                 set
                 {
-                    this._t.SetValue(20, value);
+                    this._t.SetValue(41, value);
                 }
             }
         }

@@ -346,12 +346,12 @@ namespace MiveNia.Mobile.Bus
 			public TableNullableVals(CustomerDiscountDetail t) : base(t)
 			{
 			}
-			public object Beg_Date { get { return (object)_t.DataRow[0]; } set { _t.SetValue(0, value); } }
-			public object End_Date { get { return (object)_t.DataRow[1]; } set { _t.SetValue(1, value); } }
-			public object Discount_Pct { get { return (object)_t.DataRow[2]; } set { _t.SetValue(2, value); } }
-			public object Updated_On { get { return (object)_t.DataRow[3]; } set { _t.SetValue(3, value); } }
-			public object Updated_By { get { return (object)_t.DataRow[4]; } set { _t.SetValue(4, value); } }
-			public object Item_Class_Code { get { return (object)_t.DataRow[5]; } set { _t.SetValue(5, value); } }
+			public object Beg_Date { get { return (object)_t.DataRow[3]; } set { _t.SetValue(3, value); } }
+			public object End_Date { get { return (object)_t.DataRow[4]; } set { _t.SetValue(4, value); } }
+			public object Discount_Pct { get { return (object)_t.DataRow[5]; } set { _t.SetValue(5, value); } }
+			public object Updated_On { get { return (object)_t.DataRow[6]; } set { _t.SetValue(6, value); } }
+			public object Updated_By { get { return (object)_t.DataRow[7]; } set { _t.SetValue(7, value); } }
+			public object Item_Class_Code { get { return (object)_t.DataRow[8]; } set { _t.SetValue(8, value); } }
 		}
 
 		#endregion

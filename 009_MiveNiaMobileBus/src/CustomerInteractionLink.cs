@@ -187,8 +187,10 @@ namespace MiveNia.Mobile.Bus
 		{
 			SqlWhere w = new SqlWhere();
 					
-			// An empty where places no filter, so the object takes whichever row the connector
-			// loads first.
+			w = w.And(CustomerInteractionLink.Cols.Customer_Num      , "="      , this.Vals.Customer_Num            );
+			w = w.And(CustomerInteractionLink.Cols.Interaction_ID    , "="      , this.Vals.Interaction_ID        );
+			// The where filters on the object's own key values, so the object reloads its own
+			// record.
 			return DataConnector.Load<CustomerInteractionLink>(this, w, null);             
 		}
 

@@ -1994,120 +1994,120 @@ namespace MiveNia.Mobile.Bus
             /// </summary>
             public object Sales_Person_Name
             {
-                get { return _t.DataRow[0]; }
-                set { _t.SetValue(0, value); }
+                get { return _t.DataRow[19]; }
+                set { _t.SetValue(19, value); }
             }
             /// <summary>
             /// The value of the Alt_Contact_Person field or null if it is null.
             /// </summary>
             public object Alt_Contact_Person
             {
-                get { return _t.DataRow[1]; }
-                set { _t.SetValue(1, value); }
+                get { return _t.DataRow[40]; }
+                set { _t.SetValue(40, value); }
             }
             /// <summary>
             /// The value of the Title field or null if it is null.
             /// </summary>
             public object Title
             {
-                get { return _t.DataRow[2]; }
-                set { _t.SetValue(2, value); }
+                get { return _t.DataRow[41]; }
+                set { _t.SetValue(41, value); }
             }
             /// <summary>
             /// The value of the Salutation field or null if it is null.
             /// </summary>
             public object Salutation
             {
-                get { return _t.DataRow[3]; }
-                set { _t.SetValue(3, value); }
+                get { return _t.DataRow[42]; }
+                set { _t.SetValue(42, value); }
             }
             /// <summary>
             /// The value of the First_Name field or null if it is null.
             /// </summary>
             public object First_Name
             {
-                get { return _t.DataRow[4]; }
-                set { _t.SetValue(4, value); }
+                get { return _t.DataRow[43]; }
+                set { _t.SetValue(43, value); }
             }
             /// <summary>
             /// The value of the Last_Name field or null if it is null.
             /// </summary>
             public object Last_Name
             {
-                get { return _t.DataRow[5]; }
-                set { _t.SetValue(5, value); }
+                get { return _t.DataRow[44]; }
+                set { _t.SetValue(44, value); }
             }
             /// <summary>
             /// The value of the Middle field or null if it is null.
             /// </summary>
             public object Middle
             {
-                get { return _t.DataRow[6]; }
-                set { _t.SetValue(6, value); }
+                get { return _t.DataRow[45]; }
+                set { _t.SetValue(45, value); }
             }
             /// <summary>
             /// The value of the Company field or null if it is null.
             /// </summary>
             public object Company
             {
-                get { return _t.DataRow[7]; }
-                set { _t.SetValue(7, value); }
+                get { return _t.DataRow[46]; }
+                set { _t.SetValue(46, value); }
             }
             /// <summary>
             /// The value of the CC field or null if it is null.
             /// </summary>
             public object CC
             {
-                get { return _t.DataRow[8]; }
-                set { _t.SetValue(8, value); }
+                get { return _t.DataRow[47]; }
+                set { _t.SetValue(47, value); }
             }
             /// <summary>
             /// The value of the Web_Site1 field or null if it is null.
             /// </summary>
             public object Web_Site1
             {
-                get { return _t.DataRow[9]; }
-                set { _t.SetValue(9, value); }
+                get { return _t.DataRow[48]; }
+                set { _t.SetValue(48, value); }
             }
             /// <summary>
             /// The value of the Changed_On field or null if it is null.
             /// </summary>
             public object Changed_On
             {
-                get { return _t.DataRow[10]; }
-                set { _t.SetValue(10, value); }
+                get { return _t.DataRow[49]; }
+                set { _t.SetValue(49, value); }
             }
             /// <summary>
             /// The value of the Created_On field or null if it is null.
             /// </summary>
             public object Created_On
             {
-                get { return _t.DataRow[11]; }
-                set { _t.SetValue(11, value); }
+                get { return _t.DataRow[50]; }
+                set { _t.SetValue(50, value); }
             }
             /// <summary>
             /// The value of the Shipping_Method field or null if it is null.
             /// </summary>
             public object Shipping_Method
             {
-                get { return _t.DataRow[12]; }
-                set { _t.SetValue(12, value); }
+                get { return _t.DataRow[52]; }
+                set { _t.SetValue(52, value); }
             }
             /// <summary>
             /// The value of the Tax_Schedule field or null if it is null.
             /// </summary>
             public object Tax_Schedule
             {
-                get { return _t.DataRow[13]; }
-                set { _t.SetValue(13, value); }
+                get { return _t.DataRow[53]; }
+                set { _t.SetValue(53, value); }
             }
             /// <summary>
             /// The value of the Warehouse field or null if it is null.
             /// </summary>
             public object Warehouse
             {
-                get { return _t.DataRow[14]; }
-                set { _t.SetValue(14, value); }
+                get { return _t.DataRow[54]; }
+                set { _t.SetValue(54, value); }
             }
         }
         #endregion

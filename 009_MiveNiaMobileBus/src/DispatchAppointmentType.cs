@@ -244,12 +244,12 @@ namespace MiveNia.Mobile.Bus
         }
 
         /// <summary>
-        /// The filter is empty, so which row is loaded depends on the connector and not on the
-        /// current key.
+        /// The filter holds the current Type_ID, so the row loaded is the one for this object's key.
         /// </summary>
         public override bool Load()
         {
             SqlWhere where = new SqlWhere();
+            where = where.And(Cols.Type_ID, "=", Vals.Type_ID);
             
 			return DataConnector.Load<DispatchAppointmentType>( this, where, null );           
         }

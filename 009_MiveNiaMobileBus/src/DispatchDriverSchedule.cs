@@ -387,67 +387,67 @@ namespace MiveNia.Mobile.Bus
 			}
 
 			/// <summary>
-			/// These indexes start at 0 for Description, unlike TableVals where Description is
+			/// These indexes match TableVals, where Description is
 			/// index 4.
 			/// </summary>
 			public Object Description
-			{
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0, value); }
-			}
-
-			public Object Start_Time
-			{
-				get { return _t.DataRow[1]; }
-				set { _t.SetValue(1, value); }
-			}
-
-			public Object End_Time
-			{
-				get { return _t.DataRow[2]; }
-				set { _t.SetValue(2, value); }
-			}
-
-			public Object Location
-			{
-				get { return _t.DataRow[3]; }
-				set { _t.SetValue(3, value); }
-			}
-
-			public Object All_Day
 			{
 				get { return _t.DataRow[4]; }
 				set { _t.SetValue(4, value); }
 			}
 
-			public Object Status
+			public Object Start_Time
 			{
 				get { return _t.DataRow[5]; }
 				set { _t.SetValue(5, value); }
 			}
 
-			public Object Subject
+			public Object End_Time
 			{
 				get { return _t.DataRow[6]; }
 				set { _t.SetValue(6, value); }
 			}
 
-			public Object Type
+			public Object Location
 			{
 				get { return _t.DataRow[7]; }
 				set { _t.SetValue(7, value); }
 			}
 
-			public Object Synced
+			public Object All_Day
 			{
 				get { return _t.DataRow[8]; }
 				set { _t.SetValue(8, value); }
 			}
 
-			public Object Route_Start_Time
+			public Object Status
 			{
 				get { return _t.DataRow[9]; }
 				set { _t.SetValue(9, value); }
+			}
+
+			public Object Subject
+			{
+				get { return _t.DataRow[10]; }
+				set { _t.SetValue(10, value); }
+			}
+
+			public Object Type
+			{
+				get { return _t.DataRow[11]; }
+				set { _t.SetValue(11, value); }
+			}
+
+			public Object Synced
+			{
+				get { return _t.DataRow[12]; }
+				set { _t.SetValue(12, value); }
+			}
+
+			public Object Route_Start_Time
+			{
+				get { return _t.DataRow[13]; }
+				set { _t.SetValue(13, value); }
 			}
 		}
 		

@@ -697,19 +697,19 @@ namespace MiveNia.Mobile.Bus
 			{
 			}
 			
-	        public object Route_Name		{get{return _t.DataRow[0];} set{_t.SetValue(0, value);}}
-	        public object Description		{get{return _t.DataRow[1];} set{_t.SetValue(1, value);}}
-	        public object Route_Start_Time		{get{return _t.DataRow[2];} set{_t.SetValue(2, value);}}
-	        public object Warehouse		{get{return _t.DataRow[3];} set{_t.SetValue(3, value);}}
-	        public object Address_Line_1		{get{return _t.DataRow[4];} set{_t.SetValue(4, value);}}
-	        public object Address_Line_2		{get{return _t.DataRow[5];} set{_t.SetValue(5, value);}}
-	        public object Address_Line_3		{get{return _t.DataRow[6];} set{_t.SetValue(6, value);}}
-	        public object City		{get{return _t.DataRow[7];} set{_t.SetValue(7, value);}}
-	        public object State		{get{return _t.DataRow[8];} set{_t.SetValue(8, value);}}
-	        public object ZipCode		{get{return _t.DataRow[9];} set{_t.SetValue(9, value);}}
-	        public object Note		{get{return _t.DataRow[10];} set{_t.SetValue(10, value);}}
-	        public object Status		{get{return _t.DataRow[11];} set{_t.SetValue(11, value);}}
-	        public object Inactive		{get{return _t.DataRow[12];} set{_t.SetValue(12, value);}}
+	        public object Route_Name		{get{return _t.DataRow[3];} set{_t.SetValue(3, value);}}
+	        public object Description		{get{return _t.DataRow[4];} set{_t.SetValue(4, value);}}
+	        public object Route_Start_Time		{get{return _t.DataRow[5];} set{_t.SetValue(5, value);}}
+	        public object Warehouse		{get{return _t.DataRow[6];} set{_t.SetValue(6, value);}}
+	        public object Address_Line_1		{get{return _t.DataRow[7];} set{_t.SetValue(7, value);}}
+	        public object Address_Line_2		{get{return _t.DataRow[8];} set{_t.SetValue(8, value);}}
+	        public object Address_Line_3		{get{return _t.DataRow[9];} set{_t.SetValue(9, value);}}
+	        public object City		{get{return _t.DataRow[10];} set{_t.SetValue(10, value);}}
+	        public object State		{get{return _t.DataRow[11];} set{_t.SetValue(11, value);}}
+	        public object ZipCode		{get{return _t.DataRow[12];} set{_t.SetValue(12, value);}}
+	        public object Note		{get{return _t.DataRow[14];} set{_t.SetValue(14, value);}}
+	        public object Status		{get{return _t.DataRow[15];} set{_t.SetValue(15, value);}}
+	        public object Inactive		{get{return _t.DataRow[16];} set{_t.SetValue(16, value);}}
 		}
 		
 		#endregion

@@ -752,176 +752,176 @@ namespace MiveNia.Mobile.Bus
 			{ 
 				// The getter reads DataRow by position, while the setter goes through SetValue on
 				// the same position.
-				get	{ return this._t.DataRow[0]; }
-				set	{ this._t.SetValue(0, value); }
-			}
-
-			public object Ship_To
-			{ 
-				get	{ return this._t.DataRow[1]; }
-				set	{ this._t.SetValue(1, value); }
-			}
-
-			public object From_Address_Line_1
-			{ 
-				get	{ return this._t.DataRow[2]; }
-				set	{ this._t.SetValue(2, value); }
-			}
-
-			public object From_Address_Line_2
-			{ 
-				get	{ return this._t.DataRow[3]; }
-				set	{ this._t.SetValue(3, value); }
-			}
-
-			public object From_Address_Line_3
-			{ 
 				get	{ return this._t.DataRow[4]; }
 				set	{ this._t.SetValue(4, value); }
 			}
 
-			public object From_City
+			public object Ship_To
 			{ 
 				get	{ return this._t.DataRow[5]; }
 				set	{ this._t.SetValue(5, value); }
 			}
 
-			public object From_State
+			public object From_Address_Line_1
 			{ 
 				get	{ return this._t.DataRow[6]; }
 				set	{ this._t.SetValue(6, value); }
 			}
 
-			public object From_ZipCode
+			public object From_Address_Line_2
 			{ 
 				get	{ return this._t.DataRow[7]; }
 				set	{ this._t.SetValue(7, value); }
 			}
 
-			public object To_Address_Line_1
+			public object From_Address_Line_3
 			{ 
 				get	{ return this._t.DataRow[8]; }
 				set	{ this._t.SetValue(8, value); }
 			}
 
-			public object To_Address_Line_2
+			public object From_City
 			{ 
 				get	{ return this._t.DataRow[9]; }
 				set	{ this._t.SetValue(9, value); }
 			}
 
-			public object To_Address_Line_3
+			public object From_State
 			{ 
 				get	{ return this._t.DataRow[10]; }
 				set	{ this._t.SetValue(10, value); }
 			}
 
-			public object To_City
+			public object From_ZipCode
 			{ 
 				get	{ return this._t.DataRow[11]; }
 				set	{ this._t.SetValue(11, value); }
 			}
 
-			public object To_State
+			public object To_Address_Line_1
 			{ 
 				get	{ return this._t.DataRow[12]; }
 				set	{ this._t.SetValue(12, value); }
 			}
 
-			public object To_ZipCode
+			public object To_Address_Line_2
 			{ 
 				get	{ return this._t.DataRow[13]; }
 				set	{ this._t.SetValue(13, value); }
 			}
 
-			public object Description
+			public object To_Address_Line_3
 			{ 
 				get	{ return this._t.DataRow[14]; }
 				set	{ this._t.SetValue(14, value); }
 			}
 
-			public object Delivery_Date
+			public object To_City
 			{ 
 				get	{ return this._t.DataRow[15]; }
 				set	{ this._t.SetValue(15, value); }
 			}
 
-			public object Departure_Time
+			public object To_State
 			{ 
 				get	{ return this._t.DataRow[16]; }
 				set	{ this._t.SetValue(16, value); }
 			}
 
-			public object Arrival_Time
+			public object To_ZipCode
 			{ 
 				get	{ return this._t.DataRow[17]; }
 				set	{ this._t.SetValue(17, value); }
 			}
 
-			public object Dwell_Time
+			public object Description
 			{ 
 				get	{ return this._t.DataRow[18]; }
 				set	{ this._t.SetValue(18, value); }
 			}
 
-			public object Stop_Type
+			public object Delivery_Date
 			{ 
 				get	{ return this._t.DataRow[19]; }
 				set	{ this._t.SetValue(19, value); }
 			}
 
-			public object Note
+			public object Departure_Time
 			{ 
 				get	{ return this._t.DataRow[20]; }
 				set	{ this._t.SetValue(20, value); }
 			}
 
-			public object Status
+			public object Arrival_Time
 			{ 
 				get	{ return this._t.DataRow[21]; }
 				set	{ this._t.SetValue(21, value); }
 			}
 
-			public object Inactive
+			public object Dwell_Time
 			{ 
 				get	{ return this._t.DataRow[22]; }
 				set	{ this._t.SetValue(22, value); }
 			}
 
-			public object Sales_Doc_Num
+			public object Stop_Type
 			{ 
 				get	{ return this._t.DataRow[23]; }
 				set	{ this._t.SetValue(23, value); }
 			}
 
-			public object Sales_Doc_Type
+			public object Note
 			{ 
 				get	{ return this._t.DataRow[24]; }
 				set	{ this._t.SetValue(24, value); }
 			}
 
-			public object Synced
+			public object Status
 			{ 
 				get	{ return this._t.DataRow[25]; }
 				set	{ this._t.SetValue(25, value); }
 			}
 
+			public object Inactive
+			{ 
+				get	{ return this._t.DataRow[29]; }
+				set	{ this._t.SetValue(29, value); }
+			}
+
+			public object Sales_Doc_Num
+			{ 
+				get	{ return this._t.DataRow[30]; }
+				set	{ this._t.SetValue(30, value); }
+			}
+
+			public object Sales_Doc_Type
+			{ 
+				get	{ return this._t.DataRow[31]; }
+				set	{ this._t.SetValue(31, value); }
+			}
+
+			public object Synced
+			{ 
+				get	{ return this._t.DataRow[32]; }
+				set	{ this._t.SetValue(32, value); }
+			}
+
 			public object Number_Of_Linked_Sales_Docs
 			{ 
-				get	{ return this._t.DataRow[26]; }
-				set	{ this._t.SetValue(26, value); }
+				get	{ return this._t.DataRow[33]; }
+				set	{ this._t.SetValue(33, value); }
 			}
 
 			public object Route_Start_Time
 			{ 
-				get	{ return this._t.DataRow[27]; }
-				set	{ this._t.SetValue(27, value); }
+				get	{ return this._t.DataRow[34]; }
+				set	{ this._t.SetValue(34, value); }
 			}
 
 			public object Customer_Name
 			{ 
-				get	{ return this._t.DataRow[28]; }
-				set	{ this._t.SetValue(28, value); }
+				get	{ return this._t.DataRow[35]; }
+				set	{ this._t.SetValue(35, value); }
 			}
 
 

@@ -287,16 +287,16 @@ namespace MiveNia.Mobile.Bus
 			
 		    public object Sales_Doc_Num
 			{
-				// TableNullableVals reads indexes 0 and 1, which CreateNewTable assigns to Link_ID
-				// and Stop_ID, not to the document columns named here.
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0, value); }
+				// TableNullableVals reads indexes 2 and 3, which CreateNewTable assigns to the
+				// document columns named here.
+				get { return _t.DataRow[2]; }
+				set { _t.SetValue(2, value); }
 			}
 		
 		    public object Sales_Doc_Type
 			{
-				get { return _t.DataRow[1]; }
-				set { _t.SetValue(1, value); }
+				get { return _t.DataRow[3]; }
+				set { _t.SetValue(3, value); }
 			}
 		}
     }

@@ -383,9 +383,9 @@ namespace MiveNia.Mobile.Bus
         /// </summary>
         public override Boolean Load()
         {
-            // The condition is always empty, so this does not filter by the current key despite
-            // the summary.
+            // The condition filters by the current key.
             SqlWhere where = new SqlWhere();
+            where = where.And(Cols.Vehicle_ID, "=", Vals.Vehicle_ID);
         
             return DispatchVehicle.DataConnector.Load<DispatchVehicle>(this, where, null);  
         }

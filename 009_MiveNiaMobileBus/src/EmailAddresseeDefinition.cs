@@ -248,6 +248,7 @@ namespace MiveNia.Mobile.Bus
 		public override bool Load()
 		{
 			SqlWhere w = new SqlWhere();
+			w = w.And(EmailAddresseeDefinition.Cols.To_Address, "=", Vals.To_Address);
 			return EmailAddresseeDefinition.DataConnector.Load<EmailAddresseeDefinition>(this, w, null);
 		}
 

@@ -314,23 +314,23 @@ namespace MiveNia.Mobile.Bus
 //--------------------------------------------------------------------------
 			public TableNullableVals(GroupPricingItemDetail t) : base(t) {}
 //--------------------------------------------------------------------------
-			public object Item_Number { get { return _t.DataRow[0]; } set { _t.SetValue(0, value); } }
+			public object Item_Number { get { return _t.DataRow[2]; } set { _t.SetValue(2, value); } }
 //--------------------------------------------------------------------------
-			public object Item_Description { get { return _t.DataRow[1]; } set { _t.SetValue(1, value); } }
+			public object Item_Description { get { return _t.DataRow[3]; } set { _t.SetValue(3, value); } }
 //--------------------------------------------------------------------------
-			public object UofM { get { return _t.DataRow[2]; } set { _t.SetValue(2, value); } }
+			public object UofM { get { return _t.DataRow[4]; } set { _t.SetValue(4, value); } }
 //--------------------------------------------------------------------------
-			public object Adjustment_Type { get { return _t.DataRow[3]; } set { _t.SetValue(3, value); } }
+			public object Adjustment_Type { get { return _t.DataRow[5]; } set { _t.SetValue(5, value); } }
 //--------------------------------------------------------------------------
-			public object Price_Type { get { return _t.DataRow[4]; } set { _t.SetValue(4, value); } }
+			public object Price_Type { get { return _t.DataRow[6]; } set { _t.SetValue(6, value); } }
 //--------------------------------------------------------------------------
-			public object Price_Source { get { return _t.DataRow[5]; } set { _t.SetValue(5, value); } }
+			public object Price_Source { get { return _t.DataRow[7]; } set { _t.SetValue(7, value); } }
 //--------------------------------------------------------------------------
-			public object Price_Value { get { return _t.DataRow[6]; } set { _t.SetValue(6, value); } }
+			public object Price_Value { get { return _t.DataRow[8]; } set { _t.SetValue(8, value); } }
 //--------------------------------------------------------------------------
-			public object Qty_Start { get { return _t.DataRow[7]; } set { _t.SetValue(7, value); } }
+			public object Qty_Start { get { return _t.DataRow[9]; } set { _t.SetValue(9, value); } }
 //--------------------------------------------------------------------------
-			public object Qty_End { get { return _t.DataRow[8]; } set { _t.SetValue(8, value); } }
+			public object Qty_End { get { return _t.DataRow[10]; } set { _t.SetValue(10, value); } }
 //--------------------------------------------------------------------------
         }
 //--------------------------------------------------------------------------

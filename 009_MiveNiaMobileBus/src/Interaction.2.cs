@@ -282,11 +282,12 @@ namespace MiveNia.Mobile.Bus
         } //end Save()
 
         /// <summary>
-        /// Uses an empty filter, so the load has no Interaction_ID condition.
+        /// Filters on the current Interaction_ID, so the load refreshes this record.
         /// </summary>
         public override bool Load()
         { 
             SqlWhere w = new SqlWhere();
+            w = w.And(Interaction.Cols.Interaction_ID, "=", Vals.Interaction_ID);
             return DataConnector.Load<Interaction>(this, w, null);
         } //end Load()
 

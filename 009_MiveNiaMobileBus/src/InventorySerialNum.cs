@@ -299,10 +299,10 @@ namespace MiveNia.Mobile.Bus
 				get
 				{
 					XDataRow dr = _t.DataRow;
-					object o = dr[0];
+					object o = dr[6];
 					return o;
 				}
-				set { _t.SetValue(0, value); }
+				set { _t.SetValue(6, value); }
 			}
 
 			public object Sales_Doc_Type
@@ -310,10 +310,10 @@ namespace MiveNia.Mobile.Bus
 				get
 				{
 					XDataRow dr = _t.DataRow;
-					object o = dr[1];
+					object o = dr[8];
 					return o;
 				}
-				set { _t.SetValue(1, value); }
+				set { _t.SetValue(8, value); }
 			}
 
 			public object Sales_Doc_Num
@@ -321,10 +321,10 @@ namespace MiveNia.Mobile.Bus
 				get
 				{
 					XDataRow dr = _t.DataRow;
-					object o = dr[2];
+					object o = dr[9];
 					return o;
 				}
-				set { _t.SetValue(2, value); }
+				set { _t.SetValue(9, value); }
 			}
 
 			public object Qty_Allocated
@@ -332,10 +332,10 @@ namespace MiveNia.Mobile.Bus
 				get
 				{
 					XDataRow dr = _t.DataRow;
-					object o = dr[3];
+					object o = dr[10];
 					return o;
 				}
-				set { _t.SetValue(3, value); }
+				set { _t.SetValue(10, value); }
 			}
 
 		}

@@ -177,43 +177,43 @@ namespace MiveNia.Mobile.Bus
 
             public object To_Qty 
             {
-                get { return _t.DataRow[0]; }
-                set { _t.SetValue(0, value); }
-            }
-            public object From_Qty 
-            {
-                get { return _t.DataRow[1]; }
-                set { _t.SetValue(1, value); }
-            }
-            public object UOfM_Price 
-            {
-                get { return _t.DataRow[2]; }
-                set { _t.SetValue(2, value); }
-            }
-            public object Qty_Base_UOfM 
-            {
-                get { return _t.DataRow[3]; }
-                set { _t.SetValue(3, value); }
-            }
-            public object Rounding_Amount 
-            {
                 get { return _t.DataRow[4]; }
                 set { _t.SetValue(4, value); }
             }
-            public object Round_How 
+            public object From_Qty 
             {
                 get { return _t.DataRow[5]; }
                 set { _t.SetValue(5, value); }
             }
-            public object Round_To 
+            public object UOfM_Price 
             {
                 get { return _t.DataRow[6]; }
                 set { _t.SetValue(6, value); }
             }
-            public object UOfM_Sales_Option 
+            public object Qty_Base_UOfM 
             {
                 get { return _t.DataRow[7]; }
                 set { _t.SetValue(7, value); }
+            }
+            public object Rounding_Amount 
+            {
+                get { return _t.DataRow[8]; }
+                set { _t.SetValue(8, value); }
+            }
+            public object Round_How 
+            {
+                get { return _t.DataRow[9]; }
+                set { _t.SetValue(9, value); }
+            }
+            public object Round_To 
+            {
+                get { return _t.DataRow[10]; }
+                set { _t.SetValue(10, value); }
+            }
+            public object UOfM_Sales_Option 
+            {
+                get { return _t.DataRow[11]; }
+                set { _t.SetValue(11, value); }
             }
         }
     }

@@ -304,14 +304,13 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    // Reads ordinal 0, which is the Location column in CreateNewTable, not
-                    // Warehouse_Name (ordinal 14).
-                    return _t.DataRow[0 /*Warehouse_Name*/];
+                    // Reads ordinal 14, which is the Warehouse_Name column in CreateNewTable.
+                    return _t.DataRow[14 /*Warehouse_Name*/];
                 }
                 set
                 {
-                    // Writes the same ordinal 0 that the getter reads.
-                    _t.SetValue(0 /*Warehouse_Name*/, value);
+                    // Writes the same ordinal 14 that the getter reads.
+                    _t.SetValue(14 /*Warehouse_Name*/, value);
                 }
             }
 

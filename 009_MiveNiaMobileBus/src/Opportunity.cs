@@ -575,73 +575,73 @@ namespace MiveNia.Mobile.Bus
 
 			public object Opportunity_Number
 			{
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0, value); }
-			}
-			public object Opportunity_Description
-			{
 				get { return _t.DataRow[1]; }
 				set { _t.SetValue(1, value); }
 			}
-			public object Expected_Close_Date
+			public object Opportunity_Description
 			{
 				get { return _t.DataRow[2]; }
 				set { _t.SetValue(2, value); }
 			}
-			public object Historical
-			{
-				get { return _t.DataRow[3]; }
-				set { _t.SetValue(3, value); }
-			}
-			public object Sales_Person_ID
+			public object Expected_Close_Date
 			{
 				get { return _t.DataRow[4]; }
 				set { _t.SetValue(4, value); }
 			}
-			public object Sales_Territory
+			public object Historical
 			{
 				get { return _t.DataRow[5]; }
 				set { _t.SetValue(5, value); }
 			}
-			public object Created_By
+			public object Sales_Person_ID
 			{
 				get { return _t.DataRow[6]; }
 				set { _t.SetValue(6, value); }
 			}
-			public object Created_On
+			public object Sales_Territory
 			{
 				get { return _t.DataRow[7]; }
 				set { _t.SetValue(7, value); }
 			}
-			public object Updated_By
+			public object Created_By
 			{
 				get { return _t.DataRow[8]; }
 				set { _t.SetValue(8, value); }
 			}
-			public object Updated_On
+			public object Created_On
 			{
 				get { return _t.DataRow[9]; }
 				set { _t.SetValue(9, value); }
 			}
-			public object Opportunity_Status
+			public object Updated_By
 			{
 				get { return _t.DataRow[10]; }
 				set { _t.SetValue(10, value); }
 			}
-			public object Total
+			public object Updated_On
 			{
 				get { return _t.DataRow[11]; }
 				set { _t.SetValue(11, value); }
 			}
-			public object Synced
+			public object Opportunity_Status
 			{
 				get { return _t.DataRow[12]; }
 				set { _t.SetValue(12, value); }
 			}
+			public object Total
+			{
+				get { return _t.DataRow[14]; }
+				set { _t.SetValue(14, value); }
+			}
+			public object Synced
+			{
+				get { return _t.DataRow[15]; }
+				set { _t.SetValue(15, value); }
+			}
 			public object Last_Sync_Attempt_Time
 			{
-				get { return _t.DataRow[13]; }
-				set { _t.SetValue(13, value); }
+				get { return _t.DataRow[16]; }
+				set { _t.SetValue(16, value); }
 			}
 		}
 		#endregion

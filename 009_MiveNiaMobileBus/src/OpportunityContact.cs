@@ -691,11 +691,13 @@ namespace MiveNia.Mobile.Bus
         }
 
         /// <summary>
-        /// Passes an empty filter, so no key condition limits which row is loaded.
+        /// Filters on the key columns using the current values, so this object's own row is loaded.
         /// </summary>
         public override bool Load()
         {
             SqlWhere where = new SqlWhere();
+            where = where.And(Cols.Opportunity_ID, "=", Vals.Opportunity_ID);
+            where = where.And(Cols.Contact_ID, "=", Vals.Contact_ID);
 
             return DataConnector.Load<OpportunityContact>(this, where);
         }

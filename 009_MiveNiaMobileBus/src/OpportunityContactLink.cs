@@ -137,6 +137,8 @@ namespace MiveNia.Mobile.Bus
 		public override bool Load()
 		{
 			SqlWhere w = new SqlWhere();
+			w = w.And(Cols.Opportunity_ID, "=", this.Vals.Opportunity_ID);
+			w = w.And(Cols.Contact_ID, "=", this.Vals.Contact_ID);
 			return DataConnector.Load<OpportunityContactLink>(this, w);
 		}
 

@@ -74,7 +74,7 @@ namespace MiveNia.Mobile.Bus
                                 ,c.Updated_On
                                 ,c.Updated_By
                             FROM CRMContact AS c
-                            LEFT JOIN OpportunityContactLink AS ocl ON c.Contact_ID = ocl.Contact_ID
+                            INNER JOIN OpportunityContactLink AS ocl ON c.Contact_ID = ocl.Contact_ID
                         ) AS a";
 			}
 		}

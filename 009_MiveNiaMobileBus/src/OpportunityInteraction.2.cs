@@ -144,7 +144,7 @@ namespace MiveNia.Mobile.Bus
                                 FROM Interaction AS i LEFT OUTER JOIN
                                     OpportunityInteractionLink AS oil ON oil.Interaction_ID = i.Interaction_ID LEFT OUTER JOIN
                                     CRMContactInteractionLink AS cil ON cil.Interaction_ID = i.Interaction_ID LEFT OUTER JOIN
-                                    CRMContact AS con ON con.Contact_ID = cil.Contact_ID AND oil.Opportunity_ID <> 0
+                                    CRMContact AS con ON con.Contact_ID = cil.Contact_ID AND oil.Opportunity_ID IS NULL
                             ) AS a";
 			}
 		}

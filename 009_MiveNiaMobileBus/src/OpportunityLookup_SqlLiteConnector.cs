@@ -40,10 +40,9 @@ namespace MiveNia.Mobile.Bus
                             FROM Opportunity AS opp
                             LEFT JOIN OpportunityStatus AS stat ON opp.Opportunity_Status_ID = stat.Opportunity_Status_ID
                             LEFT JOIN SalesRep AS rep ON opp.Sales_Person_ID = rep.Sales_Person_ID
-                            LEFT JOIN OpportunityProspectLink AS opLink ON opp.Opportunity_ID = opLink.Opportunity_ID
-                            LEFT JOIN Prospect AS pros ON opLink.Prospect_ID = pros.Prospect_ID
-                            LEFT JOIN OpportunityCustomerLink AS ocLink ON opp.Opportunity_ID = ocLink.Opportunity_ID
-                            LEFT JOIN Customer AS cust ON ocLink.Customer_Num = cust.Customer_Num
+                            LEFT JOIN (SELECT opLink.Opportunity_ID, GROUP_CONCAT(p.Prospect_Name, '; ') AS Prospect_Name FROM OpportunityProspectLink AS opLink LEFT JOIN Prospect AS p ON opLink.Prospect_ID = p.Prospect_ID GROUP BY opLink.Opportunity_ID) AS pros ON opp.Opportunity_ID = pros.Opportunity_ID
+                            LEFT JOIN (SELECT l.Opportunity_ID, GROUP_CONCAT(l.Customer_Num, '; ') AS Customer_Num FROM OpportunityCustomerLink AS l GROUP BY l.Opportunity_ID) AS ocLink ON opp.Opportunity_ID = ocLink.Opportunity_ID
+                            LEFT JOIN (SELECT l.Opportunity_ID, GROUP_CONCAT(c.Customer_Name, '; ') AS Customer_Name FROM OpportunityCustomerLink AS l LEFT JOIN Customer AS c ON l.Customer_Num = c.Customer_Num GROUP BY l.Opportunity_ID) AS cust ON opp.Opportunity_ID = cust.Opportunity_ID
                             GROUP BY opp.Opportunity_ID
                             ,opp.Opportunity_Number
                             ,opp.Opportunity_Description

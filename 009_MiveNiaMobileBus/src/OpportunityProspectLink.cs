@@ -257,9 +257,9 @@ namespace MiveNia.Mobile.Bus
 			public TableNullableVals(OpportunityProspectLink t) : base(t) { }
 			public object Synced
 			{
-				// Index 0 here is the Opportunity_ID column, not Synced.
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0,value); }
+				// Column index 2, the Synced column.
+				get { return _t.DataRow[2]; }
+				set { _t.SetValue(2,value); }
 			}
 		}
 		#endregion

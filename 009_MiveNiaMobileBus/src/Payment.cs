@@ -505,272 +505,272 @@ namespace MiveNia.Mobile.Bus
             {
                 // ItemArray builds a new array of all the row's values on each call. The getter
                 // returns one element of that array.
-                get { return  _t.DataRow.ItemArray[0]; }
-                set { this._t.SetValue(0, value); }
-            }
-
-            public Object Bill_To_Address_1
-            {
                 get { return  _t.DataRow.ItemArray[1]; }
                 set { this._t.SetValue(1, value); }
             }
 
-            public Object Bill_To_Address_2
+            public Object Bill_To_Address_1
             {
                 get { return  _t.DataRow.ItemArray[2]; }
                 set { this._t.SetValue(2, value); }
             }
 
-            public Object Bill_To_Address_3
+            public Object Bill_To_Address_2
             {
                 get { return  _t.DataRow.ItemArray[3]; }
                 set { this._t.SetValue(3, value); }
             }
 
-            public Object Bill_To_City
+            public Object Bill_To_Address_3
             {
                 get { return  _t.DataRow.ItemArray[4]; }
                 set { this._t.SetValue(4, value); }
             }
 
-            public Object Bill_To_State
+            public Object Bill_To_City
             {
                 get { return  _t.DataRow.ItemArray[5]; }
                 set { this._t.SetValue(5, value); }
             }
 
-            public Object Bill_To_Zip
+            public Object Bill_To_State
             {
                 get { return  _t.DataRow.ItemArray[6]; }
                 set { this._t.SetValue(6, value); }
             }
 
-            public Object Bill_To_Country
+            public Object Bill_To_Zip
             {
                 get { return  _t.DataRow.ItemArray[7]; }
                 set { this._t.SetValue(7, value); }
             }
 
-            public Object Bill_To_Country_Code
+            public Object Bill_To_Country
             {
                 get { return  _t.DataRow.ItemArray[8]; }
                 set { this._t.SetValue(8, value); }
             }
 
-            public Object Bill_To_Phone
+            public Object Bill_To_Country_Code
             {
                 get { return  _t.DataRow.ItemArray[9]; }
                 set { this._t.SetValue(9, value); }
             }
 
-            public Object Bill_To_Fax
+            public Object Bill_To_Phone
             {
                 get { return  _t.DataRow.ItemArray[10]; }
                 set { this._t.SetValue(10, value); }
             }
 
-            public Object Bill_To_Email
+            public Object Bill_To_Fax
             {
                 get { return  _t.DataRow.ItemArray[11]; }
                 set { this._t.SetValue(11, value); }
             }
 
-            public Object Ship_To_Contact
+            public Object Bill_To_Email
             {
                 get { return  _t.DataRow.ItemArray[12]; }
                 set { this._t.SetValue(12, value); }
             }
 
-            public Object Ship_To_Address_1
+            public Object Ship_To_Contact
             {
                 get { return  _t.DataRow.ItemArray[13]; }
                 set { this._t.SetValue(13, value); }
             }
 
-            public Object Ship_To_Address_2
+            public Object Ship_To_Address_1
             {
                 get { return  _t.DataRow.ItemArray[14]; }
                 set { this._t.SetValue(14, value); }
             }
 
-            public Object Ship_To_Address_3
+            public Object Ship_To_Address_2
             {
                 get { return  _t.DataRow.ItemArray[15]; }
                 set { this._t.SetValue(15, value); }
             }
 
-            public Object Ship_To_City
+            public Object Ship_To_Address_3
             {
                 get { return  _t.DataRow.ItemArray[16]; }
                 set { this._t.SetValue(16, value); }
             }
 
-            public Object Ship_To_State
+            public Object Ship_To_City
             {
                 get { return  _t.DataRow.ItemArray[17]; }
                 set { this._t.SetValue(17, value); }
             }
 
-            public Object Ship_To_Zip
+            public Object Ship_To_State
             {
                 get { return  _t.DataRow.ItemArray[18]; }
                 set { this._t.SetValue(18, value); }
             }
 
-            public Object Ship_To_Country
+            public Object Ship_To_Zip
             {
                 get { return  _t.DataRow.ItemArray[19]; }
                 set { this._t.SetValue(19, value); }
             }
 
-            public Object Ship_To_Country_Code
+            public Object Ship_To_Country
             {
                 get { return  _t.DataRow.ItemArray[20]; }
                 set { this._t.SetValue(20, value); }
             }
 
-            public Object Ship_To_Phone
+            public Object Ship_To_Country_Code
             {
                 get { return  _t.DataRow.ItemArray[21]; }
                 set { this._t.SetValue(21, value); }
             }
 
-            public Object Ship_To_Fax
+            public Object Ship_To_Phone
             {
                 get { return  _t.DataRow.ItemArray[22]; }
                 set { this._t.SetValue(22, value); }
             }
 
-            public Object Ship_To_Email
+            public Object Ship_To_Fax
             {
                 get { return  _t.DataRow.ItemArray[23]; }
                 set { this._t.SetValue(23, value); }
             }
 
-            public Object Credit_Card_Number
+            public Object Ship_To_Email
             {
                 get { return  _t.DataRow.ItemArray[24]; }
                 set { this._t.SetValue(24, value); }
             }
 
-            public Object Credit_Card_Cardholder_Name
+            public Object Credit_Card_Number
             {
                 get { return  _t.DataRow.ItemArray[25]; }
                 set { this._t.SetValue(25, value); }
             }
 
-            public Object Credit_Card_Expiration_Date
+            public Object Credit_Card_Cardholder_Name
             {
                 get { return  _t.DataRow.ItemArray[26]; }
                 set { this._t.SetValue(26, value); }
             }
 
-            public Object CVV2
+            public Object Credit_Card_Expiration_Date
             {
                 get { return  _t.DataRow.ItemArray[27]; }
                 set { this._t.SetValue(27, value); }
             }
 
-            public Object Amount
+            public Object CVV2
             {
                 get { return  _t.DataRow.ItemArray[28]; }
                 set { this._t.SetValue(28, value); }
             }
 
-            public Object Processor_ID
+            public Object Amount
             {
                 get { return  _t.DataRow.ItemArray[29]; }
                 set { this._t.SetValue(29, value); }
             }
 
-            public Object Save_Card
+            public Object Processor_ID
             {
                 get { return  _t.DataRow.ItemArray[30]; }
                 set { this._t.SetValue(30, value); }
             }
 
-            public Object Check_Number
+            public Object Save_Card
             {
                 get { return  _t.DataRow.ItemArray[31]; }
                 set { this._t.SetValue(31, value); }
             }
 
-            public Object Check_Book_ID
+            public Object Check_Number
             {
                 get { return  _t.DataRow.ItemArray[32]; }
                 set { this._t.SetValue(32, value); }
             }
 
-            public Object Transaction_Date
+            public Object Check_Book_ID
             {
                 get { return  _t.DataRow.ItemArray[33]; }
                 set { this._t.SetValue(33, value); }
             }
 
-            public Object Payment_Type
+            public Object Transaction_Date
             {
                 get { return  _t.DataRow.ItemArray[34]; }
                 set { this._t.SetValue(34, value); }
             }
 
-            public Object Payment_Method
+            public Object Payment_Type
             {
                 get { return  _t.DataRow.ItemArray[35]; }
                 set { this._t.SetValue(35, value); }
             }
 
-            public Object Credit_Card_ID
+            public Object Payment_Method
             {
                 get { return  _t.DataRow.ItemArray[36]; }
                 set { this._t.SetValue(36, value); }
             }
 
-            public Object Prev_Transaction_ID
+            public Object Credit_Card_ID
             {
                 get { return  _t.DataRow.ItemArray[37]; }
                 set { this._t.SetValue(37, value); }
             }
 
-            public Object Credit_Card_Mag_Strip_Data
+            public Object Prev_Transaction_ID
             {
                 get { return  _t.DataRow.ItemArray[38]; }
                 set { this._t.SetValue(38, value); }
             }
 
-            public Object CC_Processor_Name
+            public Object Credit_Card_Mag_Strip_Data
             {
                 get { return  _t.DataRow.ItemArray[39]; }
                 set { this._t.SetValue(39, value); }
             }
 
-            public Object CC_Description
+            public Object CC_Processor_Name
             {
                 get { return  _t.DataRow.ItemArray[40]; }
                 set { this._t.SetValue(40, value); }
             }
 
-            public Object Customer_Num
+            public Object CC_Description
             {
                 get { return  _t.DataRow.ItemArray[41]; }
                 set { this._t.SetValue(41, value); }
             }
 
-            public Object Auth_Code
+            public Object Customer_Num
             {
                 get { return  _t.DataRow.ItemArray[42]; }
                 set { this._t.SetValue(42, value); }
             }
 
-            public Object Card_Name
+            public Object Auth_Code
             {
                 get { return  _t.DataRow.ItemArray[43]; }
                 set { this._t.SetValue(43, value); }
             }
 
-            public Object Auth_Code_2
+            public Object Card_Name
             {
                 get { return  _t.DataRow.ItemArray[44]; }
                 set { this._t.SetValue(44, value); }
+            }
+
+            public Object Auth_Code_2
+            {
+                get { return  _t.DataRow.ItemArray[45]; }
+                set { this._t.SetValue(45, value); }
             }
 
         }

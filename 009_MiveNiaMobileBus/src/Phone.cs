@@ -310,9 +310,9 @@ namespace MiveNia.Mobile.Bus
 
 		public override bool Load()
 		{
-			// An empty filter is not narrowed to this object's key; whatever the connector matches
-			// first ends up in this row.
+			// The filter is narrowed to this object's key, so only its own row is reloaded.
 			SqlWhere w = new SqlWhere();
+			w = w.And(Cols.Phone_ID, "=", Vals.Phone_ID);
 			return (Phone.DataConnector.Load<Phone>(this, w, null));
 		}
 

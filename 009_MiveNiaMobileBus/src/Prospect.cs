@@ -270,80 +270,80 @@ namespace MiveNia.Mobile.Bus
 			}
 
 			public object Prospect_Number { 
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0, value); }
-			}
-			public object Prospect_Name { 
 				get { return _t.DataRow[1]; }
 				set { _t.SetValue(1, value); }
 			}
-			public object Sales_Person_ID { 
+			public object Prospect_Name { 
 				get { return _t.DataRow[2]; }
 				set { _t.SetValue(2, value); }
 			}
-			public object Website { 
-				get { return _t.DataRow[3]; }
-				set { _t.SetValue(3, value); }
-			}
-			public object Historical { 
+			public object Sales_Person_ID { 
 				get { return _t.DataRow[4]; }
 				set { _t.SetValue(4, value); }
 			}
-			public object Customer_Num { 
+			public object Website { 
 				get { return _t.DataRow[5]; }
 				set { _t.SetValue(5, value); }
 			}
-			public object Created_On { 
-				get { return _t.DataRow[6]; }
-				set { _t.SetValue(6, value); }
-			}
-			public object Created_By { 
+			public object Historical { 
 				get { return _t.DataRow[7]; }
 				set { _t.SetValue(7, value); }
 			}
-			public object Updated_On { 
+			public object Customer_Num { 
 				get { return _t.DataRow[8]; }
 				set { _t.SetValue(8, value); }
 			}
-			public object Updated_By { 
+			public object Created_On { 
 				get { return _t.DataRow[9]; }
 				set { _t.SetValue(9, value); }
 			}
-			public object Sales_Territory { 
+			public object Created_By { 
 				get { return _t.DataRow[10]; }
 				set { _t.SetValue(10, value); }
 			}
-			public object Primary_Ship_To { 
+			public object Updated_On { 
 				get { return _t.DataRow[11]; }
 				set { _t.SetValue(11, value); }
 			}
-			public object Primary_Bill_To { 
+			public object Updated_By { 
 				get { return _t.DataRow[12]; }
 				set { _t.SetValue(12, value); }
 			}
-			public object Statement_To { 
+			public object Sales_Territory { 
 				get { return _t.DataRow[13]; }
 				set { _t.SetValue(13, value); }
 			}
-			public object Primary_Address { 
+			public object Primary_Ship_To { 
 				get { return _t.DataRow[14]; }
 				set { _t.SetValue(14, value); }
 			}
-			public object Prospect_Source { 
+			public object Primary_Bill_To { 
 				get { return _t.DataRow[15]; }
 				set { _t.SetValue(15, value); }
 			}
-			public object Prospect_Class { 
+			public object Statement_To { 
 				get { return _t.DataRow[16]; }
 				set { _t.SetValue(16, value); }
 			}
-			public object Synced { 
+			public object Primary_Address { 
 				get { return _t.DataRow[17]; }
 				set { _t.SetValue(17, value); }
 			}
-			public object Last_Sync_Attempt_Time { 
+			public object Prospect_Source { 
 				get { return _t.DataRow[18]; }
 				set { _t.SetValue(18, value); }
+			}
+			public object Prospect_Class { 
+				get { return _t.DataRow[19]; }
+				set { _t.SetValue(19, value); }
+			}
+			public object Synced { 
+				get { return _t.DataRow[20]; }
+				set { _t.SetValue(20, value); }
+			}
+			public object Last_Sync_Attempt_Time { 
+				get { return _t.DataRow[21]; }
+				set { _t.SetValue(21, value); }
 			}
 
 
@@ -466,8 +466,8 @@ namespace MiveNia.Mobile.Bus
 
 		public override bool Load() {
 			SqlWhere w = new SqlWhere();
-			// The filter is empty, so the row that gets loaded depends only on the connector and
-			// not on this object's key.
+			// The filter uses this object's key, so the row loaded is the one with its Prospect_ID.
+			w = w.And(Cols.Prospect_ID, "=", Vals.Prospect_ID);
 			return DataConnector.Load<Prospect>(this, w, null);
 		}
 

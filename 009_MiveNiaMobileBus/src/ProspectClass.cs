@@ -242,8 +242,8 @@ namespace MiveNia.Mobile.Bus
         public override bool Load()
         {
             SqlWhere w = new SqlWhere();
-            // An empty filter places no condition on which records the connector loads into this
-            // object.
+            // The filter limits the load to the record matching this object's own key value.
+            w = w.And(Cols.Prospect_Class_ID, "=", this.Vals.Prospect_Class_ID);
             return DataConnector.Load<ProspectClass>(this, w, null);
         }
 

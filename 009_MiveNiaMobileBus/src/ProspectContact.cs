@@ -514,123 +514,123 @@ namespace MiveNia.Mobile.Bus
 	
 			public object First_Name
 			{
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0, value); }
-			}
-			public object Middle_Name
-			{
-				get { return _t.DataRow[1]; }
-				set { _t.SetValue(1, value); }
-			}
-			public object Last_Name
-			{
 				get { return _t.DataRow[2]; }
 				set { _t.SetValue(2, value); }
 			}
-			public object Address
+			public object Middle_Name
 			{
 				get { return _t.DataRow[3]; }
 				set { _t.SetValue(3, value); }
 			}
-			public object City
+			public object Last_Name
 			{
 				get { return _t.DataRow[4]; }
 				set { _t.SetValue(4, value); }
 			}
-			public object State
+			public object Address
 			{
 				get { return _t.DataRow[5]; }
 				set { _t.SetValue(5, value); }
 			}
-			public object Zip
+			public object City
 			{
 				get { return _t.DataRow[6]; }
 				set { _t.SetValue(6, value); }
 			}
-			public object Country
+			public object State
 			{
 				get { return _t.DataRow[7]; }
 				set { _t.SetValue(7, value); }
 			}
-			public object Country_Code
+			public object Zip
 			{
 				get { return _t.DataRow[8]; }
 				set { _t.SetValue(8, value); }
 			}
-			public object Phone_1
+			public object Country
 			{
 				get { return _t.DataRow[9]; }
 				set { _t.SetValue(9, value); }
 			}
-			public object Phone_2
+			public object Country_Code
 			{
 				get { return _t.DataRow[10]; }
 				set { _t.SetValue(10, value); }
 			}
-			public object Phone_3
+			public object Phone_1
 			{
 				get { return _t.DataRow[11]; }
 				set { _t.SetValue(11, value); }
 			}
-			public object Email_Address
+			public object Phone_2
 			{
 				get { return _t.DataRow[12]; }
 				set { _t.SetValue(12, value); }
 			}
-			public object Sales_Person_ID
+			public object Phone_3
 			{
 				get { return _t.DataRow[13]; }
 				set { _t.SetValue(13, value); }
 			}
-			public object Do_Not_Mail
+			public object Email_Address
 			{
 				get { return _t.DataRow[14]; }
 				set { _t.SetValue(14, value); }
 			}
-			public object Do_Not_Email
+			public object Sales_Person_ID
 			{
 				get { return _t.DataRow[15]; }
 				set { _t.SetValue(15, value); }
 			}
-			public object Do_Not_Fax
+			public object Do_Not_Mail
 			{
 				get { return _t.DataRow[16]; }
 				set { _t.SetValue(16, value); }
 			}
-			public object Do_Not_Call_1
+			public object Do_Not_Email
 			{
 				get { return _t.DataRow[17]; }
 				set { _t.SetValue(17, value); }
 			}
-			public object Do_Not_Call_2
+			public object Do_Not_Fax
 			{
 				get { return _t.DataRow[18]; }
 				set { _t.SetValue(18, value); }
 			}
-			public object Opportunity_ID
+			public object Do_Not_Call_1
 			{
 				get { return _t.DataRow[19]; }
 				set { _t.SetValue(19, value); }
 			}
-			public object Created_By
+			public object Do_Not_Call_2
 			{
 				get { return _t.DataRow[20]; }
 				set { _t.SetValue(20, value); }
 			}
-			public object Created_On
+			public object Opportunity_ID
 			{
 				get { return _t.DataRow[21]; }
 				set { _t.SetValue(21, value); }
 			}
-			public object Updated_By
+			public object Created_By
 			{
 				get { return _t.DataRow[22]; }
 				set { _t.SetValue(22, value); }
 			}
-			public object Updated_On
+			public object Created_On
 			{
 				get { return _t.DataRow[23]; }
 				set { _t.SetValue(23, value); }
+			}
+			public object Updated_By
+			{
+				get { return _t.DataRow[24]; }
+				set { _t.SetValue(24, value); }
+			}
+			public object Updated_On
+			{
+				get { return _t.DataRow[25]; }
+				set { _t.SetValue(25, value); }
 			}
 		}
 		#endregion

@@ -353,8 +353,8 @@ namespace MiveNia.Mobile.Bus
 
             public object Synced
             {
-                get { return _t.DataRow[0]; }
-                set { _t.SetValue(0, value); }
+                get { return _t.DataRow[2]; }
+                set { _t.SetValue(2, value); }
             }
 
             #endregion Public Properties

@@ -87,7 +87,7 @@ namespace MiveNia.Mobile.Bus
                                 ,c.Do_Not_Call_2
                                 ,c.Opportunity_ID
                             FROM CRMContact AS c
-                            LEFT JOIN ProspectContactLink AS pcl ON c.Contact_ID = pcl.Contact_ID
+                            INNER JOIN ProspectContactLink AS pcl ON c.Contact_ID = pcl.Contact_ID
                         ) AS a";
             }
         }

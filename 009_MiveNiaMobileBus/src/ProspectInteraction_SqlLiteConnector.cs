@@ -55,8 +55,8 @@ namespace MiveNia.Mobile.Bus
         {
             get
             {
-                // Loading a single object uses the base list text, not the view query above.
-                return base.ListSqlText;
+                // Loading a single object uses the view query above.
+                return ListSqlText;
             }
         }
     }

@@ -260,8 +260,9 @@ namespace MiveNia.Mobile.Bus
 		/// </summary>
 		public override bool Load()
 		{
-			// The filter is empty here, so this overload loads without any condition on the key.
+			// The filter is built from this record's current Prospect_ID key value.
 			SqlWhere where = new SqlWhere();
+			where = where.And(Cols.Prospect_ID, "=", Vals.Prospect_ID);
 			
 			return DataConnector.Load<ProspectLookup>(this, where, null);
 		}
@@ -585,15 +586,6 @@ namespace MiveNia.Mobile.Bus
 			/// </summary>
 			public object Prospect_Number
 			{
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0, value); }
-			}
-			
-			/// <summary>
-			/// Original Vaules,[DB Null = DBNull.Value]
-			/// </summary>
-			public object Prospect_Name
-			{
 				get { return _t.DataRow[1]; }
 				set { _t.SetValue(1, value); }
 			}
@@ -601,7 +593,7 @@ namespace MiveNia.Mobile.Bus
 			/// <summary>
 			/// Original Vaules,[DB Null = DBNull.Value]
 			/// </summary>
-			public object Sales_Person_ID
+			public object Prospect_Name
 			{
 				get { return _t.DataRow[2]; }
 				set { _t.SetValue(2, value); }
@@ -610,16 +602,7 @@ namespace MiveNia.Mobile.Bus
 			/// <summary>
 			/// Original Vaules,[DB Null = DBNull.Value]
 			/// </summary>
-			public object Website
-			{
-				get { return _t.DataRow[3]; }
-				set { _t.SetValue(3, value); }
-			}
-			
-			/// <summary>
-			/// Original Vaules,[DB Null = DBNull.Value]
-			/// </summary>
-			public object Historical
+			public object Sales_Person_ID
 			{
 				get { return _t.DataRow[4]; }
 				set { _t.SetValue(4, value); }
@@ -628,7 +611,7 @@ namespace MiveNia.Mobile.Bus
 			/// <summary>
 			/// Original Vaules,[DB Null = DBNull.Value]
 			/// </summary>
-			public object Customer_Num
+			public object Website
 			{
 				get { return _t.DataRow[5]; }
 				set { _t.SetValue(5, value); }
@@ -637,16 +620,7 @@ namespace MiveNia.Mobile.Bus
 			/// <summary>
 			/// Original Vaules,[DB Null = DBNull.Value]
 			/// </summary>
-			public object Created_On
-			{
-				get { return _t.DataRow[6]; }
-				set { _t.SetValue(6, value); }
-			}
-			
-			/// <summary>
-			/// Original Vaules,[DB Null = DBNull.Value]
-			/// </summary>
-			public object Created_By
+			public object Historical
 			{
 				get { return _t.DataRow[7]; }
 				set { _t.SetValue(7, value); }
@@ -655,7 +629,7 @@ namespace MiveNia.Mobile.Bus
 			/// <summary>
 			/// Original Vaules,[DB Null = DBNull.Value]
 			/// </summary>
-			public object Updated_On
+			public object Customer_Num
 			{
 				get { return _t.DataRow[8]; }
 				set { _t.SetValue(8, value); }
@@ -664,7 +638,7 @@ namespace MiveNia.Mobile.Bus
 			/// <summary>
 			/// Original Vaules,[DB Null = DBNull.Value]
 			/// </summary>
-			public object Updated_By
+			public object Created_On
 			{
 				get { return _t.DataRow[9]; }
 				set { _t.SetValue(9, value); }
@@ -673,7 +647,7 @@ namespace MiveNia.Mobile.Bus
 			/// <summary>
 			/// Original Vaules,[DB Null = DBNull.Value]
 			/// </summary>
-			public object Sales_Territory
+			public object Created_By
 			{
 				get { return _t.DataRow[10]; }
 				set { _t.SetValue(10, value); }
@@ -682,7 +656,7 @@ namespace MiveNia.Mobile.Bus
 			/// <summary>
 			/// Original Vaules,[DB Null = DBNull.Value]
 			/// </summary>
-			public object Primary_Ship_To
+			public object Updated_On
 			{
 				get { return _t.DataRow[11]; }
 				set { _t.SetValue(11, value); }
@@ -691,7 +665,7 @@ namespace MiveNia.Mobile.Bus
 			/// <summary>
 			/// Original Vaules,[DB Null = DBNull.Value]
 			/// </summary>
-			public object Primary_Bill_To
+			public object Updated_By
 			{
 				get { return _t.DataRow[12]; }
 				set { _t.SetValue(12, value); }
@@ -700,7 +674,7 @@ namespace MiveNia.Mobile.Bus
 			/// <summary>
 			/// Original Vaules,[DB Null = DBNull.Value]
 			/// </summary>
-			public object Statement_To
+			public object Sales_Territory
 			{
 				get { return _t.DataRow[13]; }
 				set { _t.SetValue(13, value); }
@@ -709,7 +683,7 @@ namespace MiveNia.Mobile.Bus
 			/// <summary>
 			/// Original Vaules,[DB Null = DBNull.Value]
 			/// </summary>
-			public object Primary_Address
+			public object Primary_Ship_To
 			{
 				get { return _t.DataRow[14]; }
 				set { _t.SetValue(14, value); }
@@ -718,7 +692,7 @@ namespace MiveNia.Mobile.Bus
 			/// <summary>
 			/// Original Vaules,[DB Null = DBNull.Value]
 			/// </summary>
-			public object Sales_Person_First_Name
+			public object Primary_Bill_To
 			{
 				get { return _t.DataRow[15]; }
 				set { _t.SetValue(15, value); }
@@ -727,10 +701,37 @@ namespace MiveNia.Mobile.Bus
 			/// <summary>
 			/// Original Vaules,[DB Null = DBNull.Value]
 			/// </summary>
-			public object Sales_Person_Last_Name
+			public object Statement_To
 			{
 				get { return _t.DataRow[16]; }
 				set { _t.SetValue(16, value); }
+			}
+			
+			/// <summary>
+			/// Original Vaules,[DB Null = DBNull.Value]
+			/// </summary>
+			public object Primary_Address
+			{
+				get { return _t.DataRow[17]; }
+				set { _t.SetValue(17, value); }
+			}
+			
+			/// <summary>
+			/// Original Vaules,[DB Null = DBNull.Value]
+			/// </summary>
+			public object Sales_Person_First_Name
+			{
+				get { return _t.DataRow[18]; }
+				set { _t.SetValue(18, value); }
+			}
+			
+			/// <summary>
+			/// Original Vaules,[DB Null = DBNull.Value]
+			/// </summary>
+			public object Sales_Person_Last_Name
+			{
+				get { return _t.DataRow[19]; }
+				set { _t.SetValue(19, value); }
 			}
 			
 		}

@@ -270,9 +270,9 @@ namespace MiveNia.Mobile.Bus
         //-----------------------------------------------------
         public override bool Load()
         {
-            // No filter is added here. The record that is read is decided entirely inside the
-            // connector.
+            // The filter is the current ID, so the record held in this buffer is read again.
             SqlWhere w = new SqlWhere();
+            w = w.And(Cols.ID, "=", this.Vals.ID);
             return DataConnector.Load(this, w);
         }
 
@@ -476,73 +476,73 @@ namespace MiveNia.Mobile.Bus
 
             public object SalesDocNum
             {
-                get { return _t.DataRow[0]; }
-                set { _t.SetValue(0, value); }
-            }
-            public object SalesDocType
-            {
                 get { return _t.DataRow[1]; }
                 set { _t.SetValue(1, value); }
             }
-            public object Source
+            public object SalesDocType
             {
                 get { return _t.DataRow[2]; }
                 set { _t.SetValue(2, value); }
             }
-            public object FromAddress
+            public object Source
             {
                 get { return _t.DataRow[3]; }
                 set { _t.SetValue(3, value); }
             }
-            public object ToAddress
+            public object FromAddress
             {
                 get { return _t.DataRow[4]; }
                 set { _t.SetValue(4, value); }
             }
-            public object CCAddress
+            public object ToAddress
             {
                 get { return _t.DataRow[5]; }
                 set { _t.SetValue(5, value); }
             }
-            public object BCCAddress
+            public object CCAddress
             {
                 get { return _t.DataRow[6]; }
                 set { _t.SetValue(6, value); }
             }
-            public object ReportID
+            public object BCCAddress
             {
                 get { return _t.DataRow[7]; }
                 set { _t.SetValue(7, value); }
             }
-            public object ReportType
+            public object ReportID
             {
                 get { return _t.DataRow[8]; }
                 set { _t.SetValue(8, value); }
             }
-            public object TemplateID
+            public object ReportType
             {
                 get { return _t.DataRow[9]; }
                 set { _t.SetValue(9, value); }
             }
-            public object Subject
+            public object TemplateID
             {
                 get { return _t.DataRow[10]; }
                 set { _t.SetValue(10, value); }
             }
-            public object Status
+            public object Subject
             {
                 get { return _t.DataRow[11]; }
                 set { _t.SetValue(11, value); }
             }
-            public object FailureMessage
+            public object Status
             {
                 get { return _t.DataRow[12]; }
                 set { _t.SetValue(12, value); }
             }
-            public object DocID
+            public object FailureMessage
             {
                 get { return _t.DataRow[13]; }
                 set { _t.SetValue(13, value); }
+            }
+            public object DocID
+            {
+                get { return _t.DataRow[14]; }
+                set { _t.SetValue(14, value); }
             }
         }
     }

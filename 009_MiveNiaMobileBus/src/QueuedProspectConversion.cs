@@ -306,8 +306,8 @@ namespace MiveNia.Mobile.Bus
 
 
 		/// <summary>
-		/// Indexes 0 to 2 here are raw row positions, which in this table are ID, Prospect_ID and
-		/// Customer_Num, not the columns these properties are named after.
+		/// Indexes 3 to 5 here are raw row positions, which in this table are Conversion_Status,
+		/// Failure_Message and Did_Copy_UDFs_Offline, the columns these properties are named after.
 		/// </summary>
 		public class TableNullableVals : BusinessObjVals
 		{
@@ -319,20 +319,20 @@ namespace MiveNia.Mobile.Bus
 			#region Properties
 			public object Conversion_Status
 			{
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0, value); }
+				get { return _t.DataRow[3]; }
+				set { _t.SetValue(3, value); }
 			}
 
 			public object Failure_Message
 			{
-				get { return _t.DataRow[1]; }
-				set { _t.SetValue(1, value); }
+				get { return _t.DataRow[4]; }
+				set { _t.SetValue(4, value); }
 			}
 
 			public object Did_Copy_UDFs_Offline
 			{
-				get { return _t.DataRow[2]; }
-				set { _t.SetValue(2, value); }
+				get { return _t.DataRow[5]; }
+				set { _t.SetValue(5, value); }
 			}
 
 			#endregion Properties

@@ -233,11 +233,12 @@ namespace MiveNia.Mobile.Bus
         }
 
         /// <summary>
-        /// No condition is added to the filter, so the load runs with an empty filter.
+        /// The filter matches the object's key column, so the load reads this object's own row.
         /// </summary>
         public override bool Load()
         {
             SqlWhere where = new SqlWhere();
+            where = where.And(Cols.ID, "=", Vals.ID);
 
             return DataConnector.Load<QueuedSalesDocumentTransfer>(this, where);
         }
@@ -467,14 +468,14 @@ namespace MiveNia.Mobile.Bus
 
             public object Transfer_Status
             {
-                get { return _t.DataRow[0]; }
-                set { _t.SetValue(0, value); }
+                get { return _t.DataRow[4]; }
+                set { _t.SetValue(4, value); }
             }
 
             public object Failure_Message
             {
-                get { return _t.DataRow[1]; }
-                set { _t.SetValue(1, value); }
+                get { return _t.DataRow[5]; }
+                set { _t.SetValue(5, value); }
             }
 
         }

@@ -292,12 +292,13 @@ namespace MiveNia.Mobile.Bus
 		}
 
 		/// <summary>
-		/// No key condition is added, so this loads with an empty filter rather than by the current
-		/// key values.
+		/// Loads this record's own row, filtered by the current key values.
 		/// </summary>
 		public override bool Load()
 		{
 			Data.SqlWhere w = new Data.SqlWhere();
+			w = w.And(Cols.Workflow_Name, "=", Vals.Workflow_Name);
+			w = w.And(Cols.Sales_Batch, "=", Vals.Sales_Batch);
 
 
 

@@ -271,9 +271,9 @@ namespace MiveNia.Mobile.Bus
         ///</summary>
         public override bool Load()
         {
-        	// This filter is empty, so despite "key fields" in the summary, no key values narrow
-        	// the load.
+        	// The filter matches this object's Audit_ID, the only key column.
         	SqlWhere w = new SqlWhere();
+        	w = w.And(Cols.Audit_ID, "=", Vals.Audit_ID);
             
 			return DataConnector.Load<SalesDocumentAudit>(this, w);
         }

@@ -223,21 +223,20 @@ namespace MiveNia.Mobile.Bus{
 			}
 		}
 		/// <summary>
-		/// These indexes are 0 and 1, while the same columns sit at positions 2 and 3 in the table
-		/// built by CreateNewTable, so through this class they read and write the Doc_ID and
-		/// Sales_Doc_Type cells instead.
+		/// These indexes are 2 and 3, the positions of the same columns in the table built by
+		/// CreateNewTable.
 		/// </summary>
 		public class TableNullableVals : BusinessObjVals{
 			public TableNullableVals(SalesDocumentID t) : base(t) {}
 			public object Use_Manual_Fulfillment
 			{
-				get{ return _t.DataRow[0];}
-				set{ _t.SetValue(0, value); }
+				get{ return _t.DataRow[2];}
+				set{ _t.SetValue(2, value); }
 			}
 			public object Allocate_By
 			{
-				get{ return _t.DataRow[1];}
-				set{ _t.SetValue(1, value); }
+				get{ return _t.DataRow[3];}
+				set{ _t.SetValue(3, value); }
 			}
 		}
 		#endregion
@@ -379,9 +378,9 @@ namespace MiveNia.Mobile.Bus{
 		/// <returns>TRUE if the record was found and the valus were transferred to the current finder</returns>
 		public override bool Load()
 		{
-			// An empty SqlWhere places no condition on the query, so which row is loaded depends
-			// on the connector.
+			// The query is narrowed by the current Doc_ID, which is the one key column.
 			var w = new SqlWhere();
+			w = w.And(Cols.Doc_ID,"=",Vals.Doc_ID);
 			return DataConnector.Load(this,w);
 		}
 		public override bool Load(SqlWhere w)

@@ -121,13 +121,13 @@ namespace MiveNia.Mobile.Bus
             }
 
             /// <summary>
-            /// Reads index 0, which CreateNewTable puts on Interaction_ID, not Synced; the raw
+            /// Reads index 3, which CreateNewTable puts on Synced; the raw
             /// value is returned without conversion, so DBNull can come back.
             /// </summary>
             public object Synced
             {
-                get { return _t.DataRow[0]; }
-                set { _t.SetValue(0, value); }
+                get { return _t.DataRow[3]; }
+                set { _t.SetValue(3, value); }
             }
 
         }

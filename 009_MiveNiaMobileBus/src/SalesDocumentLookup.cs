@@ -2719,102 +2719,6 @@ namespace MiveNia.Mobile.Bus
 				{
 					// This returns the cell exactly as stored. Unlike TableVals, it does not go
 					// through GetValue.
-					return _t.DataRow[0];
-				}
-				set
-				{
-					_t.SetValue(0, value);
-				}
-			}
-
-			public object Payment_Terms
-			{
-				get
-				{
-					return _t.DataRow[1];
-				}
-				set
-				{
-					_t.SetValue(1, value);
-				}
-			}
-
-			public object Notes
-			{
-				get
-				{
-					return _t.DataRow[2];
-				}
-				set
-				{
-					_t.SetValue(2, value);
-				}
-			}
-
-			public object Holds
-			{
-				get
-				{
-					return _t.DataRow[3];
-				}
-				set
-				{
-					_t.SetValue(3, value);
-				}
-			}
-
-			public object Ship_To_Contact
-			{
-				get
-				{
-					return _t.DataRow[4];
-				}
-				set
-				{
-					_t.SetValue(4, value);
-				}
-			}
-
-			public object Ship_To_Address_1
-			{
-				get
-				{
-					return _t.DataRow[5];
-				}
-				set
-				{
-					_t.SetValue(5, value);
-				}
-			}
-
-			public object Ship_To_Address_2
-			{
-				get
-				{
-					return _t.DataRow[6];
-				}
-				set
-				{
-					_t.SetValue(6, value);
-				}
-			}
-
-			public object Ship_To_Address_3
-			{
-				get
-				{
-					return _t.DataRow[7];
-				}
-				set
-				{
-					_t.SetValue(7, value);
-				}
-			}
-
-			public object Ship_To_City
-			{
-				get
-				{
 					return _t.DataRow[8];
 				}
 				set
@@ -2823,31 +2727,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Ship_To_State
-			{
-				get
-				{
-					return _t.DataRow[9];
-				}
-				set
-				{
-					_t.SetValue(9, value);
-				}
-			}
-
-			public object Ship_To_Zip
-			{
-				get
-				{
-					return _t.DataRow[10];
-				}
-				set
-				{
-					_t.SetValue(10, value);
-				}
-			}
-
-			public object Ship_To_Country
+			public object Payment_Terms
 			{
 				get
 				{
@@ -2859,7 +2739,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Ship_To_Phone
+			public object Notes
 			{
 				get
 				{
@@ -2871,43 +2751,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Ship_To_Fax
-			{
-				get
-				{
-					return _t.DataRow[13];
-				}
-				set
-				{
-					_t.SetValue(13, value);
-				}
-			}
-
-			public object Ship_To_Email
-			{
-				get
-				{
-					return _t.DataRow[14];
-				}
-				set
-				{
-					_t.SetValue(14, value);
-				}
-			}
-
-			public object Bill_To_Email
-			{
-				get
-				{
-					return _t.DataRow[15];
-				}
-				set
-				{
-					_t.SetValue(15, value);
-				}
-			}
-
-			public object Ship_To_Addr_Code
+			public object Holds
 			{
 				get
 				{
@@ -2919,7 +2763,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Bill_To_Addr_Code
+			public object Ship_To_Contact
 			{
 				get
 				{
@@ -2931,7 +2775,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Location_Code
+			public object Ship_To_Address_1
 			{
 				get
 				{
@@ -2943,7 +2787,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Price_Level
+			public object Ship_To_Address_2
 			{
 				get
 				{
@@ -2955,7 +2799,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Tax_Schedule
+			public object Ship_To_Address_3
 			{
 				get
 				{
@@ -2967,7 +2811,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Currency
+			public object Ship_To_City
 			{
 				get
 				{
@@ -2979,7 +2823,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Tax
+			public object Ship_To_State
 			{
 				get
 				{
@@ -2991,7 +2835,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Discount
+			public object Ship_To_Zip
 			{
 				get
 				{
@@ -3003,7 +2847,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Currency_Decimals
+			public object Ship_To_Country
 			{
 				get
 				{
@@ -3015,7 +2859,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Created_On
+			public object Ship_To_Phone
 			{
 				get
 				{
@@ -3027,7 +2871,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object DEX_ROW_TS
+			public object Ship_To_Fax
 			{
 				get
 				{
@@ -3039,7 +2883,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Comments
+			public object Ship_To_Email
 			{
 				get
 				{
@@ -3051,7 +2895,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object ReadOnly
+			public object Bill_To_Email
 			{
 				get
 				{
@@ -3063,7 +2907,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Ship_To_Name
+			public object Ship_To_Addr_Code
 			{
 				get
 				{
@@ -3075,7 +2919,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object On_Account
+			public object Bill_To_Addr_Code
 			{
 				get
 				{
@@ -3087,43 +2931,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Sales_Territory
-			{
-				get
-				{
-					return _t.DataRow[31];
-				}
-				set
-				{
-					_t.SetValue(31, value);
-				}
-			}
-
-			public object Trade_Discount_Pct
-			{
-				get
-				{
-					return _t.DataRow[32];
-				}
-				set
-				{
-					_t.SetValue(32, value);
-				}
-			}
-			
-			public object Synced
-			{
-				get
-				{
-					return _t.DataRow[33];
-				}
-				set
-				{
-					_t.SetValue(33, value);
-				}
-			}
-			
-			public object UDF_Date_1
+			public object Location_Code
 			{
 				get
 				{
@@ -3135,7 +2943,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object UDF_Date_2
+			public object Price_Level
 			{
 				get
 				{
@@ -3147,7 +2955,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object UDF_List_1
+			public object Tax_Schedule
 			{
 				get
 				{
@@ -3159,7 +2967,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object UDF_List_2
+			public object Currency
 			{
 				get
 				{
@@ -3171,7 +2979,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object UDF_List_3
+			public object Tax
 			{
 				get
 				{
@@ -3183,7 +2991,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object UDF_Text_1
+			public object Discount
 			{
 				get
 				{
@@ -3195,7 +3003,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object UDF_Text_2
+			public object Currency_Decimals
 			{
 				get
 				{
@@ -3207,7 +3015,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object UDF_Text_3
+			public object Created_On
 			{
 				get
 				{
@@ -3219,7 +3027,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object UDF_Text_4
+			public object DEX_ROW_TS
 			{
 				get
 				{
@@ -3231,7 +3039,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object UDF_Text_5
+			public object Comments
 			{
 				get
 				{
@@ -3243,7 +3051,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Comment_ID
+			public object ReadOnly
 			{
 				get
 				{
@@ -3255,7 +3063,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Due_Date
+			public object Ship_To_Name
 			{
 				get
 				{
@@ -3267,7 +3075,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Functional_Discount
+			public object On_Account
 			{
 				get
 				{
@@ -3279,7 +3087,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Tax_Exempt_1
+			public object Sales_Territory
 			{
 				get
 				{
@@ -3291,7 +3099,7 @@ namespace MiveNia.Mobile.Bus
 				}
 			}
 
-			public object Tax_Exempt_2
+			public object Trade_Discount_Pct
 			{
 				get
 				{
@@ -3302,8 +3110,8 @@ namespace MiveNia.Mobile.Bus
 					_t.SetValue(48, value);
 				}
 			}
-
-			public object Ship_To_Phone_2
+			
+			public object Synced
 			{
 				get
 				{
@@ -3314,16 +3122,208 @@ namespace MiveNia.Mobile.Bus
 					_t.SetValue(49, value);
 				}
 			}
+			
+			public object UDF_Date_1
+			{
+				get
+				{
+					return _t.DataRow[51];
+				}
+				set
+				{
+					_t.SetValue(51, value);
+				}
+			}
+
+			public object UDF_Date_2
+			{
+				get
+				{
+					return _t.DataRow[52];
+				}
+				set
+				{
+					_t.SetValue(52, value);
+				}
+			}
+
+			public object UDF_List_1
+			{
+				get
+				{
+					return _t.DataRow[53];
+				}
+				set
+				{
+					_t.SetValue(53, value);
+				}
+			}
+
+			public object UDF_List_2
+			{
+				get
+				{
+					return _t.DataRow[54];
+				}
+				set
+				{
+					_t.SetValue(54, value);
+				}
+			}
+
+			public object UDF_List_3
+			{
+				get
+				{
+					return _t.DataRow[55];
+				}
+				set
+				{
+					_t.SetValue(55, value);
+				}
+			}
+
+			public object UDF_Text_1
+			{
+				get
+				{
+					return _t.DataRow[56];
+				}
+				set
+				{
+					_t.SetValue(56, value);
+				}
+			}
+
+			public object UDF_Text_2
+			{
+				get
+				{
+					return _t.DataRow[57];
+				}
+				set
+				{
+					_t.SetValue(57, value);
+				}
+			}
+
+			public object UDF_Text_3
+			{
+				get
+				{
+					return _t.DataRow[58];
+				}
+				set
+				{
+					_t.SetValue(58, value);
+				}
+			}
+
+			public object UDF_Text_4
+			{
+				get
+				{
+					return _t.DataRow[59];
+				}
+				set
+				{
+					_t.SetValue(59, value);
+				}
+			}
+
+			public object UDF_Text_5
+			{
+				get
+				{
+					return _t.DataRow[60];
+				}
+				set
+				{
+					_t.SetValue(60, value);
+				}
+			}
+
+			public object Comment_ID
+			{
+				get
+				{
+					return _t.DataRow[61];
+				}
+				set
+				{
+					_t.SetValue(61, value);
+				}
+			}
+
+			public object Due_Date
+			{
+				get
+				{
+					return _t.DataRow[62];
+				}
+				set
+				{
+					_t.SetValue(62, value);
+				}
+			}
+
+			public object Functional_Discount
+			{
+				get
+				{
+					return _t.DataRow[63];
+				}
+				set
+				{
+					_t.SetValue(63, value);
+				}
+			}
+
+			public object Tax_Exempt_1
+			{
+				get
+				{
+					return _t.DataRow[64];
+				}
+				set
+				{
+					_t.SetValue(64, value);
+				}
+			}
+
+			public object Tax_Exempt_2
+			{
+				get
+				{
+					return _t.DataRow[65];
+				}
+				set
+				{
+					_t.SetValue(65, value);
+				}
+			}
+
+			public object Ship_To_Phone_2
+			{
+				get
+				{
+					return _t.DataRow[66];
+				}
+				set
+				{
+					_t.SetValue(66, value);
+				}
+			}
 
 			public object Ship_To_Phone_3
 			{
 				get
 				{
-					return _t.DataRow[50];
+					return _t.DataRow[67];
 				}
 				set
 				{
-					_t.SetValue(50, value);
+					_t.SetValue(67, value);
 				}
 			}
 		}

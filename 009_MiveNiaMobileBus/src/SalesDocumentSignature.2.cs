@@ -199,6 +199,7 @@ namespace MiveNia.Mobile.Bus
 		public static XDataTable CreateNewTable()
 		{
 			XDataTable t = new XDataTable("SalesDocumentSignature");
+			t.Columns.Add("SignatureID", typeof(Int32)).DefaultValue = 0;
 			t.Columns.Add("Created_Date", typeof(String)).DefaultValue = String.Empty;
 			t.Columns.Add("Created_Time", typeof(String)).DefaultValue = String.Empty;
 			t.Columns.Add("Sales_Doc_Type", typeof(String)).DefaultValue = String.Empty;

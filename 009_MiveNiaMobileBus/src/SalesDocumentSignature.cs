@@ -402,9 +402,12 @@ namespace MiveNia.Mobile.Bus
 		/// </summary>
 		public override bool Load()
 		{
-			// With no conditions, which row is loaded into this single object depends on the
-			// connector.
+			// Filters on the object's current key columns, the same set ToString uses.
 			var w = new SqlWhere();
+			w = w.And(SalesDocumentSignature.Cols.SignatureID, "=", Vals.SignatureID);
+			w = w.And(SalesDocumentSignature.Cols.Sales_Doc_Type, "=", Vals.Sales_Doc_Type);
+			w = w.And(SalesDocumentSignature.Cols.Sales_Doc_Num, "=", Vals.Sales_Doc_Num);
+			w = w.And(SalesDocumentSignature.Cols.Doc_Key, "=", Vals.Doc_Key);
 			return DataConnector.Load<SalesDocumentSignature>(this, w, null);
 		}
 

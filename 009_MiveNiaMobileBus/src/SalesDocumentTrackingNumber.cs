@@ -257,11 +257,11 @@ namespace MiveNia.Mobile.Bus
 			public Object Synced
 			{
 				get {
-					return _t.DataRow[0];
+					return _t.DataRow[3];
 				}
 				set {
 					
-					_t.SetValue(0, value);
+					_t.SetValue(3, value);
 				}
 			}
 		}

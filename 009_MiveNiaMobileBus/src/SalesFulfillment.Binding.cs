@@ -268,11 +268,16 @@ namespace MiveNia.Mobile.Bus
         }
 
         /// <summary>
-        /// Passes an empty filter, so no key condition is applied.
+        /// Filters on all four key columns, using their current values.
         /// </summary>
         public override bool Load()
         {
             SqlWhere w = new SqlWhere();
+
+            w = w.And(Cols.Sales_Doc_Type, "=", Vals.Sales_Doc_Type);
+            w = w.And(Cols.Sales_Doc_Num, "=", Vals.Sales_Doc_Num);
+            w = w.And(Cols.Line_Num, "=", Vals.Line_Num);
+            w = w.And(Cols.Component_Seq_Num, "=", Vals.Component_Seq_Num);
 
             return DataConnector.Load<SalesFulfillment>(this, w, null);
         }

@@ -727,110 +727,110 @@ namespace MiveNia.Mobile.Bus
 		{
 			get
 			{
-				return _t.DataRow[0];
+				return _t.DataRow[13];
 			}
 			set
 			{
-				_t.SetValue(0, value);
+				_t.SetValue(13, value);
 			}
 		}
 		public object Source
 		{
 			get
 			{
-				return _t.DataRow[1];
+				return _t.DataRow[15];
 			}
 			set
 			{
-				_t.SetValue(1, value);
+				_t.SetValue(15, value);
 			}
 		}
 		public object Doc_ID
 		{
 			get
 			{
-				return _t.DataRow[2];
+				return _t.DataRow[16];
 			}
 			set
 			{
-				_t.SetValue(2, value);
+				_t.SetValue(16, value);
 			}
 		}
 		public object Sales_Person_ID
 		{
 			get
 			{
-				return _t.DataRow[3];
+				return _t.DataRow[17];
 			}
 			set
 			{
-				_t.SetValue(3, value);
+				_t.SetValue(17, value);
 			}
 		}
 		public object Sales_Person
 		{
 			get
 			{
-				return _t.DataRow[4];
+				return _t.DataRow[18];
 			}
 			set
 			{
-				_t.SetValue(4, value);
+				_t.SetValue(18, value);
 			}
 		}
 		public object Item_Group
 		{
 			get
 			{
-				return _t.DataRow[5];
+				return _t.DataRow[19];
 			}
 			set
 			{
-				_t.SetValue(5, value);
+				_t.SetValue(19, value);
 			}
 		}
 		public object Inactive
 		{
 			get
 			{
-				return _t.DataRow[6];
+				return _t.DataRow[20];
 			}
 			set
 			{
-				_t.SetValue(6, value);
+				_t.SetValue(20, value);
 			}
 		}
 		public object Item_ID
 		{
 			get
 			{
-				return _t.DataRow[7];
+				return _t.DataRow[21];
 			}
 			set
 			{
-				_t.SetValue(7, value);
+				_t.SetValue(21, value);
 			}
 		}
 		public object Is_Non_Inventory
 		{
 			get
 			{
-				return _t.DataRow[8];
+				return _t.DataRow[22];
 			}
 			set
 			{
-				_t.SetValue(8, value);
+				_t.SetValue(22, value);
 			}
 		}
 		public object Warehouse_Code
 		{
 			get
 			{
-				return _t.DataRow[9];
+				return _t.DataRow[23];
 			}
 			set
 			{
-				_t.SetValue(9, value);
+				_t.SetValue(23, value);
 			}
 		}
 	}

@@ -348,9 +348,9 @@ namespace MiveNia.Mobile.Bus
 		
 		public override bool Load()
 		{
-			// Passes an empty condition, so the key values on this object are not used here; what
-			// row is read depends on how the connector treats an empty where.
+			// Builds the condition from the key value currently set on this object.
 			MiveNia.Data.Ares.Data.SqlWhere w = new MiveNia.Data.Ares.Data.SqlWhere();
+			w = w.And(Cols.Sales_Person_ID, "=", Vals.Sales_Person_ID);
 			return DataConnector.Load<SalesRep>(this, w);
 		}
 

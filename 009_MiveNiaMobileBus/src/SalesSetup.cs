@@ -365,79 +365,79 @@ namespace MiveNia.Mobile.Bus
 			public TableNullableVals(SalesSetup t):base(t)
 			{}
 
-			public object Default_Location { get { return _t.DataRow[0]; } set{ _t.SetValue(0, value);}}
+			public object Default_Location { get { return _t.DataRow[1]; } set{ _t.SetValue(1, value);}}
 
-			public object Qty_Shortage_Option { get { return _t.DataRow[1]; } set{ _t.SetValue(1, value);}}
+			public object Qty_Shortage_Option { get { return _t.DataRow[2]; } set{ _t.SetValue(2, value);}}
 
-			public object Extended_Pricing_Enabled { get { return _t.DataRow[2]; } set{ _t.SetValue(2, value);}}
+			public object Extended_Pricing_Enabled { get { return _t.DataRow[3]; } set{ _t.SetValue(3, value);}}
 
-			public object Prices_Required_In_Pricelist { get { return _t.DataRow[3]; } set{ _t.SetValue(3, value);}}
+			public object Prices_Required_In_Pricelist { get { return _t.DataRow[4]; } set{ _t.SetValue(4, value);}}
 
-			public object Has_Signature_Capture { get { return _t.DataRow[4]; } set{ _t.SetValue(4, value);}}
+			public object Has_Signature_Capture { get { return _t.DataRow[5]; } set{ _t.SetValue(5, value);}}
 
-			public object Doc_UDF_Caption_Date_1 { get { return _t.DataRow[5]; } set{ _t.SetValue(5, value);}}
+			public object Doc_UDF_Caption_Date_1 { get { return _t.DataRow[6]; } set{ _t.SetValue(6, value);}}
 
-			public object Doc_UDF_Caption_Date_2 { get { return _t.DataRow[6]; } set{ _t.SetValue(6, value);}}
+			public object Doc_UDF_Caption_Date_2 { get { return _t.DataRow[7]; } set{ _t.SetValue(7, value);}}
 
-			public object Doc_UDF_Caption_List_1 { get { return _t.DataRow[7]; } set{ _t.SetValue(7, value);}}
+			public object Doc_UDF_Caption_List_1 { get { return _t.DataRow[8]; } set{ _t.SetValue(8, value);}}
 
-			public object Doc_UDF_Caption_List_2 { get { return _t.DataRow[8]; } set{ _t.SetValue(8, value);}}
+			public object Doc_UDF_Caption_List_2 { get { return _t.DataRow[9]; } set{ _t.SetValue(9, value);}}
 
-			public object Doc_UDF_Caption_List_3 { get { return _t.DataRow[9]; } set{ _t.SetValue(9, value);}}
+			public object Doc_UDF_Caption_List_3 { get { return _t.DataRow[10]; } set{ _t.SetValue(10, value);}}
 
-			public object Doc_UDF_Caption_Text_1 { get { return _t.DataRow[10]; } set{ _t.SetValue(10, value);}}
+			public object Doc_UDF_Caption_Text_1 { get { return _t.DataRow[11]; } set{ _t.SetValue(11, value);}}
 
-			public object Doc_UDF_Caption_Text_2 { get { return _t.DataRow[11]; } set{ _t.SetValue(11, value);}}
+			public object Doc_UDF_Caption_Text_2 { get { return _t.DataRow[12]; } set{ _t.SetValue(12, value);}}
 
-			public object Doc_UDF_Caption_Text_3 { get { return _t.DataRow[12]; } set{ _t.SetValue(12, value);}}
+			public object Doc_UDF_Caption_Text_3 { get { return _t.DataRow[13]; } set{ _t.SetValue(13, value);}}
 
-			public object Doc_UDF_Caption_Text_4 { get { return _t.DataRow[13]; } set{ _t.SetValue(13, value);}}
+			public object Doc_UDF_Caption_Text_4 { get { return _t.DataRow[14]; } set{ _t.SetValue(14, value);}}
 
-			public object Doc_UDF_Caption_Text_5 { get { return _t.DataRow[14]; } set{ _t.SetValue(14, value);}}
+			public object Doc_UDF_Caption_Text_5 { get { return _t.DataRow[15]; } set{ _t.SetValue(15, value);}}
 
-			public object Customer_UDF_Caption_1 { get { return _t.DataRow[15]; } set{ _t.SetValue(15, value);}}
+			public object Customer_UDF_Caption_1 { get { return _t.DataRow[16]; } set{ _t.SetValue(16, value);}}
 
-			public object Customer_UDF_Caption_2 { get { return _t.DataRow[16]; } set{ _t.SetValue(16, value);}}
+			public object Customer_UDF_Caption_2 { get { return _t.DataRow[17]; } set{ _t.SetValue(17, value);}}
 
-			public object Contact_UDF_Caption_1 { get { return _t.DataRow[17]; } set{ _t.SetValue(17, value);}}
+			public object Contact_UDF_Caption_1 { get { return _t.DataRow[18]; } set{ _t.SetValue(18, value);}}
 
-			public object Contact_UDF_Caption_2 { get { return _t.DataRow[18]; } set{ _t.SetValue(18, value);}}
+			public object Contact_UDF_Caption_2 { get { return _t.DataRow[19]; } set{ _t.SetValue(19, value);}}
 
-			public object UDF_Note_Types { get { return _t.DataRow[19]; } set{ _t.SetValue(19, value);}}
+			public object UDF_Note_Types { get { return _t.DataRow[20]; } set{ _t.SetValue(20, value);}}
 
-			public object Has_QuickPick_Module { get { return _t.DataRow[20]; } set{ _t.SetValue(20, value);}}
+			public object Has_QuickPick_Module { get { return _t.DataRow[21]; } set{ _t.SetValue(21, value);}}
 
-			public object Has_Dispatch_Module { get { return _t.DataRow[21]; } set{ _t.SetValue(21, value);}}
+			public object Has_Dispatch_Module { get { return _t.DataRow[22]; } set{ _t.SetValue(22, value);}}
 
-			public object Has_CRM_Module { get { return _t.DataRow[22]; } set{ _t.SetValue(22, value);}}
+			public object Has_CRM_Module { get { return _t.DataRow[23]; } set{ _t.SetValue(23, value);}}
 
-			public object Item_Master_UDF_Caption_1 { get { return _t.DataRow[23]; } set{ _t.SetValue(23, value);}}
+			public object Item_Master_UDF_Caption_1 { get { return _t.DataRow[24]; } set{ _t.SetValue(24, value);}}
 
-			public object Item_Master_UDF_Caption_2 { get { return _t.DataRow[24]; } set{ _t.SetValue(24, value);}}
+			public object Item_Master_UDF_Caption_2 { get { return _t.DataRow[25]; } set{ _t.SetValue(25, value);}}
 
-			public object Item_Master_UDF_Caption_3 { get { return _t.DataRow[25]; } set{ _t.SetValue(25, value);}}
+			public object Item_Master_UDF_Caption_3 { get { return _t.DataRow[26]; } set{ _t.SetValue(26, value);}}
 
-			public object Item_Master_UDF_Caption_4 { get { return _t.DataRow[26]; } set{ _t.SetValue(26, value);}}
+			public object Item_Master_UDF_Caption_4 { get { return _t.DataRow[27]; } set{ _t.SetValue(27, value);}}
 
-			public object Item_Master_UDF_Caption_5 { get { return _t.DataRow[27]; } set{ _t.SetValue(27, value);}}
+			public object Item_Master_UDF_Caption_5 { get { return _t.DataRow[28]; } set{ _t.SetValue(28, value);}}
 
-			public object Item_Master_UDF_Caption_6 { get { return _t.DataRow[28]; } set{ _t.SetValue(28, value);}}
+			public object Item_Master_UDF_Caption_6 { get { return _t.DataRow[29]; } set{ _t.SetValue(29, value);}}
 
-			public object MultiBin_Enabled { get { return _t.DataRow[29]; } set{ _t.SetValue(29, value);}}
+			public object MultiBin_Enabled { get { return _t.DataRow[30]; } set{ _t.SetValue(30, value);}}
 
-			public object Has_Equipment_Module { get { return _t.DataRow[30]; } set{ _t.SetValue(30, value);}}
+			public object Has_Equipment_Module { get { return _t.DataRow[31]; } set{ _t.SetValue(31, value);}}
 
-			public object Non_Inventory_Qty_Decimals { get { return _t.DataRow[31]; } set{ _t.SetValue(31, value);}}
+			public object Non_Inventory_Qty_Decimals { get { return _t.DataRow[32]; } set{ _t.SetValue(32, value);}}
 
-			public object Non_Inventory_Currency_Decimals { get { return _t.DataRow[32]; } set{ _t.SetValue(32, value);}}
+			public object Non_Inventory_Currency_Decimals { get { return _t.DataRow[33]; } set{ _t.SetValue(33, value);}}
 
-			public object Functional_Currency { get { return _t.DataRow[33]; } set{ _t.SetValue(33, value);}}
+			public object Functional_Currency { get { return _t.DataRow[34]; } set{ _t.SetValue(34, value);}}
 
-			public object MultiCurrency_Enabled { get { return _t.DataRow[34]; } set{ _t.SetValue(34, value);}}
+			public object MultiCurrency_Enabled { get { return _t.DataRow[35]; } set{ _t.SetValue(35, value);}}
 
-			public object Has_Prospect_Contact_Links { get { return _t.DataRow[35]; } set{ _t.SetValue(35, value);}}
+			public object Has_Prospect_Contact_Links { get { return _t.DataRow[36]; } set{ _t.SetValue(36, value);}}
 
-			public object Has_Opportunity_Contact_Links { get { return _t.DataRow[36]; } set{ _t.SetValue(36, value);}}
+			public object Has_Opportunity_Contact_Links { get { return _t.DataRow[37]; } set{ _t.SetValue(37, value);}}
 		}
 		#endregion
 		#region Save

@@ -329,38 +329,38 @@ namespace MiveNia.Mobile.Bus
             public TableNullableVals(SystemReport t) : base(t) { }
             public object Report_Name
             {
-                get { return this._t.DataRow[0]; }
-                set { this._t.SetValue(0, value); }
-            }
-            public object Layout
-            {
                 get { return this._t.DataRow[1]; }
                 set { this._t.SetValue(1, value); }
             }
-            public object DataSet
-            {
-                get { return this._t.DataRow[2]; }
-                set { this._t.SetValue(2, value); }
-            }
-            public object Inactive
+            public object Layout
             {
                 get { return this._t.DataRow[3]; }
                 set { this._t.SetValue(3, value); }
             }
-            public object Category
+            public object DataSet
             {
                 get { return this._t.DataRow[4]; }
                 set { this._t.SetValue(4, value); }
             }
-            public object IsDefault
+            public object Inactive
             {
                 get { return this._t.DataRow[5]; }
                 set { this._t.SetValue(5, value); }
             }
-            public object Report_Type_Caption
+            public object Category
             {
                 get { return this._t.DataRow[6]; }
                 set { this._t.SetValue(6, value); }
+            }
+            public object IsDefault
+            {
+                get { return this._t.DataRow[7]; }
+                set { this._t.SetValue(7, value); }
+            }
+            public object Report_Type_Caption
+            {
+                get { return this._t.DataRow[8]; }
+                set { this._t.SetValue(8, value); }
             }
         }
 

@@ -334,28 +334,27 @@ namespace MiveNia.Mobile.Bus
 			{
 			}
 			/// <summary>
-			/// Indexes here start at the Settings column as 0, one lower than the table order in
-			/// CreateNewTable.
+			/// Indexes here follow the table order in CreateNewTable, so the Settings column is 1.
 			/// </summary>
 			public object Settings
-			{
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0, value); }
-			}
-			public object Changed_On
 			{
 				get { return _t.DataRow[1]; }
 				set { _t.SetValue(1, value); }
 			}
-			public object Changed_By
+			public object Changed_On
 			{
 				get { return _t.DataRow[2]; }
 				set { _t.SetValue(2, value); }
 			}
-			public object Dtstamp
+			public object Changed_By
 			{
 				get { return _t.DataRow[3]; }
 				set { _t.SetValue(3, value); }
+			}
+			public object Dtstamp
+			{
+				get { return _t.DataRow[4]; }
+				set { _t.SetValue(4, value); }
 			}
 		}
 		#endregion

@@ -337,8 +337,10 @@ namespace MiveNia.Mobile.Bus
 		#region Methods
 		public override bool Load()
 		{
-			// An empty filter, so the load is not limited by key.
+			// Filters on the object's current key values.
 			SqlWhere w = new SqlWhere();
+			w = w.And(TabManagerAssignedUDF.Cols.UDFTab_ID, "=", this.Vals.UDFTab_ID);
+			w = w.And(TabManagerAssignedUDF.Cols.Tab_ID, "=", this.Vals.Tab_ID);
 
 			return DataConnector.Load(this, w);
 		}
@@ -353,8 +355,8 @@ namespace MiveNia.Mobile.Bus
 		/// </summary>
 		public bool Load(Nullable<int> Int32_UDFTab_ID, Nullable<int> Int32_Tab_ID)
 		{
-			// Null keys are left out of the filter; with both null this matches Load() with no
-			// filter.
+			// Null keys are left out of the filter; with both null the load is not limited by
+			// key.
 			SqlWhere w = new SqlWhere();
 			if (Int32_UDFTab_ID.HasValue){
 				w = w.And(TabManagerAssignedUDF.Cols.UDFTab_ID, "=", Int32_UDFTab_ID);

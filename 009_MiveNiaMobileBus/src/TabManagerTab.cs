@@ -387,53 +387,53 @@ namespace MiveNia.Mobile.Bus
 
             public object Name
             {
-                get { return _t.DataRow[0]; }
-                set { _t.SetValue(0, value); }
-            }
-            public object Description
-            {
                 get { return _t.DataRow[1]; }
                 set { _t.SetValue(1, value); }
             }
-            public object Sequence
+            public object Description
             {
                 get { return _t.DataRow[2]; }
                 set { _t.SetValue(2, value); }
             }
-            public object Security_Group
+            public object Sequence
             {
                 get { return _t.DataRow[3]; }
                 set { _t.SetValue(3, value); }
             }
-            public object Can_View
-            {
-                get { return _t.DataRow[4]; }
-                set { _t.SetValue(4, value); }
-            }
-            public object Can_Edit
-            {
-                get { return _t.DataRow[5]; }
-                set { _t.SetValue(5, value); }
-            }
-            public object Supports_Editing
+            public object Security_Group
             {
                 get { return _t.DataRow[6]; }
                 set { _t.SetValue(6, value); }
             }
-            public object Supports_Offline
+            public object Can_View
             {
                 get { return _t.DataRow[7]; }
                 set { _t.SetValue(7, value); }
             }
-            public object Changed_By
+            public object Can_Edit
             {
                 get { return _t.DataRow[8]; }
                 set { _t.SetValue(8, value); }
             }
-            public object Changed_On
+            public object Supports_Editing
             {
                 get { return _t.DataRow[9]; }
                 set { _t.SetValue(9, value); }
+            }
+            public object Supports_Offline
+            {
+                get { return _t.DataRow[10]; }
+                set { _t.SetValue(10, value); }
+            }
+            public object Changed_By
+            {
+                get { return _t.DataRow[11]; }
+                set { _t.SetValue(11, value); }
+            }
+            public object Changed_On
+            {
+                get { return _t.DataRow[12]; }
+                set { _t.SetValue(12, value); }
             }
         }
 

@@ -272,8 +272,9 @@ namespace MiveNia.Mobile.Bus
 		}
 		public override bool Load()
 		{
-			// An empty where clause, so which row is loaded is up to the connector.
+			// Reloads the row that matches the key held in this object.
 			SqlWhere w = new SqlWhere();
+			w = w.And(Cols.Tax_Code, "=", Vals.Tax_Code);
 			return DataConnector.Load<TaxCode>(this, w, null);
 		}
 		public override bool Load(SqlWhere w)

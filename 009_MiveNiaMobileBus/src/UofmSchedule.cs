@@ -296,9 +296,9 @@ namespace MiveNia.Mobile.Bus
         public class TableNullableVals : BusinessObjVals    // Use ONLY for setting values to NULL
         {
             public TableNullableVals(UofmSchedule t) : base(t){}
-            public object  	Equiv_UOfM       {get { return _t.DataRow[0]; }  set{_t.SetValue(0, value);}}
-            public object  	Equiv_Qty       {get { return _t.DataRow[1]; }  set{_t.SetValue(1, value);}}
-            public object  	Qty_Base_UofM       {get { return _t.DataRow[2]; }  set{_t.SetValue(2, value);}}
+            public object  	Equiv_UOfM       {get { return _t.DataRow[3]; }  set{_t.SetValue(3, value);}}
+            public object  	Equiv_Qty       {get { return _t.DataRow[4]; }  set{_t.SetValue(4, value);}}
+            public object  	Qty_Base_UofM       {get { return _t.DataRow[5]; }  set{_t.SetValue(5, value);}}
 		}
 		
 	} // class UofmSchedule

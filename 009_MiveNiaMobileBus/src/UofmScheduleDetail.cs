@@ -318,8 +318,10 @@ namespace MiveNia.Mobile.Bus
 
         public override bool Load()
         {
-            // An empty where clause carries no key filter.
+            // Filters on this record's current key values.
             SqlWhere w = new SqlWhere();
+            w = w.And(Cols.UOfM_Schedule, "=", this.Vals.UOfM_Schedule);
+            w = w.And(Cols.Seq_Number, "=", this.Vals.Seq_Number);
 
             return UofmScheduleDetail.DataConnector.Load<UofmScheduleDetail>(this, w, null);
         }

@@ -248,21 +248,21 @@ namespace MiveNia.Mobile.Bus
 
             public object Workflow_ID
             {
-                // Reads position 0, while TableVals puts Workflow_ID at position 3.
-                get { return _t.DataRow[0]; }
-                set { _t.SetValue(0, value); }
+                // Reads position 3, the same position TableVals uses for Workflow_ID.
+                get { return _t.DataRow[3]; }
+                set { _t.SetValue(3, value); }
             }
 
             public object Forward_To_Queue
             {
-                get { return _t.DataRow[1]; }
-                set { _t.SetValue(1, value); }
+                get { return _t.DataRow[4]; }
+                set { _t.SetValue(4, value); }
             }
 
             public object Sequence
             {
-                get { return _t.DataRow[2]; }
-                set { _t.SetValue(2, value); }
+                get { return _t.DataRow[5]; }
+                set { _t.SetValue(5, value); }
             }
         }  // TableNullableVals
         public override XDataTable NewTable()
@@ -334,8 +334,11 @@ namespace MiveNia.Mobile.Bus
 
         public override bool Load()
         {
-            // An empty filter, so the load is not limited to one key.
+            // Filters on this object's key values, so the load is limited to one key.
             SqlWhere w = new SqlWhere();
+            w = w.And(Cols.Sales_Doc_Type, "=", Vals.Sales_Doc_Type);
+            w = w.And(Cols.Sales_Doc_ID, "=", Vals.Sales_Doc_ID);
+            w = w.And(Cols.Queue, "=", Vals.Queue);
 
             return DataConnector.Load<WorkflowQueue>(this, w);
         }

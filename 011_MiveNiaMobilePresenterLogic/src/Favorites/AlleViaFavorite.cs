@@ -111,12 +111,12 @@ namespace MiveNia.Mobile.PresenterLogic.Favorites
 			// favorite.
 			return (other.Target == this.Target &&
 			        other.IsFilteredByWorkflow == this.IsFilteredByWorkflow &&
-					other.SelectedWorkflowID == this.SelectedWorkflowID &&
-			        other.SelectedDocID == this.SelectedDocID &&
-			        other.SelectedDocType == this.SelectedDocType &&
-			        other.SelectedQueue == this.SelectedQueue &&
-			        other.SearchQuery == this.SearchQuery &&
-			        other.SortString == this.SortString);
+					(other.SelectedWorkflowID ?? string.Empty) == (this.SelectedWorkflowID ?? string.Empty) &&
+			        (other.SelectedDocID ?? string.Empty) == (this.SelectedDocID ?? string.Empty) &&
+			        (other.SelectedDocType ?? string.Empty) == (this.SelectedDocType ?? string.Empty) &&
+			        (other.SelectedQueue ?? string.Empty) == (this.SelectedQueue ?? string.Empty) &&
+			        (other.SearchQuery ?? string.Empty) == (this.SearchQuery ?? string.Empty) &&
+			        (other.SortString ?? string.Empty) == (this.SortString ?? string.Empty));
 		}
 
 		public override string GetTitle()

@@ -32,8 +32,8 @@ namespace MiveNia.Mobile.PresenterLogic.ListContainers
 
         public override void DefineIdentifierColumns()
         {
-            // Item_Number alone identifies a row here.
-            base.IdentifierColumns = new List<BusinessColumn> { InventoryByLoc.Cols.Item_Number, };
+            // Item_Number together with Location identifies a row here.
+            base.IdentifierColumns = new List<BusinessColumn> { InventoryByLoc.Cols.Item_Number, InventoryByLoc.Cols.Location, };
         }
 
         public override void DefineDefaultFilter()

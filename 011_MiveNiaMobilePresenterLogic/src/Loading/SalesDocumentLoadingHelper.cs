@@ -79,7 +79,9 @@ namespace MiveNia.Mobile.PresenterLogic.Loading
 			var doc = new SalesDocument();
 			doc.Load(where);
 
-			where = new SqlWhere(SalesLineItem.Cols.Sales_Doc_Num, "=", docNum);
+			where = new SqlWhere(SalesLineItem.Cols.Sales_Doc_Num, "=", docNum)
+							.And(new SqlWhere(SalesLineItem.Cols.Sales_Doc_Type, "=", docType))
+							.And(new SqlWhere(SalesLineItem.Cols.Source, "=", source));
 			var li_List = new SalesLineItem_List();
 			li_List.Load(where);
 			doc.SalesLineItems = li_List;

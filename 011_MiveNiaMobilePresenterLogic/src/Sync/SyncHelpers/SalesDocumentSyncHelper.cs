@@ -130,7 +130,8 @@ public class SalesDocumentSyncHelper : BOSyncHelper<SalesDocument, SalesDocument
     /// </summary>
     public override void DeleteIndividualBO(SalesDocument localModdedBO, DateTime lastSyncAttemptTime)
     {
-        var salesLIs = new SalesLineItem_List(new SqlWhere(SalesLineItem.Cols.Sales_Doc_Num, "=", localModdedBO.Vals.Sales_Doc_Num));
+        var salesLIs = new SalesLineItem_List(new SqlWhere(SalesLineItem.Cols.Sales_Doc_Num, "=", localModdedBO.Vals.Sales_Doc_Num)
+            .And(SalesLineItem.Cols.Sales_Doc_Type, "=", localModdedBO.Vals.Sales_Doc_Type).And(SalesLineItem.Cols.Source, "=", localModdedBO.Vals.Source));
         foreach (var sli in salesLIs)
         {
             sli.Delete();
@@ -153,7 +154,7 @@ public class SalesDocumentSyncHelper : BOSyncHelper<SalesDocument, SalesDocument
         try
         {
             // The service is reached only while App.IsOffline is false. If the fetch throws, the
-            // flag is not set back to true before null is returned.
+            // flag is set back to true before null is returned.
             App.IsOffline = false;
             var where = new SqlWhere(localModdedBO.BusinessCols[ConflictableKeyColumnName], "=", localModdedBO[ConflictableKeyColumnName]);
             if (NonConflictableKeyColumnName != null)
@@ -168,6 +169,7 @@ public class SalesDocumentSyncHelper : BOSyncHelper<SalesDocument, SalesDocument
         }
         catch (Exception)
         {
+            App.IsOffline = true;
             return null;
         }
     }
@@ -194,6 +196,7 @@ public class SalesDocumentSyncHelper : BOSyncHelper<SalesDocument, SalesDocument
         }
         catch (Exception)
         {
+            App.IsOffline = true;
             return null;
         }
     }
@@ -204,7 +207,8 @@ public class SalesDocumentSyncHelper : BOSyncHelper<SalesDocument, SalesDocument
     /// </summary>
     protected override void SaveBO(SalesDocument bo, IEnumerable<UserfieldValueDTO> ufvs)
     {
-        var lines = new SalesLineItem_List(new SqlWhere(SalesLineItem.Cols.Sales_Doc_Num, "=", bo.Vals.Sales_Doc_Num));
+        var lines = new SalesLineItem_List(new SqlWhere(SalesLineItem.Cols.Sales_Doc_Num, "=", bo.Vals.Sales_Doc_Num)
+            .And(SalesLineItem.Cols.Sales_Doc_Type, "=", bo.Vals.Sales_Doc_Type).And(SalesLineItem.Cols.Source, "=", bo.Vals.Source));
         // Every line is marked modified so the save helper sends all of them, not only the ones
         // edited locally.
         lines.ForEach(x => { x.DataRow.SetModified(); });

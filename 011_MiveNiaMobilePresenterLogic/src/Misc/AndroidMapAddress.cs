@@ -108,13 +108,12 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
     }
 
     /// <summary>
-    /// Only spaces and commas are escaped. For example, "1 Main St, Town" becomes
+    /// Spaces become "+" and other reserved characters are percent-encoded. For example, "1 Main St, Town" becomes
     /// "1+Main+St%2CTown". Empty fields leave extra "+" and "%2C" in the query.
     /// </summary>
     private static string EncodeAddress(string address)
 		{
-			address = address.Replace(" ", "+");
-			address = address.Replace(",", "%2C");
+			address = System.Net.WebUtility.UrlEncode(address);
 			return address;
 		}
 	}

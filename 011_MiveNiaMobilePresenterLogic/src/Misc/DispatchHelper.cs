@@ -301,6 +301,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             if (routeStopIDs.Any())
             {
                 var stopWhere = new SqlWhere(DispatchRouteStop.Cols.Stop_ID, "in {{0}}", string.Join(",", routeStopIDs));
+                stopWhere.And(routeWhere);
                 stopWhere.OrderBy = string.Format("{0} asc", DispatchRouteStop.Cols.Sequence);
                 var detailPuller = Utils.SetupDataPuller<DispatchRouteStop, DispatchRouteStop_List>(stopWhere, MobileService.SVC.GetDispatchRouteStopList, 25, CHUNK_SIZE);
                 _routeStops = detailPuller.List;

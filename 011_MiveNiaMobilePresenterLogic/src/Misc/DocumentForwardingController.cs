@@ -122,9 +122,10 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 				}
 
 				// Keeps the existing ID so the replaced entry stays the same queue row. This path
-				// does not save locally, unlike the new-entry path.
+				// saves locally, like the new-entry path.
 				qf.Vals.ID = existingForward.Vals.ID;
 				existingForward.CopyFrom( qf );
+				QueuedForwards.SaveLocal();
 				return OperationResult.GetSuccessResult( ResourceStrings.DocumentQueuedForForwarding );
 			}
 
@@ -163,11 +164,18 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 				qf.Vals.Failure_Message = ResourceMessages.SalesDocumentDidNotSync;
 			}
 
-			// Online mode is switched on only for the pull and then set back to offline. If the
-			// pull throws, the flag stays false.
+			// Online mode is switched on only for the pull and then set back to offline, even if
+			// the pull throws.
 			App.IsOffline = false;
-			DataPuller<SalesDocument, SalesDocument_List> docPuller = Utils.SetupDataPuller<SalesDocument, SalesDocument_List>( where, MobileService.SVC.GetSalesDocumentList );
-			App.IsOffline = true;
+			DataPuller<SalesDocument, SalesDocument_List> docPuller;
+			try
+			{
+				docPuller = Utils.SetupDataPuller<SalesDocument, SalesDocument_List>( where, MobileService.SVC.GetSalesDocumentList );
+			}
+			finally
+			{
+				App.IsOffline = true;
+			}
 
 			// Ensure one document exists with the information provided
 			if ( docPuller.GetSizedArray().Count() < 1 )

@@ -33,6 +33,8 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 return false;
             if (!ShouldFulfillmentsBeViewableInternal(lineItem, hasCheckedTabManager))
                 return false;
+            if (!DoesTabManagerAllowFulfillmentEdit())
+                return false;
             if (!IsAcceptableDocTypeForFulfillmentEdit(doc))
                 return false;
             if (!lineItem.IsNew || doc.IsReturn)
@@ -55,6 +57,8 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 return false;
             if (!ShouldFulfillmentsBeViewableInternal(lineItem, hasCheckedTabManager))
                 return false;
+            if (!DoesTabManagerAllowFulfillmentEdit())
+                return false;
             return IsAcceptableDocTypeForFulfillmentEdit(doc);
         }
 
@@ -75,8 +79,8 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
         private static bool DoesTabManagerAllowFulfillmentTab(SalesLineItem item)
         {
             TabManagerTab fulfillmentTabInfo = FulfillmentUtils.GetFulfillmentTabInfo();
-            // The fulfillment tab must exist and allow both viewing and editing.
-            if (fulfillmentTabInfo == null || !fulfillmentTabInfo.Vals.Can_View || !fulfillmentTabInfo.Vals.Can_Edit)
+            // The fulfillment tab must exist and allow viewing.
+            if (fulfillmentTabInfo == null || !fulfillmentTabInfo.Vals.Can_View)
                 return false;
             TabManagerFilter managerFilter = Utils.TabManagerFiltersInfo.Where(fil => fil.Vals.Tab_ID == fulfillmentTabInfo.Vals.Tab_ID).FirstOrDefault();
             // A tab with no filter is allowed for every line.
@@ -84,6 +88,12 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 return true;
             else
                 return false;
+        }
+
+        private static bool DoesTabManagerAllowFulfillmentEdit()
+        {
+            TabManagerTab fulfillmentTabInfo = FulfillmentUtils.GetFulfillmentTabInfo();
+            return fulfillmentTabInfo != null && fulfillmentTabInfo.Vals.Can_Edit;
         }
 
         private static bool IsAcceptableDocTypeForFulfillmentEdit(SalesDocument doc)

@@ -44,14 +44,20 @@ namespace MiveNia.Mobile.PresenterLogic.Misc {
             }
 
             _isFetchingPrice = true;
-            SetEditing(true);
-            do
+            try
             {
-                _calculatePriceTask = CalculatePrice();
-                await _calculatePriceTask;
-            } while (_needsPriceUpdate);
-            SetEditing(false);
-            _isFetchingPrice = false;
+                SetEditing(true);
+                do
+                {
+                    _calculatePriceTask = CalculatePrice();
+                    await _calculatePriceTask;
+                } while (_needsPriceUpdate);
+            }
+            finally
+            {
+                SetEditing(false);
+                _isFetchingPrice = false;
+            }
         }
 
         private async Task CalculatePrice()

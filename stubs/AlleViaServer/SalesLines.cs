@@ -31,8 +31,8 @@ namespace AlleViaServer
 
         /// <summary>
         /// New lines (RowState Added) of the items picked (SalesLines: Id the item number, Qty) on the
-        /// document sent (SalesDocXML); Line_Num 0, the card numbers them. The UOfM picked is not used:
-        /// a line takes the item's selling unit, as offline.
+        /// document sent (SalesDocXML); Line_Num 0, the card numbers them. A line takes the UOfM picked
+        /// where its schedule has it, else the item's selling unit, as offline.
         /// </summary>
         public string GPInitSalesLines()
         {
@@ -42,7 +42,7 @@ namespace AlleViaServer
                 throw new SoapFault("No sales document to add lines to.");
             var doc = BoCols(ParseBo(docXml));
             var picks = args.Elements().FirstOrDefault(e => e.Name.LocalName == "SalesLines")?.Elements() ?? Enumerable.Empty<XElement>();
-            var lines = picks.Select((pick, i) => NewSalesLine(doc, Member(pick, "Id"), decimal.Parse(Member(pick, "Qty") ?? "0", CultureInfo.InvariantCulture), i + 1)).ToList();
+            var lines = picks.Select((pick, i) => NewSalesLine(doc, Member(pick, "Id"), decimal.Parse(Member(pick, "Qty") ?? "0", CultureInfo.InvariantCulture), i + 1, Member(pick, "UOfM"))).ToList();
             return new XElement("SalesLineItem_List", new XAttribute("Count", lines.Count), lines.Select(l => RowXml("SalesLineItem", l, "Added")))
                 .ToString(SaveOptions.DisableFormatting);
         }
@@ -56,7 +56,7 @@ namespace AlleViaServer
         /// document's; with the setting Correct_Line_Item_Price_Levels, PriceLevelForLine's). Temp_Line_Num
         /// is its place among the lines made.
         /// </summary>
-        Dictionary<string, object> NewSalesLine(Dictionary<string, string> doc, string itemNumber, decimal qty, int place)
+        Dictionary<string, object> NewSalesLine(Dictionary<string, string> doc, string itemNumber, decimal qty, int place, string uom = null)
         {
             var item = Db.Query("SELECT * FROM ItemMaster WHERE Item_Number = @p0", itemNumber).FirstOrDefault()
                 ?? throw new SoapFault("No item " + itemNumber + ".");
@@ -89,6 +89,14 @@ namespace AlleViaServer
                 line["Unit_Of_Measure"] = line["Base_UofM"] = Db.Scalar("SELECT Base_UofM FROM UofmSchedule WHERE UofM_Schedule = @p0", item["UofM_Schedule"])
                     ?? throw new SoapFault("No unit of measure schedule found for " + item["Item_Number"] + ".");
                 line["Qty_Base_UofM"] = 1m;
+            }
+            var picked = string.IsNullOrWhiteSpace(uom) || uom == (string)line["Unit_Of_Measure"] ? null
+                : Db.Scalar("SELECT Qty_Base_UOfM FROM UofmScheduleDetail WHERE UOfM_Schedule = @p0 AND UOfM = @p1 AND Qty_Base_UOfM > 0 ORDER BY Seq_Number LIMIT 1", item["UofM_Schedule"], uom);
+            if (picked != null)
+            {
+                line["Unit_Of_Measure"] = uom;
+                line["Qty_Base_UofM"] = picked;
+                cost = ValuationCost(item) * Convert.ToDecimal(picked);
             }
             line["Unit_Cost"] = cost;
             var stock = Db.Query("SELECT Allocated, Available, Backordered FROM InventoryByLoc WHERE Item_Number = @p0 AND Location = @p1", item["Item_Number"], d("Location_Code")).FirstOrDefault();

@@ -573,6 +573,19 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                               .And(InventoryByLoc.Cols.Location, "=", newDoc.Vals.Location_Code));
         salesLine.PopulateWithInventoryByLoc(invByLoc);
 
+        // A unit picked other than the selling unit takes its own base quantity and unit cost, as
+        // the line editor does when its unit changes.
+        if (!String.IsNullOrWhiteSpace(uom) && uom != salesLine.Vals.Unit_Of_Measure)
+        {
+          var qtyBaseUofm = OrderEntryUtils.GetQtyBaseUofm(uom, salesLine.Vals.UofM_Schedule);
+          if (qtyBaseUofm.Succeeded)
+          {
+            salesLine.Vals.Unit_Of_Measure = uom;
+            salesLine.Vals.Qty_Base_UofM = qtyBaseUofm.Result;
+            salesLine.Vals.Unit_Cost = selectedItem.GetValuationMethodCost() * qtyBaseUofm.Result;
+          }
+        }
+
         salesLine.DeterminePriceLevelForLine(newDoc);
         salesLine.Vals.Tax_Code = selectedItem.Vals.Tax_Code;
 

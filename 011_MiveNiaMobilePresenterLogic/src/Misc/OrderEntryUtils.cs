@@ -158,10 +158,9 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                     SalesCommentsPreloaderTask = null;
                     PreloadSalesComments();
                 }
-                // This await has no ConfigureAwait(false), yet the SalesComments getter blocks on
-                // .Result. Keep that in mind before calling the getter from a thread that has a
-                // synchronization context.
-                await SalesCommentsPreloaderTask;
+                // ConfigureAwait(false) keeps the continuation off the captured context, because
+                // the SalesComments getter blocks on .Result and could otherwise wait on itself.
+                await SalesCommentsPreloaderTask.ConfigureAwait(false);
             }
             catch (Exception ex)
             {

@@ -522,10 +522,10 @@ namespace MiveNia.Mobile.PresenterLogic.Misc.PayFabric
             // returns (false, null, null), so the caller keeps waiting.
             if ( url.Contains( "/confirm" ) )
             {
-                // ParseQueryString is given the whole address, not just its query. So a key at the
-                // very start of the query is read with the path prefixed to its name, and only
-                // keys after an "&" are found by name.
-                var parsedQuery = HttpUtility.ParseQueryString( url );
+                // ParseQueryString is given only the part after the "?", so every key in the
+                // query, including the first one, is found by name.
+                int queryStart = url.IndexOf( '?' );
+                var parsedQuery = HttpUtility.ParseQueryString( queryStart >= 0 ? url.Substring( queryStart + 1 ) : string.Empty );
                 string responseMsg = parsedQuery[ "ResponseMsg" ];
                 bool resultStatus = false;
                 // A missing or unparsable ResultStatus leaves resultStatus false, so it is treated

@@ -463,9 +463,13 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 };
             }
 
-            // The amount the gateway reports replaces the entered amount before saving.
+            // The amount the gateway reports, when it can be read, replaces the entered amount before saving.
             var amount = payment.Vals.Amount;
-            decimal.TryParse(fullTransaction.Amount, NumberStyles.Any, null, out amount);
+            decimal gatewayAmount;
+            if (decimal.TryParse(fullTransaction.Amount, NumberStyles.Any, CultureInfo.InvariantCulture, out gatewayAmount))
+            {
+                amount = gatewayAmount;
+            }
             payment.Vals.Amount = amount;
 
             return SaveTransaction(payment, salesDoc, fullTransaction);

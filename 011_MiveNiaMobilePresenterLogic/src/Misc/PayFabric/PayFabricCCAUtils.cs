@@ -49,9 +49,9 @@ namespace MiveNia.Mobile.PresenterLogic.Misc.PayFabric
 
             // Amounts
             Decimal amt;
-            // An amount that cannot be parsed leaves Credit_Card_Amount at 0, while Auth_Amount
-            // keeps the raw text.
-            Decimal.TryParse(tran.Amount, out amt);
+            // The gateway's amount is read invariantly. An amount that cannot be parsed leaves
+            // Credit_Card_Amount at 0, while Auth_Amount keeps the raw text.
+            Decimal.TryParse(tran.Amount, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out amt);
             cca.Vals.Credit_Card_Amount = amt;
             cca.Vals.Auth_Amount = tran.Amount;
             cca.Vals.Capture_Amount = GetCaptureAmount(tran);

@@ -595,6 +595,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                         if (currPageHeight + itemHeight > maxHeight)
                         {
                             currPage++;
+                            this.SalesLineItemsPerPage.Add(0);
                             // A new page starts with the previous page's cumulative count, plus
                             // this item.
                             this.SalesLineItemsPerPage[currPage] = this.SalesLineItemsPerPage[currPage - 1];
@@ -630,9 +631,13 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 
         private int CalcHeightForLineItem(SalesLineItem item)
         {
-            // The estimate is a 20 base for the row plus one line per wrapped comment chunk,
-            // followed by the 5 spacing. It has to stay in step with CreateItemsTable.
+            // The estimate is a 20 base for the row, plus one line per extra wrapped line of the
+            // item number or description, plus one line per wrapped comment chunk, followed by the
+            // 5 spacing. It has to stay in step with CreateItemsTable.
             int result = 20;
+            // The wrap limits follow the item number and description column widths in CreateItems.
+            int rowLines = Math.Max(CountWrappedLines(item.Vals.Item_Number, 87 / 4), CountWrappedLines(item.Vals.Item_Description, 230 / 4));
+            result += (rowLines - 1) * this.HeightForText(_defaultFontSize);
             if (!String.IsNullOrWhiteSpace(item.Vals.Comment))
             {
                 string[] cc = item.Vals.Comment.Split('\n');
@@ -665,6 +670,26 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             }
             result += 5;
             return result;
+        }
+
+        private int CountWrappedLines(string text, int maxChars)
+        {
+            if (String.IsNullOrWhiteSpace(text))
+            {
+                return 1;
+            }
+            int lines = 1;
+            int len = 0;
+            foreach (string part in text.Split(' '))
+            {
+                if (len > 0 && len + part.Length > maxChars)
+                {
+                    lines++;
+                    len = 0;
+                }
+                len += 1 + part.Length;
+            }
+            return lines;
         }
     }
 }

@@ -67,7 +67,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 
         public static void SetSecurityPermission<T>(string permission, T value)
         {
-            // If the stored value has a different type, Add throws for the existing key.
+            // If the stored value has a different type, the entry is replaced with a new one.
             if (SecurityPermissions.ContainsKey(permission) && SecurityPermissions[permission].Value is T)
             {
                 SecurityPermissions[permission].Value = value;
@@ -80,7 +80,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                     PermissionType = PermissionType.SecuritySetting,
                     Value = value
                 };
-                SecurityPermissions.Add(permission, permissionObj);
+                SecurityPermissions[permission] = permissionObj;
             }
         }
 
@@ -98,7 +98,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                     PermissionType = PermissionType.SystemSetting,
                     Value = value
                 };
-                SettingPermissions.Add(permission, permissionObj);
+                SettingPermissions[permission] = permissionObj;
             }
         }
 
@@ -182,9 +182,12 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             }
             foreach (var settingBusObj in settingBusObjs)
             {
-                // A null or malformed Settings value throws out of the whole refresh, because this
-                // parser, unlike the security one, has no guard.
-                ExtractSystemSettingsFromXML(settingBusObj.Vals.Settings);
+                // A null or empty Settings value is skipped; a malformed one throws out of the
+                // whole refresh.
+                if (!string.IsNullOrWhiteSpace(settingBusObj.Vals.Settings))
+                {
+                    ExtractSystemSettingsFromXML(settingBusObj.Vals.Settings);
+                }
             }
         }        
 

@@ -181,11 +181,9 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             // Both sources return the trail from the current category upward, so reversing puts it
             // in top-down order to follow the Home entry.
             bcList.Reverse();
-            // ToDictionary throws if two categories on the trail share a name, so duplicate names
-            // along one path break the breadcrumb build.
-            retVals = bcList.ToDictionary(key => key.CategoryName, value => value.CategoryId);
-
-            bcActs.AddRange(retVals.Select(bc => new Tuple<string, Action>(bc.Key, () => { Category = bc.Value; listContainer.RefreshData(true); })));
+            // Each entry on the trail becomes its own breadcrumb, so categories sharing a name
+            // along one path are kept apart.
+            bcActs.AddRange(bcList.Select(bc => new Tuple<string, Action>(bc.CategoryName, () => { Category = bc.CategoryId; listContainer.RefreshData(true); })));
             return bcActs;
         }
 

@@ -232,6 +232,9 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 new Tuple<string,string>(ResourceStrings.COL_DOC_DATE, doc.Vals.Doc_Date.ToShortDateString()),
                 new Tuple<string,string>(ResourceStrings.ReceiptDate, DateTime.Now.ToShortDateString())
             };
+
+            if (!IsFieldToRemove(Zebra_Fields.Contact_Name))
+                pairs.Add(new Tuple<string, string>(ResourceStrings.Contact, doc.Vals.Bill_To_Contact));
             
             // Each section becomes its own two-row grid, with captions on top and values below,
             // stacked downward.

@@ -64,7 +64,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc {
 			// this cast throw.
 			foreach(var property in this.GetType().GetProperties()) {
 				root.Add(new System.Xml.Linq.XElement(property.Name) {
-					Value = (string) property.GetValue(this)
+					Value = (string) property.GetValue(this) ?? string.Empty
 				});
 			}
 			return root;
@@ -74,7 +74,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc {
 			// A UTF-8 byte order mark left at the front of the text makes XElement.Parse fail, so
 			// it is stripped first.
 			var preamble = System.Text.Encoding.UTF8.GetString(System.Text.Encoding.UTF8.GetPreamble()); //Some bullshit thing with strings and System.Xml.Linq
-			if(xml.StartsWith(preamble)) {
+			if(xml.StartsWith(preamble, StringComparison.Ordinal)) {
 				xml = xml.Remove(0, preamble.Length);
 			}
 			var root = System.Xml.Linq.XElement.Parse(xml);

@@ -7,6 +7,7 @@ using MiveNia.Module.NodusPayFabric.PayFabricObjects;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 
 namespace MiveNia.Module.NodusPayFabric.PayFabric
@@ -36,7 +37,7 @@ namespace MiveNia.Module.NodusPayFabric.PayFabric
         {
             SetupId = PayFabricUtils.DefaultGateway;
             Customer = sd.Vals.Customer_Num;
-            Amount = amount.ToString("0.00");
+            Amount = amount.ToString("0.00", CultureInfo.InvariantCulture);
             Type = ConvertToPayFabricTransaction(trxType);
             Card = card;
 
@@ -90,14 +91,14 @@ namespace MiveNia.Module.NodusPayFabric.PayFabric
             };
             var columns = new List<NameValue>
             {
-                new NameValue{ Name=  "ItemAmount", Value= docLine.Vals.Unit_Price.ToString("0.00") },
+                new NameValue{ Name=  "ItemAmount", Value= docLine.Vals.Unit_Price.ToString("0.00", CultureInfo.InvariantCulture) },
                 new NameValue{ Name=  "ItemCommodityCode", Value= "" },
                 new NameValue{ Name=  "ItemProdCode", Value= "" },
-                new NameValue{ Name=  "ItemCost", Value= docLine.Vals.Unit_Cost.ToString("0.00") },
+                new NameValue{ Name=  "ItemCost", Value= docLine.Vals.Unit_Cost.ToString("0.00", CultureInfo.InvariantCulture) },
                 new NameValue{ Name=  "ItemDesc", Value= docLine.Vals.Item_Description },
                 new NameValue{ Name=  "ItemFreightAmount", Value= "0.00" },
                 new NameValue{ Name=  "ItemHandlingAmount", Value= "0.00" },
-                new NameValue{ Name=  "ItemQuantity", Value= docLine.Vals.Quantity.ToString("0.00") },
+                new NameValue{ Name=  "ItemQuantity", Value= docLine.Vals.Quantity.ToString("0.00", CultureInfo.InvariantCulture) },
                 new NameValue{ Name=  "ItemUOM", Value= docLine.Vals.Unit_Of_Measure },
                 new NameValue{ Name=  "ItemUPC", Value= "" }
             };
@@ -108,7 +109,7 @@ namespace MiveNia.Module.NodusPayFabric.PayFabric
         private static List<NameValue> InitDocumentHeader(SalesDocument sd)
         {
             var customer = LoadCustomer(sd.Vals.Customer_Num); 
-            bool exempt = string.IsNullOrEmpty(customer.Vals.Tax_Exempt_1) && string.IsNullOrEmpty(customer.Vals.Tax_Exempt_1);
+            bool exempt = !(string.IsNullOrEmpty(customer.Vals.Tax_Exempt_1) && string.IsNullOrEmpty(customer.Vals.Tax_Exempt_2));
 
             var docHeaders = new List<NameValue>
             {
@@ -116,8 +117,8 @@ namespace MiveNia.Module.NodusPayFabric.PayFabric
                 new NameValue{ Name=  "PONumber", Value= sd.Vals.Customer_PO_Num },
             };
             docHeaders.Add(new NameValue { Name = "TaxExempt", Value = exempt ? "Y" : "N" });
-            docHeaders.Add(new NameValue { Name = "TaxAmount", Value = sd.Vals.Tax.ToString("0.00") });
-            docHeaders.Add(new NameValue { Name = "DiscountAmount", Value = sd.Vals.Discount.ToString("0.00") });
+            docHeaders.Add(new NameValue { Name = "TaxAmount", Value = sd.Vals.Tax.ToString("0.00", CultureInfo.InvariantCulture) });
+            docHeaders.Add(new NameValue { Name = "DiscountAmount", Value = sd.Vals.Discount.ToString("0.00", CultureInfo.InvariantCulture) });
             docHeaders.Add(new NameValue { Name = "DutyAmount", Value = "0.00" });
             docHeaders.Add(new NameValue { Name = "FreightAmount", Value = "0.00" });
             docHeaders.Add(new NameValue { Name = "HandlingAmount", Value = "0.00" });

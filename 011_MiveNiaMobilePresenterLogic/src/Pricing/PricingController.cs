@@ -279,9 +279,13 @@ namespace MiveNia.Mobile.PresenterLogic.Pricing
                     Price = listPrice
                 })).ToList();
 
-                // First throws InvalidOperationException when every helper returned an empty
-                // sequence.
-                var priceForMethod = allPricesWithType.OrderBy(x => x.Price).First();
+                // Null prices are skipped; when no helper returned a price, the request is flagged
+                // as failed.
+                var priceForMethod = allPricesWithType.Where(x => x.Price.HasValue).OrderBy(x => x.Price).FirstOrDefault();
+                if (priceForMethod == null)
+                {
+                    return new PriceInfo(0.0M, true, ResourceMessages.FailedToFindAPriceFor + " " + args.ItemNum);
+                }
 
                 price = priceForMethod.Price;
                 priceSource = PricingHelpers.Find(helper => helper.GetType() == priceForMethod.PricingHelperType)?.PriceSource;
@@ -296,7 +300,11 @@ namespace MiveNia.Mobile.PresenterLogic.Pricing
 
                 // With descending order, null prices sort last, so any real price is chosen ahead
                 // of them.
-                var priceForMethod = allPricesWithType.OrderByDescending(x => x.Price).First();
+                var priceForMethod = allPricesWithType.OrderByDescending(x => x.Price).FirstOrDefault();
+                if (priceForMethod == null)
+                {
+                    return new PriceInfo(0.0M, true, ResourceMessages.FailedToFindAPriceFor + " " + args.ItemNum);
+                }
 
                 price = priceForMethod.Price;
                 priceSource = PricingHelpers.Find(helper => helper.GetType() == priceForMethod.PricingHelperType)?.PriceSource;

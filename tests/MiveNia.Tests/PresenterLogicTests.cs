@@ -52,8 +52,8 @@ namespace MiveNia.Tests
                 helper.GetPrices(new PricingArgs(itemNum: "HW-1001", currency: "USD", uOfM: "Each", qty: qty, priceLevel: level)).ToArray();
 
             Assert.Equal(new decimal?[] { 110.50m }, price("WHOLESALE", 5));
-            // Past the tier the asked-for level has no row, and no other level is tried.
-            Assert.Empty(price("WHOLESALE", 12));
+            // Past the tier the asked-for level has no row, so the item's own level (RETAIL) is used.
+            Assert.Equal(new decimal?[] { 129.99m }, price("WHOLESALE", 12));
             // Without a level the item's own (RETAIL) is used; a zero quantity counts as one.
             Assert.Equal(new decimal?[] { 129.99m }, price(null, 0));
         }

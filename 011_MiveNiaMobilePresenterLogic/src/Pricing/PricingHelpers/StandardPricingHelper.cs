@@ -23,8 +23,8 @@ namespace MiveNia.Mobile.PresenterLogic.Pricing.PricingHelpers
             var customer = GetCustomerForPriceQuery(args);
             var itemMaster = GetItemMasterForPriceQuery(args);
 
-            // Null when no price level candidates exist; CalculatePrices then returns an empty
-            // sequence.
+            // Null when no price level candidate has matching rows; CalculatePrices then returns
+            // an empty sequence.
             var matchingPriceLevels = GetMatchingPriceLevels(args, customer, itemMaster);
 
             return CalculatePrices(args, matchingPriceLevels, itemMaster);
@@ -34,12 +34,11 @@ namespace MiveNia.Mobile.PresenterLogic.Pricing.PricingHelpers
 
         private ItemPriceList_List GetMatchingPriceLevels(PricingArgs args, Customer customer, ItemMaster itemMaster)
         {
-            // Select is lazy and FirstOrDefault stops after the first candidate. So only one
-            // price-list query runs, for the highest-priority level, even if that query returns no
-            // rows.
+            // Select is lazy and FirstOrDefault stops at the first candidate whose query returns
+            // rows. So lower-priority levels are queried only when the higher ones have no rows.
             return GetPossiblePriceLevels(args.PriceLevel, customer, itemMaster)
                 .Select(possiblePriceLevel => GetItemPriceListsForPriceLevel(args.ItemNum, args.Currency, args.UOfM, args.Qty, possiblePriceLevel))
-                .FirstOrDefault();
+                .FirstOrDefault(priceLists => priceLists.Any());
         }
 
         /// <summary>
@@ -222,8 +221,8 @@ namespace MiveNia.Mobile.PresenterLogic.Pricing.PricingHelpers
 
                     roundedUp = (System.Math.Floor(price / roundingMultiplier) * roundingMultiplier) + priceList.Vals.Rounding_Amount;
                     // Example with amount 0.99 and price 12.30: up = 12 + 0.99 = 12.99, down = 12
-                    // - 1 - 0.01 = 10.99.
-                    roundedDown = (System.Math.Floor(price / roundingMultiplier) * roundingMultiplier) - roundingMultiplier - (roundingMultiplier - priceList.Vals.Rounding_Amount);
+                    // - 0.01 = 11.99.
+                    roundedDown = (System.Math.Floor(price / roundingMultiplier) * roundingMultiplier) - (roundingMultiplier - priceList.Vals.Rounding_Amount);
 
                     // Keeps down at or below up by shifting the pair when the amount pushes up
                     // below down.

@@ -57,7 +57,7 @@ namespace MiveNia.Mobile.PresenterLogic.SaveHelpers
         }
         public string SendImageUdf(UserfieldValueDTO imageDto, int chunksize)
         {
-            var array = imageDto.Value as byte[];
+            var array = imageDto.Value as byte[] ?? new byte[0];
             var imageSize = array.Length;
             string sessionString = string.Empty;
             // The first chunk is never longer than the image, so an image smaller than one chunk

@@ -17,7 +17,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync
             _blockOffset = 0;
             _sessionKey = sessionKey;
 
-            using (var fs = File.OpenWrite(databasePath))
+            using (var fs = new FileStream(databasePath, FileMode.Create, FileAccess.Write))
             {
                 while (fs.Length < fileSize)
                 {

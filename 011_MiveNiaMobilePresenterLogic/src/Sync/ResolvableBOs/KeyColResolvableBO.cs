@@ -109,7 +109,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.ResolvableBOs
 			}
 			// Keys that differ only in letter case count as the same, so "ab1" against "AB1"
 			// fails.
-			var result = !NewKey.Equals(OldKey, StringComparison.OrdinalIgnoreCase);
+			var result = !string.IsNullOrEmpty(NewKey) && !NewKey.Equals(OldKey, StringComparison.OrdinalIgnoreCase);
 			message = result ? string.Format("{0} {1}", ResourceMessages.KeyGenerationSuccessful, NewKey) : string.Format("{0} {1} {2}", ResourceMessages.TheServerGeneratedTheSameKey, ReferenceBO.GetType().Name, ResourceMessages.Manually);
 			return result;
 		}

@@ -368,8 +368,8 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
 
 			try
 			{
-				// The offline flag is cleared only for the server lookup and set back after; if
-				// the lookup throws, it stays false.
+				// The offline flag is cleared only for the server lookup and set back after, also
+				// when the lookup throws.
 				App.IsOffline = false;
 				// The lookup matches the conflictable key and, when set, the non-conflictable key
 				// too, with system filters ignored so rows hidden from this user still count as
@@ -387,6 +387,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
 			}
 			catch (Exception)
 			{
+				App.IsOffline = true;
 				Console.WriteLine(" *** Failed to load server BOs. *** ");
 				throw;
 			}
@@ -477,13 +478,11 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
         protected virtual bool BOsHaveSameTimestamp(BOType local, BOType server, string dateColumnName)
 		{
 			var containsCol = local.ColumnNames.Contains(dateColumnName);
-			// These casts run before the column and DBNull checks below, so a missing or null
-			// Created On throws here.
-			Console.WriteLine("Local Created On: {0} ({1})", (DateTime)local[dateColumnName], ((DateTime)local[dateColumnName]).Ticks);
-			Console.WriteLine("Server Created On: {0} ({1})", (DateTime)server[dateColumnName], ((DateTime)server[dateColumnName]).Ticks);
-
-			if (containsCol && (server[dateColumnName] != DBNull.Value))
+			// The stamps are logged only after the column and DBNull checks have passed.
+			if (containsCol && (server[dateColumnName] != DBNull.Value) && (local[dateColumnName] != DBNull.Value))
 			{
+				Console.WriteLine("Local Created On: {0} ({1})", (DateTime)local[dateColumnName], ((DateTime)local[dateColumnName]).Ticks);
+				Console.WriteLine("Server Created On: {0} ({1})", (DateTime)server[dateColumnName], ((DateTime)server[dateColumnName]).Ticks);
 				return ((DateTime)local[dateColumnName])
 								.Equals((DateTime)server[dateColumnName]);
 			}
@@ -650,7 +649,10 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
         {
             // When Always_Take_Device_Image_UDFs is on, differing byte array values, such as
             // images, are ignored and the device value is kept.
-            return !local.Value.Equals(server.Value) &&
+            bool sameValue = (local.Value is byte[] && server.Value is byte[])
+                ? ((byte[])local.Value).SequenceEqual((byte[])server.Value)
+                : local.Value.Equals(server.Value);
+            return !sameValue &&
                      (local.Value.GetType().Name != "Byte[]" || !takeDeviceImage);
         }
 

@@ -78,9 +78,8 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
 
         protected override bool BOsHaveSameTimestamp(Prospect local, Prospect server, string dateColumnName)
         {
-            // A DBNull server stamp counts as different. The local stamp is cast without a check
-            // and throws if it is DBNull.
-            if (server[dateColumnName] != DBNull.Value)
+            // A DBNull server or local stamp counts as different.
+            if (server[dateColumnName] != DBNull.Value && local[dateColumnName] != DBNull.Value)
                 return RemoveSeconds((DateTime)local[dateColumnName]).Equals(RemoveSeconds((DateTime)server[dateColumnName]));
             else
                 return false;

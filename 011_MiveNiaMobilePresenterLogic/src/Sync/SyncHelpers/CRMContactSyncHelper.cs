@@ -140,7 +140,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
     {
       // A null server timestamp never counts as a match, so the two copies are treated as
       // different.
-      if (server[dateColumnName] != DBNull.Value)
+      if (server[dateColumnName] != DBNull.Value && local[dateColumnName] != DBNull.Value)
       {
         // Seconds are dropped before comparing, so 10:15:42 and 10:15:07 count as the same
         // timestamp.

@@ -70,9 +70,8 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
         protected override bool BOsHaveSameTimestamp(Interaction local, Interaction server, string dateColumnName)
         {
             // A DBNull server stamp counts as different, so the records are never treated as
-            // matching. The local value is cast without a check, so a DBNull local stamp throws
-            // here.
-            if (server[dateColumnName] != DBNull.Value)
+            // matching. A DBNull local stamp likewise counts as different.
+            if (server[dateColumnName] != DBNull.Value && local[dateColumnName] != DBNull.Value)
                 return RemoveSeconds((DateTime)local[dateColumnName]).Equals(RemoveSeconds((DateTime)server[dateColumnName]));
             else
                 return false;

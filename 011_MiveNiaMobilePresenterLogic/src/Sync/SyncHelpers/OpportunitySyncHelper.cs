@@ -117,7 +117,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
 		{
 			// Seconds are dropped before comparing, so 10:15:42 and 10:15:07 count as the same
 			// time. A null server value is never treated as a match.
-			if(server[dateColumnName] != DBNull.Value)
+			if(server[dateColumnName] != DBNull.Value && local[dateColumnName] != DBNull.Value)
 				return RemoveSeconds((DateTime)local[dateColumnName]).Equals(RemoveSeconds((DateTime)server[dateColumnName]));
 			return false;
 		}

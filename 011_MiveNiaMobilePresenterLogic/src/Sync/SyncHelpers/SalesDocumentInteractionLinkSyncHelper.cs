@@ -52,9 +52,8 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers
             }));
 
             
-            // Registered child types are SalesDocumentInteraction and its list, while the column
-            // pairs use SalesDocumentInteractionLink columns.
-            SyncController.BORelationships.Add(new SyncRelationship(typeof(SalesDocument), typeof(SalesDocumentInteraction), typeof(SalesDocumentInteraction_List), new List<SyncColumnRelationship>() { 
+            // Links also sync under their sales document by Sales_Doc_Num and Sales_Doc_Type.
+            SyncController.BORelationships.Add(new SyncRelationship(typeof(SalesDocument), typeof(SalesDocumentInteractionLink), typeof(SalesDocumentInteractionLink_List), new List<SyncColumnRelationship>() { 
                 new SyncColumnRelationship(SalesDocument.Cols.Sales_Doc_Num, SalesDocumentInteractionLink.Cols.Sales_Doc_Num, true),
                 new SyncColumnRelationship(SalesDocument.Cols.Sales_Doc_Type, SalesDocumentInteractionLink.Cols.Sales_Doc_Type, false)
             }));

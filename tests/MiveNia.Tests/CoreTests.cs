@@ -183,6 +183,20 @@ namespace MiveNia.Tests
             Assert.False(discount.HasChanged);
         }
 
+        // An empty number cell reads as zero; a markdown left empty shows its fallback column.
+        [Fact]
+        public void EmptyNumberCellReadsAsZeroAndMarkdownFallsBackToItsDefaultColumn()
+        {
+            var helper = new RecordHelper();
+            Assert.Equal(0, new IntegerEditDef(helper, "Quantity").Value);
+
+            var markdown = new DecimalEditDef(helper, "Markdown_Amount", decimals: 2) { DefaultIdentifierValue = "Funct_Markdown_Amount" };
+            Assert.Equal(0m, markdown.Value);
+
+            helper.Values["Funct_Markdown_Amount"] = "3";
+            Assert.Equal(3m, markdown.Value);
+        }
+
         private sealed class RecordHelper : BaseEditListHelper
         {
             public readonly Dictionary<string, object> Values = new Dictionary<string, object>();

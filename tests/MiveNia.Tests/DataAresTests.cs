@@ -5,6 +5,8 @@ using System.IO;
 using System.Linq;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
+using System.Threading.Tasks;
+using MiveNia.Core.Framework;
 using Xunit;
 
 namespace MiveNia.Tests
@@ -162,6 +164,48 @@ namespace MiveNia.Tests
                 Assert.Contains("Loyalty_Tier", c.ColumnNames);
                 Assert.Equal("Gold", c["Loyalty_Tier"]);
             }
+        }
+
+        private static DataFetcher Fetcher(Func<string, int, string> f)
+        {
+            return (ps, filter, sort, page, a, size, b, pos, c, chunk, d, cols, ign, e) => f(filter, pos);
+        }
+
+        private static string CustomerXml(string all, params string[] nums)
+        {
+            var l = new Customer_List();
+            foreach (var n in nums) { var c = l.AddNewChild(); c.Vals.Customer_Num = n; c.Vals.Customer_Name = "Name " + n; }
+            return l.Serialize(all == null ? "" : "All=\"" + all + "\"");
+        }
+
+        // A list pulled from the server: fewer rows than promised end the pull, and a row gone since is passed over on refresh.
+        [Fact]
+        public void PullerCopesWithRowsTheServerDoesNotSend()
+        {
+            bool wasOffline = App.IsOffline;
+            App.IsOffline = true;
+            try
+            {
+                // The first page says 3 rows exist but carries 1; every later page is empty.
+                var short_ = new DataPuller<Customer, Customer_List>(Fetcher((f, pos) => pos == 0 ? CustomerXml("3", "C1") : ""), false, true);
+                short_.RefreshData();
+                var t = Task.Run(() => short_.GetAt(1));
+                Assert.True(t.Wait(TimeSpan.FromSeconds(10)), "GetAt never returned");
+                Assert.True(string.IsNullOrEmpty(t.Result.Vals.Customer_Num));
+
+                bool reloaded = false;
+                var gone = new DataPuller<Customer, Customer_List>(Fetcher((f, pos) =>
+                {
+                    if (!reloaded) return CustomerXml("2", "C1", "C2");
+                    if (f.Contains("C2")) return CustomerXml(null, "C2").Replace("Name C2", "Renamed");
+                    return CustomerXml(null);   // C1 is gone on the server
+                }), false, true);
+                gone.RefreshData();
+                reloaded = true;
+                gone.RefreshData(true);
+                Assert.Equal("Renamed", gone.List[1].Vals.Customer_Name);
+            }
+            finally { App.IsOffline = wasOffline; }
         }
     }
 }

@@ -3,12 +3,16 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using MiveNia.Core.Attributes;
+using MiveNia.Core.Framework;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
+using MiveNia.Mobile.PresenterLogic.Favorites;
 using MiveNia.Mobile.PresenterLogic.Licensing;
+using MiveNia.Mobile.PresenterLogic.Loading;
 using MiveNia.Mobile.PresenterLogic.Misc;
+using MiveNia.Mobile.PresenterLogic.Misc.PayFabric;
 using MiveNia.Mobile.PresenterLogic.Pricing;
 using MiveNia.Mobile.PresenterLogic.Pricing.PricingHelpers;
 using MiveNia.Mobile.PresenterLogic.Sync.SyncHelpers;
@@ -56,6 +60,74 @@ namespace MiveNia.Tests
             Assert.Equal(new decimal?[] { 129.99m }, price("WHOLESALE", 12));
             // Without a level the item's own (RETAIL) is used; a zero quantity counts as one.
             Assert.Equal(new decimal?[] { 129.99m }, price(null, 0));
+        }
+
+        [Fact]
+        public void NearestAmountRoundingDownEndsJustBelowThePrice()
+        {
+            var wholesale = new ItemPriceList();
+            wholesale.Load(new SqlWhere(ItemPriceList.Cols.Item_Number, "=", "HW-1001").And(ItemPriceList.Cols.Price_Level, "=", "WHOLESALE"));
+            wholesale.Vals.UOfM_Price = 12.30m;
+            wholesale.Vals.Rounding_Amount = 0.99m;
+            wholesale.Vals.Round_How = (short)RoundingType.Nearest_Amount;
+            wholesale.Vals.Round_To = (short)RoundingPriceTo.Round_Down;
+            wholesale.Save();
+
+            var prices = new StandardPricingHelper().GetPrices(new PricingArgs(itemNum: "HW-1001", currency: "USD", uOfM: "Each", qty: 1, priceLevel: "WHOLESALE")).ToArray();
+
+            Assert.Equal(new decimal?[] { 11.99m }, prices);
+        }
+
+        // Job 11: a document opened offline shows its own lines, not those of another type's document of that number.
+        [Fact]
+        public void ADocumentLoadsOnlyItsOwnLines()
+        {
+            var quoteLine = new SalesLineItem();
+            quoteLine.Vals.Sales_Doc_Type = "QUOTE";
+            quoteLine.Vals.Sales_Doc_Num = "ORD1001";
+            quoteLine.Vals.Source = "Open";
+            quoteLine.Vals.Line_Num = 16384;
+            quoteLine.Vals.Item_Number = "OF-3001";
+            quoteLine.Save();
+
+            bool wasOffline = App.IsOffline;
+            App.IsOffline = true;
+            try
+            {
+                var doc = SalesDocumentLoadingHelper.LoadSalesDocument("ORD1001", "ORDER", "Open");
+                Assert.DoesNotContain("OF-3001", doc.SalesLineItems.Select(l => l.Vals.Item_Number.Trim()));
+                Assert.NotEmpty(doc.SalesLineItems);
+            }
+            finally { App.IsOffline = wasOffline; }
+        }
+
+        // Job 13: PayFabric's confirm address that starts with ResultStatus=true is an approval.
+        [Fact]
+        public void ConfirmAddressWithResultStatusFirstIsAnApproval()
+        {
+            var result = PayFabricWebViewUtils.ParseUrlForCompletion("https://pay.example.com/payment/confirm?ResultStatus=true&ResponseMsg=Approved");
+
+            Assert.True(result.IsDone);
+            Assert.True(result.Successful);
+        }
+
+        // Job 23: a sales batch favorite is still one after the favorites are saved and read back.
+        [Fact]
+        public void ASalesBatchFavoriteIsStillAFavoriteAfterARestart()
+        {
+            var saved = FavoritesController.Favorites;
+            try
+            {
+                var fav = new AlleViaFavorite(ViewTarget.SalesBatchList, true, "ORD-1001", "ORDER");
+                FavoritesController.Favorites = new List<Favorite> { fav };
+                var xml = FavoritesController.SerializeFavorites();
+
+                FavoritesController.Favorites = new List<Favorite>();
+                FavoritesController.DeserializeFavorites(xml);
+
+                Assert.True(FavoritesController.HasFavorite(fav));
+            }
+            finally { FavoritesController.Favorites = saved; }
         }
 
         [Module(Title = "Licensed Module", LicenseNames = new[] { "SUB_Test_Module" })]

@@ -77,11 +77,12 @@ namespace AlleViaServer
             };
             string selling = item["Selling_U_of_M"] as string;
             decimal cost = ValuationCost(item);
+            Func<string, object> qtyBase = unit => Db.Scalar("SELECT Qty_Base_UOfM FROM UofmScheduleDetail WHERE UOfM_Schedule = @p0 AND UOfM = @p1 AND Qty_Base_UOfM > 0 ORDER BY Seq_Number LIMIT 1",
+                item["UofM_Schedule"], unit);
             if (!string.IsNullOrWhiteSpace(selling))
             {
                 line["Unit_Of_Measure"] = line["Base_UofM"] = selling;
-                line["Qty_Base_UofM"] = Db.Scalar("SELECT Qty_Base_UOfM FROM UofmScheduleDetail WHERE UOfM_Schedule = @p0 AND UOfM = @p1 AND Qty_Base_UOfM > 0 ORDER BY Seq_Number LIMIT 1",
-                    item["UofM_Schedule"], selling) ?? throw new SoapFault("No unit of measure schedule detail found for " + selling + " in " + item["UofM_Schedule"] + ".");
+                line["Qty_Base_UofM"] = qtyBase(selling) ?? throw new SoapFault("No unit of measure schedule detail found for " + selling + " in " + item["UofM_Schedule"] + ".");
                 cost *= Convert.ToDecimal(line["Qty_Base_UofM"]);
             }
             else
@@ -91,7 +92,7 @@ namespace AlleViaServer
                 line["Qty_Base_UofM"] = 1m;
             }
             var picked = string.IsNullOrWhiteSpace(uom) || uom == (string)line["Unit_Of_Measure"] ? null
-                : Db.Scalar("SELECT Qty_Base_UOfM FROM UofmScheduleDetail WHERE UOfM_Schedule = @p0 AND UOfM = @p1 AND Qty_Base_UOfM > 0 ORDER BY Seq_Number LIMIT 1", item["UofM_Schedule"], uom);
+                : qtyBase(uom);
             if (picked != null)
             {
                 line["Unit_Of_Measure"] = uom;

@@ -76,14 +76,12 @@ namespace AlleViaServer
                 ["Item_Qty_Dec"] = item["Item_Qty_Dec"], ["Item_ID"] = item["Item_ID"], ["Standard_Cost"] = item["Standard_Cost"], ["Tax_Code"] = item["Tax_Code"],
             };
             string selling = item["Selling_U_of_M"] as string;
-            decimal cost = ValuationCost(item);
             Func<string, object> qtyBase = unit => Db.Scalar("SELECT Qty_Base_UOfM FROM UofmScheduleDetail WHERE UOfM_Schedule = @p0 AND UOfM = @p1 AND Qty_Base_UOfM > 0 ORDER BY Seq_Number LIMIT 1",
                 item["UofM_Schedule"], unit);
             if (!string.IsNullOrWhiteSpace(selling))
             {
                 line["Unit_Of_Measure"] = line["Base_UofM"] = selling;
                 line["Qty_Base_UofM"] = qtyBase(selling) ?? throw new SoapFault("No unit of measure schedule detail found for " + selling + " in " + item["UofM_Schedule"] + ".");
-                cost *= Convert.ToDecimal(line["Qty_Base_UofM"]);
             }
             else
             {
@@ -97,8 +95,8 @@ namespace AlleViaServer
             {
                 line["Unit_Of_Measure"] = uom;
                 line["Qty_Base_UofM"] = picked;
-                cost = ValuationCost(item) * Convert.ToDecimal(picked);
             }
+            decimal cost = ValuationCost(item) * Convert.ToDecimal(line["Qty_Base_UofM"]);
             line["Unit_Cost"] = cost;
             var stock = Db.Query("SELECT Allocated, Available, Backordered FROM InventoryByLoc WHERE Item_Number = @p0 AND Location = @p1", item["Item_Number"], d("Location_Code")).FirstOrDefault();
             line["Qty_Allocated"] = stock?["Allocated"];

@@ -360,7 +360,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync.SyncPresenters
 				
 				//Move database back to current if sync caused a failure after downloading it
 				//We need to be sure it exists at its original place
-				if (File.Exists(Synchronization.CurrentDataBasePath) && File.Exists(Synchronization.CurrentDataBasePath + ".temp"))
+				if (File.Exists(Synchronization.CurrentDataBasePath + ".temp"))
 				{
 					File.Delete(Synchronization.CurrentDataBasePath);
 					File.Move(Synchronization.CurrentDataBasePath + ".temp", Synchronization.CurrentDataBasePath);

@@ -112,7 +112,8 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
                 choices.Add(ResourceControls.No, GoToPreviousPage);
 
                 // Falls back to the prospect number when the prospect has no name.
-                var prospectName = string.IsNullOrWhiteSpace(SavedProspect.Vals.Prospect_Name) ?
+                var prospectName = SavedProspect == null ? string.Empty :
+                    string.IsNullOrWhiteSpace(SavedProspect.Vals.Prospect_Name) ?
                     SavedProspect.Vals.Prospect_Number :
                     SavedProspect.Vals.Prospect_Name;
 

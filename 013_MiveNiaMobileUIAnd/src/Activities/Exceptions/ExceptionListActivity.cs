@@ -19,12 +19,18 @@ namespace MiveNia.Mobile.UI.And.Activities.Exceptions
 			base.OnCreate (bundle);
 
             // The title comes from the fragment, so it must be created before Title is set.
-            _exceptionFrag = new ExceptionListFrag();
+            _exceptionFrag = SupportFragmentManager.FindFragmentById(_mainContents.Id) as ExceptionListFrag;
+            bool isNewFrag = _exceptionFrag == null;
+            if (isNewFrag)
+                _exceptionFrag = new ExceptionListFrag();
             Title = _exceptionFrag.Title;
 
-            var ft = SupportFragmentManager.BeginTransaction();
-            ft.Add(_mainContents.Id, _exceptionFrag);
-            ft.Commit();
+            if (isNewFrag)
+            {
+                var ft = SupportFragmentManager.BeginTransaction();
+                ft.Add(_mainContents.Id, _exceptionFrag);
+                ft.Commit();
+            }
 		}
     }
 }

@@ -33,12 +33,16 @@ namespace MiveNia.Mobile.UI.And.Activities.Web
 			// The menu is shown when the extra is absent.
 			_shouldShowMenu = Intent.GetBooleanExtra(SHOULD_SHOW_MENU_TAG, true);
 
-			_webFrag = new WebViewFrag();
+			// A recreated screen gets back the page the framework restored in its container.
+			_webFrag = SupportFragmentManager.FindFragmentById(_mainContents.Id) as WebViewFrag;
+			if (_webFrag == null)
+			{
+				_webFrag = new WebViewFrag();
+				var tx = SupportFragmentManager.BeginTransaction();
+				tx.Add(_mainContents.Id, _webFrag);
+				tx.Commit();
+			}
             _webFrag.RequestedUrl = url;
-
-			var tx = SupportFragmentManager.BeginTransaction();
-			tx.Add(_mainContents.Id, _webFrag);
-			tx.Commit();
 		}
 
 		/// <summary>

@@ -180,7 +180,14 @@ namespace MiveNia.Mobile.UI.And.Activities.Interactions
 					SavedInteraction.Vals.Contact_Person = SelectedContactPerson;
 
 				var helper = new InteractionSaveHelper (SavedInteraction);
-				var result = CreateInteraction(helper);
+				SaveResult result;
+				try {
+					result = CreateInteraction(helper);
+				}
+				catch (System.Exception ex) {
+					// A thrown save is shown like a failed one, so it does not vanish with the task.
+					result = SaveResult.GetResultForException(ex);
+				}
 				if (result.Succeeded) {
 					SetResult (Result.Ok);
 					RunOnUiThread(() => { 

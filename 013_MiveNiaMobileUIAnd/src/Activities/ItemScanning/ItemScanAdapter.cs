@@ -81,8 +81,9 @@ namespace MiveNia.Mobile.UI.And.Activities.ItemScanning
             // The scanned item itself handles focus loss and the editor action, so typed
             // quantities are written to whichever item the row now shows.
             holder.TxtItemQty.OnFocusChangeListener = scannedItemHolder;
-            holder.TxtItemQty.EditorAction -= scannedItemHolder.TxtItemQtyOnEditorAction;
-            holder.TxtItemQty.EditorAction += scannedItemHolder.TxtItemQtyOnEditorAction;
+            holder.TxtItemQty.EditorAction -= holder.QtyEditorAction;
+            holder.QtyEditorAction = scannedItemHolder.TxtItemQtyOnEditorAction;
+            holder.TxtItemQty.EditorAction += holder.QtyEditorAction;
 
             return convertView;
 
@@ -141,6 +142,7 @@ namespace MiveNia.Mobile.UI.And.Activities.ItemScanning
             public EditText TxtItemQty { get; set; }
             public Button BtnDec { get; set; }
             public Button BtnInc { get; set; }
+            public EventHandler<TextView.EditorActionEventArgs> QtyEditorAction { get; set; }
         }
 
         public class ButtonClickHolder : Java.Lang.Object

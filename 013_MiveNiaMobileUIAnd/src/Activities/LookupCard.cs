@@ -114,7 +114,7 @@ namespace MiveNia.Mobile.UI.And.Activities
             // the searches they start come from tabs that are not selected.
             if (sender == _selectedTab.Contents)
             {
-                CardTabs.Where(tab => tab != sender && IsTabSearchable(tab))
+                CardTabs.Where(tab => tab.Contents != sender && IsTabSearchable(tab))
                     .Select(tab => tab.Contents as BOListFrag).ToList().ForEach(frag =>
                     {
                         frag.SearchBar.Query = args.Query;

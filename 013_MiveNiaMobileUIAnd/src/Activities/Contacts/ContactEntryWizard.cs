@@ -317,7 +317,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Contacts
                 }
                 finally
                 {
-                    Loading = false;
+                    RunOnUiThread(() => Loading = false);
                 }
             });
         }

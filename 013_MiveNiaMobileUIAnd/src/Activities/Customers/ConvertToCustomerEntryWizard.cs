@@ -170,8 +170,8 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
                     // The page count is captured before the dialogs, so both the OK and cancel
                     // paths go back the same number of pages.
                     var count = NumberOfPagesToGoBack;
-                    Loading = false;
                     RunOnUiThread(() => {
+                        Loading = false;
                         // The new customer's ids go back to the prospect card, which opens them
                         // once the wizard closes.
                         var data = new Intent();
@@ -196,8 +196,8 @@ namespace MiveNia.Mobile.UI.And.Activities.Customers
                 }
                 else
                 {
-                    Loading = false;
                     RunOnUiThread(() => {
+                        Loading = false;
                         MessageBuilder.ShowOperationResultError(this, saveResult, supplementaryMessage: ResourceMessages.FailedToConvertProspectToACustomer);
                     });
                 }

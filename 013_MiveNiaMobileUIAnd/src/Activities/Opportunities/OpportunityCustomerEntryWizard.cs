@@ -141,9 +141,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 					saveResult = OperationResult.GetResultForException(ex);
 					MessageBroker.Instance.SendMessageTo<IUserInterfaceModule>(new UserInterfaceExceptionMessage(ex));
 				}
-				// Loading is set from the worker thread here, unlike the error dialog, which is
-				// posted to the UI thread.
-				Loading = false;
+				RunOnUiThread(() => Loading = false);
 
 				// A failed AddOpportunityCustomerLink and a thrown exception both end here;
 				// only failures show a message.

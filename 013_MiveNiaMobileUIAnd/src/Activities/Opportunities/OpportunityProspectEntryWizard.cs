@@ -139,8 +139,11 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
                 // Loading is cleared only on failure, so the error can be shown.
                 if (!saveResult.Succeeded)
                 {
-                    Loading = false;
-                    MessageBuilder.ShowOperationResultError(this, saveResult, ResourceMessages.FailedToSaveOpportunityProspectLink);
+                    RunOnUiThread(() =>
+                    {
+                        Loading = false;
+                        MessageBuilder.ShowOperationResultError(this, saveResult, ResourceMessages.FailedToSaveOpportunityProspectLink);
+                    });
                 }
                 else
                 {

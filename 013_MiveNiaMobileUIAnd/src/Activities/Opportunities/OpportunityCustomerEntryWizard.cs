@@ -60,15 +60,14 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 		}
 
 		/// <summary>
-		/// Only one page is ever added: the customer picker if no customer was passed, else the
-		/// opportunity picker if none was passed. If both were passed, no page is added and
-		/// GoToNextPage runs straight on.
+		/// A picker is added for each selection that was not passed, the customer's first. If both
+		/// were passed, no page is added and GoToNextPage runs straight on.
 		/// </summary>
 		protected override void LoadPages()
 		{
 			if (!SelectedCustomerExists)
 				AddPage(SelectCustomerPage);
-			else if (!SelectedOpportunityExists)
+			if (!SelectedOpportunityExists)
 				AddPage(SelectOpportunityPage);
 
 			GoToNextPage();

@@ -71,14 +71,14 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
         }
 
         /// <summary>
-        /// At most one selection page is added: with neither selection only the prospect page is
-        /// shown, with both none is, and GoToNextPage then runs straight to the end.
+        /// A selection page is added for each selection that is missing: with both set none is,
+        /// and GoToNextPage then runs straight to the end.
         /// </summary>
         protected override void LoadPages()
         {
             if (!SelectedProspectExists)
                 AddPage(SelectProspectPage);
-            else if (!SelectedOpportunityExists)
+            if (!SelectedOpportunityExists)
                 AddPage(SelectOpportunityPage);
 
             GoToNextPage();

@@ -28,6 +28,13 @@ namespace JavaLibraries.Jmdns
                 JavaClasses.Call(listener, "serviceAdded", "(Ljavax/jmdns/ServiceEvent;)V", new ServiceEvent(this, type, service.Name, null));
         }
 
+        [Register("removeServiceListener", "(Ljava/lang/String;Ljavax/jmdns/ServiceListener;)V", "")]
+        public void RemoveServiceListener(string type, object listener)
+        {
+            lock (_listeners)
+                _listeners.RemoveAll(l => SameType(l.Key, type) && Equals(l.Value, listener));
+        }
+
         [Register("requestServiceInfo", "(Ljava/lang/String;Ljava/lang/String;Z)V", "")]
         public void RequestServiceInfo(string type, string name, bool persistent)
         {

@@ -37,6 +37,14 @@ namespace MiveNia.Mobile.UI.And.Activities.Printing
             });
         }
 
+        /// <summary>
+        /// Stops listening, so the screen's handler hears of no more printers.
+        /// </summary>
+        public void Stop()
+        {
+            _jmdns?.RemoveServiceListener(IPP_SERVICE_TYPE, this);
+        }
+
         public void ServiceAdded(ServiceEvent e)
         {
             // The address comes with the resolution, which is asked for here.

@@ -95,6 +95,17 @@ namespace MiveNia.Mobile.UI.And.Activities.Printing
             LocalSettingsController.Remove("document");
         }
 
+        protected override void OnDestroy()
+        {
+            if (_pd != null)
+            {
+                _pd.ServiceAddedHandler -= ServiceAdded;
+                _pd.Stop();
+            }
+
+            base.OnDestroy();
+        }
+
         void OnItemSelected(object sender, SelectionFragValueSelectedEventArgs selectionFragValueSelectedEventArgs)
         {
             // Slashes are stripped from the selected description before it is passed to the

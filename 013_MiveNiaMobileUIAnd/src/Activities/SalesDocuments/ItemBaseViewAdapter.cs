@@ -132,8 +132,8 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 			if (LoadImages)
 			{
 				// The image counts as ready only when the task has completed and
-				// SetItemImage/SetCategoryImage has set TaskFinished. The fetch task is started
-				// without being awaited, so it can complete before the image is stored.
+				// SetItemImage/SetCategoryImage has set TaskFinished. The fetch task can
+				// complete without the image having been stored if the load fails.
 				if (holder != null && holder.ImageFetchTask != null && holder.ImageFetchTask.IsCompleted && holder.TaskFinished)
 				{
 					this.PopulateCellForFoundImage(cell, item, holder.AddEnabled);
@@ -319,9 +319,9 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 			var itemNum = GetItemNumForItem(item);
 			var holderNum = this.GetHolderNumForItem(item);
 
-			// The load runs on the default scheduler and isn't awaited, so the returned task
-			// completes before the image has loaded.
-			_factory.StartNew(async () =>
+			// The load runs on the default scheduler and is awaited, so the returned task
+			// completes only after the image load has finished.
+			await await _factory.StartNew(async () =>
 			{
 				try
 				{
@@ -367,7 +367,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 		{
 			var categoryID = this.GetHolderNumForItem(item);
 
-			_factory.StartNew(async () =>
+			await await _factory.StartNew(async () =>
 			{
 				try
 				{

@@ -526,8 +526,9 @@ namespace MiveNia.Data.Ares.ListContainers
             BusinessObj bo = this.GetAt(idx);
             foreach (BusinessColumn idcol in idcols)
             {
-                // Each identifier value is read and converted to a string; a null value throws.
-                ids.Add(bo.GetValue(idcol.Name, idcol.GetType()).ToString());
+                // Each identifier value is read and converted to a string; a null value of a
+                // reference-type column throws.
+                ids.Add(bo.GetValue(idcol.Name, idcol.ColumnType).ToString());
             }
 
             return ids.ToArray();

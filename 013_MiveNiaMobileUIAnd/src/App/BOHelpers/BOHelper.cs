@@ -141,7 +141,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
             {
                 // With no record loaded, each ID is an empty string, so Ids keeps one entry per ID
                 // column.
-                result.Add(_bo == null ? string.Empty : _bo.GetValue(c.Name, c.GetType()).ToString());
+                result.Add(_bo == null ? string.Empty : _bo.GetValue(c.Name, c.ColumnType).ToString());
             }
             return result.ToArray();
         }
@@ -361,6 +361,7 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
                 TriggerShowSaveResult(result);
                 if (!result.Succeeded)
                 {
+                    TriggerPostFresh();
                     return false;
                 }
 
@@ -435,9 +436,10 @@ namespace MiveNia.Mobile.UI.And.App.BOHelpers
 
         public virtual Task RollbackEditAsync()
         {
-            // After rollback BO and PreEditBO are the same instance, so later edits also change
-            // the baseline until SetCachedBO runs again.
+            // After rollback BO takes the snapshot and a fresh copy becomes the baseline, so later
+            // edits do not change it.
             BO = PreEditBO;
+            SetCachedBO();
 
             return Task.CompletedTask;
         }

@@ -14,6 +14,8 @@ namespace MiveNia.Mobile.UI.And.App
 	{
 		public static Dictionary<Tuple<string, SqlWhere>, object> DataPullers = new Dictionary<Tuple<string, SqlWhere>, object>();
 
+		private static WeakReference<Activity> lastActivity;
+
 		/// <summary>
 		/// Drops any cached puller for this type and filter, then builds and loads a fresh one.
 		/// </summary>
@@ -28,6 +30,7 @@ namespace MiveNia.Mobile.UI.And.App
 		public static DataPuller<T,U> GetDataPuller<T, U>(Tuple<DataFetcher, SqlWhere> dpDefinition, Activity a, string sortBy = null, bool refresh = false) where T : BusinessObj, new() 
 			where U : BusinessObjList<T>, new()
 		{
+			lastActivity = new WeakReference<Activity>(a);
 			var tuple = new Tuple<string, SqlWhere>(typeof(T).ToString(), dpDefinition.Item2);
 			if (!DataPullers.ContainsKey(tuple))
 			{
@@ -40,9 +43,14 @@ namespace MiveNia.Mobile.UI.And.App
 				// A null filter is passed as a null string instead of being serialized; the
 				// starting value 0 goes to Init unchanged.
 				dp.Init((object)dpDefinition.Item2 == null ? (string) null : dpDefinition.Item2.Serialize(), sortBy, 0);
-				// The error handler captures the first requesting activity and marshals to its UI
+				// The error handler uses the most recent requesting activity and marshals to its UI
 				// thread, since the message can arrive off the UI thread.
-				dp.MessageUpdate += (mt, mesg, ex) => a.RunOnUiThread(() => AndroidUtils.ShowNetworkingError(a));
+				dp.MessageUpdate += (mt, mesg, ex) =>
+				{
+					Activity current;
+					if (lastActivity != null && lastActivity.TryGetTarget(out current) && !current.IsFinishing)
+						current.RunOnUiThread(() => AndroidUtils.ShowNetworkingError(current));
+				};
 				dp.RefreshData(false);
 
 				// The key is checked again because the refresh above may already have cached a

@@ -32,7 +32,10 @@ namespace MiveNia.Mobile.UI.And.App.EntryWizard.Pages {
         /// </summary>
         public override void OnListItemClick(Android.Widget.ListView l, Android.Views.View v, int position, long id) {
             if (_enumCallback != null) {
-                _enumCallback(_values[position]);
+                var index = position - l.HeaderViewsCount;
+                if (index >= 0) {
+                    _enumCallback(_values[index]);
+                }
                 return;
             }
             

@@ -86,11 +86,15 @@ namespace MiveNia.Mobile.UI.And.App.EntryWizard.Pages {
         }
 
         /// <summary>
-        /// When a header view is added it takes list position 0, which moves the index into
-        /// _strings off by one.
+        /// When a header view is added it takes list position 0, so the header count is
+        /// subtracted to get the index into _strings.
         /// </summary>
         public override void OnListItemClick(ListView p0, View p1, int p2, long p3) {
-            _callback(_strings[p2]);
+            var index = p2 - p0.HeaderViewsCount;
+            if (index < 0) {
+                return;
+            }
+            _callback(_strings[index]);
         }
     }
 }

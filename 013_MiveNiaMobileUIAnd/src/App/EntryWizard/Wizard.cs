@@ -122,6 +122,21 @@ namespace MiveNia.Mobile.UI.And.App.EntryWizard
             base.OnSaveInstanceState(outState,outPersistentState);
         }
 
+        protected override void OnSaveInstanceState(Bundle outState)
+        {
+            // Page fragments are removed before saving for a recreation, so the framework does not
+            // restore fragments the wizard cannot reconnect; a wizard that only stops keeps its pages.
+            if (IsChangingConfigurations)
+            {
+                var transaction = SupportFragmentManager.BeginTransaction();
+                foreach (var fragment in SupportFragmentManager.Fragments)
+                    transaction.Remove(fragment);
+                transaction.Commit();
+            }
+
+            base.OnSaveInstanceState(outState);
+        }
+
         public void AddPage(WizardEntryPage page)
         {
             if (page != null)

@@ -37,6 +37,8 @@ namespace Android.App
         public Intent Intent { get; set; }
         public bool IsFinishing { get; private set; }
         public bool IsDestroyed { get; private set; }
+        /// <summary>Never here: no configuration change recreates an activity (stand-in only).</summary>
+        public virtual bool IsChangingConfigurations => false;
         public string Title { get; set; }
         public Application Application => Application.Context as Application;
         public override Context ApplicationContext => Application.Context;

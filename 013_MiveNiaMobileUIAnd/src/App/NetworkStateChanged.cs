@@ -32,6 +32,7 @@ namespace MiveNia.Mobile.UI.And.App
                 var l = AndroidUtils.GetCompatibilityList(context);
                 if (l.Contains(CompatibleFeature.OfflineMode))
                 {
+                    if (((NetworkInfo)intent.GetParcelableExtra("networkInfo")).IsAvailable) return;
                     new Core.Misc.MessageBuilder(ResourceMessages.NetworkConnectivityDropped,
                         ResourceMessages.NetworkConnectivityHasBeenLost,
                         context,

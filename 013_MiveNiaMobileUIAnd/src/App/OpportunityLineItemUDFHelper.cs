@@ -98,8 +98,8 @@ namespace MiveNia.Mobile.UI.And.App
                 return new Dictionary<string, UserfieldValueDTO>();
 
             // These are copies, so edits leave the cached values alone until they are committed.
-            // The line id field is left out here, compared case-sensitively.
-            return OpportunityLineItemUDFs[lineId].Where(udf => !udf.FieldName.Equals(LINE_ID_UDF_FIELD_NAME)).Select(udf => new UserfieldValueDTO() { FieldName = udf.FieldName, FieldType = udf.FieldType, FieldTypeSpecified = udf.FieldTypeSpecified, Value = udf.Value }).ToDictionary(udf => udf.FieldName);
+            // The line id field is left out here, matched ignoring case.
+            return OpportunityLineItemUDFs[lineId].Where(udf => !udf.FieldName.Equals(LINE_ID_UDF_FIELD_NAME, StringComparison.InvariantCultureIgnoreCase)).Select(udf => new UserfieldValueDTO() { FieldName = udf.FieldName, FieldType = udf.FieldType, FieldTypeSpecified = udf.FieldTypeSpecified, Value = udf.Value }).ToDictionary(udf => udf.FieldName);
         }
 
         public void CommitChangedUDFs(Int32 lineId, Dictionary<String, UserfieldValueDTO> changedUdfs)
@@ -136,7 +136,7 @@ namespace MiveNia.Mobile.UI.And.App
                 //If there arne't already changed udfs, then just add all of the udfs
 
                 //Get the line id value, and add it to the list
-                updatedUdfList.Add(OpportunityLineItemUDFs[lineId].First(udf => udf.FieldName.Equals(LINE_ID_UDF_FIELD_NAME)));
+                updatedUdfList.Add(OpportunityLineItemUDFs[lineId].First(udf => udf.FieldName.Equals(LINE_ID_UDF_FIELD_NAME, StringComparison.InvariantCultureIgnoreCase)));
 
                 ChangedOpportunityLineUDFs.Add(lineId, updatedUdfList);
             }

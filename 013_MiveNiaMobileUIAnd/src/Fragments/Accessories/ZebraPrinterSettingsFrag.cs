@@ -129,7 +129,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Accessories
             devInfoContainer.AddView(_printerMacAddress);
 
             //Add printer language row
-            _printerLanguage = new SettingsRowView(Activity, MiveNia.Mobile.Localization.Device.PCL.ResourceControls.Language, PrinterLanguage, () => FixPrinterLanguage());
+            _printerLanguage = new SettingsRowView(Activity, MiveNia.Mobile.Localization.Device.PCL.ResourceControls.Language, PrinterLanguage, () => new System.Threading.Thread(new System.Threading.ThreadStart(FixPrinterLanguage)).Start());
             _printerLanguage.SetPadding(paddingInDp, 0, paddingInDp, 0);
             devInfoContainer.AddView(_printerLanguage);
 
@@ -140,7 +140,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Accessories
             devInfoContainer.AddView(_printerWidth);
 
             //Add Media Type section
-            _printerMediaType = new SettingsRowView(Activity, MiveNia.Mobile.Localization.Device.PCL.ResourceControls.MediaType, MediaType, () => FixMediaType());
+            _printerMediaType = new SettingsRowView(Activity, MiveNia.Mobile.Localization.Device.PCL.ResourceControls.MediaType, MediaType, () => new System.Threading.Thread(new System.Threading.ThreadStart(FixMediaType)).Start());
             _printerMediaType.SetPadding(paddingInDp, 0, paddingInDp, 0);
             devInfoContainer.AddView(_printerMediaType);
 
@@ -182,7 +182,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Accessories
             if (ZebraPrinterOperations.TestExistingZebraConnection())
                 _connectedSuccessfully = true;
 
-            Activity.RunOnUiThread(UpdateLabels);
+            Activity?.RunOnUiThread(UpdateLabels);
         }
 
         void SyncLogo(object sender, EventArgs e)
@@ -200,7 +200,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Accessories
                 }
                 catch (Exception err)
                 {
-                    Activity.RunOnUiThread(()=>
+                    Activity?.RunOnUiThread(()=>
                         {
                             MessageBuilder.ShowMessage(ResourceControls.Error, string.Format(ResourceMessages.ConnectionFailedWithError, err.Message), Activity);
                         });
@@ -214,14 +214,14 @@ namespace MiveNia.Mobile.UI.And.Fragments.Accessories
                     // The logo is saved under the shared LOGO_FILE_NAME, which is where printing
                     // picks it up.
                     FileSystemController.WriteFile(ZebraPrinterSettings.LOGO_FILE_NAME, bitmapBytes);
-                    Activity.RunOnUiThread(()=>
+                    Activity?.RunOnUiThread(()=>
                         {
                             MessageBuilder.ShowMessage(ResourceControls.SuccessfullySyncedLogo, ResourceMessages.LogosWillPrintOnZebra, Activity);
                         });
                 }
                 else
                 {
-                    Activity.RunOnUiThread(()=>
+                    Activity?.RunOnUiThread(()=>
                         {
                             MessageBuilder.ShowMessage(ResourceControls.ErrorSyncingLogo, ResourceMessages.LogoNotSetUp, Activity);
                         });
@@ -581,8 +581,8 @@ namespace MiveNia.Mobile.UI.And.Fragments.Accessories
 
                 ZebraPrinterOperations.CloseConnection(connect.PrinterConnection);
                 ZebraPrinterSettings.SettingsVerificationCompleted = true;
-                SetConnectionProgress(false, string.Format(ResourceMessages.FinishedModifyingPrinterSetting, settingKv.Key));
-                UpdateLabels();
+                Activity?.RunOnUiThread(() => SetConnectionProgress(false, string.Format(ResourceMessages.FinishedModifyingPrinterSetting, settingKv.Key)));
+                Activity?.RunOnUiThread(UpdateLabels);
                 // The printer is read again after the change, so the labels show what the printer
                 // now reports rather than the value that was sent.
                 PrinterSerialSelected();
@@ -617,8 +617,8 @@ namespace MiveNia.Mobile.UI.And.Fragments.Accessories
                 GetPrinterSettings(connect);
                 ZebraPrinterOperations.CloseConnection(connect.PrinterConnection);
                 ZebraPrinterSettings.SettingsVerificationCompleted = true;
-                SetConnectionProgress(false, string.Format(ResourceMessages.FinishedModifyingPrinterSetting, settingKv.Key));
-                UpdateLabels();
+                Activity?.RunOnUiThread(() => SetConnectionProgress(false, string.Format(ResourceMessages.FinishedModifyingPrinterSetting, settingKv.Key)));
+                Activity?.RunOnUiThread(UpdateLabels);
                 PrinterSerialSelected();
             }
 
@@ -649,7 +649,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Accessories
                 ZebraPrinterOperations.UploadFontsIfRequired(Activity, connect.PrinterConnection);
 
                 ZebraPrinterOperations.CloseConnection(connect.PrinterConnection);
-                Activity.RunOnUiThread(() => 
+                Activity?.RunOnUiThread(() => 
                 {
                     _printerFontsInstalled.IsLoading = false;
                     ((SPFragmentActivity)Activity).Loading = false;
@@ -672,10 +672,10 @@ namespace MiveNia.Mobile.UI.And.Fragments.Accessories
                 ZebraPrinterOperations.CloseConnection(connect.PrinterConnection);
                 // The flag is cleared on the UI thread after the settings have been re-read.
                 ZebraPrinterSettings.SettingsVerificationCompleted = true;
-                Activity.RunOnUiThread(() => 
+                PrinterSerialSelected();
+                Activity?.RunOnUiThread(() => 
                 {
                     UpdateLabels();
-                    PrinterSerialSelected();
                     ZebraPrinterSettings.SettingsVerificationCompleted = false;
                     ((SPFragmentActivity)Activity).Loading = false;
                     _printerFontsInstalled.IsLoading = false;

@@ -391,7 +391,11 @@ namespace MiveNia.Mobile.UI.And.Fragments
             // effect.
             if (this.SearchQuery != string.Empty && this._listContainer != null && this._listContainer.Count == 1)
             {
-                var bo = (this.ListContainer as IDataPullerListContainer).NonGenericDataPuller.ListAsBusObjs.First();
+                var pullerContainer = this.ListContainer as IDataPullerListContainer;
+                if (pullerContainer == null)
+                    return false;
+
+                var bo = pullerContainer.NonGenericDataPuller.ListAsBusObjs.First();
                 // This is a case-insensitive, whole-value comparison against every column. For
                 // example, the query "abc" matches a column holding "ABC" but not one holding
                 // "abcd".
@@ -661,18 +665,26 @@ namespace MiveNia.Mobile.UI.And.Fragments
 
         private void ReturnSelectedIds(object sender, AdapterView.ItemClickEventArgs e)
         {
+            var count = this.HeaderViews == null ? 0 : this.HeaderViews.Count;
+            if (e.Position < count)
+                return;
+
             var intent = new Intent();
 
-            intent.PutExtra(IDS_KEY, this.ListContainer.GetRowIDs(e.Position));
+            intent.PutExtra(IDS_KEY, this.ListContainer.GetRowIDs(e.Position - count));
             this.Activity.SetResult(Result.Ok, intent);
             this.Activity.Finish();
         }
 
         private void ReturnSelectedFields(object sender, AdapterView.ItemClickEventArgs e)
         {
+            var count = this.HeaderViews == null ? 0 : this.HeaderViews.Count;
+            if (e.Position < count)
+                return;
+
             var data = new Intent();
 
-            this._returnFields.ForEach(field => data.PutExtra(field, this.ListContainer.GetRowData(e.Position, field)));
+            this._returnFields.ForEach(field => data.PutExtra(field, this.ListContainer.GetRowData(e.Position - count, field)));
 
             this.Activity.SetResult(Result.Ok, data);
             this.Activity.Finish();
@@ -680,8 +692,12 @@ namespace MiveNia.Mobile.UI.And.Fragments
 
         private void ReturnSelectedBO(object sender, AdapterView.ItemClickEventArgs e)
         {
+            var count = this.HeaderViews == null ? 0 : this.HeaderViews.Count;
+            if (e.Position < count)
+                return;
+
             var intent = new Intent();
-            intent.PutExtra(SELECTED_BO_TAG, this.ListContainer.GetBOData(e.Position));
+            intent.PutExtra(SELECTED_BO_TAG, this.ListContainer.GetBOData(e.Position - count));
 
             this.Activity.SetResult(Result.Ok, intent);
             this.Activity.Finish();

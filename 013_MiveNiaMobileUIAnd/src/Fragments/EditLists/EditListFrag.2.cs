@@ -112,9 +112,9 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists
 
         protected void HelperOnToast(object sender, ToastEventArgs args)
         {
-            // Unlike the other handlers, this one does not check Activity for null, so a toast
-            // raised after the fragment is detached would throw.
-            this.Activity.ShowToast(args.Message); 
+            // Like the other handlers, this one checks Activity for null, so a toast
+            // raised after the fragment is detached is skipped.
+            this.Activity?.ShowToast(args.Message); 
         }
 
         protected void HelperOnSetBusy(object sender, bool isBusy)

@@ -233,7 +233,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists.Holders
         {
             //The UI is not necessarily rendered yet (lists in particular)
             //This is meant to ask to open the calendar and only do so if the date is default and hence empty
-            if (Utils.IsDefaultDate(_def.Value))
+            if (_view != null && Utils.IsDefaultDate(_def.Value))
                 OnBtnDateClick(this, new EventArgs());
         }
     }

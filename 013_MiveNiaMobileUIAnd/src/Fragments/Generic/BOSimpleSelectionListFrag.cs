@@ -124,9 +124,9 @@ namespace MiveNia.Mobile.UI.And.Fragments.Generic
         private SelectionListAdapter CreateAdapter()
         {
             var inflater = LayoutInflater.From(this.Activity);
-            // Each row reads the description column too, so Reset must pass a description column
-            // whenever the list holds items.
-            return new SelectionListAdapter(inflater, _busObjList?.Select(bo => bo[_valueColumnName].ToString()).ToList(), _busObjList?.Select(bo => bo[_descriptionColumnName].ToString()).ToList(), _displayType);
+            // Each row reads the description column too when one is set; otherwise the description
+            // is empty.
+            return new SelectionListAdapter(inflater, _busObjList?.Select(bo => bo[_valueColumnName].ToString()).ToList(), _busObjList?.Select(bo => _descriptionColumnName == null ? string.Empty : bo[_descriptionColumnName].ToString()).ToList(), _displayType);
         }
 
         private void ListViewOnItemClick(object sender, AdapterView.ItemClickEventArgs itemClickEventArgs)

@@ -58,6 +58,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Generic
         {
             _noteColumn = notecol;
             _hasPermissionToAddNotes = hasPermissionToAddNotes;
+            this.RetainInstance = true;
         }
 
         /// <summary>

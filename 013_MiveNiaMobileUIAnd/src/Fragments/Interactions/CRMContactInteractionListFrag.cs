@@ -223,12 +223,17 @@ namespace MiveNia.Mobile.UI.And.Fragments.Interactions
             _headerLayout.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
             Button interactionButton = BackgroundColorButton.GetButton(Activity, ResourceControls.AddInteraction, AddInteraction, null, 62);
             _headerLayout.AddView(interactionButton);
+            _headerLayout.Visibility = CanCreateInteractions ? ViewStates.Visible : ViewStates.Gone;
 
             return _headerLayout;
         }
 
         private void AddInteraction(object sender, EventArgs args)
         {
+            if (!CanCreateInteractions)
+            {
+                return;
+            }
             // No edits start while a sync runs; the host handles the actual entry screen through
             // the event.
             if (PresenterLogic.MobileService.IsSyncing)

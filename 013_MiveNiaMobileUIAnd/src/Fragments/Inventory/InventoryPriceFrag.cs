@@ -28,11 +28,10 @@ namespace MiveNia.Mobile.UI.And.Fragments.Inventory
         protected override List<BusinessColumn> IdCols => new List<BusinessColumn> { GPItemPrice.Cols.Item_Number };
         public override BOSummaryView.PropViewType ExtraPropType => BOSummaryView.PropViewType.PR;
 
-        public override void OnSaveInstanceState(Bundle outState)
+        public override void OnActivityCreated(Bundle bundle)
         {
-            // Header views are added here after base save, so every save adds another header and
-            // divider.
-            base.OnSaveInstanceState(outState);
+            // Header views are added once, after the base has made the header for the new view.
+            base.OnActivityCreated(bundle);
             Header.AddView(HeaderView());
             Header.AddView(new DividerView(Activity));
         }

@@ -58,9 +58,9 @@ namespace MiveNia.Mobile.UI.And.Fragments.Resolution
 				holder = (ColValueSelectionListFrag.ViewHolder)view.Tag;
 			}
 
-			// ToString is called on both values, so a null local or remote value would throw while
-			// drawing the row.
-			holder.Choice.Text = position == 0 ? _column.LocalValue.ToString() : _column.RemoteValue.ToString();
+			// ToString is called on both values; a null local or remote value is shown as empty text
+			// in the row.
+			holder.Choice.Text = (position == 0 ? _column.LocalValue?.ToString() : _column.RemoteValue?.ToString()) ?? "";
 			holder.MarkChoice.Text = position == 0 ? $"{ResourceStrings.Local} :" : $"{ResourceStrings.Server} :";
 
 			return view;

@@ -1667,7 +1667,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
 						// A scanned item already on the document raises the quantity of its first
 						// matching line instead of adding a line; several scans of one item add
 						// their quantities together.
-						var existingSalesLines = _helper.BO.SalesLineItems.Where(exLine =>
+						var existingSalesLines = _helper.BO.GetNonDeletedLines().Where(exLine =>
 						                                                         exLine.Vals.Item_Number
 						                                                         == im.Vals.Item_Number).ToList();
 

@@ -332,8 +332,8 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
                 return;
             }
 
-            // Any action other than void, capture or credit returns at the default case after
-            // Loading was set and before the finally block.
+            // Any action other than void, capture or credit returns at the default case, which
+            // clears Loading itself because it returns before the finally block.
             this.Loading = true;
             var shouldShowPrompt = true;
             var message = String.Empty;
@@ -350,6 +350,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
                     title = ResourceStrings.ENUM_CREDIT;
                     break;
                 default:
+                    this.Loading = false;
                     return;
             }
 

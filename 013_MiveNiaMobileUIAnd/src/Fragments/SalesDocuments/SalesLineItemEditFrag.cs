@@ -308,7 +308,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
         /// <summary>
         /// Resolution order: an exact single item master match wins, then a matrix parent number,
         /// then the lookup screen if performSearch is set, otherwise the text is stored as a
-        /// non-inventory item number. Every branch clears Loading except when an exception is
+        /// non-inventory item number. Every branch clears Loading, including when an exception is
         /// thrown.
         /// </summary>
         async Task SearchSelectionActionAsync(string potentialItemNumber, bool performSearch = false)
@@ -364,6 +364,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
             }
             catch (Exception ex)
             {
+                Loading = false;
                 MessageBuilder.ShowException(Activity, ex, ResourceMessages.ErrorWhileSelectingAnItemNumber);
             }
             finally
@@ -426,6 +427,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
             }
             catch (Exception ex)
             {
+                Loading = false;
                 MessageBuilder.ShowException(Activity, ex, ResourceMessages.ErrorWhileSelectingAnItemNumber);
             }
             finally

@@ -210,7 +210,7 @@ namespace MiveNia.Mobile.UI.And.Fragments
             // picked up later by PostRefresh through DidRefreshData.
             if (this.ListContainer != null && this.ListContainer.RefreshDataTask != null)
             {
-                if (this.ListContainer.RefreshDataTask.IsCompleted)
+                if (this.ListContainer.RefreshDataTask.IsCompleted && !this.ListContainer.RefreshDataTask.IsFaulted)
                 {
                     this.RecreateAdapter();
                     this.Loading = false;

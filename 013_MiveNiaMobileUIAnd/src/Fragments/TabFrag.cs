@@ -137,7 +137,7 @@ namespace MiveNia.Mobile.UI.And.Fragments
             {
                 // If the refresh has already finished before the view was created, fill right
                 // away, because the post-refresh event will not fire again.
-                if (_helper.RefreshTask.IsCompleted &&
+                if (_helper.RefreshTask.IsCompleted && !_helper.RefreshTask.IsFaulted &&
                     (_helper.SecondaryLookupTask == null || _helper.SecondaryLookupTask.IsCompleted))
                 {
                     FillContents();

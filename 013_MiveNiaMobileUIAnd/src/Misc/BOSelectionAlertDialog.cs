@@ -29,7 +29,8 @@ namespace MiveNia.Mobile.UI.And.Misc
                 else
                     args.SetResult(args.BusinessObjects[e.Which]);
             });
-            alert.Show();
+            var dialog = alert.Show();
+            dialog.CancelEvent += (sender, e) => args.SetResult(null);
         }
 
         public static Task<BusinessObj> PresentBOSelectionAlertDialog(Activity context, string title,
@@ -44,7 +45,7 @@ namespace MiveNia.Mobile.UI.And.Misc
                 ShowBOSelectionAlertDialog(context, args);
             });
 
-            // The task completes only when an item is tapped.
+            // The task completes when an item is tapped or the dialog is cancelled.
             return args.Result.Task;
         }
     }

@@ -171,7 +171,7 @@ namespace MiveNia.Mobile.UI.And.Views
 
 		void ChooseConnection (object sender, EventArgs e)
 		{
-			if (IsOfflineConnection)
+			if (IsOfflineConnection || !_buttons.Enabled)
 				return;
 
 			var alert = new AlertDialog.Builder (_chooseConnection.Context);
@@ -187,7 +187,7 @@ namespace MiveNia.Mobile.UI.And.Views
 
 		void OnShowServerOptionsPrompt (object sender, EventArgs e)
 		{
-			if (IsOfflineConnection)
+			if (IsOfflineConnection || !_buttons.Enabled)
 				return;
 
 			ShowServerOptionsPrompt();
@@ -269,6 +269,8 @@ namespace MiveNia.Mobile.UI.And.Views
 			var alpha = enabled ? 1f : .5f;
 
 			_buttons.Enabled = enabled;
+			_chooseConnection.Enabled = enabled;
+			_editConnection.Enabled = enabled;
 			_buttons.Alpha = alpha;
 		}
 	}

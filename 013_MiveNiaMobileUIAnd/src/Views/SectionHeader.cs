@@ -94,6 +94,7 @@ namespace MiveNia.Mobile.UI.And.Views
          {
             Id = AndroidUtils.GetViewId()
          };
+         handle.SetImageResource(IMG_EXCLAPSE);
          handle.SetPadding(padding, padding, padding, 0);
          var handleParams = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
          handleParams.AddRule(alignment);

@@ -56,6 +56,7 @@ namespace MiveNia.Mobile.UI.And.Views
             _headerID = headerID;
             _itemHolderID = itemHolderID;
             _resizeMode = resizeMode;
+            _colCountCalculated = resizeMode != ResizeMode.VaryCount;
 
             var protoView = inflater.Inflate(rowLayoutID, null);
             if (protoView == null)
@@ -219,8 +220,9 @@ namespace MiveNia.Mobile.UI.And.Views
 
         private void SetupRow(View convertView, int viewsToDraw, int realPosition)
         {
-            // Cells are not built or bound until the column count has been measured, so rows first
-            // come back empty and are filled after NotifyDataSetChanged in OnGlobalLayout.
+            // With ResizeMode.VaryCount, cells are not built or bound until the column count has
+            // been measured, so rows first come back empty and are filled after
+            // NotifyDataSetChanged in OnGlobalLayout.
             if (!_colCountCalculated) return;
 
             var rowHolder = GetRowViewHolder(convertView);

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Android.Graphics;
 using Android.Text;
 using MiveNia.Mobile.UI.And.Misc;
@@ -164,6 +165,8 @@ namespace MiveNia.Mobile.UI.And.Views
                 }
                 else if (IsEditable)
                 {
+                    if (_editValueTb.Visibility != ViewStates.Visible)
+                        _editValueTb.Text = new string(_valueView.Text.TakeWhile(char.IsDigit).ToArray());
                     _editValueTb.Visibility = ViewStates.Visible;
                     _pb.Visibility = ViewStates.Gone;
                     _valueView.Visibility = ViewStates.Gone;

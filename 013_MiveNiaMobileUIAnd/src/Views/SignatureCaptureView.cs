@@ -41,7 +41,7 @@ namespace MiveNia.Mobile.UI.And.Views
             _bitmap = Bitmap.CreateBitmap(w, h, Bitmap.Config.Argb8888);
             _canvas = new Canvas(_bitmap);
             if(_existingImage != null
-            && (_canvas.Width != _existingImage.Width && _canvas.Height != _existingImage.Height))
+            && (_canvas.Width != _existingImage.Width || _canvas.Height != _existingImage.Height))
             {
                 var outBitmap = Bitmap.CreateScaledBitmap(_existingImage, _canvas.Width, _canvas.Height, true);
                 // The passed-in bitmap is recycled here, so the caller must not use it afterwards.

@@ -249,12 +249,7 @@ namespace MiveNia.Mobile.UI.And.Activities
 
 					SelectTab(tab);
 
-					// If the load wrapped an inner task, that inner task's exception is checked
-					// too. Reading Result can block until the outer task completes.
 					var aex = tab.LoadTask.Exception;
-
-					if (aex == null && tab.LoadTask is Task<Task>)
-						aex = ((Task<Task>)tab.LoadTask).Result.Exception;
 
 					if (aex != null)
 					{

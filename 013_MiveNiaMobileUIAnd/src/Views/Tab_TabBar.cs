@@ -129,10 +129,10 @@ namespace MiveNia.Mobile.UI.And.Views
 		{
 			if (LoadAction != null)
 			{
-				// StartNew with a Func<Task> yields a Task<Task>, so LoadTask completes when
-				// LoadAction returns its task, not when that task finishes.
+				// StartNew with a Func<Task> yields a Task<Task>; unwrapping it makes LoadTask
+				// complete when the task returned by LoadAction finishes.
 				LoadTask = Task.Factory.StartNew(LoadAction, source.Token,
-					TaskCreationOptions.LongRunning, scheduler);
+					TaskCreationOptions.LongRunning, scheduler).Unwrap();
 			}
 			else
 			{

@@ -25,6 +25,19 @@ namespace MiveNia.Tests
         }
 
         [Fact]
+        public void ContactEditCancelledTwiceKeepsTheOriginal()
+        {
+            // Ruth Alden's card: a new e-mail typed in its properties and accepted, then back and
+            // No (not saved); the same once more: the card shows the e-mail it had.
+            var edit = "menu Menu\nitem 1\ntap PROPERTIES\ntype txtValue ruth@example.com\nmenu Accept\nback\ntap No\n";
+            var screens = StartTests.Screens("tap Sign in\nitem 1\nitem 5\n" + edit + edit + "quit\n");
+
+            var last = screens.Last();
+            Assert.StartsWith("== ContactCard \"Ruth Alden\"", last);
+            Assert.Contains("CaptionLabel \"ruth@aldenhardware.example.com\"", last);
+        }
+
+        [Fact]
         public void CustomerInteractionIsCreatedAndOpens()
         {
             // Customers, Alden, its Interactions tab: a new one with Ruth Alden, saved without a

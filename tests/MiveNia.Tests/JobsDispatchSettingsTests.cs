@@ -79,6 +79,8 @@ namespace MiveNia.Tests
             var reopened = screens[screens.Length - 7];
             Assert.StartsWith("== SettingsEditActivity", reopened);
             Assert.Contains("CheckBox #checkbox (checked)", reopened);
+            // Tapped, the print width's edit box holds the stored width (the default, 374).
+            Assert.Contains("EditText \"374\"", screens[screens.Length - 2]);
             Assert.StartsWith("== AccessorySettingsActivity \"Zebra printer\"", screens.Last());
             Assert.Contains("Print width", screens.Last());
             Assert.Contains("EditText \"576\"", screens.Last());

@@ -37,13 +37,17 @@ namespace MiveNia.Tests
         public void ScannedBarcodeFindsTheItemAndAddsItToTheSalesDocument()
         {
             // ORD1001 (row 3 of the sales documents); the scanner reads the work light's UPC twice.
-            var screens = StartTests.Screens("tap Sign in\nitem 7\nitem 3\nscan 012345678929\ntap Enable editing\nscan 012345678929\ntap Price and add\nquit\n");
+            // Then the bit set's line (HW-1002) is deleted and its UPC read once.
+            var screens = StartTests.Screens("tap Sign in\nitem 7\nitem 3\nscan 012345678929\ntap Enable editing\nscan 012345678929\ntap Price and add\n" +
+                "item 8\ntap Delete\ntap Yes\nscan 012345678912\ntap Price and add\nquit\n");
 
             Assert.Contains("-- dialog \"Item scanned\"", screens[5]);
             Assert.StartsWith("== ItemScanActivity", screens[6]);
             Assert.Contains("#0 HW-2001 | 1", screens[6]);
             Assert.Contains("#0 HW-2001 | 2", screens[7]);
             Assert.Contains("HW-2001 | 119.90 | LED work light 40W", screens[8]);
+            // The scanned bit set is a line of its own, not added to the deleted one.
+            Assert.Contains("HW-1002 | 24.50 | Drill bit set, 20 pieces\n | 1 Each @ 24.50", screens[13]);
         }
     }
 }

@@ -111,7 +111,7 @@ namespace MiveNia.Mobile.UI.And.Activities
         {
             try
             {
-                await Unwrap(_selectedTab.LoadTask);
+                await (_selectedTab.LoadTask ?? Task.CompletedTask);
 
                 // The tab that found no object has closed the card already.
                 if (_helper.NonGenericBO == null)
@@ -134,11 +134,6 @@ namespace MiveNia.Mobile.UI.And.Activities
             {
                 RunOnUiThread(() => MessageBuilder.ShowException(this, ex, ResourceMessages.TabHostRefreshError));
             }
-        }
-
-        private static Task Unwrap(Task loadTask)
-        {
-            return (loadTask as Task<Task>)?.Unwrap() ?? loadTask ?? Task.CompletedTask;
         }
 
         protected override void OnSaveInstanceState(Bundle outState)

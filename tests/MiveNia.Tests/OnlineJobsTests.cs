@@ -22,7 +22,7 @@ using Xunit;
 namespace MiveNia.Tests
 {
     /// <summary>
-    /// The online-only jobs (issue 24) against the server replacement, through the app's own code as
+    /// The online-only jobs against the server replacement, through the app's own code as
     /// the screens call it. The server's licence refuses, so each test sets the licensed modules itself.
     /// </summary>
     public class OnlineJobsTests : IDisposable

@@ -49,7 +49,7 @@ namespace MiveNia.Tests
             return File.Exists(file) ? File.ReadAllText(file) : null;
         }
 
-        // Job 15: a document's label is laid out, checked against the printer and sent to it.
+        // A document's label is laid out, checked against the printer and sent to it.
         [Fact]
         public void PrintingSendsTheGeneratedLabelToTheSavedPrinter()
         {
@@ -131,7 +131,7 @@ namespace MiveNia.Tests
             Assert.Throws<Exception>(() => new CustomFooter("^FO10,{height}^FS", 500, 576));
         }
 
-        // Job 24: at app start the scanners connect; a barcode read by either reaches the app.
+        // At app start the scanners connect; a barcode read by either reaches the app.
         [Fact]
         public void ScansFromTheSocketMobileScannerAndDataWedgeReachTheApp()
         {
@@ -163,7 +163,7 @@ namespace MiveNia.Tests
             }
         }
 
-        // Job 13: a swiped card reaches the app parsed; a failed read does not.
+        // A swiped card reaches the app parsed; a failed read does not.
         [Fact]
         public void SwipedCardReachesTheAppParsedAndAFailedReadDoesNot()
         {

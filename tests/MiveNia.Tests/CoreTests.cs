@@ -23,7 +23,7 @@ namespace MiveNia.Tests
             return Dialog.Showing.OfType<AlertDialog>().Last(d => d.Context == context);
         }
 
-        // Job 23: a setting is written to the settings file and read back by a new store.
+        // A setting is written to the settings file and read back by a new store.
         [Fact]
         public void SettingsPutReadBackAndRemove()
         {
@@ -60,7 +60,7 @@ namespace MiveNia.Tests
             Assert.Same(fallback, LocalSettingsController.GetObject<LoginInfo>(NewKey(), fallback));
         }
 
-        // Job 22: a stored exception is listed and kept in settings with its type and time.
+        // A stored exception is listed and kept in settings with its type and time.
         [Fact]
         public void StoredExceptionIsListedAndKept()
         {
@@ -154,7 +154,7 @@ namespace MiveNia.Tests
             Assert.Equal(new[] { "no" }, pressed);
         }
 
-        // Job 26: a number field takes typed text into the record's column.
+        // A number field takes typed text into the record's column.
         [Fact]
         public void IntegerFieldTakesTypedText()
         {

@@ -49,7 +49,7 @@ namespace MiveNia.Tests
             }
         }
 
-        // Job 18: an opportunity lists each linked prospect and customer once, and the interactions of its contacts.
+        // An opportunity lists each linked prospect and customer once, and the interactions of its contacts.
         [Fact]
         public void AnOpportunityListsItsLinksOnceAndItsContactsInteractions()
         {

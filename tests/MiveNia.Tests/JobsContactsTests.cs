@@ -4,7 +4,7 @@ using Xunit;
 namespace MiveNia.Tests
 {
     /// <summary>
-    /// Jobs 9 and 19 on the demo database, driven through the phone: a contact looked up, edited
+    /// Contact jobs on the demo database, driven through the phone: a contact looked up, edited
     /// and saved, and an interaction created for a customer and opened again.
     /// </summary>
     public class JobsContactsTests

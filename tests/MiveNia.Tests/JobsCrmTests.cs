@@ -5,7 +5,7 @@ using Xunit;
 namespace MiveNia.Tests
 {
     /// <summary>
-    /// Prospects and opportunities (jobs 17 and 18) on the phone, from the demo login.
+    /// Prospects and opportunities on the phone, from the demo login.
     /// </summary>
     public class JobsCrmTests
     {

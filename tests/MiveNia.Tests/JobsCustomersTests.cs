@@ -3,7 +3,7 @@ using Xunit;
 namespace MiveNia.Tests
 {
     /// <summary>
-    /// Jobs 7, 8 and 26 on the demo database, driven through the phone: the customer list, search
+    /// Customer jobs on the demo database, driven through the phone: the customer list, search
     /// and card with its tabs; creating and editing a customer; editing a customer's user-defined
     /// fields through its properties edit list.
     /// </summary>

@@ -6,7 +6,7 @@ using Xunit;
 namespace MiveNia.Tests
 {
     /// <summary>
-    /// Jobs 20 to 23 on the phone, offline on the demo database: dispatch, fulfillment (online only),
+    /// Dispatch and settings jobs on the phone, offline on the demo database: dispatch, fulfillment (online only),
     /// stored exceptions and settings. The rows of the main menu and of the slide menu are looked up on the menu first.
     /// </summary>
     public class JobsDispatchSettingsTests

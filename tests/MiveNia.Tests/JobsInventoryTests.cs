@@ -3,7 +3,7 @@ using Xunit;
 namespace MiveNia.Tests
 {
     /// <summary>
-    /// Jobs 10 and 24 on the demo database, driven through the phone: the item lookup and the
+    /// Inventory jobs on the demo database, driven through the phone: the item lookup and the
     /// item card's tabs and a barcode read by the Socket Mobile scanner.
     /// </summary>
     public class JobsInventoryTests

@@ -8,7 +8,7 @@ using Xunit;
 namespace MiveNia.Tests
 {
     /// <summary>
-    /// Jobs 13, 14 and 15 on the demo database, driven through the phone: payments, a signature
+    /// Payment and printing jobs on the demo database, driven through the phone: payments, a signature
     /// and printouts of sales documents, mostly ORD1002 (the first row of the sales documents).
     /// </summary>
     public class JobsPaymentsPrintingTests

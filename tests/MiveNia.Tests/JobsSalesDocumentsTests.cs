@@ -3,7 +3,7 @@ using Xunit;
 namespace MiveNia.Tests
 {
     /// <summary>
-    /// Jobs 11 and 16 on the demo database, driven through the phone: sales documents with their
+    /// Sales document jobs on the demo database, driven through the phone: sales documents with their
     /// card's tabs, and workflows with their batches and documents.
     /// </summary>
     public class JobsSalesDocumentsTests

@@ -5,7 +5,7 @@ using Xunit;
 namespace MiveNia.Tests
 {
     /// <summary>
-    /// Job 12 on the demo database, driven through the phone: a sales document created for a
+    /// Sales entry on the demo database, driven through the phone: a sales document created for a
     /// customer, a line added from the item lookup, priced and taxed, saved and listed.
     /// </summary>
     public class JobsSalesEntryTests

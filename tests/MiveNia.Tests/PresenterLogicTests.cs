@@ -78,7 +78,7 @@ namespace MiveNia.Tests
             Assert.Equal(new decimal?[] { 11.99m }, prices);
         }
 
-        // Job 11: a document opened offline shows its own lines, not those of another type's document of that number.
+        // A document opened offline shows its own lines, not those of another type's document of that number.
         [Fact]
         public void ADocumentLoadsOnlyItsOwnLines()
         {
@@ -101,7 +101,7 @@ namespace MiveNia.Tests
             finally { App.IsOffline = wasOffline; }
         }
 
-        // Job 13: PayFabric's confirm address that starts with ResultStatus=true is an approval.
+        // PayFabric's confirm address that starts with ResultStatus=true is an approval.
         [Fact]
         public void ConfirmAddressWithResultStatusFirstIsAnApproval()
         {
@@ -111,7 +111,7 @@ namespace MiveNia.Tests
             Assert.True(result.Successful);
         }
 
-        // Job 23: a sales batch favorite is still one after the favorites are saved and read back.
+        // A sales batch favorite is still one after the favorites are saved and read back.
         [Fact]
         public void ASalesBatchFavoriteIsStillAFavoriteAfterARestart()
         {

@@ -17,7 +17,7 @@ using Xunit;
 namespace MiveNia.Tests
 {
     /// <summary>
-    /// Job 1, logging in to a server, against the server replacement (stubs/AlleViaServer): the
+    /// Logging in to a server, against the server replacement (stubs/AlleViaServer): the
     /// phone's login stops at its licence; behind the licence (the tests set the licensed modules
     /// themselves) the app works online on the server's rows.
     /// </summary>

@@ -30,7 +30,7 @@ namespace MiveNia.Tests
             return (HostActivity)Activity.Current;
         }
 
-        // Job 26: a pick list of an edit list shows the values and a tap hands back the row's value
+        // A pick list of an edit list shows the values and a tap hands back the row's value
         // and description (TabCard and Wizard put them into the edited field).
         [Fact]
         public void SelectionListTapGivesTheRowsValueAndDescription()

@@ -5,10 +5,10 @@ using Xunit;
 namespace MiveNia.Tests
 {
     /// <summary>
-    /// The second half of 013's fragments, run without the device: what they load into and save
+    /// 013's fragments, run without the device: what they load into and save
     /// back to the business objects.
     /// </summary>
-    public class FragmentsBTests
+    public class FragmentsTests
     {
         [Fact]
         public void TheSecondRowOfAFieldConflictTakesTheServerValue()

@@ -23,11 +23,11 @@ namespace MiveNia.Accessories.Printing
 
     public class Divider: ZPLElement
     {
-        public Divider (int y, int width, bool raised = false)
+        public Divider (int y, int width, bool isMinor = false)
         {
             Y = y;
             Width = width;
-            IsMinor = raised;
+            IsMinor = isMinor;
         }
         public int Y { get; set; }
         public int Width { get; set; }

@@ -247,7 +247,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
 
             CreateShipToAddr(_args, ref lastBottom, width);
 
-            var divider = new Divider(lastBottom + 10, width, raised: false);
+            var divider = new Divider(lastBottom + 10, width, isMinor: false);
             _zplDoc.Add(divider);
             lastBottom += 20;
         }
@@ -397,7 +397,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
                 lastBottom = itemDescrp.Bottom + 7;
             }
 
-            var divider = new Divider(lastBottom + 10, width, raised: false);
+            var divider = new Divider(lastBottom + 10, width, isMinor: false);
 
             _zplDoc.Add(divider);
         }

@@ -218,11 +218,10 @@ namespace MiveNia.Accessories.Printing
 
 			data.AddRange (Encoding.ASCII.GetBytes (header));
 
-			// This is the whole payload in hex with dashes removed, two characters per byte, not a
-			// checksum.
-			var checksum = BitConverter.ToString (b).Replace ("-", String.Empty);
+			// This is the whole payload in hex with dashes removed, two characters per byte.
+			var hexPayload = BitConverter.ToString (b).Replace ("-", String.Empty);
 
-			data.AddRange (Encoding.ASCII.GetBytes (checksum));
+			data.AddRange (Encoding.ASCII.GetBytes (hexPayload));
 
 			connection.Write (data.ToArray ());
 		}

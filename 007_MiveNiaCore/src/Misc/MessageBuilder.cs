@@ -169,15 +169,15 @@ namespace MiveNia.Core.Misc
 			// action just closes the dialog.
 			var dialog = new MessageBuilder(title, message, c, messageType, positiveButtonName: positiveTitle,
 				dialogClickEventHandler: (e, args) => {
-					if (args.Which == -1 && positiveAction != null) // -1 is positive button.
+					if (args.Which == (int)DialogButtonType.Positive && positiveAction != null)
 					{
 						positiveAction();
 					}
-					else if (args.Which == -2 && negativeAction != null) // -2 is negative button.
+					else if (args.Which == (int)DialogButtonType.Negative && negativeAction != null)
 					{
 						negativeAction();
 					}
-					else if (args.Which == -3 && neutralAction != null) // -3 is neutral button.
+					else if (args.Which == (int)DialogButtonType.Neutral && neutralAction != null)
 					{
 						neutralAction();
 					}
@@ -211,7 +211,7 @@ namespace MiveNia.Core.Misc
 			var mb = new MessageBuilder(title,message,c);
 			mb.SetButtons((e, args) => {
 				// When positiveAction is null, the typed text is never checked.
-				if (args.Which == -1 && positiveAction != null) // -1 is positive button.
+				if (args.Which == (int)DialogButtonType.Positive && positiveAction != null)
 				{
 					// On a mismatch the prompt reopens with invalidMsg as its message. This
 					// repeats until the text matches or another button is pressed.
@@ -220,11 +220,11 @@ namespace MiveNia.Core.Misc
 					else
 						ShowSecureMessage(c, title, invalidMsg, expectedVal, invalidMsg, positiveTitle, positiveAction, negativeTitle, negativeAction, neutralTitle, neutralAction, CancelOnTouchOutside);
 				}
-				else if (args.Which == -2 && negativeAction != null) // -2 is negative button.
+				else if (args.Which == (int)DialogButtonType.Negative && negativeAction != null)
 				{
 					negativeAction();
 				}
-				else if (args.Which == -3 && neutralAction != null) // -3 is neutral button.
+				else if (args.Which == (int)DialogButtonType.Neutral && neutralAction != null)
 				{
 					neutralAction();
 				}

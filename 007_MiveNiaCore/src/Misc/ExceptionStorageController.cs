@@ -75,10 +75,8 @@ namespace MiveNia.Core.Misc
 
             RecentExceptions.Add(exception);
 
-            var maxStacks = MAX_NUMBER_OF_RECENT_EXCEPTIONS;
-
             // Keeps at most 30 entries by evicting the oldest by TimeOfError.
-            while (RecentExceptions.Count() > maxStacks)
+            while (RecentExceptions.Count() > MAX_NUMBER_OF_RECENT_EXCEPTIONS)
             {
                 RecentExceptions.Remove(RecentExceptions.OrderBy(ex => ex.TimeOfError).First());
             }

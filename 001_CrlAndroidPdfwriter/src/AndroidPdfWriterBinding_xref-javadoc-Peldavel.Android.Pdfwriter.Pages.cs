@@ -122,7 +122,7 @@ namespace Peldavel.Android.Pdfwriter
 #pragma warning restore 0169
 
 		static IntPtr id_newPage;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='Pages']/method[@name='newPage' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='Pages']/method[@name='newPage' and count(parameter)=0]"
 		[Register ("newPage", "()Lcrl/android/pdfwriter/Page;", "GetNewPageHandler")]
 		public virtual unsafe global::Peldavel.Android.Pdfwriter.Page NewPage ()
 		{
@@ -137,7 +137,7 @@ namespace Peldavel.Android.Pdfwriter
 		}
 
 		static IntPtr id_render;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='Pages']/method[@name='render' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='Pages']/method[@name='render' and count(parameter)=0]"
 		[Register ("render", "()V", "GetRenderHandler")]
 		public virtual unsafe void Render ()
 		{

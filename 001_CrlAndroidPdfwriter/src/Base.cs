@@ -3,13 +3,13 @@ using Android.Runtime;
 
 namespace Peldavel.Android.Pdfwriter
 {
-	// Metadata.xml XPath class reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='Base']"
-	[global::Android.Runtime.Register ("peldavel/android/pdfwriter/Base", DoNotGenerateAcw = true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='Base']"
+	[global::Android.Runtime.Register ("crl/android/pdfwriter/Base", DoNotGenerateAcw = true)]
 	public abstract class Base : global::Java.Lang.Object
 	{
 		internal static IntPtr java_class_handle;
 		internal static IntPtr class_ref {
-			get { return JNIEnv.FindClass ("peldavel/android/pdfwriter/Base", ref java_class_handle); }
+			get { return JNIEnv.FindClass ("crl/android/pdfwriter/Base", ref java_class_handle); }
 		}
 
 		protected override IntPtr ThresholdClass {
@@ -22,11 +22,11 @@ namespace Peldavel.Android.Pdfwriter
 
 		protected Base (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='Base']/method[@name='clear' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='Base']/method[@name='clear' and count(parameter)=0]"
 		[Register ("clear", "()V", "GetClearHandler")]
 		public abstract void Clear ();
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='Base']/method[@name='toPDFString' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='Base']/method[@name='toPDFString' and count(parameter)=0]"
 		[Register ("toPDFString", "()Ljava/lang/String;", "GetToPDFStringHandler")]
 		public abstract string ToPDFString ();
 	}

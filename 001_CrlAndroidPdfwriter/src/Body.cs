@@ -3,7 +3,7 @@ using Android.Runtime;
 
 namespace Peldavel.Android.Pdfwriter
 {
-    [global::Android.Runtime.Register ("peldavel/android/pdfwriter/Body", DoNotGenerateAcw = true)]
+    [global::Android.Runtime.Register ("crl/android/pdfwriter/Body", DoNotGenerateAcw = true)]
     public class Body : List
     {
         /// <summary>
@@ -12,7 +12,7 @@ namespace Peldavel.Android.Pdfwriter
         /// </summary>
         internal static IntPtr java_class_handle;
         internal static IntPtr class_ref {
-            get { return JNIEnv.FindClass ("peldavel/android/pdfwriter/Body", ref java_class_handle); }
+            get { return JNIEnv.FindClass ("crl/android/pdfwriter/Body", ref java_class_handle); }
         }
 
         /// <summary>

@@ -4,8 +4,8 @@ using Java.Lang;
 
 namespace Peldavel.Android.Pdfwriter
 {
-    // Metadata.xml XPath class reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']"
-    [Register("peldavel/android/pdfwriter/IndirectObject", DoNotGenerateAcw = true)]
+    // Metadata.xml XPath class reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']"
+    [Register("crl/android/pdfwriter/IndirectObject", DoNotGenerateAcw = true)]
     public class IndirectObject : Peldavel.Android.Pdfwriter.Base
     {
         /// <summary>
@@ -20,7 +20,7 @@ namespace Peldavel.Android.Pdfwriter
             {
                 // Every method ID and every nonvirtual call below depend on this class reference.
                 // If the Java class is absent from the APK, the first access fails here.
-                return JNIEnv.FindClass("peldavel/android/pdfwriter/IndirectObject", ref IndirectObject.java_class_handle);
+                return JNIEnv.FindClass("crl/android/pdfwriter/IndirectObject", ref IndirectObject.java_class_handle);
             }
         }
 
@@ -47,7 +47,7 @@ namespace Peldavel.Android.Pdfwriter
         {
         }
         static IntPtr id_ctor;
-        // Metadata.xml XPath constructor reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/constructor[@name='IndirectObject' and count(parameter)=0]"
+        // Metadata.xml XPath constructor reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/constructor[@name='IndirectObject' and count(parameter)=0]"
         [Register (".ctor", "()V", "")]
         public unsafe IndirectObject () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
@@ -134,7 +134,7 @@ namespace Peldavel.Android.Pdfwriter
         /// are limited to the signed 32-bit range.
         /// </summary>
         public virtual unsafe int ByteOffset {
-            // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='getByteOffset' and count(parameter)=0]"
+            // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='getByteOffset' and count(parameter)=0]"
             [Register ("getByteOffset", "()I", "GetGetByteOffsetHandler")]
             get {
                 if (id_getByteOffset == IntPtr.Zero)
@@ -148,7 +148,7 @@ namespace Peldavel.Android.Pdfwriter
                 else
                     return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, id_getByteOffset);
             }
-            // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='setByteOffset' and count(parameter)=1 and parameter[1][@type='int']]"
+            // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='setByteOffset' and count(parameter)=1 and parameter[1][@type='int']]"
             [Register ("setByteOffset", "(I)V", "GetSetByteOffset_IHandler")]
             set {
                 if (id_setByteOffset_I == IntPtr.Zero)
@@ -200,7 +200,7 @@ namespace Peldavel.Android.Pdfwriter
         static IntPtr id_getContent;
         static IntPtr id_setContent_Ljava_lang_String_;
         public virtual unsafe string Content {
-            // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='getContent' and count(parameter)=0]"
+            // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='getContent' and count(parameter)=0]"
             [Register ("getContent", "()Ljava/lang/String;", "GetGetContentHandler")]
             get {
                 if (id_getContent == IntPtr.Zero)
@@ -210,7 +210,7 @@ namespace Peldavel.Android.Pdfwriter
                 else
                     return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_getContent), JniHandleOwnership.TransferLocalRef);
             }
-            // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='setContent' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+            // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='setContent' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
             [Register ("setContent", "(Ljava/lang/String;)V", "GetSetContent_Ljava_lang_String_Handler")]
             set {
                 if (id_setContent_Ljava_lang_String_ == IntPtr.Zero)
@@ -266,7 +266,7 @@ namespace Peldavel.Android.Pdfwriter
         static IntPtr id_getDictionaryContent;
         static IntPtr id_setDictionaryContent_Ljava_lang_String_;
         public virtual unsafe string DictionaryContent {
-            // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='getDictionaryContent' and count(parameter)=0]"
+            // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='getDictionaryContent' and count(parameter)=0]"
             [Register ("getDictionaryContent", "()Ljava/lang/String;", "GetGetDictionaryContentHandler")]
             get {
                 if (id_getDictionaryContent == IntPtr.Zero)
@@ -276,7 +276,7 @@ namespace Peldavel.Android.Pdfwriter
                 else
                     return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_getDictionaryContent), JniHandleOwnership.TransferLocalRef);
             }
-            // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='setDictionaryContent' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+            // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='setDictionaryContent' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
             [Register ("setDictionaryContent", "(Ljava/lang/String;)V", "GetSetDictionaryContent_Ljava_lang_String_Handler")]
             set {
                 if (id_setDictionaryContent_Ljava_lang_String_ == IntPtr.Zero)
@@ -329,7 +329,7 @@ namespace Peldavel.Android.Pdfwriter
         /// This is the generation number of the PDF object, stored as a Java int.
         /// </summary>
         public virtual unsafe int Generation {
-            // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='getGeneration' and count(parameter)=0]"
+            // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='getGeneration' and count(parameter)=0]"
             [Register ("getGeneration", "()I", "GetGetGenerationHandler")]
             get {
                 if (id_getGeneration == IntPtr.Zero)
@@ -339,7 +339,7 @@ namespace Peldavel.Android.Pdfwriter
                 else
                     return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, id_getGeneration);
             }
-            // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='setGeneration' and count(parameter)=1 and parameter[1][@type='int']]"
+            // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='setGeneration' and count(parameter)=1 and parameter[1][@type='int']]"
             [Register ("setGeneration", "(I)V", "GetSetGeneration_IHandler")]
             set {
                 if (id_setGeneration_I == IntPtr.Zero)
@@ -390,7 +390,7 @@ namespace Peldavel.Android.Pdfwriter
         /// which JValue marshals from bool.
         /// </summary>
         public virtual unsafe bool InUse {
-            // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='getInUse' and count(parameter)=0]"
+            // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='getInUse' and count(parameter)=0]"
             [Register ("getInUse", "()Z", "GetGetInUseHandler")]
             get {
                 if (id_getInUse == IntPtr.Zero)
@@ -400,7 +400,7 @@ namespace Peldavel.Android.Pdfwriter
                 else
                     return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, id_getInUse);
             }
-            // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='setInUse' and count(parameter)=1 and parameter[1][@type='boolean']]"
+            // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='setInUse' and count(parameter)=1 and parameter[1][@type='boolean']]"
             [Register ("setInUse", "(Z)V", "GetSetInUse_ZHandler")]
             set {
                 if (id_setInUse_Z == IntPtr.Zero)
@@ -434,7 +434,7 @@ namespace Peldavel.Android.Pdfwriter
         /// setter or setter callback.
         /// </summary>
         public virtual unsafe string IndirectReference {
-            // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='getIndirectReference' and count(parameter)=0]"
+            // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='getIndirectReference' and count(parameter)=0]"
             [Register ("getIndirectReference", "()Ljava/lang/String;", "GetGetIndirectReferenceHandler")]
             get {
                 if (id_getIndirectReference == IntPtr.Zero)
@@ -484,7 +484,7 @@ namespace Peldavel.Android.Pdfwriter
         /// This is the object number of the PDF object, held on the Java side as an int.
         /// </summary>
         public virtual unsafe int NumberID {
-            // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='getNumberID' and count(parameter)=0]"
+            // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='getNumberID' and count(parameter)=0]"
             [Register ("getNumberID", "()I", "GetGetNumberIDHandler")]
             get {
                 if (id_getNumberID == IntPtr.Zero)
@@ -494,7 +494,7 @@ namespace Peldavel.Android.Pdfwriter
                 else
                     return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, id_getNumberID);
             }
-            // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='setNumberID' and count(parameter)=1 and parameter[1][@type='int']]"
+            // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='setNumberID' and count(parameter)=1 and parameter[1][@type='int']]"
             [Register ("setNumberID", "(I)V", "GetSetNumberID_IHandler")]
             set {
                 if (id_setNumberID_I == IntPtr.Zero)
@@ -542,7 +542,7 @@ namespace Peldavel.Android.Pdfwriter
         static IntPtr id_getStreamContent;
         static IntPtr id_setStreamContent_Ljava_lang_String_;
         public virtual unsafe string StreamContent {
-            // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='getStreamContent' and count(parameter)=0]"
+            // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='getStreamContent' and count(parameter)=0]"
             [Register ("getStreamContent", "()Ljava/lang/String;", "GetGetStreamContentHandler")]
             get {
                 if (id_getStreamContent == IntPtr.Zero)
@@ -552,7 +552,7 @@ namespace Peldavel.Android.Pdfwriter
                 else
                     return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_getStreamContent), JniHandleOwnership.TransferLocalRef);
             }
-            // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='setStreamContent' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+            // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='setStreamContent' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
             [Register ("setStreamContent", "(Ljava/lang/String;)V", "GetSetStreamContent_Ljava_lang_String_Handler")]
             set {
                 if (id_setStreamContent_Ljava_lang_String_ == IntPtr.Zero)
@@ -589,7 +589,7 @@ namespace Peldavel.Android.Pdfwriter
         /// unloaded.
         /// </summary>
         static IntPtr id_addContent_Ljava_lang_String_;
-        // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='addContent' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+        // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='addContent' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
         [Register ("addContent", "(Ljava/lang/String;)V", "GetAddContent_Ljava_lang_String_Handler")]
         public unsafe virtual void AddContent (string p0)
         {
@@ -623,7 +623,7 @@ namespace Peldavel.Android.Pdfwriter
 #pragma warning restore 0169
 
         static IntPtr id_addDictionaryContent_Ljava_lang_String_;
-        // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='addDictionaryContent' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+        // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='addDictionaryContent' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
         [Register ("addDictionaryContent", "(Ljava/lang/String;)V", "GetAddDictionaryContent_Ljava_lang_String_Handler")]
         public unsafe virtual void AddDictionaryContent (string p0)
         {
@@ -656,7 +656,7 @@ namespace Peldavel.Android.Pdfwriter
 #pragma warning restore 0169
 
         static IntPtr id_addStreamContent_Ljava_lang_String_;
-        // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='addStreamContent' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+        // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='addStreamContent' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
         [Register ("addStreamContent", "(Ljava/lang/String;)V", "GetAddStreamContent_Ljava_lang_String_Handler")]
         public unsafe virtual void AddStreamContent (string p0)
         {
@@ -692,7 +692,7 @@ namespace Peldavel.Android.Pdfwriter
 #pragma warning restore 0169
 
         static IntPtr id_clear;
-        // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='clear' and count(parameter)=0]"
+        // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='clear' and count(parameter)=0]"
         [Register ("clear", "()V", "GetClearHandler")]
         public override unsafe void Clear ()
         {
@@ -725,7 +725,7 @@ namespace Peldavel.Android.Pdfwriter
 #pragma warning restore 0169
 
         static IntPtr id_render;
-        // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='render' and count(parameter)=0]"
+        // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='render' and count(parameter)=0]"
         [Register ("render", "()Ljava/lang/String;", "GetRenderHandler")]
         protected unsafe virtual string Render ()
         {
@@ -754,7 +754,7 @@ namespace Peldavel.Android.Pdfwriter
 #pragma warning restore 0169
 
         static IntPtr id_toPDFString;
-        // Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='IndirectObject']/method[@name='toPDFString' and count(parameter)=0]"
+        // Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']/method[@name='toPDFString' and count(parameter)=0]"
         [Register ("toPDFString", "()Ljava/lang/String;", "GetToPDFStringHandler")]
         public override unsafe string ToPDFString ()
         {

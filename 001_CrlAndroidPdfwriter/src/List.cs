@@ -3,13 +3,13 @@ using Android.Runtime;
 
 namespace Peldavel.Android.Pdfwriter
 {
-	// Metadata.xml XPath class reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='List']"
-	[global::Android.Runtime.Register ("peldavel/android/pdfwriter/List", DoNotGenerateAcw = true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='List']"
+	[global::Android.Runtime.Register ("crl/android/pdfwriter/List", DoNotGenerateAcw = true)]
 	public abstract class List : global::Peldavel.Android.Pdfwriter.Base
 	{
 		internal static new IntPtr java_class_handle;
 		internal static new IntPtr class_ref {
-			get { return JNIEnv.FindClass ("peldavel/android/pdfwriter/List", ref java_class_handle); }
+			get { return JNIEnv.FindClass ("crl/android/pdfwriter/List", ref java_class_handle); }
 		}
 
 		protected override IntPtr ThresholdClass {
@@ -39,7 +39,7 @@ namespace Peldavel.Android.Pdfwriter
 #pragma warning restore 0169
 
 		static IntPtr id_clear;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='List']/method[@name='clear' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='List']/method[@name='clear' and count(parameter)=0]"
 		[Register ("clear", "()V", "GetClearHandler")]
 		public override unsafe void Clear ()
 		{

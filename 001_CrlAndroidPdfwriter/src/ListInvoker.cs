@@ -5,7 +5,7 @@ using Android.Runtime;
 
 namespace Peldavel.Android.Pdfwriter
 {
-	[global::Android.Runtime.RegisterAttribute ("peldavel/android/pdfwriter/List", DoNotGenerateAcw=true)]
+	[global::Android.Runtime.RegisterAttribute ("crl/android/pdfwriter/List", DoNotGenerateAcw=true)]
 	internal class ListInvoker : global::Peldavel.Android.Pdfwriter.List {
 
 		public ListInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}

@@ -7,7 +7,7 @@ namespace Peldavel.Android.Pdfwriter
     /// DoNotGenerateAcw is set because the Java class already exists in the library, so no Java
     /// callable wrapper is generated for this type.
     /// </summary>
-    [Register ("peldavel/android/pdfwriter/PDFDocument", DoNotGenerateAcw=true)]
+    [Register ("crl/android/pdfwriter/PDFDocument", DoNotGenerateAcw=true)]
     public class PDFDocument : Base
     {
         internal static IntPtr java_class_handle;
@@ -15,7 +15,7 @@ namespace Peldavel.Android.Pdfwriter
             get {
                 // FindClass stores the class reference in java_class_handle on the first lookup
                 // and reuses it afterwards.
-                return JNIEnv.FindClass ("peldavel/android/pdfwriter/PDFDocument", ref java_class_handle);
+                return JNIEnv.FindClass ("crl/android/pdfwriter/PDFDocument", ref java_class_handle);
             }
         }
 

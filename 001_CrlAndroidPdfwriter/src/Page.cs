@@ -10,7 +10,7 @@ namespace Peldavel.Android.Pdfwriter
 	/// wrapper is generated for this type itself. Managed subclasses still get one, and Java can
 	/// then call back into their overrides through the n_ handlers below.
 	/// </summary>
-	[Register("peldavel/android/pdfwriter/Page", DoNotGenerateAcw = true)]
+	[Register("crl/android/pdfwriter/Page", DoNotGenerateAcw = true)]
 	public class Page : Java.Lang.Object
 	{
 		/// <summary>
@@ -59,7 +59,7 @@ namespace Peldavel.Android.Pdfwriter
 		/// </summary>
 		internal static IntPtr class_ref
 		{
-			get { return JNIEnv.FindClass("peldavel/android/pdfwriter/Page", ref java_class_handle); }
+			get { return JNIEnv.FindClass("crl/android/pdfwriter/Page", ref java_class_handle); }
 		}
 
 		/// <summary>

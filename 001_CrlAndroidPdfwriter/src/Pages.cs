@@ -3,8 +3,8 @@ using Android.Runtime;
 
 namespace Peldavel.Android.Pdfwriter
 {
-	// Metadata.xml XPath class reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='Pages']"
-	[global::Android.Runtime.Register("peldavel/android/pdfwriter/Pages", DoNotGenerateAcw = true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='Pages']"
+	[global::Android.Runtime.Register("crl/android/pdfwriter/Pages", DoNotGenerateAcw = true)]
 	public partial class Pages : global::Java.Lang.Object
 	{
 		/// <summary>
@@ -16,7 +16,7 @@ namespace Peldavel.Android.Pdfwriter
 			get {
 				// The JNI class name here has to match the Register attribute on the class, or
 				// lookups fail at run time.
-				return JNIEnv.FindClass ("peldavel/android/pdfwriter/Pages", ref java_class_handle);
+				return JNIEnv.FindClass ("crl/android/pdfwriter/Pages", ref java_class_handle);
 			}
 		}
 
@@ -40,7 +40,7 @@ namespace Peldavel.Android.Pdfwriter
 
 		static IntPtr id_getCount;
 		public virtual int Count {
-			// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='Pages']/method[@name='getCount' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='Pages']/method[@name='getCount' and count(parameter)=0]"
 			[Register ("getCount", "()I", "GetGetCountHandler")]
 			get {
 				// Method IDs are looked up once and cached. A zero value means the lookup has not
@@ -59,7 +59,7 @@ namespace Peldavel.Android.Pdfwriter
 
 		static IntPtr id_getIndirectObject;
 		public virtual global::Peldavel.Android.Pdfwriter.IndirectObject IndirectObject {
-			// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='Pages']/method[@name='getIndirectObject' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='Pages']/method[@name='getIndirectObject' and count(parameter)=0]"
 			[Register ("getIndirectObject", "()Lcrl/android/pdfwriter/IndirectObject;", "GetGetIndirectObjectHandler")]
 			get {
 				if (id_getIndirectObject == IntPtr.Zero)
@@ -72,7 +72,7 @@ namespace Peldavel.Android.Pdfwriter
 		}
 
 		static IntPtr id_ctor_Lcrl_android_pdfwriter_PDFDocument_II;
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='Pages']/constructor[@name='Pages' and count(parameter)=3 and parameter[1][@type='peldavel.android.pdfwriter.PDFDocument'] and parameter[2][@type='int'] and parameter[3][@type='int']]"
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='Pages']/constructor[@name='Pages' and count(parameter)=3 and parameter[1][@type='crl.android.pdfwriter.PDFDocument'] and parameter[2][@type='int'] and parameter[3][@type='int']]"
 		[Register (".ctor", "(Lcrl/android/pdfwriter/PDFDocument;II)V", "")]
 		public unsafe Pages (global::Peldavel.Android.Pdfwriter.PDFDocument p0, int p1, int p2)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
@@ -104,7 +104,7 @@ namespace Peldavel.Android.Pdfwriter
 		}
 
 		static IntPtr id_getPageAt_I;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='Pages']/method[@name='getPageAt' and count(parameter)=1 and parameter[1][@type='int']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='Pages']/method[@name='getPageAt' and count(parameter)=1 and parameter[1][@type='int']]"
 		[Register ("getPageAt", "(I)Lcrl/android/pdfwriter/Page;", "GetGetPageAt_IHandler")]
 		public virtual unsafe global::Peldavel.Android.Pdfwriter.Page GetPageAt (int p0)
 		{

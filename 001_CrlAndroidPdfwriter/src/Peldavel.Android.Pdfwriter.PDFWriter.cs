@@ -2,11 +2,11 @@ using System;
 using Android.Runtime;
 
 namespace Peldavel.Android.Pdfwriter {
-	// Metadata.xml XPath class reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']"
-	[global::Android.Runtime.Register ("peldavel/android/pdfwriter/PDFWriter", DoNotGenerateAcw=true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']"
+	[global::Android.Runtime.Register ("crl/android/pdfwriter/PDFWriter", DoNotGenerateAcw=true)]
 	public partial class PDFWriter : global::Java.Lang.Object {
 		/// <summary>
-		/// PDFWriter is a binding for the Java class peldavel/android/pdfwriter/PDFWriter. Every
+		/// PDFWriter is a binding for the Java class crl/android/pdfwriter/PDFWriter. Every
 		/// member forwards over JNI to the Java object in Handle, and this wrapper holds no
 		/// document state of its own. The class reference is stored here the first time class_ref
 		/// is read and reused afterwards.
@@ -18,7 +18,7 @@ namespace Peldavel.Android.Pdfwriter {
 		/// </summary>
 		internal new static IntPtr class_ref {
 			get {
-				return JNIEnv.FindClass ("peldavel/android/pdfwriter/PDFWriter", ref java_class_handle);
+				return JNIEnv.FindClass ("crl/android/pdfwriter/PDFWriter", ref java_class_handle);
 			}
 		}
 
@@ -43,7 +43,7 @@ namespace Peldavel.Android.Pdfwriter {
 		protected PDFWriter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		static IntPtr id_ctor_II;
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/constructor[@name='PDFWriter' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='int']]"
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/constructor[@name='PDFWriter' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='int']]"
 		[Register (".ctor", "(II)V", "")]
 		public PDFWriter (int p0, int p1)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
@@ -86,7 +86,7 @@ namespace Peldavel.Android.Pdfwriter {
 		}
 
 		static IntPtr id_ctor;
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/constructor[@name='PDFWriter' and count(parameter)=0]"
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/constructor[@name='PDFWriter' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
 		public PDFWriter ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
@@ -146,7 +146,7 @@ namespace Peldavel.Android.Pdfwriter {
 		/// Read from the Java object on every access; the managed side caches no count.
 		/// </summary>
 		public virtual int PageCount {
-			// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='getPageCount' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='getPageCount' and count(parameter)=0]"
 			[Register ("getPageCount", "()I", "GetGetPageCountHandler")]
 			get {
 				if (id_getPageCount == IntPtr.Zero)
@@ -183,7 +183,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_addImage_IILandroid_graphics_Bitmap_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addImage' and count(parameter)=3 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='android.graphics.Bitmap']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addImage' and count(parameter)=3 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='android.graphics.Bitmap']]"
 		[Register ("addImage", "(IILandroid/graphics/Bitmap;)V", "GetAddImage_IILandroid_graphics_Bitmap_Handler")]
 		public virtual void AddImage (int p0, int p1, global::Android.Graphics.Bitmap p2)
 		{
@@ -223,7 +223,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_addImage_IILandroid_graphics_Bitmap_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addImage' and count(parameter)=4 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='android.graphics.Bitmap'] and parameter[4][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addImage' and count(parameter)=4 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='android.graphics.Bitmap'] and parameter[4][@type='java.lang.String']]"
 		[Register ("addImage", "(IILandroid/graphics/Bitmap;Ljava/lang/String;)V", "GetAddImage_IILandroid_graphics_Bitmap_Ljava_lang_String_Handler")]
 		public virtual void AddImage (int p0, int p1, global::Android.Graphics.Bitmap p2, string p3)
 		{
@@ -263,7 +263,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_addImage_IIIILandroid_graphics_Bitmap_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addImage' and count(parameter)=5 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int'] and parameter[5][@type='android.graphics.Bitmap']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addImage' and count(parameter)=5 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int'] and parameter[5][@type='android.graphics.Bitmap']]"
 		[Register ("addImage", "(IIIILandroid/graphics/Bitmap;)V", "GetAddImage_IIIILandroid_graphics_Bitmap_Handler")]
 		public virtual void AddImage (int p0, int p1, int p2, int p3, global::Android.Graphics.Bitmap p4)
 		{
@@ -295,7 +295,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_addImage_IIIILandroid_graphics_Bitmap_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addImage' and count(parameter)=6 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int'] and parameter[5][@type='android.graphics.Bitmap'] and parameter[6][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addImage' and count(parameter)=6 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int'] and parameter[5][@type='android.graphics.Bitmap'] and parameter[6][@type='java.lang.String']]"
 		[Register ("addImage", "(IIIILandroid/graphics/Bitmap;Ljava/lang/String;)V", "GetAddImage_IIIILandroid_graphics_Bitmap_Ljava_lang_String_Handler")]
 		public virtual void AddImage (int p0, int p1, int p2, int p3, global::Android.Graphics.Bitmap p4, string p5)
 		{
@@ -329,7 +329,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_addImageKeepRatio_IIIILandroid_graphics_Bitmap_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addImageKeepRatio' and count(parameter)=5 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int'] and parameter[5][@type='android.graphics.Bitmap']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addImageKeepRatio' and count(parameter)=5 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int'] and parameter[5][@type='android.graphics.Bitmap']]"
 		[Register ("addImageKeepRatio", "(IIIILandroid/graphics/Bitmap;)V", "GetAddImageKeepRatio_IIIILandroid_graphics_Bitmap_Handler")]
 		public virtual void AddImageKeepRatio (int p0, int p1, int p2, int p3, global::Android.Graphics.Bitmap p4)
 		{
@@ -361,7 +361,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_addImageKeepRatio_IIIILandroid_graphics_Bitmap_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addImageKeepRatio' and count(parameter)=6 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int'] and parameter[5][@type='android.graphics.Bitmap'] and parameter[6][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addImageKeepRatio' and count(parameter)=6 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int'] and parameter[5][@type='android.graphics.Bitmap'] and parameter[6][@type='java.lang.String']]"
 		[Register ("addImageKeepRatio", "(IIIILandroid/graphics/Bitmap;Ljava/lang/String;)V", "GetAddImageKeepRatio_IIIILandroid_graphics_Bitmap_Ljava_lang_String_Handler")]
 		public virtual void AddImageKeepRatio (int p0, int p1, int p2, int p3, global::Android.Graphics.Bitmap p4, string p5)
 		{
@@ -394,7 +394,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_addLine_IIII;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addLine' and count(parameter)=4 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addLine' and count(parameter)=4 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int']]"
 		[Register ("addLine", "(IIII)V", "GetAddLine_IIIIHandler")]
 		public virtual void AddLine (int p0, int p1, int p2, int p3)
 		{
@@ -425,7 +425,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_addRawContent_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addRawContent' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addRawContent' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		[Register ("addRawContent", "(Ljava/lang/String;)V", "GetAddRawContent_Ljava_lang_String_Handler")]
 		public virtual void AddRawContent (string p0)
 		{
@@ -457,7 +457,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_addRectangle_IIII;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addRectangle' and count(parameter)=4 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addRectangle' and count(parameter)=4 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int']]"
 		[Register ("addRectangle", "(IIII)V", "GetAddRectangle_IIIIHandler")]
 		public virtual void AddRectangle (int p0, int p1, int p2, int p3)
 		{
@@ -488,7 +488,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_addText_IIILjava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addText' and count(parameter)=4 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addText' and count(parameter)=4 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='java.lang.String']]"
 		[Register ("addText", "(IIILjava/lang/String;)V", "GetAddText_IIILjava_lang_String_Handler")]
 		public virtual void AddText (int p0, int p1, int p2, string p3)
 		{
@@ -522,7 +522,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_addText_IIILjava_lang_String_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addText' and count(parameter)=5 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='java.lang.String'] and parameter[5][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addText' and count(parameter)=5 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='java.lang.String'] and parameter[5][@type='java.lang.String']]"
 		[Register ("addText", "(IIILjava/lang/String;Ljava/lang/String;)V", "GetAddText_IIILjava_lang_String_Ljava_lang_String_Handler")]
 		public virtual void AddText (int p0, int p1, int p2, string p3, string p4)
 		{
@@ -559,7 +559,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_addTextAsHex_IIILjava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addTextAsHex' and count(parameter)=4 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addTextAsHex' and count(parameter)=4 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='java.lang.String']]"
 		[Register ("addTextAsHex", "(IIILjava/lang/String;)V", "GetAddTextAsHex_IIILjava_lang_String_Handler")]
 		public virtual void AddTextAsHex (int p0, int p1, int p2, string p3)
 		{
@@ -593,7 +593,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_addTextAsHex_IIILjava_lang_String_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addTextAsHex' and count(parameter)=5 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='java.lang.String'] and parameter[5][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='addTextAsHex' and count(parameter)=5 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='java.lang.String'] and parameter[5][@type='java.lang.String']]"
 		[Register ("addTextAsHex", "(IIILjava/lang/String;Ljava/lang/String;)V", "GetAddTextAsHex_IIILjava_lang_String_Ljava_lang_String_Handler")]
 		public virtual void AddTextAsHex (int p0, int p1, int p2, string p3, string p4)
 		{
@@ -629,7 +629,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_asString;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='asString' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='asString' and count(parameter)=0]"
 		[Register ("asString", "()Ljava/lang/String;", "GetAsStringHandler")]
 		public virtual string AsString ()
 		{
@@ -660,7 +660,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_newPage;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='newPage' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='newPage' and count(parameter)=0]"
 		[Register ("newPage", "()V", "GetNewPageHandler")]
 		public virtual void NewPage ()
 		{
@@ -691,7 +691,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_setCurrentPage_I;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='setCurrentPage' and count(parameter)=1 and parameter[1][@type='int']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='setCurrentPage' and count(parameter)=1 and parameter[1][@type='int']]"
 		[Register ("setCurrentPage", "(I)V", "GetSetCurrentPage_IHandler")]
 		public virtual void SetCurrentPage (int p0)
 		{
@@ -724,7 +724,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_setFont_Ljava_lang_String_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='setFont' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='setFont' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String']]"
 		[Register ("setFont", "(Ljava/lang/String;Ljava/lang/String;)V", "GetSetFont_Ljava_lang_String_Ljava_lang_String_Handler")]
 		public virtual void SetFont (string p0, string p1)
 		{
@@ -761,7 +761,7 @@ namespace Peldavel.Android.Pdfwriter {
 #pragma warning restore 0169
 
 		static IntPtr id_setFont_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='PDFWriter']/method[@name='setFont' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']/method[@name='setFont' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String']]"
 		[Register ("setFont", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V", "GetSetFont_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Handler")]
 		public virtual void SetFont (string p0, string p1, string p2)
 		{

@@ -3,15 +3,15 @@ using Android.Runtime;
 
 namespace Peldavel.Android.Pdfwriter
 {
-	// Metadata.xml XPath class reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='XObjectImage']"
-	[global::Android.Runtime.Register ("peldavel/android/pdfwriter/XObjectImage", DoNotGenerateAcw=true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='XObjectImage']"
+	[global::Android.Runtime.Register ("crl/android/pdfwriter/XObjectImage", DoNotGenerateAcw=true)]
 	public class XObjectImage : global::Java.Lang.Object {
 		internal static new IntPtr java_class_handle;
 		internal static IntPtr class_ref {
 			get {
 				// The class reference is looked up once and cached in java_class_handle. Later
 				// calls reuse it.
-				return JNIEnv.FindClass ("peldavel/android/pdfwriter/XObjectImage", ref java_class_handle);
+				return JNIEnv.FindClass ("crl/android/pdfwriter/XObjectImage", ref java_class_handle);
 			}
 		}
 
@@ -30,7 +30,7 @@ namespace Peldavel.Android.Pdfwriter
 		protected XObjectImage (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		static IntPtr id_ctor_Lcrl_android_pdfwriter_PDFDocument_Landroid_graphics_Bitmap_;
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='XObjectImage']/constructor[@name='XObjectImage' and count(parameter)=2 and parameter[1][@type='peldavel.android.pdfwriter.PDFDocument'] and parameter[2][@type='android.graphics.Bitmap']]"
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='XObjectImage']/constructor[@name='XObjectImage' and count(parameter)=2 and parameter[1][@type='crl.android.pdfwriter.PDFDocument'] and parameter[2][@type='android.graphics.Bitmap']]"
 		[Register (".ctor", "(Lcrl/android/pdfwriter/PDFDocument;Landroid/graphics/Bitmap;)V", "")]
 		public XObjectImage (global::Peldavel.Android.Pdfwriter.PDFDocument p0, global::Android.Graphics.Bitmap p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
@@ -64,7 +64,7 @@ namespace Peldavel.Android.Pdfwriter
 			GC.KeepAlive (p1);
 		}
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='XObjectImage']/field[@name='BITSPERCOMPONENT']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='XObjectImage']/field[@name='BITSPERCOMPONENT']"
 		[Register ("BITSPERCOMPONENT")]
 		public static int Bitspercomponent {
 			// Read from Java on every access, so changes made on the Java side are seen.
@@ -87,11 +87,11 @@ namespace Peldavel.Android.Pdfwriter
 		}
 		static IntPtr BITSPERCOMPONENT_jfieldId;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='XObjectImage']/field[@name='BITSPERCOMPONENT_8']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='XObjectImage']/field[@name='BITSPERCOMPONENT_8']"
 		[Register ("BITSPERCOMPONENT_8")]
 		public const int Bitspercomponent8 = (int) 8;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='XObjectImage']/field[@name='COLORSPACE']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='XObjectImage']/field[@name='COLORSPACE']"
 		[Register ("COLORSPACE")]
 		public static string Colorspace {
 			get {
@@ -115,7 +115,7 @@ namespace Peldavel.Android.Pdfwriter
 		}
 		static IntPtr COLORSPACE_jfieldId;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='XObjectImage']/field[@name='COMPRESSION_LEVEL']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='XObjectImage']/field[@name='COMPRESSION_LEVEL']"
 		[Register ("COMPRESSION_LEVEL")]
 		public static int CompressionLevel {
 			get {
@@ -131,11 +131,11 @@ namespace Peldavel.Android.Pdfwriter
 		}
 		static IntPtr COMPRESSION_LEVEL_jfieldId;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='XObjectImage']/field[@name='DEVICE_RGB']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='XObjectImage']/field[@name='DEVICE_RGB']"
 		[Register ("DEVICE_RGB")]
 		public const string DeviceRgb = (string) "/DeviceRGB";
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='XObjectImage']/field[@name='ENCODING']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='XObjectImage']/field[@name='ENCODING']"
 		[Register ("ENCODING")]
 		public static string Encoding {
 			get {
@@ -154,7 +154,7 @@ namespace Peldavel.Android.Pdfwriter
 		}
 		static IntPtr ENCODING_jfieldId;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='XObjectImage']/field[@name='INTERPOLATION']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='XObjectImage']/field[@name='INTERPOLATION']"
 		[Register ("INTERPOLATION")]
 		public static bool Interpolation {
 			get {
@@ -192,7 +192,7 @@ namespace Peldavel.Android.Pdfwriter
 
 		static IntPtr id_getHeight;
 		public virtual int Height {
-			// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='XObjectImage']/method[@name='getHeight' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='XObjectImage']/method[@name='getHeight' and count(parameter)=0]"
 			[Register ("getHeight", "()I", "GetGetHeightHandler")]
 			get {
 				if (id_getHeight == IntPtr.Zero)
@@ -227,7 +227,7 @@ namespace Peldavel.Android.Pdfwriter
 
 		static IntPtr id_getId;
 		public virtual string Id {
-			// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='XObjectImage']/method[@name='getId' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='XObjectImage']/method[@name='getId' and count(parameter)=0]"
 			[Register ("getId", "()Ljava/lang/String;", "GetGetIdHandler")]
 			get {
 				if (id_getId == IntPtr.Zero)
@@ -257,7 +257,7 @@ namespace Peldavel.Android.Pdfwriter
 
 		static IntPtr id_getName;
 		public virtual string Name {
-			// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='XObjectImage']/method[@name='getName' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='XObjectImage']/method[@name='getName' and count(parameter)=0]"
 			[Register ("getName", "()Ljava/lang/String;", "GetGetNameHandler")]
 			get {
 				if (id_getName == IntPtr.Zero)
@@ -287,7 +287,7 @@ namespace Peldavel.Android.Pdfwriter
 
 		static IntPtr id_getWidth;
 		public virtual int Width {
-			// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='XObjectImage']/method[@name='getWidth' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='XObjectImage']/method[@name='getWidth' and count(parameter)=0]"
 			[Register ("getWidth", "()I", "GetGetWidthHandler")]
 			get {
 				if (id_getWidth == IntPtr.Zero)
@@ -316,7 +316,7 @@ namespace Peldavel.Android.Pdfwriter
 #pragma warning restore 0169
 
 		static IntPtr id_appendToDocument;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='XObjectImage']/method[@name='appendToDocument' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='XObjectImage']/method[@name='appendToDocument' and count(parameter)=0]"
 		[Register ("appendToDocument", "()V", "GetAppendToDocumentHandler")]
 		public virtual unsafe void AppendToDocument ()
 		{
@@ -347,7 +347,7 @@ namespace Peldavel.Android.Pdfwriter
 #pragma warning restore 0169
 
 		static IntPtr id_asXObjectReference;
-		// Metadata.xml XPath method reference: path="/api/package[@name='peldavel.android.pdfwriter']/class[@name='XObjectImage']/method[@name='asXObjectReference' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='XObjectImage']/method[@name='asXObjectReference' and count(parameter)=0]"
 		[Register ("asXObjectReference", "()Ljava/lang/String;", "GetAsXObjectReferenceHandler")]
 		public virtual unsafe string AsXObjectReference ()
 		{

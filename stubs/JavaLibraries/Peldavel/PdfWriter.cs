@@ -1,4 +1,4 @@
-// Stand-in for the Java class peldavel.android.pdfwriter.PDFWriter (the PDF writer that 001 binds):
+// Stand-in for the Java class crl.android.pdfwriter.PDFWriter (the PDF writer that 001 binds):
 // pages of a given size holding text in the standard Type1 fonts, lines and rectangles, written
 // out as a PDF document. Only the members 011's PdfGenerator calls.
 using System.Collections.Generic;
@@ -8,7 +8,7 @@ using Android.Runtime;
 
 namespace JavaLibraries.Peldavel
 {
-    [Register("peldavel/android/pdfwriter/PDFWriter")]
+    [Register("crl/android/pdfwriter/PDFWriter")]
     public class PdfWriter
     {
         private readonly int _width, _height;

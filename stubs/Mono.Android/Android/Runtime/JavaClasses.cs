@@ -4,7 +4,7 @@
 //
 // How a Java class stand-in registers:
 //  - It is a plain C# class (not a Java.Lang.Object) marked with its Java class name:
-//      [Register("peldavel/android/pdfwriter/PDFWriter")] public class PdfWriter { ... }
+//      [Register("crl/android/pdfwriter/PDFWriter")] public class PdfWriter { ... }
 //  - Each constructor, method and field Java callers use carries its JNI name and signature:
 //      [Register("<init>", "(II)V", "")] public PdfWriter(int width, int height)
 //      [Register("addText", "(IIILjava/lang/String;)V", "")] public void AddText(int x, int y, int size, string text)

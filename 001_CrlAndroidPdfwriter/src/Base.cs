@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace Peldavel.Android.Pdfwriter
+namespace Crl.Android.Pdfwriter
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='Base']"
 	[global::Android.Runtime.Register ("crl/android/pdfwriter/Base", DoNotGenerateAcw = true)]

@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace Peldavel.Android.Pdfwriter
+namespace Crl.Android.Pdfwriter
 {
     [global::Android.Runtime.Register ("crl/android/pdfwriter/Body", DoNotGenerateAcw = true)]
     public class Body : List

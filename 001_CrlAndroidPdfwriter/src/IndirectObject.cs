@@ -2,11 +2,11 @@ using System;
 using Android.Runtime;
 using Java.Lang;
 
-namespace Peldavel.Android.Pdfwriter
+namespace Crl.Android.Pdfwriter
 {
     // Metadata.xml XPath class reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='IndirectObject']"
     [Register("crl/android/pdfwriter/IndirectObject", DoNotGenerateAcw = true)]
-    public class IndirectObject : Peldavel.Android.Pdfwriter.Base
+    public class IndirectObject : Crl.Android.Pdfwriter.Base
     {
         /// <summary>
         /// This holds the cached global reference to the Java class. FindClass fills it on first

@@ -1,11 +1,11 @@
 using System;
 using Android.Runtime;
 
-namespace Peldavel.Android.Pdfwriter
+namespace Crl.Android.Pdfwriter
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='List']"
 	[global::Android.Runtime.Register ("crl/android/pdfwriter/List", DoNotGenerateAcw = true)]
-	public abstract class List : global::Peldavel.Android.Pdfwriter.Base
+	public abstract class List : global::Crl.Android.Pdfwriter.Base
 	{
 		internal static new IntPtr java_class_handle;
 		internal static new IntPtr class_ref {
@@ -33,7 +33,7 @@ namespace Peldavel.Android.Pdfwriter
 
 		static void n_Clear (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Peldavel.Android.Pdfwriter.List __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.List> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.List __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.List> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.Clear ();
 		}
 #pragma warning restore 0169

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Text;
 using Android.Runtime;
 
-namespace Peldavel.Android.Pdfwriter
+namespace Crl.Android.Pdfwriter
 {
 	[global::Android.Runtime.RegisterAttribute ("crl/android/pdfwriter/List", DoNotGenerateAcw=true)]
-	internal class ListInvoker : global::Peldavel.Android.Pdfwriter.List {
+	internal class ListInvoker : global::Crl.Android.Pdfwriter.List {
 
 		public ListInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 

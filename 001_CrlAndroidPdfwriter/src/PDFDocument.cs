@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace Peldavel.Android.Pdfwriter
+namespace Crl.Android.Pdfwriter
 {
     /// <summary>
     /// DoNotGenerateAcw is set because the Java class already exists in the library, so no Java
@@ -126,7 +126,7 @@ namespace Peldavel.Android.Pdfwriter
 #pragma warning restore 0169
 
         [Register ("includeIndirectObject", "(Lcrl/android/pdfwriter/IndirectObject;)V", "GetIncludeIndirectObject_Lcrl_android_pdfwriter_IndirectObject_Handler")]
-        public virtual void IncludeIndirectObject (Peldavel.Android.Pdfwriter.IndirectObject p0)
+        public virtual void IncludeIndirectObject (Crl.Android.Pdfwriter.IndirectObject p0)
         {
             if (id_includeIndirectObject_Lcrl_android_pdfwriter_IndirectObject_ == IntPtr.Zero)
                 id_includeIndirectObject_Lcrl_android_pdfwriter_IndirectObject_ = JNIEnv.GetMethodID (class_ref, "includeIndirectObject", "(Lcrl/android/pdfwriter/IndirectObject;)V");
@@ -155,7 +155,7 @@ namespace Peldavel.Android.Pdfwriter
             // Overrides receive an ordinary .NET string. The Java reference stays owned by the
             // caller.
             string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-            Peldavel.Android.Pdfwriter.IndirectObject __ret = __this.NewDictionaryObject (p0);
+            Crl.Android.Pdfwriter.IndirectObject __ret = __this.NewDictionaryObject (p0);
             // The Java caller takes ownership of the returned local reference. The managed wrapper
             // keeps its own reference.
             return JNIEnv.ToLocalJniHandle (__ret);
@@ -163,18 +163,18 @@ namespace Peldavel.Android.Pdfwriter
 #pragma warning restore 0169
 
         [Register ("newDictionaryObject", "(Ljava/lang/String;)Lcrl/android/pdfwriter/IndirectObject;", "GetNewDictionaryObject_Ljava_lang_String_Handler")]
-        public virtual Peldavel.Android.Pdfwriter.IndirectObject NewDictionaryObject (string p0)
+        public virtual Crl.Android.Pdfwriter.IndirectObject NewDictionaryObject (string p0)
         {
             if (id_newDictionaryObject_Ljava_lang_String_ == IntPtr.Zero)
                 id_newDictionaryObject_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "newDictionaryObject", "(Ljava/lang/String;)Lcrl/android/pdfwriter/IndirectObject;");
             IntPtr native_p0 = JNIEnv.NewString (p0);
-            Peldavel.Android.Pdfwriter.IndirectObject __result;
+            Crl.Android.Pdfwriter.IndirectObject __result;
             // TransferLocalRef hands the returned local reference to the wrapper, which then owns
             // and frees it.
             if (GetType () == ThresholdType)
-                __result = Java.Lang.Object.GetObject<Peldavel.Android.Pdfwriter.IndirectObject> (JNIEnv.CallObjectMethod  (Handle, id_newDictionaryObject_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+                __result = Java.Lang.Object.GetObject<Crl.Android.Pdfwriter.IndirectObject> (JNIEnv.CallObjectMethod  (Handle, id_newDictionaryObject_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
             else
-                __result = Java.Lang.Object.GetObject<Peldavel.Android.Pdfwriter.IndirectObject> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_newDictionaryObject_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+                __result = Java.Lang.Object.GetObject<Crl.Android.Pdfwriter.IndirectObject> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_newDictionaryObject_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
             // The Java string must stay valid through the call, so its local reference is freed
             // only afterwards. Local references are limited per native frame, so leaving them
             // would fill the table when this is called in a loop.
@@ -200,14 +200,14 @@ namespace Peldavel.Android.Pdfwriter
 #pragma warning restore 0169
 
         [Register ("newIndirectObject", "()Lcrl/android/pdfwriter/IndirectObject;", "GetNewIndirectObjectHandler")]
-        public virtual Peldavel.Android.Pdfwriter.IndirectObject NewIndirectObject ()
+        public virtual Crl.Android.Pdfwriter.IndirectObject NewIndirectObject ()
         {
             if (id_newIndirectObject == IntPtr.Zero)
                 id_newIndirectObject = JNIEnv.GetMethodID (class_ref, "newIndirectObject", "()Lcrl/android/pdfwriter/IndirectObject;");
             if (GetType () == ThresholdType)
-                return Java.Lang.Object.GetObject<Peldavel.Android.Pdfwriter.IndirectObject> (JNIEnv.CallObjectMethod  (Handle, id_newIndirectObject), JniHandleOwnership.TransferLocalRef);
+                return Java.Lang.Object.GetObject<Crl.Android.Pdfwriter.IndirectObject> (JNIEnv.CallObjectMethod  (Handle, id_newIndirectObject), JniHandleOwnership.TransferLocalRef);
             else
-                return Java.Lang.Object.GetObject<Peldavel.Android.Pdfwriter.IndirectObject> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_newIndirectObject), JniHandleOwnership.TransferLocalRef);
+                return Java.Lang.Object.GetObject<Crl.Android.Pdfwriter.IndirectObject> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_newIndirectObject), JniHandleOwnership.TransferLocalRef);
         }
 
         static Delegate cb_newRawObject_Ljava_lang_String_;
@@ -224,22 +224,22 @@ namespace Peldavel.Android.Pdfwriter
         {
             PDFDocument __this = Java.Lang.Object.GetObject<PDFDocument> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-            Peldavel.Android.Pdfwriter.IndirectObject __ret = __this.NewRawObject (p0);
+            Crl.Android.Pdfwriter.IndirectObject __ret = __this.NewRawObject (p0);
             return JNIEnv.ToLocalJniHandle (__ret);
         }
 #pragma warning restore 0169
 
         [Register ("newRawObject", "(Ljava/lang/String;)Lcrl/android/pdfwriter/IndirectObject;", "GetNewRawObject_Ljava_lang_String_Handler")]
-        public virtual Peldavel.Android.Pdfwriter.IndirectObject NewRawObject (string p0)
+        public virtual Crl.Android.Pdfwriter.IndirectObject NewRawObject (string p0)
         {
             if (id_newRawObject_Ljava_lang_String_ == IntPtr.Zero)
                 id_newRawObject_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "newRawObject", "(Ljava/lang/String;)Lcrl/android/pdfwriter/IndirectObject;");
             IntPtr native_p0 = JNIEnv.NewString (p0);
-            Peldavel.Android.Pdfwriter.IndirectObject __result;
+            Crl.Android.Pdfwriter.IndirectObject __result;
             if (GetType () == ThresholdType)
-                __result = Java.Lang.Object.GetObject<Peldavel.Android.Pdfwriter.IndirectObject> (JNIEnv.CallObjectMethod  (Handle, id_newRawObject_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+                __result = Java.Lang.Object.GetObject<Crl.Android.Pdfwriter.IndirectObject> (JNIEnv.CallObjectMethod  (Handle, id_newRawObject_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
             else
-                __result = Java.Lang.Object.GetObject<Peldavel.Android.Pdfwriter.IndirectObject> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_newRawObject_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+                __result = Java.Lang.Object.GetObject<Crl.Android.Pdfwriter.IndirectObject> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_newRawObject_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
             JNIEnv.DeleteLocalRef (native_p0);
             return __result;
         }
@@ -258,22 +258,22 @@ namespace Peldavel.Android.Pdfwriter
         {
             PDFDocument __this = Java.Lang.Object.GetObject<PDFDocument> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-            Peldavel.Android.Pdfwriter.IndirectObject __ret = __this.NewStreamObject (p0);
+            Crl.Android.Pdfwriter.IndirectObject __ret = __this.NewStreamObject (p0);
             return JNIEnv.ToLocalJniHandle (__ret);
         }
 #pragma warning restore 0169
 
         [Register ("newStreamObject", "(Ljava/lang/String;)Lcrl/android/pdfwriter/IndirectObject;", "GetNewStreamObject_Ljava_lang_String_Handler")]
-        public virtual Peldavel.Android.Pdfwriter.IndirectObject NewStreamObject (string p0)
+        public virtual Crl.Android.Pdfwriter.IndirectObject NewStreamObject (string p0)
         {
             if (id_newStreamObject_Ljava_lang_String_ == IntPtr.Zero)
                 id_newStreamObject_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "newStreamObject", "(Ljava/lang/String;)Lcrl/android/pdfwriter/IndirectObject;");
             IntPtr native_p0 = JNIEnv.NewString (p0);
-            Peldavel.Android.Pdfwriter.IndirectObject __result;
+            Crl.Android.Pdfwriter.IndirectObject __result;
             if (GetType () == ThresholdType)
-                __result = Java.Lang.Object.GetObject<Peldavel.Android.Pdfwriter.IndirectObject> (JNIEnv.CallObjectMethod  (Handle, id_newStreamObject_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+                __result = Java.Lang.Object.GetObject<Crl.Android.Pdfwriter.IndirectObject> (JNIEnv.CallObjectMethod  (Handle, id_newStreamObject_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
             else
-                __result = Java.Lang.Object.GetObject<Peldavel.Android.Pdfwriter.IndirectObject> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_newStreamObject_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+                __result = Java.Lang.Object.GetObject<Crl.Android.Pdfwriter.IndirectObject> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_newStreamObject_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
             JNIEnv.DeleteLocalRef (native_p0);
             return __result;
         }

@@ -3,7 +3,7 @@ using Android.Runtime;
 
 #pragma warning disable CA1416, CS0618
 
-namespace Peldavel.Android.Pdfwriter
+namespace Crl.Android.Pdfwriter
 {
 	/// <summary>
 	/// Binds this managed type to the Java Page class. DoNotGenerateAcw means no Java callable

@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace Peldavel.Android.Pdfwriter
+namespace Crl.Android.Pdfwriter
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='Pages']"
 	[global::Android.Runtime.Register("crl/android/pdfwriter/Pages", DoNotGenerateAcw = true)]
@@ -58,23 +58,23 @@ namespace Peldavel.Android.Pdfwriter
 		}
 
 		static IntPtr id_getIndirectObject;
-		public virtual global::Peldavel.Android.Pdfwriter.IndirectObject IndirectObject {
+		public virtual global::Crl.Android.Pdfwriter.IndirectObject IndirectObject {
 			// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='Pages']/method[@name='getIndirectObject' and count(parameter)=0]"
 			[Register ("getIndirectObject", "()Lcrl/android/pdfwriter/IndirectObject;", "GetGetIndirectObjectHandler")]
 			get {
 				if (id_getIndirectObject == IntPtr.Zero)
 					id_getIndirectObject = JNIEnv.GetMethodID (class_ref, "getIndirectObject", "()Lcrl/android/pdfwriter/IndirectObject;");
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.IndirectObject> (JNIEnv.CallObjectMethod (Handle, id_getIndirectObject), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.IndirectObject> (JNIEnv.CallObjectMethod (Handle, id_getIndirectObject), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.IndirectObject> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, id_getIndirectObject), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.IndirectObject> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, id_getIndirectObject), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
 		static IntPtr id_ctor_Lcrl_android_pdfwriter_PDFDocument_II;
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='Pages']/constructor[@name='Pages' and count(parameter)=3 and parameter[1][@type='crl.android.pdfwriter.PDFDocument'] and parameter[2][@type='int'] and parameter[3][@type='int']]"
 		[Register (".ctor", "(Lcrl/android/pdfwriter/PDFDocument;II)V", "")]
-		public unsafe Pages (global::Peldavel.Android.Pdfwriter.PDFDocument p0, int p1, int p2)
+		public unsafe Pages (global::Crl.Android.Pdfwriter.PDFDocument p0, int p1, int p2)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle is already set when Java itself created this object and the wrapper is
@@ -106,16 +106,16 @@ namespace Peldavel.Android.Pdfwriter
 		static IntPtr id_getPageAt_I;
 		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='Pages']/method[@name='getPageAt' and count(parameter)=1 and parameter[1][@type='int']]"
 		[Register ("getPageAt", "(I)Lcrl/android/pdfwriter/Page;", "GetGetPageAt_IHandler")]
-		public virtual unsafe global::Peldavel.Android.Pdfwriter.Page GetPageAt (int p0)
+		public virtual unsafe global::Crl.Android.Pdfwriter.Page GetPageAt (int p0)
 		{
 			// Lazy ID lookup, with the same caching rule as Count. The index is passed to Java
 			// unchanged; range checking, if any, is done on the Java side.
 			if (id_getPageAt_I == IntPtr.Zero)
 				id_getPageAt_I = JNIEnv.GetMethodID (class_ref, "getPageAt", "(I)Lcrl/android/pdfwriter/Page;");
 			if (GetType () == ThresholdType)
-				return global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.Page> (JNIEnv.CallObjectMethod (Handle, id_getPageAt_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.Page> (JNIEnv.CallObjectMethod (Handle, id_getPageAt_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 			else
-				return global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.Page> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, id_getPageAt_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.Page> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, id_getPageAt_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 	}
 }

@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace Peldavel.Android.Pdfwriter
+namespace Crl.Android.Pdfwriter
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='XObjectImage']"
 	[global::Android.Runtime.Register ("crl/android/pdfwriter/XObjectImage", DoNotGenerateAcw=true)]
@@ -32,7 +32,7 @@ namespace Peldavel.Android.Pdfwriter
 		static IntPtr id_ctor_Lcrl_android_pdfwriter_PDFDocument_Landroid_graphics_Bitmap_;
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='XObjectImage']/constructor[@name='XObjectImage' and count(parameter)=2 and parameter[1][@type='crl.android.pdfwriter.PDFDocument'] and parameter[2][@type='android.graphics.Bitmap']]"
 		[Register (".ctor", "(Lcrl/android/pdfwriter/PDFDocument;Landroid/graphics/Bitmap;)V", "")]
-		public XObjectImage (global::Peldavel.Android.Pdfwriter.PDFDocument p0, global::Android.Graphics.Bitmap p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public XObjectImage (global::Crl.Android.Pdfwriter.PDFDocument p0, global::Android.Graphics.Bitmap p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle that is already set means a Java object is bound to this instance. Creating
 			// another would replace it, so the constructor does nothing more.
@@ -185,7 +185,7 @@ namespace Peldavel.Android.Pdfwriter
 		{
 			// Java calls this when a subclass overrides Height. The handle belongs to the caller's
 			// frame, so it is borrowed and not taken over.
-			global::Peldavel.Android.Pdfwriter.XObjectImage __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.XObjectImage> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.XObjectImage __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.XObjectImage> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.Height;
 		}
 #pragma warning restore 0169
@@ -218,7 +218,7 @@ namespace Peldavel.Android.Pdfwriter
 
 		static IntPtr n_GetId (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Peldavel.Android.Pdfwriter.XObjectImage __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.XObjectImage> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.XObjectImage __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.XObjectImage> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The new local reference is handed back to Java as the return value, so it is not
 			// deleted here.
 			return JNIEnv.NewString (__this.Id);
@@ -250,7 +250,7 @@ namespace Peldavel.Android.Pdfwriter
 
 		static IntPtr n_GetName (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Peldavel.Android.Pdfwriter.XObjectImage __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.XObjectImage> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.XObjectImage __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.XObjectImage> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.NewString (__this.Name);
 		}
 #pragma warning restore 0169
@@ -280,7 +280,7 @@ namespace Peldavel.Android.Pdfwriter
 
 		static int n_GetWidth (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Peldavel.Android.Pdfwriter.XObjectImage __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.XObjectImage> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.XObjectImage __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.XObjectImage> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.Width;
 		}
 #pragma warning restore 0169
@@ -310,7 +310,7 @@ namespace Peldavel.Android.Pdfwriter
 
 		static void n_AppendToDocument (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Peldavel.Android.Pdfwriter.XObjectImage __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.XObjectImage> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.XObjectImage __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.XObjectImage> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.AppendToDocument ();
 		}
 #pragma warning restore 0169
@@ -341,7 +341,7 @@ namespace Peldavel.Android.Pdfwriter
 
 		static IntPtr n_AsXObjectReference (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Peldavel.Android.Pdfwriter.XObjectImage __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.XObjectImage> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.XObjectImage __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.XObjectImage> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.NewString (__this.AsXObjectReference ());
 		}
 #pragma warning restore 0169

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using MiveNia.Mobile.Bus;
-using Peldavel.Android.Pdfwriter;
+using Crl.Android.Pdfwriter;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Data.Ares.Data;
 

@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace Peldavel.Android.Pdfwriter
+namespace Crl.Android.Pdfwriter
 {
 	public partial class Pages
 	{
@@ -28,7 +28,7 @@ namespace Peldavel.Android.Pdfwriter
 		/// </summary>
 		static int n_GetCount (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Peldavel.Android.Pdfwriter.Pages __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.Pages> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.Pages __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.Pages> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.Count;
 		}
 #pragma warning restore 0169
@@ -52,7 +52,7 @@ namespace Peldavel.Android.Pdfwriter
 		/// </summary>
 		static IntPtr n_GetIndirectObject (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Peldavel.Android.Pdfwriter.Pages __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.Pages> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.Pages __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.Pages> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.IndirectObject);
 		}
 #pragma warning restore 0169
@@ -75,7 +75,7 @@ namespace Peldavel.Android.Pdfwriter
 		/// </summary>
 		static IntPtr n_GetPageAt_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::Peldavel.Android.Pdfwriter.Pages __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.Pages> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.Pages __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.Pages> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.GetPageAt (p0));
 		}
 #pragma warning restore 0169
@@ -95,7 +95,7 @@ namespace Peldavel.Android.Pdfwriter
 
 		static IntPtr n_NewPage (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Peldavel.Android.Pdfwriter.Pages __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.Pages> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.Pages __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.Pages> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The returned page is turned into a local reference for Java, so the managed wrapper
 			// does not need to outlive the call.
 			return JNIEnv.ToLocalJniHandle (__this.NewPage ());
@@ -116,7 +116,7 @@ namespace Peldavel.Android.Pdfwriter
 
 		static void n_Render (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Peldavel.Android.Pdfwriter.Pages __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.Pages> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.Pages __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.Pages> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.Render ();
 		}
 #pragma warning restore 0169
@@ -124,16 +124,16 @@ namespace Peldavel.Android.Pdfwriter
 		static IntPtr id_newPage;
 		// Metadata.xml XPath method reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='Pages']/method[@name='newPage' and count(parameter)=0]"
 		[Register ("newPage", "()Lcrl/android/pdfwriter/Page;", "GetNewPageHandler")]
-		public virtual unsafe global::Peldavel.Android.Pdfwriter.Page NewPage ()
+		public virtual unsafe global::Crl.Android.Pdfwriter.Page NewPage ()
 		{
 			// This is the same ID caching and dispatch pattern as the other methods. A nonvirtual
 			// call keeps subclass overrides from recursing.
 			if (id_newPage == IntPtr.Zero)
 				id_newPage = JNIEnv.GetMethodID (class_ref, "newPage", "()Lcrl/android/pdfwriter/Page;");
 			if (GetType () == ThresholdType)
-				return global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.Page> (JNIEnv.CallObjectMethod (Handle, id_newPage), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.Page> (JNIEnv.CallObjectMethod (Handle, id_newPage), JniHandleOwnership.TransferLocalRef);
 			else
-				return global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.Page> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, id_newPage), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.Page> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, id_newPage), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static IntPtr id_render;

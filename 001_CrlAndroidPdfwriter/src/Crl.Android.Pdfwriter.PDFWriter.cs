@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace Peldavel.Android.Pdfwriter {
+namespace Crl.Android.Pdfwriter {
 	// Metadata.xml XPath class reference: path="/api/package[@name='crl.android.pdfwriter']/class[@name='PDFWriter']"
 	[global::Android.Runtime.Register ("crl/android/pdfwriter/PDFWriter", DoNotGenerateAcw=true)]
 	public partial class PDFWriter : global::Java.Lang.Object {
@@ -134,7 +134,7 @@ namespace Peldavel.Android.Pdfwriter {
 		{
 			// native__this is owned by the JNI call frame. DoNotTransfer looks up or wraps the
 			// managed peer without taking over or deleting that reference.
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// Goes through the virtual property, so a subclass override answers calls that arrive
 			// from Java.
 			return __this.PageCount;
@@ -174,7 +174,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static void n_AddImage_IILandroid_graphics_Bitmap_ (IntPtr jnienv, IntPtr native__this, int p0, int p1, IntPtr native_p2)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.Graphics.Bitmap p2 = global::Java.Lang.Object.GetObject<global::Android.Graphics.Bitmap> (native_p2, JniHandleOwnership.DoNotTransfer);
 			// Calls the virtual managed method, so an override in a managed subclass runs when
 			// Java calls addImage on that subclass's peer.
@@ -213,7 +213,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static void n_AddImage_IILandroid_graphics_Bitmap_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, int p0, int p1, IntPtr native_p2, IntPtr native_p3)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.Graphics.Bitmap p2 = global::Java.Lang.Object.GetObject<global::Android.Graphics.Bitmap> (native_p2, JniHandleOwnership.DoNotTransfer);
 			// The string argument is copied without deleting its reference, because the JNI call
 			// frame still owns it.
@@ -256,7 +256,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static void n_AddImage_IIIILandroid_graphics_Bitmap_ (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3, IntPtr native_p4)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.Graphics.Bitmap p4 = global::Java.Lang.Object.GetObject<global::Android.Graphics.Bitmap> (native_p4, JniHandleOwnership.DoNotTransfer);
 			__this.AddImage (p0, p1, p2, p3, p4);
 		}
@@ -287,7 +287,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static void n_AddImage_IIIILandroid_graphics_Bitmap_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3, IntPtr native_p4, IntPtr native_p5)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.Graphics.Bitmap p4 = global::Java.Lang.Object.GetObject<global::Android.Graphics.Bitmap> (native_p4, JniHandleOwnership.DoNotTransfer);
 			string p5 = JNIEnv.GetString (native_p5, JniHandleOwnership.DoNotTransfer);
 			__this.AddImage (p0, p1, p2, p3, p4, p5);
@@ -322,7 +322,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static void n_AddImageKeepRatio_IIIILandroid_graphics_Bitmap_ (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3, IntPtr native_p4)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.Graphics.Bitmap p4 = global::Java.Lang.Object.GetObject<global::Android.Graphics.Bitmap> (native_p4, JniHandleOwnership.DoNotTransfer);
 			__this.AddImageKeepRatio (p0, p1, p2, p3, p4);
 		}
@@ -353,7 +353,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static void n_AddImageKeepRatio_IIIILandroid_graphics_Bitmap_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3, IntPtr native_p4, IntPtr native_p5)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.Graphics.Bitmap p4 = global::Java.Lang.Object.GetObject<global::Android.Graphics.Bitmap> (native_p4, JniHandleOwnership.DoNotTransfer);
 			string p5 = JNIEnv.GetString (native_p5, JniHandleOwnership.DoNotTransfer);
 			__this.AddImageKeepRatio (p0, p1, p2, p3, p4, p5);
@@ -388,7 +388,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static void n_AddLine_IIII (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.AddLine (p0, p1, p2, p3);
 		}
 #pragma warning restore 0169
@@ -418,7 +418,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static void n_AddRawContent_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.AddRawContent (p0);
 		}
@@ -451,7 +451,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static void n_AddRectangle_IIII (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.AddRectangle (p0, p1, p2, p3);
 		}
 #pragma warning restore 0169
@@ -481,7 +481,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static void n_AddText_IIILjava_lang_String_ (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, IntPtr native_p3)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p3 = JNIEnv.GetString (native_p3, JniHandleOwnership.DoNotTransfer);
 			__this.AddText (p0, p1, p2, p3);
 		}
@@ -514,7 +514,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static void n_AddText_IIILjava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, IntPtr native_p3, IntPtr native_p4)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p3 = JNIEnv.GetString (native_p3, JniHandleOwnership.DoNotTransfer);
 			string p4 = JNIEnv.GetString (native_p4, JniHandleOwnership.DoNotTransfer);
 			__this.AddText (p0, p1, p2, p3, p4);
@@ -552,7 +552,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static void n_AddTextAsHex_IIILjava_lang_String_ (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, IntPtr native_p3)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p3 = JNIEnv.GetString (native_p3, JniHandleOwnership.DoNotTransfer);
 			__this.AddTextAsHex (p0, p1, p2, p3);
 		}
@@ -585,7 +585,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static void n_AddTextAsHex_IIILjava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, IntPtr native_p3, IntPtr native_p4)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p3 = JNIEnv.GetString (native_p3, JniHandleOwnership.DoNotTransfer);
 			string p4 = JNIEnv.GetString (native_p4, JniHandleOwnership.DoNotTransfer);
 			__this.AddTextAsHex (p0, p1, p2, p3, p4);
@@ -621,7 +621,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static IntPtr n_AsString (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The new Java string is the return value of the native method. Its local reference
 			// therefore passes to the JVM and must not be deleted here.
 			return JNIEnv.NewString (__this.AsString ());
@@ -654,7 +654,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static void n_NewPage (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.NewPage ();
 		}
 #pragma warning restore 0169
@@ -685,7 +685,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static void n_SetCurrentPage_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetCurrentPage (p0);
 		}
 #pragma warning restore 0169
@@ -716,7 +716,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static void n_SetFont_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.SetFont (p0, p1);
@@ -752,7 +752,7 @@ namespace Peldavel.Android.Pdfwriter {
 
 		static void n_SetFont_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
 		{
-			global::Peldavel.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Peldavel.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Crl.Android.Pdfwriter.PDFWriter __this = global::Java.Lang.Object.GetObject<global::Crl.Android.Pdfwriter.PDFWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			string p2 = JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);

@@ -32,7 +32,7 @@ namespace Device
             AssetManager.Folder = Path.Combine(home, "Assets");
 
             // The Java libraries the bindings call stand in as C# classes found by their Java name.
-            JavaClasses.Register(typeof(JavaLibraries.Peldavel.PdfWriter).Assembly);
+            JavaClasses.Register(typeof(JavaLibraries.Crl.PdfWriter).Assembly);
             // Socket Mobile's companion app is on the phone, so the app opens Capture for its scanner.
             Android.Content.PM.PackageManager.InstalledPackages.Add("com.socketmobile.companion");
             Looper.PrepareMainLooper();

@@ -6,7 +6,7 @@ using System.Globalization;
 using System.Text;
 using Android.Runtime;
 
-namespace JavaLibraries.Peldavel
+namespace JavaLibraries.Crl
 {
     [Register("crl/android/pdfwriter/PDFWriter")]
     public class PdfWriter

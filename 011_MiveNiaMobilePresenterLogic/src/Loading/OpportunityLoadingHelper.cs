@@ -35,7 +35,7 @@ namespace MiveNia.Mobile.PresenterLogic.Loading
 			// Load based on the offline setting
 			Opportunity opp = App.IsOffline ? LoadOpportunityOffline(opportunityID) : LoadOpportunityOnline(opportunityID);
 			
-			// deal with PELDAVELFs
+			// deal with CRLFs
 			opp.Vals.Opportunity_Description =
 				OfflineMappedUtils.StringToCRLFString(opp.Vals.Opportunity_Description);
 

@@ -3,8 +3,8 @@ using Android.Content;
 using Android.App;
 using Android.Widget;
 using Android.OS;
-using MilaRex.MSR.UniMag;
-using UniMagTools = MilaRex.MSR.UniMag.UniMagTools;
+using IDTech.MSR.UniMag;
+using UniMagTools = IDTech.MSR.UniMag.UniMagTools;
 using AndroidShuttleSdk;
 
 namespace AndroidShuttleSdk {

@@ -1,5 +1,5 @@
 using System;
-using MilaRex.MSR.UniMag;
+using IDTech.MSR.UniMag;
 
 namespace AndroidShuttleSdk
 {
@@ -43,7 +43,7 @@ namespace AndroidShuttleSdk
 			return true;
 		}
 
-		public void OnReceiveMsgAutoConfigCompleted (MilaRex.MSR.XMLManager.StructConfigParameters config) { }
+		public void OnReceiveMsgAutoConfigCompleted (IDTech.MSR.XMLManager.StructConfigParameters config) { }
 		public void OnReceiveMsgAutoConfigProgress (int percent) { }
 		public void OnReceiveMsgAutoConfigProgress (int percent, double result, string profileName) { }
 		public void OnReceiveMsgCommandResult (int commandId, byte[] data) { }

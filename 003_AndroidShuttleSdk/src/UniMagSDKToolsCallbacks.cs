@@ -1,4 +1,4 @@
-using MilaRex.MSR.UniMag.UniMagTools;
+using IDTech.MSR.UniMag.UniMagTools;
 
 namespace AndroidShuttleTest
 {

@@ -1,7 +1,7 @@
 using System.Reflection;
 using System.Text;
 using AndroidShuttleSdk;
-using MilaRex.MSR.UniMag;
+using IDTech.MSR.UniMag;
 using Xunit;
 
 namespace MiveNia.Tests

@@ -11,7 +11,7 @@ using Android.Runtime;
 
 namespace JavaLibraries.UniMag
 {
-    [Register("MilaRex/MSR/uniMag/uniMagReader")]
+    [Register("IDTech/MSR/uniMag/uniMagReader")]
     public class UniMagReader
     {
         private static readonly List<UniMagReader> Readers = new List<UniMagReader>();

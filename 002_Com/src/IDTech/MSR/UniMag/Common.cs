@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Text;
 using Android.Runtime;
 
-namespace MilaRex.MSR.UniMag
+namespace IDTech.MSR.UniMag
 {
-	// Metadata.xml XPath class reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']"
-	[global::Android.Runtime.Register ("MilaRex/MSR/uniMag/Common", DoNotGenerateAcw=true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']"
+	[global::Android.Runtime.Register ("IDTech/MSR/uniMag/Common", DoNotGenerateAcw=true)]
 	public class Common : global::Java.Lang.Object {
 	
-		// Metadata.xml XPath field reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/field[@name='voice_recognition_prefix']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/field[@name='voice_recognition_prefix']"
 		[Register ("voice_recognition_prefix")]
 		public static string VoiceRecognitionPrefix {
 			get {
@@ -42,7 +42,7 @@ namespace MilaRex.MSR.UniMag
 			get {
 				// Resolves the Java class on first use and caches the handle in java_class_handle,
 				// so later calls do not search by name again.
-				return JNIEnv.FindClass ("MilaRex/MSR/uniMag/Common", ref java_class_handle);
+				return JNIEnv.FindClass ("IDTech/MSR/uniMag/Common", ref java_class_handle);
 			}
 		}
 
@@ -67,7 +67,7 @@ namespace MilaRex.MSR.UniMag
 		protected Common (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		static IntPtr id_ctor;
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/constructor[@name='Common' and count(parameter)=0]"
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/constructor[@name='Common' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
 		public Common ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
@@ -102,7 +102,7 @@ namespace MilaRex.MSR.UniMag
 		}
 
 		static IntPtr id_getCurrentTime;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='getCurrentTime' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='getCurrentTime' and count(parameter)=0]"
 		public static long CurrentTime {
 			[Register ("getCurrentTime", "()J", "GetGetCurrentTimeHandler")]
 			get {
@@ -115,7 +115,7 @@ namespace MilaRex.MSR.UniMag
 		}
 
 		static IntPtr id_isStorageExist;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='isStorageExist' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='isStorageExist' and count(parameter)=0]"
 		public static bool IsStorageExist {
 			[Register ("isStorageExist", "()Z", "GetIsStorageExistHandler")]
 			get {
@@ -128,7 +128,7 @@ namespace MilaRex.MSR.UniMag
 		}
 
 		static IntPtr id_getSDRootFilePath;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='getSDRootFilePath' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='getSDRootFilePath' and count(parameter)=0]"
 		public static string SDRootFilePath {
 			[Register ("getSDRootFilePath", "()Ljava/lang/String;", "GetGetSDRootFilePathHandler")]
 			get {
@@ -142,7 +142,7 @@ namespace MilaRex.MSR.UniMag
 		
 
 		static IntPtr id_base16Decode_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='base16Decode' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='base16Decode' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		[Register ("base16Decode", "(Ljava/lang/String;)[B", "")]
 		public static unsafe byte[] Base16Decode (string p0)
 		{
@@ -162,7 +162,7 @@ namespace MilaRex.MSR.UniMag
 		
 
 		static IntPtr id_base16Encode_arrayB;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='base16Encode' and count(parameter)=1 and parameter[1][@type='byte[]']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='base16Encode' and count(parameter)=1 and parameter[1][@type='byte[]']]"
 		[Register ("base16Encode", "([B)Ljava/lang/String;", "")]
 		public static unsafe string Base16Encode (byte[] p0)
 		{
@@ -189,7 +189,7 @@ namespace MilaRex.MSR.UniMag
 		
 
 		static IntPtr id_bytesMatch_arrayBLjava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='bytesMatch' and count(parameter)=2 and parameter[1][@type='byte[]'] and parameter[2][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='bytesMatch' and count(parameter)=2 and parameter[1][@type='byte[]'] and parameter[2][@type='java.lang.String']]"
 		[Register ("bytesMatch", "([BLjava/lang/String;)Z", "")]
 		public static unsafe bool BytesMatch (byte[] p0, string p1)
 		{
@@ -214,7 +214,7 @@ namespace MilaRex.MSR.UniMag
 		
 
 		static IntPtr id_checkFrequencySupported_II;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='checkFrequencySupported' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='int']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='checkFrequencySupported' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='int']]"
 		[Register ("checkFrequencySupported", "(II)Z", "")]
 		public static bool CheckFrequencySupported (int p0, int p1)
 		{
@@ -226,7 +226,7 @@ namespace MilaRex.MSR.UniMag
 		
 
 		static IntPtr id_checkInputFrequencySupported_I;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='checkInputFrequencySupported' and count(parameter)=1 and parameter[1][@type='int']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='checkInputFrequencySupported' and count(parameter)=1 and parameter[1][@type='int']]"
 		[Register ("checkInputFrequencySupported", "(I)Z", "")]
 		public static bool CheckInputFrequencySupported (int p0)
 		{
@@ -237,7 +237,7 @@ namespace MilaRex.MSR.UniMag
 		
 
 		static IntPtr id_containsStr_arrayBLjava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='containsStr' and count(parameter)=2 and parameter[1][@type='byte[]'] and parameter[2][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='containsStr' and count(parameter)=2 and parameter[1][@type='byte[]'] and parameter[2][@type='java.lang.String']]"
 		[Register ("containsStr", "([BLjava/lang/String;)Z", "")]
 		public static unsafe bool ContainsStr (byte[] p0, string p1)
 		{
@@ -258,7 +258,7 @@ namespace MilaRex.MSR.UniMag
 		
 
 		static IntPtr id_copyFile_Ljava_lang_String_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='copyFile' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='copyFile' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String']]"
 		[Register ("copyFile", "(Ljava/lang/String;Ljava/lang/String;)Z", "")]
 		public static bool CopyFile (string p0, string p1)
 		{
@@ -276,7 +276,7 @@ namespace MilaRex.MSR.UniMag
 		
 
 		static IntPtr id_crc_Update_IB;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='crc_Update' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='byte']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='crc_Update' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='byte']]"
 		[Register ("crc_Update", "(IB)S", "")]
 		public static short Crc_Update (int p0, sbyte p1)
 		{
@@ -291,7 +291,7 @@ namespace MilaRex.MSR.UniMag
 		
 
 		static IntPtr id_getApplicationPath_Landroid_content_Context_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='getApplicationPath' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='getApplicationPath' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
 		[Register ("getApplicationPath", "(Landroid/content/Context;)Ljava/lang/String;", "")]
 		public static unsafe string GetApplicationPath (global::Android.Content.Context p0)
 		{
@@ -309,7 +309,7 @@ namespace MilaRex.MSR.UniMag
 		
 
 		static IntPtr id_getByteArrDesc_arrayB;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='getByteArrDesc' and count(parameter)=1 and parameter[1][@type='byte[]']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='getByteArrDesc' and count(parameter)=1 and parameter[1][@type='byte[]']]"
 		[Register ("getByteArrDesc", "([B)Ljava/lang/String;", "")]
 		public static unsafe string GetByteArrDesc (byte[] p0)
 		{
@@ -328,7 +328,7 @@ namespace MilaRex.MSR.UniMag
 		
 
 		static IntPtr id_getDir_externalOrSandbox_Landroid_content_Context_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='getDir_externalOrSandbox' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='getDir_externalOrSandbox' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
 		[Register ("getDir_externalOrSandbox", "(Landroid/content/Context;)Ljava/io/File;", "")]
 		public static unsafe global::Java.IO.File GetDir_externalOrSandbox (global::Android.Content.Context p0)
 		{
@@ -344,7 +344,7 @@ namespace MilaRex.MSR.UniMag
 		
 
 		static IntPtr id_getDoubleValue_D;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='getDoubleValue' and count(parameter)=1 and parameter[1][@type='double']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='getDoubleValue' and count(parameter)=1 and parameter[1][@type='double']]"
 		[Register ("getDoubleValue", "(D)Ljava/lang/String;", "")]
 		public static string GetDoubleValue (double p0)
 		{
@@ -356,7 +356,7 @@ namespace MilaRex.MSR.UniMag
 		
 
 		static IntPtr id_getHexStringFromBytes_arrayB;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='getHexStringFromBytes' and count(parameter)=1 and parameter[1][@type='byte[]']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='getHexStringFromBytes' and count(parameter)=1 and parameter[1][@type='byte[]']]"
 		[Register ("getHexStringFromBytes", "([B)Ljava/lang/String;", "")]
 		public static unsafe string GetHexStringFromBytes (byte[] p0)
 		{
@@ -375,7 +375,7 @@ namespace MilaRex.MSR.UniMag
 		
 
 		static IntPtr id_getTimeInfoMs_J;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='getTimeInfoMs' and count(parameter)=1 and parameter[1][@type='long']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='getTimeInfoMs' and count(parameter)=1 and parameter[1][@type='long']]"
 		[Register ("getTimeInfoMs", "(J)Ljava/lang/String;", "")]
 		public static string GetTimeInfoMs (long p0)
 		{
@@ -387,7 +387,7 @@ namespace MilaRex.MSR.UniMag
 		
 
 		static IntPtr id_isFileExist_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='isFileExist' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='isFileExist' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		[Register ("isFileExist", "(Ljava/lang/String;)Z", "")]
 		public static bool IsFileExist (string p0)
 		{
@@ -403,9 +403,9 @@ namespace MilaRex.MSR.UniMag
 		
 
 		static IntPtr id_makeSetBaudCommand_LIDTech_MSR_XMLManager_StructConfigParameters_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common']/method[@name='makeSetBaudCommand' and count(parameter)=1 and parameter[1][@type='MilaRex.MSR.XMLManager.StructConfigParameters']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common']/method[@name='makeSetBaudCommand' and count(parameter)=1 and parameter[1][@type='IDTech.MSR.XMLManager.StructConfigParameters']]"
 		[Register ("makeSetBaudCommand", "(LIDTech/MSR/XMLManager/StructConfigParameters;)[B", "")]
-		public static unsafe byte[] MakeSetBaudCommand (global::MilaRex.MSR.XMLManager.StructConfigParameters p0)
+		public static unsafe byte[] MakeSetBaudCommand (global::IDTech.MSR.XMLManager.StructConfigParameters p0)
 		{
 			if (id_makeSetBaudCommand_LIDTech_MSR_XMLManager_StructConfigParameters_ == IntPtr.Zero)
 				id_makeSetBaudCommand_LIDTech_MSR_XMLManager_StructConfigParameters_ = JNIEnv.GetStaticMethodID (class_ref, "makeSetBaudCommand", "(LIDTech/MSR/XMLManager/StructConfigParameters;)[B");
@@ -418,20 +418,20 @@ namespace MilaRex.MSR.UniMag
 			return __rsval;
 		}
 
-		// Metadata.xml XPath class reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common.PUSType']"
-		[global::Android.Runtime.Register ("MilaRex/MSR/uniMag/Common$PUSType", DoNotGenerateAcw=true)]
+		// Metadata.xml XPath class reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common.PUSType']"
+		[global::Android.Runtime.Register ("IDTech/MSR/uniMag/Common$PUSType", DoNotGenerateAcw=true)]
 		public sealed class PUSType : global::Java.Lang.Enum {
 		
-			// Metadata.xml XPath field reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='BAUD']"
+			// Metadata.xml XPath field reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='BAUD']"
 			[Register ("BAUD")]
-			public static global::MilaRex.MSR.UniMag.Common.PUSType Baud {
+			public static global::IDTech.MSR.UniMag.Common.PUSType Baud {
 				// Enum constants are static fields. Each read returns a wrapper that GetObject may
 				// reuse for the same Java object.
 				get {
 					if (BAUD_jfieldId == IntPtr.Zero)
 						BAUD_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "BAUD", "LIDTech/MSR/uniMag/Common$PUSType;");
 					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, BAUD_jfieldId);
-					return global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.Common.PUSType> (__ret, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.Common.PUSType> (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
 					if (BAUD_jfieldId == IntPtr.Zero)
@@ -446,14 +446,14 @@ namespace MilaRex.MSR.UniMag
 			
 			static IntPtr BAUD_jfieldId;
 		
-			// Metadata.xml XPath field reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='BLM']"
+			// Metadata.xml XPath field reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='BLM']"
 			[Register ("BLM")]
-			public static global::MilaRex.MSR.UniMag.Common.PUSType Blm {
+			public static global::IDTech.MSR.UniMag.Common.PUSType Blm {
 				get {
 					if (BLM_jfieldId == IntPtr.Zero)
 						BLM_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "BLM", "LIDTech/MSR/uniMag/Common$PUSType;");
 					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, BLM_jfieldId);
-					return global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.Common.PUSType> (__ret, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.Common.PUSType> (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
 					if (BLM_jfieldId == IntPtr.Zero)
@@ -466,14 +466,14 @@ namespace MilaRex.MSR.UniMag
 			
 			static IntPtr BLM_jfieldId;
 		
-			// Metadata.xml XPath field reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='INVALID']"
+			// Metadata.xml XPath field reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='INVALID']"
 			[Register ("INVALID")]
-			public static global::MilaRex.MSR.UniMag.Common.PUSType Invalid {
+			public static global::IDTech.MSR.UniMag.Common.PUSType Invalid {
 				get {
 					if (INVALID_jfieldId == IntPtr.Zero)
 						INVALID_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "INVALID", "LIDTech/MSR/uniMag/Common$PUSType;");
 					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, INVALID_jfieldId);
-					return global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.Common.PUSType> (__ret, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.Common.PUSType> (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
 					if (INVALID_jfieldId == IntPtr.Zero)
@@ -486,14 +486,14 @@ namespace MilaRex.MSR.UniMag
 			
 			static IntPtr INVALID_jfieldId;
 		
-			// Metadata.xml XPath field reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='MSR1xx']"
+			// Metadata.xml XPath field reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='MSR1xx']"
 			[Register ("MSR1xx")]
-			public static global::MilaRex.MSR.UniMag.Common.PUSType MSR1xx {
+			public static global::IDTech.MSR.UniMag.Common.PUSType MSR1xx {
 				get {
 					if (MSR1xx_jfieldId == IntPtr.Zero)
 						MSR1xx_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "MSR1xx", "LIDTech/MSR/uniMag/Common$PUSType;");
 					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, MSR1xx_jfieldId);
-					return global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.Common.PUSType> (__ret, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.Common.PUSType> (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
 					if (MSR1xx_jfieldId == IntPtr.Zero)
@@ -506,14 +506,14 @@ namespace MilaRex.MSR.UniMag
 			
 			static IntPtr MSR1xx_jfieldId;
 		
-			// Metadata.xml XPath field reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='MSR2xx']"
+			// Metadata.xml XPath field reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='MSR2xx']"
 			[Register ("MSR2xx")]
-			public static global::MilaRex.MSR.UniMag.Common.PUSType MSR2xx {
+			public static global::IDTech.MSR.UniMag.Common.PUSType MSR2xx {
 				get {
 					if (MSR2xx_jfieldId == IntPtr.Zero)
 						MSR2xx_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "MSR2xx", "LIDTech/MSR/uniMag/Common$PUSType;");
 					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, MSR2xx_jfieldId);
-					return global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.Common.PUSType> (__ret, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.Common.PUSType> (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
 					if (MSR2xx_jfieldId == IntPtr.Zero)
@@ -526,14 +526,14 @@ namespace MilaRex.MSR.UniMag
 			
 			static IntPtr MSR2xx_jfieldId;
 		
-			// Metadata.xml XPath field reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='MSR3xx']"
+			// Metadata.xml XPath field reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='MSR3xx']"
 			[Register ("MSR3xx")]
-			public static global::MilaRex.MSR.UniMag.Common.PUSType MSR3xx {
+			public static global::IDTech.MSR.UniMag.Common.PUSType MSR3xx {
 				get {
 					if (MSR3xx_jfieldId == IntPtr.Zero)
 						MSR3xx_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "MSR3xx", "LIDTech/MSR/uniMag/Common$PUSType;");
 					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, MSR3xx_jfieldId);
-					return global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.Common.PUSType> (__ret, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.Common.PUSType> (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
 					if (MSR3xx_jfieldId == IntPtr.Zero)
@@ -546,7 +546,7 @@ namespace MilaRex.MSR.UniMag
 			
 			static IntPtr MSR3xx_jfieldId;
 		
-			// Metadata.xml XPath field reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='name']"
+			// Metadata.xml XPath field reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='name']"
 			[Register ("name")]
 			public string Name {
 				// An instance field, read through this wrapper's Handle. The wrapper must not be
@@ -570,14 +570,14 @@ namespace MilaRex.MSR.UniMag
 			
 			static IntPtr name_jfieldId;
 		
-			// Metadata.xml XPath field reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='readerType']"
+			// Metadata.xml XPath field reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='readerType']"
 			[Register ("readerType")]
-			public global::MilaRex.MSR.UniMag.UniMagReader.ReaderType ReaderType {
+			public global::IDTech.MSR.UniMag.UniMagReader.ReaderType ReaderType {
 				get {
 					if (readerType_jfieldId == IntPtr.Zero)
 						readerType_jfieldId = JNIEnv.GetFieldID (class_ref, "readerType", "LIDTech/MSR/uniMag/uniMagReader$ReaderType;");
 					IntPtr __ret = JNIEnv.GetObjectField (Handle, readerType_jfieldId);
-					return global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.UniMagReader.ReaderType> (__ret, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.UniMagReader.ReaderType> (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
 					if (readerType_jfieldId == IntPtr.Zero)
@@ -590,7 +590,7 @@ namespace MilaRex.MSR.UniMag
 			
 			static IntPtr readerType_jfieldId;
 		
-			// Metadata.xml XPath field reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='stateListVal']"
+			// Metadata.xml XPath field reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='stateListVal']"
 			[Register ("stateListVal")]
 			public int StateListVal {
 				get {
@@ -608,7 +608,7 @@ namespace MilaRex.MSR.UniMag
 			
 			static IntPtr stateListVal_jfieldId;
 		
-			// Metadata.xml XPath field reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='supportsCmd']"
+			// Metadata.xml XPath field reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common.PUSType']/field[@name='supportsCmd']"
 			[Register ("supportsCmd")]
 			public bool SupportsCmd {
 				get {
@@ -628,7 +628,7 @@ namespace MilaRex.MSR.UniMag
 
 			internal static IntPtr class_ref {
 				get {
-					return JNIEnv.FindClass ("MilaRex/MSR/uniMag/Common$PUSType", ref java_class_handle);
+					return JNIEnv.FindClass ("IDTech/MSR/uniMag/Common$PUSType", ref java_class_handle);
 				}
 			}
 
@@ -648,72 +648,72 @@ namespace MilaRex.MSR.UniMag
 
 			internal static IntPtr java_class_handle;
 			static IntPtr id_parse_arrayB;
-			// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common.PUSType']/method[@name='parse' and count(parameter)=1 and parameter[1][@type='byte[]']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common.PUSType']/method[@name='parse' and count(parameter)=1 and parameter[1][@type='byte[]']]"
 			[Register ("parse", "([B)LIDTech/MSR/uniMag/Common$PUSType;", "")]
-			public static unsafe global::MilaRex.MSR.UniMag.Common.PUSType Parse (byte[] p0)
+			public static unsafe global::IDTech.MSR.UniMag.Common.PUSType Parse (byte[] p0)
 			{
 				if (id_parse_arrayB == IntPtr.Zero)
 					id_parse_arrayB = JNIEnv.GetStaticMethodID (class_ref, "parse", "([B)LIDTech/MSR/uniMag/Common$PUSType;");
 				IntPtr native_p0 = JNIEnv.NewArray (p0);
 				// The byte array is converted to a Java copy. The result is whichever constant the
 				// Java parser picks, or null if it returns none.
-				global::MilaRex.MSR.UniMag.Common.PUSType __ret = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.Common.PUSType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_parse_arrayB, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+				global::IDTech.MSR.UniMag.Common.PUSType __ret = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.Common.PUSType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_parse_arrayB, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
 				if (p0 != null) {
 					JNIEnv.CopyArray (native_p0, p0);
 					JNIEnv.DeleteLocalRef (native_p0);
 				}
-				global::MilaRex.MSR.UniMag.Common.PUSType __rsval = __ret;
+				global::IDTech.MSR.UniMag.Common.PUSType __rsval = __ret;
 				GC.KeepAlive (p0);
 				return __rsval;
 			}
 			
 		
 			static IntPtr id_parse_Ljava_util_List_;
-			// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common.PUSType']/method[@name='parse' and count(parameter)=1 and parameter[1][@type='java.util.List&lt;byte[]&gt;']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common.PUSType']/method[@name='parse' and count(parameter)=1 and parameter[1][@type='java.util.List&lt;byte[]&gt;']]"
 			[Register ("parse", "(Ljava/util/List;)LIDTech/MSR/uniMag/Common$PUSType;", "")]
-			public static unsafe global::MilaRex.MSR.UniMag.Common.PUSType Parse (global::System.Collections.Generic.IList<byte[]> p0)
+			public static unsafe global::IDTech.MSR.UniMag.Common.PUSType Parse (global::System.Collections.Generic.IList<byte[]> p0)
 			{
 				if (id_parse_Ljava_util_List_ == IntPtr.Zero)
 					id_parse_Ljava_util_List_ = JNIEnv.GetStaticMethodID (class_ref, "parse", "(Ljava/util/List;)LIDTech/MSR/uniMag/Common$PUSType;");
 				// Copies the managed list into a new Java list. Changes Java makes to that list
 				// are never copied back to p0.
 				IntPtr native_p0 = JavaList<byte[]>.ToLocalJniHandle (p0);
-				global::MilaRex.MSR.UniMag.Common.PUSType __ret = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.Common.PUSType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_parse_Ljava_util_List_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+				global::IDTech.MSR.UniMag.Common.PUSType __ret = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.Common.PUSType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_parse_Ljava_util_List_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
 				// The temporary Java list is released after the call. p0 keeps its original
 				// contents.
 				JNIEnv.DeleteLocalRef (native_p0);
-				global::MilaRex.MSR.UniMag.Common.PUSType __rsval = __ret;
+				global::IDTech.MSR.UniMag.Common.PUSType __rsval = __ret;
 				GC.KeepAlive (p0);
 				return __rsval;
 			}
 			
 		
 			static IntPtr id_valueOf_Ljava_lang_String_;
-			// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common.PUSType']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common.PUSType']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 			[Register ("valueOf", "(Ljava/lang/String;)LIDTech/MSR/uniMag/Common$PUSType;", "")]
-			public static unsafe global::MilaRex.MSR.UniMag.Common.PUSType ValueOf (string p0)
+			public static unsafe global::IDTech.MSR.UniMag.Common.PUSType ValueOf (string p0)
 			{
 				if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
 					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)LIDTech/MSR/uniMag/Common$PUSType;");
 				IntPtr native_p0 = JNIEnv.NewString (p0);
 				// The lookup is done by the Java side. For a Java enum, a name that matches no
 				// constant makes the Java method throw rather than return null.
-				global::MilaRex.MSR.UniMag.Common.PUSType __ret = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.Common.PUSType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+				global::IDTech.MSR.UniMag.Common.PUSType __ret = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.Common.PUSType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
 				JNIEnv.DeleteLocalRef (native_p0);
 				return __ret;
 			}
 			
 		
 			static IntPtr id_values;
-			// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='Common.PUSType']/method[@name='values' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='Common.PUSType']/method[@name='values' and count(parameter)=0]"
 			[Register ("values", "()[LIDTech/MSR/uniMag/Common$PUSType;", "")]
-			public static unsafe global::MilaRex.MSR.UniMag.Common.PUSType[] Values ()
+			public static unsafe global::IDTech.MSR.UniMag.Common.PUSType[] Values ()
 			{
 				if (id_values == IntPtr.Zero)
 					id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[LIDTech/MSR/uniMag/Common$PUSType;");
 				// Each call returns a new managed array of wrappers for the constants, in the
 				// order Java returns them. Changing this array does not affect the enum.
-				return (global::MilaRex.MSR.UniMag.Common.PUSType[]) JNIEnv.GetArray (JNIEnv.CallStaticObjectMethod  (class_ref, id_values), JniHandleOwnership.TransferLocalRef, typeof (global::MilaRex.MSR.UniMag.Common.PUSType));
+				return (global::IDTech.MSR.UniMag.Common.PUSType[]) JNIEnv.GetArray (JNIEnv.CallStaticObjectMethod  (class_ref, id_values), JniHandleOwnership.TransferLocalRef, typeof (global::IDTech.MSR.UniMag.Common.PUSType));
 			}
 			
 		}

@@ -2,25 +2,25 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace MilaRex.MSR.UniMag {
-	// Metadata.xml XPath interface reference: path="/api/package[@name='MilaRex.MSR.uniMag']/interface[@name='uniMagReaderMsg']"
-	[Register ("MilaRex/MSR/uniMag/uniMagReaderMsg", DoNotGenerateAcw=true)]
-	internal class IUniMagReaderMsgInvoker : global::Java.Lang.Object, global::MilaRex.MSR.UniMag.IUniMagReaderMsg {
+namespace IDTech.MSR.UniMag {
+	// Metadata.xml XPath interface reference: path="/api/package[@name='IDTech.MSR.uniMag']/interface[@name='uniMagReaderMsg']"
+	[Register ("IDTech/MSR/uniMag/uniMagReaderMsg", DoNotGenerateAcw=true)]
+	internal class IUniMagReaderMsgInvoker : global::Java.Lang.Object, global::IDTech.MSR.UniMag.IUniMagReaderMsg {
 
 		/// <summary>
 		/// This is resolved once, when the type is first used, and shared by every instance.
 		/// Validate relies on it to check the Java type of each handle.
 		/// </summary>
-		static IntPtr java_class_ref = JNIEnv.FindClass ("MilaRex/MSR/uniMag/uniMagReaderMsg");
+		static IntPtr java_class_ref = JNIEnv.FindClass ("IDTech/MSR/uniMag/uniMagReaderMsg");
 		IntPtr class_ref;
 
 		/// <summary>
 		/// The base GetObject is hidden so that wrapping a handle yields the interface type, not a
 		/// plain Java object.
 		/// </summary>
-		public static new global::MilaRex.MSR.UniMag.IUniMagReaderMsg GetObject (IntPtr handle, JniHandleOwnership transfer)
+		public static new global::IDTech.MSR.UniMag.IUniMagReaderMsg GetObject (IntPtr handle, JniHandleOwnership transfer)
 		{
-			return global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderMsg>(handle, transfer);
+			return global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.IUniMagReaderMsg>(handle, transfer);
 		}
 
 		/// <summary>
@@ -32,7 +32,7 @@ namespace MilaRex.MSR.UniMag {
 		{
 			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
 				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
-							JNIEnv.GetClassNameFromInstance (handle), "MilaRex.MSR.uniMag.uniMagReaderMsg"));
+							JNIEnv.GetClassNameFromInstance (handle), "IDTech.MSR.uniMag.uniMagReaderMsg"));
 			return handle;
 		}
 
@@ -92,7 +92,7 @@ namespace MilaRex.MSR.UniMag {
 		/// </summary>
 		static bool n_GetUserGrant_ILjava_lang_String_ (IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1)
 		{
-			global::MilaRex.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::IDTech.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			bool __ret = __this.GetUserGrant (p0, p1);
 			return __ret;
@@ -128,13 +128,13 @@ namespace MilaRex.MSR.UniMag {
 		/// </summary>
 		static void n_OnReceiveMsgAutoConfigCompleted_LIDTech_MSR_XMLManager_StructConfigParameters_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::MilaRex.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::MilaRex.MSR.XMLManager.StructConfigParameters p0 = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.XMLManager.StructConfigParameters> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::IDTech.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::IDTech.MSR.XMLManager.StructConfigParameters p0 = global::Java.Lang.Object.GetObject<global::IDTech.MSR.XMLManager.StructConfigParameters> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnReceiveMsgAutoConfigCompleted (p0);
 		}
 
 		IntPtr id_onReceiveMsgAutoConfigCompleted_LIDTech_MSR_XMLManager_StructConfigParameters_;
-		public void OnReceiveMsgAutoConfigCompleted (global::MilaRex.MSR.XMLManager.StructConfigParameters p0)
+		public void OnReceiveMsgAutoConfigCompleted (global::IDTech.MSR.XMLManager.StructConfigParameters p0)
 		{
 			if (id_onReceiveMsgAutoConfigCompleted_LIDTech_MSR_XMLManager_StructConfigParameters_ == IntPtr.Zero)
 				id_onReceiveMsgAutoConfigCompleted_LIDTech_MSR_XMLManager_StructConfigParameters_ = JNIEnv.GetMethodID (class_ref, "onReceiveMsgAutoConfigCompleted", "(LIDTech/MSR/XMLManager/StructConfigParameters;)V");
@@ -155,7 +155,7 @@ namespace MilaRex.MSR.UniMag {
 
 		static void n_OnReceiveMsgAutoConfigProgress_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::MilaRex.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::IDTech.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OnReceiveMsgAutoConfigProgress (p0);
 		}
 
@@ -177,7 +177,7 @@ namespace MilaRex.MSR.UniMag {
 
 		static void n_OnReceiveMsgAutoConfigProgress_IDLjava_lang_String_ (IntPtr jnienv, IntPtr native__this, int p0, double p1, IntPtr native_p2)
 		{
-			global::MilaRex.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::IDTech.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p2 = JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
 			__this.OnReceiveMsgAutoConfigProgress (p0, p1, p2);
 		}
@@ -207,7 +207,7 @@ namespace MilaRex.MSR.UniMag {
 		/// </summary>
 		static void n_OnReceiveMsgCardData_BarrayB (IntPtr jnienv, IntPtr native__this, sbyte p0, IntPtr native_p1)
 		{
-			global::MilaRex.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::IDTech.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			byte[] p1 = (byte[]) JNIEnv.GetArray (native_p1, JniHandleOwnership.DoNotTransfer, typeof (byte));
 			__this.OnReceiveMsgCardData (p0, p1);
 			if (p1 != null)
@@ -245,7 +245,7 @@ namespace MilaRex.MSR.UniMag {
 		/// </summary>
 		static void n_OnReceiveMsgCommandResult_IarrayB (IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1)
 		{
-			global::MilaRex.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::IDTech.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			byte[] p1 = (byte[]) JNIEnv.GetArray (native_p1, JniHandleOwnership.DoNotTransfer, typeof (byte));
 			__this.OnReceiveMsgCommandResult (p0, p1);
 			if (p1 != null)
@@ -279,7 +279,7 @@ namespace MilaRex.MSR.UniMag {
 
 		static void n_OnReceiveMsgConnected (IntPtr jnienv, IntPtr native__this)
 		{
-			global::MilaRex.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::IDTech.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OnReceiveMsgConnected ();
 		}
 
@@ -301,7 +301,7 @@ namespace MilaRex.MSR.UniMag {
 
 		static void n_OnReceiveMsgDisconnected (IntPtr jnienv, IntPtr native__this)
 		{
-			global::MilaRex.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::IDTech.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OnReceiveMsgDisconnected ();
 		}
 
@@ -323,7 +323,7 @@ namespace MilaRex.MSR.UniMag {
 
 		static void n_OnReceiveMsgFailureInfo_ILjava_lang_String_ (IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1)
 		{
-			global::MilaRex.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::IDTech.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.OnReceiveMsgFailureInfo (p0, p1);
 		}
@@ -348,7 +348,7 @@ namespace MilaRex.MSR.UniMag {
 
 		static void n_OnReceiveMsgProcessingCardData (IntPtr jnienv, IntPtr native__this)
 		{
-			global::MilaRex.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::IDTech.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OnReceiveMsgProcessingCardData ();
 		}
 
@@ -370,7 +370,7 @@ namespace MilaRex.MSR.UniMag {
 
 		static void n_OnReceiveMsgSDCardDFailed_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::MilaRex.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::IDTech.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnReceiveMsgSDCardDFailed (p0);
 		}
@@ -399,7 +399,7 @@ namespace MilaRex.MSR.UniMag {
 
 		static void n_OnReceiveMsgTimeout_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::MilaRex.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::IDTech.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnReceiveMsgTimeout (p0);
 		}
@@ -424,7 +424,7 @@ namespace MilaRex.MSR.UniMag {
 
 		static void n_OnReceiveMsgToConnect (IntPtr jnienv, IntPtr native__this)
 		{
-			global::MilaRex.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::IDTech.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OnReceiveMsgToConnect ();
 		}
 
@@ -446,7 +446,7 @@ namespace MilaRex.MSR.UniMag {
 
 		static void n_OnReceiveMsgToSwipeCard (IntPtr jnienv, IntPtr native__this)
 		{
-			global::MilaRex.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::IDTech.MSR.UniMag.IUniMagReaderMsg __this = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.IUniMagReaderMsg> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OnReceiveMsgToSwipeCard ();
 		}
 

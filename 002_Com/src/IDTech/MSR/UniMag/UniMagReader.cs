@@ -1,18 +1,18 @@
 using System;
 using Android.Runtime;
 
-namespace MilaRex.MSR.UniMag {
+namespace IDTech.MSR.UniMag {
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='uniMagReader']"
-	[global::Android.Runtime.Register ("MilaRex/MSR/uniMag/uniMagReader", DoNotGenerateAcw=true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='uniMagReader']"
+	[global::Android.Runtime.Register ("IDTech/MSR/uniMag/uniMagReader", DoNotGenerateAcw=true)]
 	public class UniMagReader : global::Java.Lang.Object {
 
-		// Metadata.xml XPath class reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='uniMagReader.ReaderType']"
-		[global::Android.Runtime.Register ("MilaRex/MSR/uniMag/uniMagReader$ReaderType", DoNotGenerateAcw=true)]
+		// Metadata.xml XPath class reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='uniMagReader.ReaderType']"
+		[global::Android.Runtime.Register ("IDTech/MSR/uniMag/uniMagReader$ReaderType", DoNotGenerateAcw=true)]
 		public sealed class ReaderType : global::Java.Lang.Enum {
 			internal static IntPtr java_class_handle;
 			internal static IntPtr class_ref {
-				get { return JNIEnv.FindClass ("MilaRex/MSR/uniMag/uniMagReader$ReaderType", ref java_class_handle); }
+				get { return JNIEnv.FindClass ("IDTech/MSR/uniMag/uniMagReader$ReaderType", ref java_class_handle); }
 			}
 
 			protected override IntPtr ThresholdClass {
@@ -28,7 +28,7 @@ namespace MilaRex.MSR.UniMag {
 
 		internal static IntPtr java_class_handle;
 		internal static IntPtr class_ref {
-			get { return JNIEnv.FindClass ("MilaRex/MSR/uniMag/uniMagReader", ref java_class_handle); }
+			get { return JNIEnv.FindClass ("IDTech/MSR/uniMag/uniMagReader", ref java_class_handle); }
 		}
 
 		protected override IntPtr ThresholdClass {
@@ -42,9 +42,9 @@ namespace MilaRex.MSR.UniMag {
 		protected UniMagReader (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		static IntPtr id_ctor_LIDTech_MSR_uniMag_uniMagReaderMsg_Landroid_content_Context_;
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='uniMagReader']/constructor[@name='uniMagReader' and count(parameter)=2]"
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='uniMagReader']/constructor[@name='uniMagReader' and count(parameter)=2]"
 		[Register (".ctor", "(LIDTech/MSR/uniMag/uniMagReaderMsg;Landroid/content/Context;)V", "")]
-		public unsafe UniMagReader (global::MilaRex.MSR.UniMag.IUniMagReaderMsg p0, global::Android.Content.Context p1)
+		public unsafe UniMagReader (global::IDTech.MSR.UniMag.IUniMagReaderMsg p0, global::Android.Content.Context p1)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
@@ -69,7 +69,7 @@ namespace MilaRex.MSR.UniMag {
 		}
 
 		static IntPtr id_setVerboseLoggingEnable_Z;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='uniMagReader']/method[@name='setVerboseLoggingEnable' and count(parameter)=1]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='uniMagReader']/method[@name='setVerboseLoggingEnable' and count(parameter)=1]"
 		[Register ("setVerboseLoggingEnable", "(Z)V", "")]
 		public unsafe void SetVerboseLoggingEnable (bool p0)
 		{
@@ -79,9 +79,9 @@ namespace MilaRex.MSR.UniMag {
 		}
 
 		static IntPtr id_setSDKToolProxy_LIDTech_MSR_uniMag_uniMagReaderToolProxy_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='uniMagReader']/method[@name='setSDKToolProxy' and count(parameter)=1]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='uniMagReader']/method[@name='setSDKToolProxy' and count(parameter)=1]"
 		[Register ("setSDKToolProxy", "(LIDTech/MSR/uniMag/uniMagReaderToolProxy;)V", "")]
-		public unsafe void SetSDKToolProxy (global::MilaRex.MSR.UniMag.IUniMagReaderToolProxy p0)
+		public unsafe void SetSDKToolProxy (global::IDTech.MSR.UniMag.IUniMagReaderToolProxy p0)
 		{
 			if (id_setSDKToolProxy_LIDTech_MSR_uniMag_uniMagReaderToolProxy_ == IntPtr.Zero)
 				id_setSDKToolProxy_LIDTech_MSR_uniMag_uniMagReaderToolProxy_ = JNIEnv.GetMethodID (class_ref, "setSDKToolProxy", "(LIDTech/MSR/uniMag/uniMagReaderToolProxy;)V");
@@ -90,7 +90,7 @@ namespace MilaRex.MSR.UniMag {
 		}
 
 		static IntPtr id_loadingConfigurationXMLFile_Z;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='uniMagReader']/method[@name='loadingConfigurationXMLFile' and count(parameter)=1]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='uniMagReader']/method[@name='loadingConfigurationXMLFile' and count(parameter)=1]"
 		[Register ("loadingConfigurationXMLFile", "(Z)V", "")]
 		public unsafe void LoadingConfigurationXMLFile (bool p0)
 		{
@@ -100,7 +100,7 @@ namespace MilaRex.MSR.UniMag {
 		}
 
 		static IntPtr id_registerListen;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='uniMagReader']/method[@name='registerListen' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='uniMagReader']/method[@name='registerListen' and count(parameter)=0]"
 		[Register ("registerListen", "()V", "")]
 		public unsafe void RegisterListen ()
 		{
@@ -110,7 +110,7 @@ namespace MilaRex.MSR.UniMag {
 		}
 
 		static IntPtr id_startAutoConfig_Z;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='uniMagReader']/method[@name='startAutoConfig' and count(parameter)=1]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='uniMagReader']/method[@name='startAutoConfig' and count(parameter)=1]"
 		[Register ("startAutoConfig", "(Z)V", "")]
 		public unsafe void StartAutoConfig (bool p0)
 		{
@@ -120,7 +120,7 @@ namespace MilaRex.MSR.UniMag {
 		}
 
 		static IntPtr id_startSwipeCard;
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag']/class[@name='uniMagReader']/method[@name='startSwipeCard' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag']/class[@name='uniMagReader']/method[@name='startSwipeCard' and count(parameter)=0]"
 		[Register ("startSwipeCard", "()V", "")]
 		public unsafe void StartSwipeCard ()
 		{

@@ -1,14 +1,14 @@
 using System;
 using Android.Runtime;
 
-namespace MilaRex.MSR.XMLManager {
+namespace IDTech.MSR.XMLManager {
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='MilaRex.MSR.XMLManager']/class[@name='StructConfigParameters']"
-	[global::Android.Runtime.Register ("MilaRex/MSR/XMLManager/StructConfigParameters", DoNotGenerateAcw=true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='IDTech.MSR.XMLManager']/class[@name='StructConfigParameters']"
+	[global::Android.Runtime.Register ("IDTech/MSR/XMLManager/StructConfigParameters", DoNotGenerateAcw=true)]
 	public class StructConfigParameters : global::Java.Lang.Object {
 		internal static IntPtr java_class_handle;
 		internal static IntPtr class_ref {
-			get { return JNIEnv.FindClass ("MilaRex/MSR/XMLManager/StructConfigParameters", ref java_class_handle); }
+			get { return JNIEnv.FindClass ("IDTech/MSR/XMLManager/StructConfigParameters", ref java_class_handle); }
 		}
 
 		protected override IntPtr ThresholdClass {

@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 using SString = System.String;
-using MilaRex.MSR.XMLManager;
+using IDTech.MSR.XMLManager;
 using Org.Xml.Sax.Helpers;
 
 namespace Com.Mivoto.Unimagsdk.Config
@@ -488,12 +488,12 @@ namespace Com.Mivoto.Unimagsdk.Config
 			}
 			static IntPtr config_jfieldId;
 			[Register ("config")]
-			public MilaRex.MSR.XMLManager.StructConfigParameters Config {
+			public IDTech.MSR.XMLManager.StructConfigParameters Config {
 				get {
 					if (config_jfieldId == IntPtr.Zero)
 						config_jfieldId = JNIEnv.GetFieldID (class_ref, "config", "LIDTech/MSR/XMLManager/StructConfigParameters;");
 					IntPtr __ret = JNIEnv.GetObjectField (this.Handle, config_jfieldId);
-					return global::Java.Lang.Object.GetObject<MilaRex.MSR.XMLManager.StructConfigParameters> (__ret, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<IDTech.MSR.XMLManager.StructConfigParameters> (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
 					if (config_jfieldId == IntPtr.Zero)

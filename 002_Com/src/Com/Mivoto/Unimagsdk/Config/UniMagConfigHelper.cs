@@ -48,7 +48,7 @@ namespace Com.Mivoto.Unimagsdk.Config
 		/// </summary>
 		static IntPtr id_ctor_LIDTech_MSR_uniMag_uniMagReaderMsg_Landroid_content_Context_II;
 		[Register (".ctor", "(LIDTech/MSR/uniMag/uniMagReaderMsg;Landroid/content/Context;II)V", "")]
-		public unsafe UniMagConfigHelper (global::MilaRex.MSR.UniMag.IUniMagReaderMsg p0, global::Android.Content.Context p1, int p2, int p3) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe UniMagConfigHelper (global::IDTech.MSR.UniMag.IUniMagReaderMsg p0, global::Android.Content.Context p1, int p2, int p3) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle already set means a derived constructor or the runtime has already bound
 			// this instance to its Java object, so creating a second one would leak it.
@@ -83,7 +83,7 @@ namespace Com.Mivoto.Unimagsdk.Config
 		}
 
 		static IntPtr id_getConfigParams;
-		public unsafe global::MilaRex.MSR.XMLManager.StructConfigParameters ConfigParams {
+		public unsafe global::IDTech.MSR.XMLManager.StructConfigParameters ConfigParams {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.mivoto.unimagsdk.config']/class[@name='UniMagConfigHelper']/method[@name='getConfigParams' and count(parameter)=0]"
 			[Register ("getConfigParams", "()LIDTech/MSR/XMLManager/StructConfigParameters;", "GetGetConfigParamsHandler")]
 			get {
@@ -92,7 +92,7 @@ namespace Com.Mivoto.Unimagsdk.Config
 					id_getConfigParams = JNIEnv.GetMethodID (class_ref, "getConfigParams", "()LIDTech/MSR/XMLManager/StructConfigParameters;");
 				// TransferLocalRef hands the returned local reference to the wrapper, which
 				// releases it; a null Java result yields null.
-				return global::Java.Lang.Object.GetObject<global::MilaRex.MSR.XMLManager.StructConfigParameters> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getConfigParams), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::IDTech.MSR.XMLManager.StructConfigParameters> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getConfigParams), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

@@ -37,9 +37,9 @@ namespace Com.Mivoto.Unimagsdk.Tasks {
 
 		protected AutoConfigTask (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		static IntPtr id_ctor_Lcom_mivoto_unimagsdk_UniMagManager_ZLjava_util_List_;
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.mivoto.unimagsdk.tasks']/class[@name='AutoConfigTask']/constructor[@name='AutoConfigTask' and count(parameter)=3 and parameter[1][@type='com.mivoto.unimagsdk.UniMagManager'] and parameter[2][@type='boolean'] and parameter[3][@type='java.util.List&lt;MilaRex.MSR.XMLManager.StructConfigParameters&gt;']]"
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.mivoto.unimagsdk.tasks']/class[@name='AutoConfigTask']/constructor[@name='AutoConfigTask' and count(parameter)=3 and parameter[1][@type='com.mivoto.unimagsdk.UniMagManager'] and parameter[2][@type='boolean'] and parameter[3][@type='java.util.List&lt;IDTech.MSR.XMLManager.StructConfigParameters&gt;']]"
 		[Register (".ctor", "(Lcom/mivoto/unimagsdk/UniMagManager;ZLjava/util/List;)V", "")]
-		public unsafe AutoConfigTask (global::Com.Mivoto.Unimagsdk.UniMagManager p0, bool p1, global::System.Collections.Generic.IList<global::MilaRex.MSR.XMLManager.StructConfigParameters> p2)
+		public unsafe AutoConfigTask (global::Com.Mivoto.Unimagsdk.UniMagManager p0, bool p1, global::System.Collections.Generic.IList<global::IDTech.MSR.XMLManager.StructConfigParameters> p2)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means the instance was already bound to an existing Java object,
@@ -49,7 +49,7 @@ namespace Com.Mivoto.Unimagsdk.Tasks {
 
 			// The managed list is converted to a Java list local reference that must live until
 			// FinishCreateInstance returns, and is deleted only after both creation steps.
-			IntPtr native_p2 = global::Android.Runtime.JavaList<global::MilaRex.MSR.XMLManager.StructConfigParameters>.ToLocalJniHandle (p2);
+			IntPtr native_p2 = global::Android.Runtime.JavaList<global::IDTech.MSR.XMLManager.StructConfigParameters>.ToLocalJniHandle (p2);
 			// When the runtime type is a managed subclass, creation goes by the managed type
 			// so the Java side of that subclass is used; exactly AutoConfigTask instead takes the
 			// explicit constructor id path below.
@@ -270,12 +270,12 @@ namespace Com.Mivoto.Unimagsdk.Tasks {
 			static IntPtr config_jfieldId;
 
 			[global::Android.Runtime.Register ("config")]
-			public global::MilaRex.MSR.XMLManager.StructConfigParameters Config {
+			public global::IDTech.MSR.XMLManager.StructConfigParameters Config {
 				get {
 					if (config_jfieldId == IntPtr.Zero)
 						config_jfieldId = JNIEnv.GetFieldID (class_ref, "config", "LIDTech/MSR/XMLManager/StructConfigParameters;");
 					IntPtr __ret = JNIEnv.GetObjectField (Handle, config_jfieldId);
-					return global::Java.Lang.Object.GetObject<global::MilaRex.MSR.XMLManager.StructConfigParameters> (__ret, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::IDTech.MSR.XMLManager.StructConfigParameters> (__ret, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
 					if (config_jfieldId == IntPtr.Zero)

@@ -38,9 +38,9 @@ namespace Com.Mivoto.Unimagsdk.Tasks
 		}
 
 		static IntPtr id_ctor_Lcom_mivoto_unimagsdk_UniMagManager_LIDTech_MSR_uniMag_UniMagTools_uniMagReaderToolsMsg_;
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.mivoto.unimagsdk.tasks']/class[@name='FwGetChallengeTask']/constructor[@name='FwGetChallengeTask' and count(parameter)=2 and parameter[1][@type='com.mivoto.unimagsdk.UniMagManager'] and parameter[2][@type='MilaRex.MSR.UniMag.UniMagTools.uniMagReaderToolsMsg']]"
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.mivoto.unimagsdk.tasks']/class[@name='FwGetChallengeTask']/constructor[@name='FwGetChallengeTask' and count(parameter)=2 and parameter[1][@type='com.mivoto.unimagsdk.UniMagManager'] and parameter[2][@type='IDTech.MSR.UniMag.UniMagTools.uniMagReaderToolsMsg']]"
 		[Register (".ctor", "(Lcom/mivoto/unimagsdk/UniMagManager;LIDTech/MSR/uniMag/UniMagTools/uniMagReaderToolsMsg;)V", "")]
-		public FwGetChallengeTask (global::Com.Mivoto.Unimagsdk.UniMagManager p0, global::MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg p1)
+		public FwGetChallengeTask (global::Com.Mivoto.Unimagsdk.UniMagManager p0, global::IDTech.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg p1)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Non-zero when Java created the object first. Constructing again would make a

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using Android.Runtime;
 using Com.Mivoto.Unimagsdk.IO;
-using MilaRex.MSR.UniMag;
-using MilaRex.MSR.XMLManager;
+using IDTech.MSR.UniMag;
+using IDTech.MSR.XMLManager;
 using Java.Lang;
 
 namespace Com.Mivoto.Unimagsdk.Tasks

@@ -1,22 +1,22 @@
 using System;
 using Android.Runtime;
 
-namespace MilaRex.MSR.UniMag.UniMagTools
+namespace IDTech.MSR.UniMag.UniMagTools
 {
     /// <summary>
     /// DoNotGenerateAcw stops a Java wrapper class being generated; this invoker only wraps Java
     /// objects that already exist.
     /// </summary>
-    [Register ("MilaRex/MSR/uniMag/UniMagTools/uniMagReaderToolsMsg", DoNotGenerateAcw = true)]
+    [Register ("IDTech/MSR/uniMag/UniMagTools/uniMagReaderToolsMsg", DoNotGenerateAcw = true)]
     internal class IUniMagReaderToolsMsgInvoker : global::Java.Lang.Object, IUniMagReaderToolsMsg
     {
-        static readonly IntPtr java_class_ref = global::Android.Runtime.JNIEnv.FindClass ("MilaRex/MSR/uniMag/UniMagTools/uniMagReaderToolsMsg");
+        static readonly IntPtr java_class_ref = global::Android.Runtime.JNIEnv.FindClass ("IDTech/MSR/uniMag/UniMagTools/uniMagReaderToolsMsg");
 
         IntPtr class_ref;
 
-        public static global::MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg GetObject (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer)
+        public static global::IDTech.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg GetObject (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer)
         {
-            return global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg> (handle, transfer);
+            return global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg> (handle, transfer);
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace MilaRex.MSR.UniMag.UniMagTools
         static IntPtr Validate (IntPtr handle)
         {
             if (!global::Android.Runtime.JNIEnv.IsInstanceOf (handle, java_class_ref))
-                throw new InvalidCastException(string.Format ("Unable to convert instance of type '{0}' to type '{1}'.", global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle), "MilaRex.MSR.uniMag.UniMagTools.uniMagReaderToolsMsg"));
+                throw new InvalidCastException(string.Format ("Unable to convert instance of type '{0}' to type '{1}'.", global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle), "IDTech.MSR.uniMag.UniMagTools.uniMagReaderToolsMsg"));
             return handle;
         }
 
@@ -80,7 +80,7 @@ namespace MilaRex.MSR.UniMag.UniMagTools
         /// </summary>
         static void n_OnReceiveMsgChallengeResult_IarrayB (IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1)
         {
-            global::MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg __this = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+            global::IDTech.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg __this = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
             byte[] p1 = (byte[]) global::Android.Runtime.JNIEnv.GetArray (native_p1, Android.Runtime.JniHandleOwnership.DoNotTransfer, typeof (byte));
             __this.OnReceiveMsgChallengeResult (p0, p1);
             // Copies back anything the managed handler wrote into the array, so Java sees the
@@ -130,7 +130,7 @@ namespace MilaRex.MSR.UniMag.UniMagTools
         /// </summary>
         static void n_OnReceiveMsgUpdateFirmwareProgress_I (IntPtr jnienv, IntPtr native__this, int p0)
         {
-            global::MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg __this = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+            global::IDTech.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg __this = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
             __this.OnReceiveMsgUpdateFirmwareProgress (p0);
         }
 #pragma warning restore 0169
@@ -160,7 +160,7 @@ namespace MilaRex.MSR.UniMag.UniMagTools
 
         static void n_OnReceiveMsgUpdateFirmwareResult_I (IntPtr jnienv, IntPtr native__this, int p0)
         {
-            global::MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg __this = global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+            global::IDTech.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg __this = global::Java.Lang.Object.GetObject<global::IDTech.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsg> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
             __this.OnReceiveMsgUpdateFirmwareResult (p0);
         }
 #pragma warning restore 0169

@@ -1,13 +1,13 @@
 using System;
 using Android.Runtime;
 
-namespace MilaRex.MSR.UniMag.UniMagTools
+namespace IDTech.MSR.UniMag.UniMagTools
 {
     /// <summary>
     /// Managed mirror of the Java result codes; each constant keeps the Java field name in its
     /// Register attribute, so the values must stay equal to the Java side.
     /// </summary>
-    [Register ("MilaRex/MSR/uniMag/UniMagTools/uniMagReaderToolsMsg")]
+    [Register ("IDTech/MSR/uniMag/UniMagTools/uniMagReaderToolsMsg")]
     public abstract class UniMagReaderToolsMsg
     {
         /// <summary>

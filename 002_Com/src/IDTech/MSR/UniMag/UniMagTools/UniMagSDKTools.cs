@@ -2,13 +2,13 @@ using Android.Content;
 using Android.Runtime;
 using System;
 
-namespace MilaRex.MSR.UniMag.UniMagTools
+namespace IDTech.MSR.UniMag.UniMagTools
 {
     /// <summary>
     /// Managed peer of the Java class uniMagSDKTools. DoNotGenerateAcw means no Java callable
     /// wrapper is generated for this type itself, because the Java class already exists.
     /// </summary>
-    [global::Android.Runtime.Register("MilaRex/MSR/uniMag/UniMagTools/uniMagSDKTools", DoNotGenerateAcw=true)]
+    [global::Android.Runtime.Register("IDTech/MSR/uniMag/UniMagTools/uniMagSDKTools", DoNotGenerateAcw=true)]
     public class UniMagSDKTools : global::Java.Lang.Object 
     {
 
@@ -44,7 +44,7 @@ namespace MilaRex.MSR.UniMag.UniMagTools
 	/// </summary>
 	internal static IntPtr class_ref {
 		get {
-			return JNIEnv.FindClass ("MilaRex/MSR/uniMag/UniMagTools/uniMagSDKTools", ref java_class_handle);
+			return JNIEnv.FindClass ("IDTech/MSR/uniMag/UniMagTools/uniMagSDKTools", ref java_class_handle);
 		}
 	}
 
@@ -126,7 +126,7 @@ namespace MilaRex.MSR.UniMag.UniMagTools
 	}
 
 	public virtual unsafe int BINFileBlockNumber {
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='getBINFileBlockNumber' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='getBINFileBlockNumber' and count(parameter)=0]"
 		[Register ("getBINFileBlockNumber", "()I", "GetGetBINFileBlockNumberHandler")]
 		get {
 			// Method IDs stay valid as long as the class is loaded, so each one is resolved once
@@ -164,7 +164,7 @@ namespace MilaRex.MSR.UniMag.UniMagTools
 	/// BINFileBlockNumber.
 	/// </summary>
 	public virtual unsafe global::Java.Lang.Integer CRCOfBinFile {
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='getCRCOfBinFile' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='getCRCOfBinFile' and count(parameter)=0]"
 		[Register ("getCRCOfBinFile", "()Ljava/lang/Integer;", "GetGetCRCOfBinFileHandler")]
 		get {
 			if (id_getCRCOfBinFile == IntPtr.Zero)
@@ -196,7 +196,7 @@ namespace MilaRex.MSR.UniMag.UniMagTools
 	/// This reads the result of Java getChallenge as a boolean.
 	/// </summary>
 	public virtual unsafe bool Challenge {
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='getChallenge' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='getChallenge' and count(parameter)=0]"
 		[Register ("getChallenge", "()Z", "GetGetChallengeHandler")]
 		get {
 			if (id_getChallenge == IntPtr.Zero)
@@ -223,7 +223,7 @@ namespace MilaRex.MSR.UniMag.UniMagTools
 	}
 
 	public virtual unsafe int RequiredChallengeResponseLength {
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='getRequiredChallengeResponseLength' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='getRequiredChallengeResponseLength' and count(parameter)=0]"
 		[Register ("getRequiredChallengeResponseLength", "()I", "GetGetRequiredChallengeResponseLengthHandler")]
 		get {
 			if (id_getRequiredChallengeResponseLength == IntPtr.Zero)
@@ -253,7 +253,7 @@ namespace MilaRex.MSR.UniMag.UniMagTools
 	/// Java returns an interface reference here, and it is wrapped as IUniMagReaderToolProxy.
 	/// </summary>
 	public virtual unsafe IUniMagReaderToolProxy SDKToolProxy {
-		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='getSDKToolProxy' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='getSDKToolProxy' and count(parameter)=0]"
 		[Register ("getSDKToolProxy", "()LIDTech/MSR/uniMag/uniMagReaderToolProxy;", "GetGetSDKToolProxyHandler")]
 		get {
 			if (id_getSDKToolProxy == IntPtr.Zero)
@@ -279,7 +279,7 @@ namespace MilaRex.MSR.UniMag.UniMagTools
 		__this.SendPowerToReader ();
 	}
 
-	// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='sendPowerToReader' and count(parameter)=0]"
+	// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='sendPowerToReader' and count(parameter)=0]"
 	[Register ("sendPowerToReader", "()V", "GetSendPowerToReaderHandler")]
 	public virtual unsafe void SendPowerToReader ()
 	{
@@ -309,7 +309,7 @@ namespace MilaRex.MSR.UniMag.UniMagTools
 		return __ret;
 	}
 
-	// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='setFirmwareBINFile' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+	// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='setFirmwareBINFile' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 	[Register ("setFirmwareBINFile", "(Ljava/lang/String;)Z", "GetSetFirmwareBINFile_Ljava_lang_String_Handler")]
 	public virtual unsafe bool SetFirmwareBINFile (string p0)
 	{
@@ -343,7 +343,7 @@ namespace MilaRex.MSR.UniMag.UniMagTools
 		return __ret;
 	}
 
-	// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='setFirmwareEncryptedBINFile' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+	// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='setFirmwareEncryptedBINFile' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 	[Register ("setFirmwareEncryptedBINFile", "(Ljava/lang/String;)Z", "GetSetFirmwareEncryptedBINFile_Ljava_lang_String_Handler")]
 	public virtual unsafe bool SetFirmwareEncryptedBINFile (string p0)
 	{
@@ -376,7 +376,7 @@ namespace MilaRex.MSR.UniMag.UniMagTools
 		__this.SetUniMagReader (p0);
 	}
 
-	// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='setUniMagReader' and count(parameter)=1 and parameter[1][@type='uniMagReader']]"
+	// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='setUniMagReader' and count(parameter)=1 and parameter[1][@type='uniMagReader']]"
 	[Register ("setUniMagReader", "(LIDTech/MSR/uniMag/uniMagReader;)V", "GetSetUniMagReader_LIDTech_MSR_uniMag_uniMagReader_Handler")]
 	public virtual unsafe void SetUniMagReader (UniMagReader p0)
 	{
@@ -413,7 +413,7 @@ namespace MilaRex.MSR.UniMag.UniMagTools
 		return __ret;
 	}
 
-	// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='updateFirmware' and count(parameter)=1 and parameter[1][@type='byte[]']]"
+	// Metadata.xml XPath method reference: path="/api/package[@name='IDTech.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='updateFirmware' and count(parameter)=1 and parameter[1][@type='byte[]']]"
 	[Register ("updateFirmware", "([B)Z", "GetUpdateFirmware_arrayBHandler")]
 	public virtual unsafe bool UpdateFirmware (byte[] p0)
 	{

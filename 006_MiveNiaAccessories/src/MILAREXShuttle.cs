@@ -12,8 +12,8 @@ namespace MiveNia.Accessories
 
 		public MILAREXShuttle ()
 		{
-			Info.DeviceName = ResourceControls.MilaRexShuttle;
-			Info.DevicePopupInfo = ResourceMessages.MILAREXPopupInfo;
+			Info.DeviceName = ResourceControls.IDTechShuttle;
+			Info.DevicePopupInfo = ResourceMessages.IDTECHPopupInfo;
 			Info.DeviceType = AccessoryType.Physical;
 
 			try{

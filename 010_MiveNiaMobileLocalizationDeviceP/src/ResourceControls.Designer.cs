@@ -992,9 +992,9 @@ namespace MiveNia.Mobile.Localization.Device.PCL {
             }
         }
         
-        public static string MilaRexShuttle {
+        public static string IDTechShuttle {
             get {
-                return ResourceManager.GetString("MilaRexShuttle", resourceCulture);
+                return ResourceManager.GetString("IDTechShuttle", resourceCulture);
             }
         }
         

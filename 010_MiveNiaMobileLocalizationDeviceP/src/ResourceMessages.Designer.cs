@@ -1922,9 +1922,9 @@ namespace MiveNia.Mobile.Localization.Device.PCL {
             }
         }
         
-        public static string MILAREXPopupInfo {
+        public static string IDTECHPopupInfo {
             get {
-                return ResourceManager.GetString("MILAREXPopupInfo", resourceCulture);
+                return ResourceManager.GetString("IDTECHPopupInfo", resourceCulture);
             }
         }
         

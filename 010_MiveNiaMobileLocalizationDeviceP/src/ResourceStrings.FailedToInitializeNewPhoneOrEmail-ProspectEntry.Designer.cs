@@ -181,9 +181,9 @@ namespace MiveNia.Mobile.Localization.Device.PCL {
             }
         }
 
-        public static string MilaRexShuttleSettings {
+        public static string IDTechShuttleSettings {
             get {
-                return MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ResourceManager.GetString("MilaRexShuttleSettings", MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.Culture);
+                return MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.ResourceManager.GetString("IDTechShuttleSettings", MiveNia.Mobile.Localization.Device.PCL.ResourceStrings.Culture);
             }
         }
         

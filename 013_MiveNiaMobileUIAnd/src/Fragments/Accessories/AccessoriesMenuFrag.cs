@@ -84,7 +84,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Accessories
 
             _zebraPrinterRow = CreateTableRow(ResourceControls.ZebraPrinter, string.Empty, ZebraPrinterSettings);
             _socketMobileRow = CreateTableRow(ResourceControls.SocketmobileScanner, SocketMobileConnectionStatus, TriggerSocketMobileSelected);
-            _milaRexRow = CreateTableRow(ResourceControls.MilaRexShuttle, AccessoryController.DeviceConnected<MILAREXShuttle>() ? ResourceControls.Connected : ResourceControls.NotConnected);
+            _milaRexRow = CreateTableRow(ResourceControls.IDTechShuttle, AccessoryController.DeviceConnected<MILAREXShuttle>() ? ResourceControls.Connected : ResourceControls.NotConnected);
             _dataWedgeRow = CreateTableRow(ResourceStrings.DataWedge, DataWedgeConnectionStatus, ShowDataWedgeInstructions);
 
             layout.AddView(_zebraPrinterRow);

@@ -26,7 +26,7 @@ namespace MiveNia.Accessories
 
                 if (_devices.Count == 0)
                 {
-                    var shuttle = new MILAREXShuttle();
+                    var shuttle = new IDTECHShuttle();
                     _devices.Add(shuttle);
 
                     var shhScanner = new SocketMobileCHS();

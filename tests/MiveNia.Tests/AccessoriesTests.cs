@@ -168,7 +168,7 @@ namespace MiveNia.Tests
         public void SwipedCardReachesTheAppParsedAndAFailedReadDoesNot()
         {
             var swipes = new List<SwipeDataEventArgs>();
-            AccessoryController.SwipeHandler heard = (device, args) => { Assert.IsType<MILAREXShuttle>(device); swipes.Add(args); };
+            AccessoryController.SwipeHandler heard = (device, args) => { Assert.IsType<IDTECHShuttle>(device); swipes.Add(args); };
             AccessoryController.CardSwipe += heard;
             try
             {

@@ -26,7 +26,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Accessories
     {
         private AttachedDeviceRow _zebraPrinterRow;
         private AttachedDeviceRow _socketMobileRow;
-        private AttachedDeviceRow _milaRexRow;
+        private AttachedDeviceRow _idTechRow;
         private AttachedDeviceRow _dataWedgeRow;
             
         public EventHandler SocketMobileSelected;
@@ -84,12 +84,12 @@ namespace MiveNia.Mobile.UI.And.Fragments.Accessories
 
             _zebraPrinterRow = CreateTableRow(ResourceControls.ZebraPrinter, string.Empty, ZebraPrinterSettings);
             _socketMobileRow = CreateTableRow(ResourceControls.SocketmobileScanner, SocketMobileConnectionStatus, TriggerSocketMobileSelected);
-            _milaRexRow = CreateTableRow(ResourceControls.IDTechShuttle, AccessoryController.DeviceConnected<MILAREXShuttle>() ? ResourceControls.Connected : ResourceControls.NotConnected);
+            _idTechRow = CreateTableRow(ResourceControls.IDTechShuttle, AccessoryController.DeviceConnected<IDTECHShuttle>() ? ResourceControls.Connected : ResourceControls.NotConnected);
             _dataWedgeRow = CreateTableRow(ResourceStrings.DataWedge, DataWedgeConnectionStatus, ShowDataWedgeInstructions);
 
             layout.AddView(_zebraPrinterRow);
             layout.AddView(_socketMobileRow);
-            layout.AddView(_milaRexRow);
+            layout.AddView(_idTechRow);
             layout.AddView(_dataWedgeRow);
 
             TestConnections();

@@ -6,11 +6,11 @@ using App = Android.App.Application;
 
 namespace MiveNia.Accessories
 {
-	public class MILAREXShuttle : Accessory, ISwiper
+	public class IDTECHShuttle : Accessory, ISwiper
 	{
 		public event AccessorySwipeHandler AccessorySwipe;
 
-		public MILAREXShuttle ()
+		public IDTECHShuttle ()
 		{
 			Info.DeviceName = ResourceControls.IDTechShuttle;
 			Info.DevicePopupInfo = ResourceMessages.IDTECHPopupInfo;
@@ -51,7 +51,7 @@ namespace MiveNia.Accessories
 			base.Disconnect ();
 		}
 
-		~MILAREXShuttle()
+		~IDTECHShuttle()
 		{
 			ShuttleSdk.Instance.OnConnected -= OnConnected;
 			ShuttleSdk.Instance.OnDisconnected -= OnDisconnected;

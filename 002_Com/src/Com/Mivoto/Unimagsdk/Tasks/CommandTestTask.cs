@@ -55,7 +55,7 @@ namespace Com.Mivoto.Unimagsdk.Tasks
 				SetHandle (
 						JNIEnv.StartCreateInstance (GetType (), "(Lcom/mivoto/unimagsdk/UniMagManager;)V", new JValue (p0)),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "(Lcom/mivoto/unimagsdk/UniMagManager;)V", new JValue (p0));
+				JNIEnv.FinishCreateInstance (Handle, "(Lcom/mivoto/unimagsdk/UniMagManager;)V", new JValue (p0));
 				return;
 			}
 

@@ -144,12 +144,11 @@ namespace Javax.Jmdns.Impl {
 				__rm = JNIEnv.CallBooleanMethod  (Handle, id_isAssociatedWithTask_Ljavax_jmdns_impl_tasks_DNSTask_Ljavax_jmdns_impl_constants_DNSState_, new JValue (p0), new JValue (p1));
 			else
 				__rm = JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, id_isAssociatedWithTask_Ljavax_jmdns_impl_tasks_DNSTask_Ljavax_jmdns_impl_constants_DNSState_, new JValue (p0), new JValue (p1));
-			var __ret = __rm;
 			// KeepAlive keeps the managed wrappers, and with them their Java handles, from being
 			// collected while the JNI call still uses those handles through JValue.
 			GC.KeepAlive (p0);
 			GC.KeepAlive (p1);
-			return __ret;
+			return __rm;
 		}
 
 #pragma warning disable 0169

@@ -577,11 +577,10 @@ namespace Javax.Jmdns.Impl
                     __rm = JNIEnv.CallBooleanMethod  (Handle, id_advanceState_Ljavax_jmdns_impl_tasks_DNSTask_, __args);
                 else
                     __rm = JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, id_advanceState_Ljavax_jmdns_impl_tasks_DNSTask_, __args);
-                var __ret = __rm;
                 // Keeps p0's wrapper reachable until the Java call has returned. Otherwise its
                 // handle could be collected while Java still reads the argument.
                 GC.KeepAlive (p0);
-                return __ret;
+                return __rm;
             } finally {
             }
         }
@@ -778,11 +777,10 @@ namespace Javax.Jmdns.Impl
                     __rm = JNIEnv.CallBooleanMethod  (Handle, id_conflictWithRecord_Ljavax_jmdns_impl_DNSRecord_Address_, __args);
                 else
                     __rm = JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, id_conflictWithRecord_Ljavax_jmdns_impl_DNSRecord_Address_, __args);
-                var __ret = __rm;
                 // Unlike AssociateWithTask, the keep-alive is not in a finally block. If the Java
                 // call throws, p0 is not kept alive past it.
                 GC.KeepAlive (p0);
-                return __ret;
+                return __rm;
             } finally {
             }
         }
@@ -825,10 +823,9 @@ namespace Javax.Jmdns.Impl
                     __rm = JNIEnv.CallBooleanMethod  (Handle, id_isAssociatedWithTask_Ljavax_jmdns_impl_tasks_DNSTask_Ljavax_jmdns_impl_constants_DNSState_, __args);
                 else
                     __rm = JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, id_isAssociatedWithTask_Ljavax_jmdns_impl_tasks_DNSTask_Ljavax_jmdns_impl_constants_DNSState_, __args);
-                var __ret = __rm;
                 GC.KeepAlive (p0);
                 GC.KeepAlive (p1);
-                return __ret;
+                return __rm;
             } finally {
             }
         }

@@ -242,11 +242,10 @@ namespace Javax.Jmdns.Impl.Tasks.State {
 				__ret = Java.Lang.Object.GetObject<Javax.Jmdns.Impl.DNSOutgoing> (JNIEnv.CallObjectMethod  (Handle, id_buildOutgoingForDNS_Ljavax_jmdns_impl_DNSOutgoing_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 			else
 				__ret = Java.Lang.Object.GetObject<Javax.Jmdns.Impl.DNSOutgoing> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_buildOutgoingForDNS_Ljavax_jmdns_impl_DNSOutgoing_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
-			var __rsval = __ret;
 			// The argument must stay reachable until after the Java call; without this the
 			// collector could release its wrapper while the JNI reference is still in use.
 			GC.KeepAlive (p0);
-			return __rsval;
+			return __ret;
 		}
 
 		/// <summary>
@@ -288,12 +287,11 @@ namespace Javax.Jmdns.Impl.Tasks.State {
 				__ret = Java.Lang.Object.GetObject<Javax.Jmdns.Impl.DNSOutgoing> (JNIEnv.CallObjectMethod  (Handle, id_buildOutgoingForInfo_Ljavax_jmdns_impl_ServiceInfoImpl_Ljavax_jmdns_impl_DNSOutgoing_, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
 			else
 				__ret = Java.Lang.Object.GetObject<Javax.Jmdns.Impl.DNSOutgoing> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_buildOutgoingForInfo_Ljavax_jmdns_impl_ServiceInfoImpl_Ljavax_jmdns_impl_DNSOutgoing_, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
-			var __rsval = __ret;
 			// Both arguments stay reachable until the Java call has finished with their
 			// references.
 			GC.KeepAlive (p0);
 			GC.KeepAlive (p1);
-			return __rsval;
+			return __ret;
 		}
 
 		/// <summary>

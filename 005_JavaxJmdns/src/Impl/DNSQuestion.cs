@@ -181,11 +181,8 @@ namespace Javax.Jmdns.Impl
 				__args [0] = new JValue (p0);
 				__rm = JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, id_iAmTheOnlyOne_Ljavax_jmdns_impl_JmDNSImpl_, __args);
 			}
-			// The result is copied out before KeepAlive so that p0 stays reachable across the
-			// whole call.
-			bool __ret = __rm;
 			GC.KeepAlive (p0);
-			return __ret;
+			return __rm;
 		}
 
 		static Delegate cb_isExpired_J;

@@ -288,12 +288,11 @@ public class NameRegisterUniqueNameAcrossInterface : global::Java.Lang.Object, g
 		// this reference. Deleting it every time keeps repeated calls from filling the JNI local
 		// reference table.
 		JNIEnv.DeleteLocalRef (native_p1);
-		bool __result = __rm;
 		// Keeps p0 and p2 reachable until the Java call returns, since JValue holds only their raw
 		// handles. The string p1 is passed as its own local reference, so it needs no such guard.
 		GC.KeepAlive (p0);
 		GC.KeepAlive (p2);
-		return __result;
+		return __rm;
 	}
 
 #pragma warning disable 0169
@@ -341,10 +340,9 @@ public class NameRegisterUniqueNameAcrossInterface : global::Java.Lang.Object, g
 		else
 			__rm = JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_incrementHostName_Ljava_net_InetAddress_Ljava_lang_String_Ljavax_jmdns_impl_NameRegister_NameType_, new JValue (p0), new JValue (native_p1), new JValue (p2)), JniHandleOwnership.TransferLocalRef);
 		JNIEnv.DeleteLocalRef (native_p1);
-		string __result = __rm;
 		GC.KeepAlive (p0);
 		GC.KeepAlive (p2);
-		return __result;
+		return __rm;
 	}
 
 #pragma warning disable 0169

@@ -457,12 +457,9 @@ namespace Javax.Jmdns.Impl {
 				__rm = JNIEnv.CallBooleanMethod  (Handle, id_useInetAddress_Ljava_net_NetworkInterface_Ljava_net_InetAddress_, new JValue (p0), new JValue (p1));
 			else
 				__rm = JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, id_useInetAddress_Ljava_net_NetworkInterface_Ljava_net_InetAddress_, new JValue (p0), new JValue (p1));
-			// The result is saved first so both arguments stay alive until the Java call has
-			// returned.
-			bool __retval = __rm;
 			GC.KeepAlive (p0);
 			GC.KeepAlive (p1);
-			return __retval;
+			return __rm;
 		}
 
 	}

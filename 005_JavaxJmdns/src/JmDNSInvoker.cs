@@ -46,7 +46,7 @@ namespace Javax.Jmdns
 			__args [1] = new JValue (p1);
 			// The call goes through the object's handle with CallVoidMethod, which uses virtual
 			// dispatch. A Java subclass override of addServiceListener therefore runs.
-			JNIEnv.CallVoidMethod (((Java.Lang.Object) this).Handle, id_addServiceListener_Ljava_lang_String_Ljavax_jmdns_ServiceListener_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_addServiceListener_Ljava_lang_String_Ljavax_jmdns_ServiceListener_, __args);
 			// The string reference is released only after the Java method has returned. Deleting
 			// it earlier would hand Java a dangling argument.
 			JNIEnv.DeleteLocalRef (native_p0);
@@ -65,7 +65,7 @@ namespace Javax.Jmdns
 			JValue[] __args = new JValue [2];
 			__args [0] = new JValue (native_p0);
 			__args [1] = new JValue (p1);
-			JNIEnv.CallVoidMethod (((Java.Lang.Object) this).Handle, id_removeServiceListener_Ljava_lang_String_Ljavax_jmdns_ServiceListener_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_removeServiceListener_Ljava_lang_String_Ljavax_jmdns_ServiceListener_, __args);
 			JNIEnv.DeleteLocalRef (native_p0);
 			GC.KeepAlive (p1);
 		}
@@ -80,7 +80,7 @@ namespace Javax.Jmdns
 			// peer whose handle JValue reads directly.
 			JValue[] __args = new JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((Java.Lang.Object) this).Handle, id_addServiceTypeListener_Ljavax_jmdns_ServiceTypeListener_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_addServiceTypeListener_Ljavax_jmdns_ServiceTypeListener_, __args);
 			GC.KeepAlive (p0);
 		}
 
@@ -92,7 +92,7 @@ namespace Javax.Jmdns
 				id_removeServiceTypeListener_Ljavax_jmdns_ServiceTypeListener_ = JNIEnv.GetMethodID (class_ref, "removeServiceTypeListener", "(Ljavax/jmdns/ServiceTypeListener;)V");
 			JValue[] __args = new JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((Java.Lang.Object) this).Handle, id_removeServiceTypeListener_Ljavax_jmdns_ServiceTypeListener_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_removeServiceTypeListener_Ljavax_jmdns_ServiceTypeListener_, __args);
 			GC.KeepAlive (p0);
 		}
 
@@ -104,7 +104,7 @@ namespace Javax.Jmdns
 				id_registerService_Ljavax_jmdns_ServiceInfo_ = JNIEnv.GetMethodID (class_ref, "registerService", "(Ljavax/jmdns/ServiceInfo;)V");
 			JValue[] __args = new JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((Java.Lang.Object) this).Handle, id_registerService_Ljavax_jmdns_ServiceInfo_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_registerService_Ljavax_jmdns_ServiceInfo_, __args);
 			GC.KeepAlive (p0);
 		}
 
@@ -119,7 +119,7 @@ namespace Javax.Jmdns
 			__args [0] = new JValue (native_p0);
 			// The result is read before the string reference is freed, and only then returned.
 			// Freeing never affects a primitive return value.
-			bool __ret = JNIEnv.CallBooleanMethod (((Java.Lang.Object) this).Handle, id_registerServiceType_Ljava_lang_String_, __args);
+			bool __ret = JNIEnv.CallBooleanMethod (Handle, id_registerServiceType_Ljava_lang_String_, __args);
 			JNIEnv.DeleteLocalRef (native_p0);
 			return __ret;
 		}
@@ -137,7 +137,7 @@ namespace Javax.Jmdns
 			__args [1] = new JValue (native_p1);
 			// TransferLocalRef lets GetObject take over the returned local reference and release
 			// it. A null result gives a null ServiceInfo.
-			Javax.Jmdns.ServiceInfo __ret = Java.Lang.Object.GetObject<Javax.Jmdns.ServiceInfo> (JNIEnv.CallObjectMethod (((Java.Lang.Object) this).Handle, id_getServiceInfo_Ljava_lang_String_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+			Javax.Jmdns.ServiceInfo __ret = Java.Lang.Object.GetObject<Javax.Jmdns.ServiceInfo> (JNIEnv.CallObjectMethod (Handle, id_getServiceInfo_Ljava_lang_String_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 			// Both argument strings are freed only after the result has been wrapped, which keeps
 			// the Java frame's arguments valid throughout the call.
 			JNIEnv.DeleteLocalRef (native_p0);
@@ -158,7 +158,7 @@ namespace Javax.Jmdns
 			__args [1] = new JValue (native_p1);
 			// The bool is passed as a JValue boolean, matching the Z in the signature.
 			__args [2] = new JValue (p2);
-			Javax.Jmdns.ServiceInfo __ret = Java.Lang.Object.GetObject<Javax.Jmdns.ServiceInfo> (JNIEnv.CallObjectMethod (((Java.Lang.Object) this).Handle, id_getServiceInfo_Ljava_lang_String_Ljava_lang_String_Z, __args), JniHandleOwnership.TransferLocalRef);
+			Javax.Jmdns.ServiceInfo __ret = Java.Lang.Object.GetObject<Javax.Jmdns.ServiceInfo> (JNIEnv.CallObjectMethod (Handle, id_getServiceInfo_Ljava_lang_String_Ljava_lang_String_Z, __args), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_p0);
 			JNIEnv.DeleteLocalRef (native_p1);
 			return __ret;
@@ -179,7 +179,7 @@ namespace Javax.Jmdns
 			// The long goes last, matching ZJ in the signature. The JValue order must follow the
 			// Java parameter order exactly.
 			__args [3] = new JValue (p3);
-			Javax.Jmdns.ServiceInfo __ret = Java.Lang.Object.GetObject<Javax.Jmdns.ServiceInfo> (JNIEnv.CallObjectMethod (((Java.Lang.Object) this).Handle, id_getServiceInfo_Ljava_lang_String_Ljava_lang_String_ZJ, __args), JniHandleOwnership.TransferLocalRef);
+			Javax.Jmdns.ServiceInfo __ret = Java.Lang.Object.GetObject<Javax.Jmdns.ServiceInfo> (JNIEnv.CallObjectMethod (Handle, id_getServiceInfo_Ljava_lang_String_Ljava_lang_String_ZJ, __args), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_p0);
 			JNIEnv.DeleteLocalRef (native_p1);
 			return __ret;
@@ -197,7 +197,7 @@ namespace Javax.Jmdns
 			__args [0] = new JValue (native_p0);
 			__args [1] = new JValue (native_p1);
 			__args [2] = new JValue (p2);
-			Javax.Jmdns.ServiceInfo __ret = Java.Lang.Object.GetObject<Javax.Jmdns.ServiceInfo> (JNIEnv.CallObjectMethod (((Java.Lang.Object) this).Handle, id_getServiceInfo_Ljava_lang_String_Ljava_lang_String_J, __args), JniHandleOwnership.TransferLocalRef);
+			Javax.Jmdns.ServiceInfo __ret = Java.Lang.Object.GetObject<Javax.Jmdns.ServiceInfo> (JNIEnv.CallObjectMethod (Handle, id_getServiceInfo_Ljava_lang_String_Ljava_lang_String_J, __args), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_p0);
 			JNIEnv.DeleteLocalRef (native_p1);
 			return __ret;
@@ -214,7 +214,7 @@ namespace Javax.Jmdns
 			__args [0] = new JValue (native_p0);
 			// FromJniHandle wraps the returned java.util.Map and takes over its local reference.
 			// The caller gets an IDictionary view backed by the Java map.
-			IDictionary<string,ServiceInfo[]> __ret = JavaDictionary<string,ServiceInfo[]>.FromJniHandle (JNIEnv.CallObjectMethod (((Java.Lang.Object) this).Handle, id_listBySubtype_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+			IDictionary<string,ServiceInfo[]> __ret = JavaDictionary<string,ServiceInfo[]>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_listBySubtype_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_p0);
 			return __ret;
 		}
@@ -229,7 +229,7 @@ namespace Javax.Jmdns
 			JValue[] __args = new JValue [2];
 			__args [0] = new JValue (native_p0);
 			__args [1] = new JValue (p1);
-			IDictionary<string,ServiceInfo[]> __ret = JavaDictionary<string,ServiceInfo[]>.FromJniHandle (JNIEnv.CallObjectMethod (((Java.Lang.Object) this).Handle, id_listBySubtype_Ljava_lang_String_J, __args), JniHandleOwnership.TransferLocalRef);
+			IDictionary<string,ServiceInfo[]> __ret = JavaDictionary<string,ServiceInfo[]>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_listBySubtype_Ljava_lang_String_J, __args), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_p0);
 			return __ret;
 		}
@@ -245,7 +245,7 @@ namespace Javax.Jmdns
 			__args [0] = new JValue (native_p0);
 			// GetArray copies the Java ServiceInfo array into a managed array and releases the
 			// local reference. The element type argument sets how each entry is wrapped.
-			ServiceInfo[] __ret = (ServiceInfo[]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (((Java.Lang.Object) this).Handle, id_list_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef, typeof (ServiceInfo));
+			ServiceInfo[] __ret = (ServiceInfo[]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (Handle, id_list_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef, typeof (ServiceInfo));
 			JNIEnv.DeleteLocalRef (native_p0);
 			return __ret;
 		}
@@ -260,7 +260,7 @@ namespace Javax.Jmdns
 			JValue[] __args = new JValue [2];
 			__args [0] = new JValue (native_p0);
 			__args [1] = new JValue (p1);
-			ServiceInfo[] __ret = (ServiceInfo[]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (((Java.Lang.Object) this).Handle, id_list_Ljava_lang_String_J, __args), JniHandleOwnership.TransferLocalRef, typeof (ServiceInfo));
+			ServiceInfo[] __ret = (ServiceInfo[]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (Handle, id_list_Ljava_lang_String_J, __args), JniHandleOwnership.TransferLocalRef, typeof (ServiceInfo));
 			JNIEnv.DeleteLocalRef (native_p0);
 			return __ret;
 		}
@@ -273,7 +273,7 @@ namespace Javax.Jmdns
 				id_unregisterService_Ljavax_jmdns_ServiceInfo_ = JNIEnv.GetMethodID (class_ref, "unregisterService", "(Ljavax/jmdns/ServiceInfo;)V");
 			JValue[] __args = new JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((Java.Lang.Object) this).Handle, id_unregisterService_Ljavax_jmdns_ServiceInfo_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_unregisterService_Ljavax_jmdns_ServiceInfo_, __args);
 			GC.KeepAlive (p0);
 		}
 
@@ -284,7 +284,7 @@ namespace Javax.Jmdns
 			if (id_unregisterAllServices == IntPtr.Zero)
 				id_unregisterAllServices = JNIEnv.GetMethodID (class_ref, "unregisterAllServices", "()V");
 			// With no arguments, there are no references to free and no peers to keep alive.
-			JNIEnv.CallVoidMethod (((Java.Lang.Object) this).Handle, id_unregisterAllServices);
+			JNIEnv.CallVoidMethod (Handle, id_unregisterAllServices);
 		}
 
 		static IntPtr id_printServices;
@@ -293,7 +293,7 @@ namespace Javax.Jmdns
 		{
 			if (id_printServices == IntPtr.Zero)
 				id_printServices = JNIEnv.GetMethodID (class_ref, "printServices", "()V");
-			JNIEnv.CallVoidMethod (((Java.Lang.Object) this).Handle, id_printServices);
+			JNIEnv.CallVoidMethod (Handle, id_printServices);
 		}
 
 		static IntPtr id_requestServiceInfo_Ljava_lang_String_Ljava_lang_String_;
@@ -307,7 +307,7 @@ namespace Javax.Jmdns
 			JValue[] __args = new JValue [2];
 			__args [0] = new JValue (native_p0);
 			__args [1] = new JValue (native_p1);
-			JNIEnv.CallVoidMethod (((Java.Lang.Object) this).Handle, id_requestServiceInfo_Ljava_lang_String_Ljava_lang_String_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_requestServiceInfo_Ljava_lang_String_Ljava_lang_String_, __args);
 			JNIEnv.DeleteLocalRef (native_p0);
 			JNIEnv.DeleteLocalRef (native_p1);
 		}
@@ -324,7 +324,7 @@ namespace Javax.Jmdns
 			__args [0] = new JValue (native_p0);
 			__args [1] = new JValue (native_p1);
 			__args [2] = new JValue (p2);
-			JNIEnv.CallVoidMethod (((Java.Lang.Object) this).Handle, id_requestServiceInfo_Ljava_lang_String_Ljava_lang_String_J, __args);
+			JNIEnv.CallVoidMethod (Handle, id_requestServiceInfo_Ljava_lang_String_Ljava_lang_String_J, __args);
 			JNIEnv.DeleteLocalRef (native_p0);
 			JNIEnv.DeleteLocalRef (native_p1);
 		}
@@ -342,7 +342,7 @@ namespace Javax.Jmdns
 			__args [1] = new JValue (native_p1);
 			__args [2] = new JValue (p2);
 			__args [3] = new JValue (p3);
-			JNIEnv.CallVoidMethod (((Java.Lang.Object) this).Handle, id_requestServiceInfo_Ljava_lang_String_Ljava_lang_String_ZJ, __args);
+			JNIEnv.CallVoidMethod (Handle, id_requestServiceInfo_Ljava_lang_String_Ljava_lang_String_ZJ, __args);
 			JNIEnv.DeleteLocalRef (native_p0);
 			JNIEnv.DeleteLocalRef (native_p1);
 		}
@@ -359,7 +359,7 @@ namespace Javax.Jmdns
 			__args [0] = new JValue (native_p0);
 			__args [1] = new JValue (native_p1);
 			__args [2] = new JValue (p2);
-			JNIEnv.CallVoidMethod (((Java.Lang.Object) this).Handle, id_requestServiceInfo_Ljava_lang_String_Ljava_lang_String_Z, __args);
+			JNIEnv.CallVoidMethod (Handle, id_requestServiceInfo_Ljava_lang_String_Ljava_lang_String_Z, __args);
 			JNIEnv.DeleteLocalRef (native_p0);
 			JNIEnv.DeleteLocalRef (native_p1);
 		}
@@ -372,7 +372,7 @@ namespace Javax.Jmdns
 					id_getHostName = JNIEnv.GetMethodID (class_ref, "getHostName", "()Ljava/lang/String;");
 				// GetString with TransferLocalRef converts the returned string and deletes its
 				// local reference. A null Java string becomes null.
-				return JNIEnv.GetString (JNIEnv.CallObjectMethod (((Java.Lang.Object) this).Handle, id_getHostName), JniHandleOwnership.TransferLocalRef);
+				return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getHostName), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -384,7 +384,7 @@ namespace Javax.Jmdns
 					id_getInterface = JNIEnv.GetMethodID (class_ref, "getInterface", "()Ljava/net/InetAddress;");
 				// The returned InetAddress is wrapped with ownership of the local reference. A
 				// null result gives null.
-				return Java.Lang.Object.GetObject<Java.Net.InetAddress> (JNIEnv.CallObjectMethod (((Java.Lang.Object) this).Handle, id_getInterface), JniHandleOwnership.TransferLocalRef);
+				return Java.Lang.Object.GetObject<Java.Net.InetAddress> (JNIEnv.CallObjectMethod (Handle, id_getInterface), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -394,7 +394,7 @@ namespace Javax.Jmdns
 			get {
 				if (id_getName == IntPtr.Zero)
 					id_getName = JNIEnv.GetMethodID (class_ref, "getName", "()Ljava/lang/String;");
-				return JNIEnv.GetString (JNIEnv.CallObjectMethod (((Java.Lang.Object) this).Handle, id_getName), JniHandleOwnership.TransferLocalRef);
+				return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getName), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -406,7 +406,7 @@ namespace Javax.Jmdns
 					id_getDelegate = JNIEnv.GetMethodID (class_ref, "getDelegate", "()Ljavax/jmdns/JmDNS$Delegate;");
 				// An existing managed peer may be returned if this Java delegate object already
 				// has one. Otherwise a new wrapper is created.
-				return Java.Lang.Object.GetObject<Javax.Jmdns.JmDNS.IDelegate> (JNIEnv.CallObjectMethod (((Java.Lang.Object) this).Handle, id_getDelegate), JniHandleOwnership.TransferLocalRef);
+				return Java.Lang.Object.GetObject<Javax.Jmdns.JmDNS.IDelegate> (JNIEnv.CallObjectMethod (Handle, id_getDelegate), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -420,7 +420,7 @@ namespace Javax.Jmdns
 			__args [0] = new JValue (p0);
 			// The previous delegate returned by setDelegate is wrapped before p0 is released. That
 			// previous delegate may be null.
-			Javax.Jmdns.JmDNS.IDelegate __ret = Java.Lang.Object.GetObject<Javax.Jmdns.JmDNS.IDelegate> (JNIEnv.CallObjectMethod (((Java.Lang.Object) this).Handle, id_setDelegate_Ljavax_jmdns_JmDNS_Delegate_, __args), JniHandleOwnership.TransferLocalRef);
+			Javax.Jmdns.JmDNS.IDelegate __ret = Java.Lang.Object.GetObject<Javax.Jmdns.JmDNS.IDelegate> (JNIEnv.CallObjectMethod (Handle, id_setDelegate_Ljavax_jmdns_JmDNS_Delegate_, __args), JniHandleOwnership.TransferLocalRef);
 			// The new delegate's peer must outlive the JNI call that reads its handle.
 			GC.KeepAlive (p0);
 			return __ret;

@@ -81,7 +81,7 @@ namespace Javax.Jmdns.Impl {
 			if (id_signalEvent == IntPtr.Zero)
 				id_signalEvent = JNIEnv.GetMethodID (class_ref, "signalEvent", "()V");
 	
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_signalEvent);
+			JNIEnv.CallVoidMethod (Handle, id_signalEvent);
 		}
 	
 		static IntPtr id_waitForEvent_J;
@@ -93,7 +93,7 @@ namespace Javax.Jmdns.Impl {
 				id_waitForEvent_J = JNIEnv.GetMethodID (class_ref, "waitForEvent", "(J)V");
 	
 			// The wait is bounded by p0, passed to Java unchanged as a long.
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_waitForEvent_J, new JValue (p0));
+			JNIEnv.CallVoidMethod (Handle, id_waitForEvent_J, new JValue (p0));
 		}
 	
 	}

@@ -25,7 +25,7 @@ namespace Javax.Jmdns.Impl {
 					USE_DOMAIN_NAME_COMPRESSION_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "USE_DOMAIN_NAME_COMPRESSION", "Z");
 				// This writes the Java static field, so the change applies to every DNSOutgoing in
 				// the process, not just one instance.
-				JNIEnv.SetStaticField (class_ref, USE_DOMAIN_NAME_COMPRESSION_jfieldId, (bool)value);
+				JNIEnv.SetStaticField (class_ref, USE_DOMAIN_NAME_COMPRESSION_jfieldId, value);
 			}
 		}
 

@@ -90,7 +90,7 @@ namespace Javax.Jmdns.Impl
 				id_getStarter_Ljavax_jmdns_impl_JmDNSImpl_ = JNIEnv.GetMethodID (class_ref, "getStarter", "(Ljavax/jmdns/impl/JmDNSImpl;)Ljavax/jmdns/impl/DNSTaskStarter;");
 			// JNI takes arguments as a JValue array, one slot per parameter in signature order.
 			JValue[] args = new JValue[1];
-			args[0] = new JValue ((IJavaObject) p0);
+			args[0] = new JValue (p0);
 			IDNSTaskStarter result = Java.Lang.Object.GetObject<IDNSTaskStarter> (JNIEnv.CallObjectMethod (Handle, id_getStarter_Ljavax_jmdns_impl_JmDNSImpl_, args), JniHandleOwnership.TransferLocalRef);
 			// Keeps p0's managed peer reachable until the JNI call returns, so its handle cannot
 			// be released mid-call.
@@ -107,7 +107,7 @@ namespace Javax.Jmdns.Impl
 			if (id_newDNSTaskStarter_Ljavax_jmdns_impl_JmDNSImpl_ == IntPtr.Zero)
 				id_newDNSTaskStarter_Ljavax_jmdns_impl_JmDNSImpl_ = JNIEnv.GetStaticMethodID (class_ref, "newDNSTaskStarter", "(Ljavax/jmdns/impl/JmDNSImpl;)Ljavax/jmdns/impl/DNSTaskStarter;");
 			JValue[] args = new JValue[1];
-			args[0] = new JValue ((IJavaObject) p0);
+			args[0] = new JValue (p0);
 			IDNSTaskStarter result = Java.Lang.Object.GetObject<IDNSTaskStarter> (JNIEnv.CallStaticObjectMethod (class_ref, id_newDNSTaskStarter_Ljavax_jmdns_impl_JmDNSImpl_, args), JniHandleOwnership.TransferLocalRef);
 			GC.KeepAlive (p0);
 			return result;
@@ -227,7 +227,7 @@ namespace Javax.Jmdns.Impl
 				if (id_newDNSTaskStarter_Ljavax_jmdns_impl_JmDNSImpl_ == IntPtr.Zero)
 					id_newDNSTaskStarter_Ljavax_jmdns_impl_JmDNSImpl_ = JNIEnv.GetMethodID (class_ref, "newDNSTaskStarter", "(Ljavax/jmdns/impl/JmDNSImpl;)Ljavax/jmdns/impl/DNSTaskStarter;");
 				JValue[] args = new JValue[1];
-				args[0] = new JValue ((IJavaObject) p0);
+				args[0] = new JValue (p0);
 				return Java.Lang.Object.GetObject<IDNSTaskStarter> (JNIEnv.CallObjectMethod (Handle, id_newDNSTaskStarter_Ljavax_jmdns_impl_JmDNSImpl_, args), JniHandleOwnership.TransferLocalRef);
 			}
 		}

@@ -323,7 +323,7 @@ namespace Javax.Jmdns.Impl
 			if (id_startResponder_Ljavax_jmdns_impl_DNSIncoming_I == IntPtr.Zero)
 				id_startResponder_Ljavax_jmdns_impl_DNSIncoming_I = JNIEnv.GetMethodID (class_ref, "startResponder", "(Ljavax/jmdns/impl/DNSIncoming;I)V");
 			JValue[] args = new JValue[2];
-			args[0] = new JValue ((IJavaObject) p0);
+			args[0] = new JValue (p0);
 			args[1] = new JValue (p1);
 			JNIEnv.CallVoidMethod (Handle, id_startResponder_Ljavax_jmdns_impl_DNSIncoming_I, args);
 		}
@@ -347,7 +347,7 @@ namespace Javax.Jmdns.Impl
 			if (id_startServiceInfoResolver_Ljavax_jmdns_impl_ServiceInfoImpl_ == IntPtr.Zero)
 				id_startServiceInfoResolver_Ljavax_jmdns_impl_ServiceInfoImpl_ = JNIEnv.GetMethodID (class_ref, "startServiceInfoResolver", "(Ljavax/jmdns/impl/ServiceInfoImpl;)V");
 			JValue[] args = new JValue[1];
-			args[0] = new JValue ((IJavaObject) p0);
+			args[0] = new JValue (p0);
 			JNIEnv.CallVoidMethod (Handle, id_startServiceInfoResolver_Ljavax_jmdns_impl_ServiceInfoImpl_, args);
 		}
 

@@ -84,10 +84,10 @@ namespace Javax.Jmdns.Impl
 		static JValue[] CreateArguments (JmDNSImpl p0, IntPtr native_p1, IntPtr native_p2, ServiceInfo p3)
 		{
 			JValue[] args = new JValue [4];
-			args [0] = new JValue ((IJavaObject) p0);
+			args [0] = new JValue (p0);
 			args [1] = new JValue (native_p1);
 			args [2] = new JValue (native_p2);
-			args [3] = new JValue ((IJavaObject) p3);
+			args [3] = new JValue (p3);
 			return args;
 		}
 

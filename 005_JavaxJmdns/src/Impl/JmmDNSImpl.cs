@@ -193,7 +193,7 @@ namespace Javax.Jmdns.Impl
             JValue[] args = new JValue[1];
             // The cast to IJavaObject passes the listener's Java handle. A null listener reaches
             // Java as null.
-            args[0] = new JValue((IJavaObject)p0);
+            args[0] = new JValue(p0);
             // When the runtime type is exactly this binding, a virtual call lets Java pick the
             // override. For a managed subclass, the nonvirtual call runs the Java base
             // implementation instead; otherwise a subclass that calls base would be dispatched
@@ -243,7 +243,7 @@ namespace Javax.Jmdns.Impl
             IntPtr native_p0 = JNIEnv.NewString(p0);
             JValue[] args = new JValue[2];
             args[0] = new JValue(native_p0);
-            args[1] = new JValue((IJavaObject)p1);
+            args[1] = new JValue(p1);
             if (GetType() == ThresholdType)
                 JNIEnv.CallVoidMethod(Handle, id_addServiceListener_Ljava_lang_String_Ljavax_jmdns_ServiceListener_, args);
             else
@@ -277,7 +277,7 @@ namespace Javax.Jmdns.Impl
             if (id_addServiceTypeListener_Ljavax_jmdns_ServiceTypeListener_ == IntPtr.Zero)
                 id_addServiceTypeListener_Ljavax_jmdns_ServiceTypeListener_ = JNIEnv.GetMethodID(class_ref, "addServiceTypeListener", "(Ljavax/jmdns/ServiceTypeListener;)V");
             JValue[] args = new JValue[1];
-            args[0] = new JValue((IJavaObject)p0);
+            args[0] = new JValue(p0);
             if (GetType() == ThresholdType)
             {
                 JNIEnv.CallVoidMethod(Handle, id_addServiceTypeListener_Ljavax_jmdns_ServiceTypeListener_, args);
@@ -599,7 +599,7 @@ namespace Javax.Jmdns.Impl
             if (id_inetAddressAdded_Ljavax_jmdns_NetworkTopologyEvent_ == IntPtr.Zero)
                 id_inetAddressAdded_Ljavax_jmdns_NetworkTopologyEvent_ = JNIEnv.GetMethodID(class_ref, "inetAddressAdded", "(Ljavax/jmdns/NetworkTopologyEvent;)V");
             JValue[] args = new JValue[1];
-            args[0] = new JValue((IJavaObject)p0);
+            args[0] = new JValue(p0);
             if (GetType() == ThresholdType)
             {
                 JNIEnv.CallVoidMethod(Handle, id_inetAddressAdded_Ljavax_jmdns_NetworkTopologyEvent_, args);
@@ -637,7 +637,7 @@ namespace Javax.Jmdns.Impl
             if (id_inetAddressRemoved_Ljavax_jmdns_NetworkTopologyEvent_ == IntPtr.Zero)
                 id_inetAddressRemoved_Ljavax_jmdns_NetworkTopologyEvent_ = JNIEnv.GetMethodID(class_ref, "inetAddressRemoved", "(Ljavax/jmdns/NetworkTopologyEvent;)V");
             JValue[] args = new JValue[1];
-            args[0] = new JValue((IJavaObject)p0);
+            args[0] = new JValue(p0);
             if (GetType() == ThresholdType)
             {
                 JNIEnv.CallVoidMethod(Handle, id_inetAddressRemoved_Ljavax_jmdns_NetworkTopologyEvent_, args);
@@ -850,7 +850,7 @@ namespace Javax.Jmdns.Impl
             if (id_registerService_Ljavax_jmdns_ServiceInfo_ == IntPtr.Zero)
                 id_registerService_Ljavax_jmdns_ServiceInfo_ = JNIEnv.GetMethodID(class_ref, "registerService", "(Ljavax/jmdns/ServiceInfo;)V");
             JValue[] args = new JValue[1];
-            args[0] = new JValue((IJavaObject)p0);
+            args[0] = new JValue(p0);
             if (GetType() == ThresholdType)
             {
                 JNIEnv.CallVoidMethod(Handle, id_registerService_Ljavax_jmdns_ServiceInfo_, args);
@@ -916,7 +916,7 @@ namespace Javax.Jmdns.Impl
             if (id_removeNetworkTopologyListener_Ljavax_jmdns_NetworkTopologyListener_ == IntPtr.Zero)
                 id_removeNetworkTopologyListener_Ljavax_jmdns_NetworkTopologyListener_ = JNIEnv.GetMethodID(class_ref, "removeNetworkTopologyListener", "(Ljavax/jmdns/NetworkTopologyListener;)V");
             JValue[] args = new JValue[1];
-            args[0] = new JValue((IJavaObject)p0);
+            args[0] = new JValue(p0);
             if (GetType() == ThresholdType)
             {
                 JNIEnv.CallVoidMethod(Handle, id_removeNetworkTopologyListener_Ljavax_jmdns_NetworkTopologyListener_, args);
@@ -953,7 +953,7 @@ namespace Javax.Jmdns.Impl
             IntPtr native_p0 = JNIEnv.NewString(p0);
             JValue[] args = new JValue[2];
             args[0] = new JValue(native_p0);
-            args[1] = new JValue((IJavaObject)p1);
+            args[1] = new JValue(p1);
             if (GetType() == ThresholdType)
                 JNIEnv.CallVoidMethod(Handle, id_removeServiceListener_Ljava_lang_String_Ljavax_jmdns_ServiceListener_, args);
             else
@@ -989,7 +989,7 @@ namespace Javax.Jmdns.Impl
             if (id_removeServiceTypeListener_Ljavax_jmdns_ServiceTypeListener_ == IntPtr.Zero)
                 id_removeServiceTypeListener_Ljavax_jmdns_ServiceTypeListener_ = JNIEnv.GetMethodID(class_ref, "removeServiceTypeListener", "(Ljavax/jmdns/ServiceTypeListener;)V");
             JValue[] args = new JValue[1];
-            args[0] = new JValue((IJavaObject)p0);
+            args[0] = new JValue(p0);
             if (GetType() == ThresholdType)
             {
                 JNIEnv.CallVoidMethod(Handle, id_removeServiceTypeListener_Ljavax_jmdns_ServiceTypeListener_, args);
@@ -1186,7 +1186,7 @@ namespace Javax.Jmdns.Impl
             // managed array.
             IntPtr native_p1 = JNIEnv.NewArray(p1);
             JValue[] args = new JValue[2];
-            args[0] = new JValue((IJavaObject)p0);
+            args[0] = new JValue(p0);
             args[1] = new JValue(native_p1);
             if (GetType() == ThresholdType)
                 JNIEnv.CallVoidMethod(Handle, id_textValueUpdated_Ljavax_jmdns_ServiceInfo_arrayB, args);
@@ -1260,7 +1260,7 @@ namespace Javax.Jmdns.Impl
             if (id_unregisterService_Ljavax_jmdns_ServiceInfo_ == IntPtr.Zero)
                 id_unregisterService_Ljavax_jmdns_ServiceInfo_ = JNIEnv.GetMethodID(class_ref, "unregisterService", "(Ljavax/jmdns/ServiceInfo;)V");
             JValue[] args = new JValue[1];
-            args[0] = new JValue((IJavaObject)p0);
+            args[0] = new JValue(p0);
             if (GetType() == ThresholdType)
             {
                 JNIEnv.CallVoidMethod(Handle, id_unregisterService_Ljavax_jmdns_ServiceInfo_, args);
@@ -1321,8 +1321,8 @@ namespace Javax.Jmdns.Impl
                 // with the same constructor.
                 const string signature = "(Ljavax/jmdns/NetworkTopologyListener;Ljavax/jmdns/NetworkTopologyDiscovery;)V";
                 JValue[] args = new JValue[2];
-                args[0] = new JValue((IJavaObject)p0);
-                args[1] = new JValue((IJavaObject)p1);
+                args[0] = new JValue(p0);
+                args[1] = new JValue(p1);
                 // A managed subclass is created through its own Java wrapper type, with the same
                 // arguments.
                 if (GetType() != typeof(JmmDNSImpl.NetworkChecker))
@@ -1401,7 +1401,7 @@ namespace Javax.Jmdns.Impl
                 if (id_start_Ljava_util_Timer_ == IntPtr.Zero)
                     id_start_Ljava_util_Timer_ = JNIEnv.GetMethodID(class_ref, "start", "(Ljava/util/Timer;)V");
                 JValue[] args = new JValue[1];
-                args[0] = new JValue((IJavaObject)p0);
+                args[0] = new JValue(p0);
                 if (GetType() == ThresholdType)
                 {
                     JNIEnv.CallVoidMethod(Handle, id_start_Ljava_util_Timer_, args);

@@ -772,116 +772,116 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
         var componentItem = new ItemMaster();
         componentItem.Load(component.Vals.Component_Number);
 
-        var newLineGoupItm = sd.SalesLineItems.AddNewChild();
-        newLineGoupItm.Vals.Is_Non_Inventory = false;
+        var newLineGroupItem = sd.SalesLineItems.AddNewChild();
+        newLineGroupItem.Vals.Is_Non_Inventory = false;
         // The component quantity scales with the group quantity: Qty_Per 2 with a group qty of 3
         // gives 6.
-        newLineGoupItm.Vals.Quantity = component.Vals.Qty_Per * qty;
-        newLineGoupItm.Vals.Sales_Doc_Num = sd.Vals.Sales_Doc_Num;
-        newLineGoupItm.Vals.Sales_Doc_Type = sd.Vals.Sales_Doc_Type;
-        newLineGoupItm.Vals.Source = sd.Vals.Source;
-        newLineGoupItm.Vals.Warehouse_Code = sd.Vals.Location_Code;
-        newLineGoupItm.Vals.Tax_Schedule = sd.Vals.Tax_Schedule;
-        newLineGoupItm.Vals.Shipping_Method = sd.Vals.Shipping_Method;
-        newLineGoupItm.Vals.Sales_Person_ID = sd.Vals.Sales_Person_ID;
-        newLineGoupItm.Vals.Ship_To_Address_Code = sd.Vals.Ship_To_Addr_Code;
-        newLineGoupItm.Vals.Contact_Person = sd.Vals.Ship_To_Contact;
-        newLineGoupItm.Vals.Address_Line_1 = sd.Vals.Ship_To_Address_1;
-        newLineGoupItm.Vals.Address_Line_2 = sd.Vals.Ship_To_Address_2;
-        newLineGoupItm.Vals.Address_Line_3 = sd.Vals.Ship_To_Address_3;
-        newLineGoupItm.Vals.City = sd.Vals.Ship_To_City;
-        newLineGoupItm.Vals.State = sd.Vals.Ship_To_State;
-        newLineGoupItm.Vals.Zip = sd.Vals.Ship_To_Zip;
-        newLineGoupItm.Vals.Country = sd.Vals.Ship_To_Country;
-        newLineGoupItm.Vals.Phone_1 = sd.Vals.Ship_To_Phone;
-        newLineGoupItm.Vals.Base_UofM = componentItem.Vals.Selling_U_of_M;
-        newLineGoupItm.Vals.Price_Level = sd.Vals.Price_Level;
+        newLineGroupItem.Vals.Quantity = component.Vals.Qty_Per * qty;
+        newLineGroupItem.Vals.Sales_Doc_Num = sd.Vals.Sales_Doc_Num;
+        newLineGroupItem.Vals.Sales_Doc_Type = sd.Vals.Sales_Doc_Type;
+        newLineGroupItem.Vals.Source = sd.Vals.Source;
+        newLineGroupItem.Vals.Warehouse_Code = sd.Vals.Location_Code;
+        newLineGroupItem.Vals.Tax_Schedule = sd.Vals.Tax_Schedule;
+        newLineGroupItem.Vals.Shipping_Method = sd.Vals.Shipping_Method;
+        newLineGroupItem.Vals.Sales_Person_ID = sd.Vals.Sales_Person_ID;
+        newLineGroupItem.Vals.Ship_To_Address_Code = sd.Vals.Ship_To_Addr_Code;
+        newLineGroupItem.Vals.Contact_Person = sd.Vals.Ship_To_Contact;
+        newLineGroupItem.Vals.Address_Line_1 = sd.Vals.Ship_To_Address_1;
+        newLineGroupItem.Vals.Address_Line_2 = sd.Vals.Ship_To_Address_2;
+        newLineGroupItem.Vals.Address_Line_3 = sd.Vals.Ship_To_Address_3;
+        newLineGroupItem.Vals.City = sd.Vals.Ship_To_City;
+        newLineGroupItem.Vals.State = sd.Vals.Ship_To_State;
+        newLineGroupItem.Vals.Zip = sd.Vals.Ship_To_Zip;
+        newLineGroupItem.Vals.Country = sd.Vals.Ship_To_Country;
+        newLineGroupItem.Vals.Phone_1 = sd.Vals.Ship_To_Phone;
+        newLineGroupItem.Vals.Base_UofM = componentItem.Vals.Selling_U_of_M;
+        newLineGroupItem.Vals.Price_Level = sd.Vals.Price_Level;
 
 
         // This reads the line's Item_Type before the component's type is copied in further down,
         // so the test sees the new child's initial value.
-        if (!newLineGoupItm.Vals.Item_Type.Equals("Group"))
+        if (!newLineGroupItem.Vals.Item_Type.Equals("Group"))
         {
-          newLineGoupItm.Vals.Item_Description = componentItem.Vals.Item_Description;
+          newLineGroupItem.Vals.Item_Description = componentItem.Vals.Item_Description;
         }
 
-        newLineGoupItm.Vals.Item_Number = componentItem.Vals.Item_Number;
-        newLineGoupItm.Vals.Curr_Cost = componentItem.Vals.Current_Cost;
-        newLineGoupItm.Vals.Unit_Cost = componentItem.Vals.Current_Cost;
-        newLineGoupItm.Vals.Unit_Price = componentItem.Vals.List_Price;
-        newLineGoupItm.Vals.UofM_Schedule = componentItem.Vals.UofM_Schedule;
-        newLineGoupItm.Vals.Item_Type = componentItem.Vals.Item_Type;
-        newLineGoupItm.Vals.Item_Tracking = componentItem.Vals.Item_Tracking_Option;
+        newLineGroupItem.Vals.Item_Number = componentItem.Vals.Item_Number;
+        newLineGroupItem.Vals.Curr_Cost = componentItem.Vals.Current_Cost;
+        newLineGroupItem.Vals.Unit_Cost = componentItem.Vals.Current_Cost;
+        newLineGroupItem.Vals.Unit_Price = componentItem.Vals.List_Price;
+        newLineGroupItem.Vals.UofM_Schedule = componentItem.Vals.UofM_Schedule;
+        newLineGroupItem.Vals.Item_Type = componentItem.Vals.Item_Type;
+        newLineGroupItem.Vals.Item_Tracking = componentItem.Vals.Item_Tracking_Option;
 
         // UofM handling
         if (!String.IsNullOrWhiteSpace(componentItem.Vals.Selling_U_of_M))
         {
           // Prefer the item's selling unit. Otherwise fall back to the base unit of the item's
           // UofM schedule.
-          newLineGoupItm.Vals.Unit_Of_Measure = newLineGoupItm.Vals.Base_UofM = componentItem.Vals.Selling_U_of_M;
+          newLineGroupItem.Vals.Unit_Of_Measure = newLineGroupItem.Vals.Base_UofM = componentItem.Vals.Selling_U_of_M;
         }
         else
         {
           var uom_sched = new UofmSchedule();
-          uom_sched.Load(new SqlWhere(UofmSchedule.Cols.UofM_Schedule, "=", newLineGoupItm.Vals.UofM_Schedule));
-          newLineGoupItm.Vals.Unit_Of_Measure = newLineGoupItm.Vals.Base_UofM = uom_sched.Vals.Base_UofM;
+          uom_sched.Load(new SqlWhere(UofmSchedule.Cols.UofM_Schedule, "=", newLineGroupItem.Vals.UofM_Schedule));
+          newLineGroupItem.Vals.Unit_Of_Measure = newLineGroupItem.Vals.Base_UofM = uom_sched.Vals.Base_UofM;
         }
 
         // Pricing runs after the unit of measure is set, because price lists are keyed by UofM.
-        PricingController.Instance.GetAndApplyPricing(newLineGoupItm, sd);
+        PricingController.Instance.GetAndApplyPricing(newLineGroupItem, sd);
 
         // This is not rounded, and it is summed unrounded into the group subtotal.
-        newLineGoupItm.Vals.Extended_Price = newLineGoupItm.Vals.Unit_Price * newLineGoupItm.Vals.Quantity;
+        newLineGroupItem.Vals.Extended_Price = newLineGroupItem.Vals.Unit_Price * newLineGroupItem.Vals.Quantity;
 
-        extGroupAmount += newLineGoupItm.Vals.Extended_Price;
+        extGroupAmount += newLineGroupItem.Vals.Extended_Price;
 
         if (subLineSeq < 99)
         {
           // Sub-lines get hundredths after the group line's Seq: with lineSeq 3 the components are
           // 3.01, 3.02 and so on. Only 98 sub-lines get a Seq; later ones keep the default.
-          newLineGoupItm.Vals.Seq = lineSeq + subLineSeq * 0.01M;
+          newLineGroupItem.Vals.Seq = lineSeq + subLineSeq * 0.01M;
           subLineSeq++;
         }
 
-        newLineGoupItm.Vals.Tax_Code = componentItem.Vals.Tax_Code;
+        newLineGroupItem.Vals.Tax_Code = componentItem.Vals.Tax_Code;
       }
 
       //Add End group subTotal line item
-      var newLineGourtItmSub = sd.SalesLineItems.AddNewChild();
-      newLineGourtItmSub.Vals.Is_Non_Inventory = false;
-      newLineGourtItmSub.Vals.Quantity = 0;
-      newLineGourtItmSub.Vals.Sales_Doc_Num = sd.Vals.Sales_Doc_Num;
-      newLineGourtItmSub.Vals.Sales_Doc_Type = sd.Vals.Sales_Doc_Type;
-      newLineGourtItmSub.Vals.Source = sd.Vals.Source;
-      newLineGourtItmSub.Vals.Warehouse_Code = sd.Vals.Location_Code;
-      newLineGourtItmSub.Vals.Tax_Schedule = sd.Vals.Tax_Schedule;
-      newLineGourtItmSub.Vals.Shipping_Method = sd.Vals.Shipping_Method;
-      newLineGourtItmSub.Vals.Sales_Person_ID = sd.Vals.Sales_Person_ID;
-      newLineGourtItmSub.Vals.Ship_To_Address_Code = sd.Vals.Ship_To_Addr_Code;
-      newLineGourtItmSub.Vals.Contact_Person = sd.Vals.Ship_To_Contact;
-      newLineGourtItmSub.Vals.Address_Line_1 = sd.Vals.Ship_To_Address_1;
-      newLineGourtItmSub.Vals.Address_Line_2 = sd.Vals.Ship_To_Address_2;
-      newLineGourtItmSub.Vals.Address_Line_3 = sd.Vals.Ship_To_Address_3;
-      newLineGourtItmSub.Vals.City = sd.Vals.Ship_To_City;
-      newLineGourtItmSub.Vals.State = sd.Vals.Ship_To_State;
-      newLineGourtItmSub.Vals.Zip = sd.Vals.Ship_To_Zip;
-      newLineGourtItmSub.Vals.Country = sd.Vals.Ship_To_Country;
-      newLineGourtItmSub.Vals.Phone_1 = sd.Vals.Ship_To_Phone;
+      var newLineGroupSubtotal = sd.SalesLineItems.AddNewChild();
+      newLineGroupSubtotal.Vals.Is_Non_Inventory = false;
+      newLineGroupSubtotal.Vals.Quantity = 0;
+      newLineGroupSubtotal.Vals.Sales_Doc_Num = sd.Vals.Sales_Doc_Num;
+      newLineGroupSubtotal.Vals.Sales_Doc_Type = sd.Vals.Sales_Doc_Type;
+      newLineGroupSubtotal.Vals.Source = sd.Vals.Source;
+      newLineGroupSubtotal.Vals.Warehouse_Code = sd.Vals.Location_Code;
+      newLineGroupSubtotal.Vals.Tax_Schedule = sd.Vals.Tax_Schedule;
+      newLineGroupSubtotal.Vals.Shipping_Method = sd.Vals.Shipping_Method;
+      newLineGroupSubtotal.Vals.Sales_Person_ID = sd.Vals.Sales_Person_ID;
+      newLineGroupSubtotal.Vals.Ship_To_Address_Code = sd.Vals.Ship_To_Addr_Code;
+      newLineGroupSubtotal.Vals.Contact_Person = sd.Vals.Ship_To_Contact;
+      newLineGroupSubtotal.Vals.Address_Line_1 = sd.Vals.Ship_To_Address_1;
+      newLineGroupSubtotal.Vals.Address_Line_2 = sd.Vals.Ship_To_Address_2;
+      newLineGroupSubtotal.Vals.Address_Line_3 = sd.Vals.Ship_To_Address_3;
+      newLineGroupSubtotal.Vals.City = sd.Vals.Ship_To_City;
+      newLineGroupSubtotal.Vals.State = sd.Vals.Ship_To_State;
+      newLineGroupSubtotal.Vals.Zip = sd.Vals.Ship_To_Zip;
+      newLineGroupSubtotal.Vals.Country = sd.Vals.Ship_To_Country;
+      newLineGroupSubtotal.Vals.Phone_1 = sd.Vals.Ship_To_Phone;
 
-      newLineGourtItmSub.Vals.Item_Description = groupItemDesc;
-      newLineGourtItmSub.Vals.Item_Number = "";
+      newLineGroupSubtotal.Vals.Item_Description = groupItemDesc;
+      newLineGroupSubtotal.Vals.Item_Number = "";
       // An empty Item_Number, Item_ID -1 and type "Group-Subtotal" mark this as a subtotal line.
       // Quantity and price are 0, and only Extended_Price carries the group sum.
-      newLineGourtItmSub.Vals.Item_ID = -1;
-      newLineGourtItmSub.Vals.Item_Type = "Group-Subtotal";
-      newLineGourtItmSub.Vals.Unit_Price = 0;
+      newLineGroupSubtotal.Vals.Item_ID = -1;
+      newLineGroupSubtotal.Vals.Item_Type = "Group-Subtotal";
+      newLineGroupSubtotal.Vals.Unit_Price = 0;
       if (subLineSeq < 99)
       {
         // The subtotal takes the next free hundredth after the last component, e.g. 3.03 after two
         // components. It gets none once 98 components used up the slots.
-        newLineGourtItmSub.Vals.Seq = lineSeq + subLineSeq * 0.01M;
+        newLineGroupSubtotal.Vals.Seq = lineSeq + subLineSeq * 0.01M;
       }
-      newLineGourtItmSub.Vals.Extended_Price = extGroupAmount;
+      newLineGroupSubtotal.Vals.Extended_Price = extGroupAmount;
     }
 
     #endregion

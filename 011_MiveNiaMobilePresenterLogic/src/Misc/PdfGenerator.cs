@@ -166,21 +166,21 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             // Only the first three street lines are printed, and any further lines are dropped.
             var spaceSep = CompanyInfo.Vals.Street_Address.Replace("\r", "").Split('\n');
 
-            AddText(30, _lastBottom, (int)_defaultFontSize, CompanyInfo.Vals.Company_Name, true);
+            AddText(30, _lastBottom, _defaultFontSize, CompanyInfo.Vals.Company_Name, true);
 
-            AddText(30, _lastBottom, (int)_defaultFontSize, spaceSep[0].Trim(), true);
+            AddText(30, _lastBottom, _defaultFontSize, spaceSep[0].Trim(), true);
             if (spaceSep.Length > 1)
             {
-                AddText(30, _lastBottom, (int)_defaultFontSize, spaceSep[1].Trim(), true);
+                AddText(30, _lastBottom, _defaultFontSize, spaceSep[1].Trim(), true);
             }
 
             if (spaceSep.Length > 2)
             {
-                AddText(30, _lastBottom, (int)_defaultFontSize, spaceSep[2].Trim(), true);
+                AddText(30, _lastBottom, _defaultFontSize, spaceSep[2].Trim(), true);
             }           
 
-            AddText(30, _lastBottom, (int)_defaultFontSize, CompanyInfo.Vals.Phones, true);
-            AddText(30, _lastBottom, (int)_defaultFontSize, CompanyInfo.Vals.Fax, true);
+            AddText(30, _lastBottom, _defaultFontSize, CompanyInfo.Vals.Phones, true);
+            AddText(30, _lastBottom, _defaultFontSize, CompanyInfo.Vals.Fax, true);
         }
 
         private void CreateBillTo()            

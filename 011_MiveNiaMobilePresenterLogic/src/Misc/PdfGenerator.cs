@@ -298,7 +298,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
             // The widths total 548, which is a little more than the table width of 547 passed
             // below.
             var colWidths = new List<int>() { 59, 52, 87, 230, 50, 70 };
-            CreateItemsTable(25, Width - 40 - 25, 6, values.Count, 9, values, colWidths, comments);
+            CreateItemsTable(25, Width - 40 - 25, 6, values.Count, _defaultFontSize, values, colWidths, comments);
         }
 
         private void CreateTable(int x, int width, int numColumns, int numRows, int fontSize, List<List<string>> values, int rowToBold)

@@ -80,7 +80,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc.PayFabric
             cca.Vals.Response_Message = tran.TrxResponse.Message;
 
             // Misc
-            cca.Vals.Transaction_Status = (byte)((int)CCA_TRANSACTION_STATUS.NOT_TRANSMITTED);
+            cca.Vals.Transaction_Status = (byte)CCA_TRANSACTION_STATUS.NOT_TRANSMITTED;
             // User_ID holds at most 15 characters; for example, a 20-character name keeps only its
             // first 15.
             cca.Vals.User_ID = Misc.Utils.CachedUserName.Length <= 15 ? Misc.Utils.CachedUserName : Misc.Utils.CachedUserName.Substring(0, 15);

@@ -119,10 +119,10 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
         /// </summary>
         public static SqlWhere GetSerialSelectionSqlWhere(SalesLineItem lineItem, string[] existingSerialNums)
         {
-            SqlWhere sqlWhere = new SqlWhere(InventorySerialNum.Cols.Item_Number, "=", (object)lineItem.Vals.Item_Number).And(InventorySerialNum.Cols.Qty_Allocated, "=", (object)Decimal.Zero).And(InventorySerialNum.Cols.Location, "=", (object)lineItem.Vals.Warehouse_Code).And(InventorySerialNum.Cols.Qty_Type, "=", (object)"On Hand");
+            SqlWhere sqlWhere = new SqlWhere(InventorySerialNum.Cols.Item_Number, "=", lineItem.Vals.Item_Number).And(InventorySerialNum.Cols.Qty_Allocated, "=", Decimal.Zero).And(InventorySerialNum.Cols.Location, "=", lineItem.Vals.Warehouse_Code).And(InventorySerialNum.Cols.Qty_Type, "=", "On Hand");
             // Each chosen serial adds one "<>" condition, so the filter grows with the selection.
             foreach (string existingSerialNum in existingSerialNums)
-                sqlWhere.And(InventorySerialNum.Cols.Serial_Num, "<>", (object)existingSerialNum);
+                sqlWhere.And(InventorySerialNum.Cols.Serial_Num, "<>", existingSerialNum);
             return sqlWhere;
         }
 
@@ -130,22 +130,22 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
         {
             // Lots need positive available quantity, so a lot can be picked again until it runs
             // out.
-            return new SqlWhere(InventoryLotNum.Cols.Item_Number, "=", (object)lineItem.Vals.Item_Number).And(InventoryLotNum.Cols.Qty_Available, ">", (object)Decimal.Zero).And(InventoryLotNum.Cols.Location, "=", (object)lineItem.Vals.Warehouse_Code).And(InventoryLotNum.Cols.Qty_Type, "=", (object)"On Hand");
+            return new SqlWhere(InventoryLotNum.Cols.Item_Number, "=", lineItem.Vals.Item_Number).And(InventoryLotNum.Cols.Qty_Available, ">", Decimal.Zero).And(InventoryLotNum.Cols.Location, "=", lineItem.Vals.Warehouse_Code).And(InventoryLotNum.Cols.Qty_Type, "=", "On Hand");
         }
 
         public static SqlWhere GetSerialReturnSqlWhere(SalesLineItem lineItem, string[] existingSerialNums)
         {
             // Return lookups filter only by item, with no warehouse, quantity or allocation
             // condition.
-            SqlWhere sqlWhere = new SqlWhere(ReturnableSerialNum.Cols.Item_Number, "=", (object)lineItem.Vals.Item_Number);
+            SqlWhere sqlWhere = new SqlWhere(ReturnableSerialNum.Cols.Item_Number, "=", lineItem.Vals.Item_Number);
             foreach (string existingSerialNum in existingSerialNums)
-                sqlWhere.And(ReturnableSerialNum.Cols.Serial_Num, "<>", (object)existingSerialNum);
+                sqlWhere.And(ReturnableSerialNum.Cols.Serial_Num, "<>", existingSerialNum);
             return sqlWhere;
         }
 
         public static SqlWhere GetLotReturnSqlWhere(SalesLineItem lineItem)
         {
-            return new SqlWhere(ReturnableLotNum.Cols.Item_Number, "=", (object)lineItem.Vals.Item_Number);
+            return new SqlWhere(ReturnableLotNum.Cols.Item_Number, "=", lineItem.Vals.Item_Number);
         }
 
         public static SalesLineLotNum InitSerialFulfillment(SalesLineItem lineItem, InventorySerialNum serialNum)

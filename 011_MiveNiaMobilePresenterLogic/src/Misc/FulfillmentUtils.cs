@@ -4,6 +4,7 @@ using System.Linq;
 using MiveNia.Mobile.Bus;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Core.Framework;
+using MiveNia.Mobile.SharedConstants.Tabs;
 
 namespace MiveNia.Mobile.PresenterLogic.Misc
 {
@@ -110,7 +111,7 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
         {
             // Tab_Type 2 on the Lines business object is taken as the fulfillment tab; the first
             // match wins.
-            return Utils.TabManagerTabsInfo.FirstOrDefault(t => t.Vals.BO_Type == BO_Types.Sales_Line_Item && t.Vals.Tab_Type == 2);
+            return Utils.TabManagerTabsInfo.FirstOrDefault(t => t.Vals.BO_Type == BO_Types.Sales_Line_Item && t.Vals.Tab_Type == (int)SalesLineItemTabs.FulfillmentTab);
         }
 
         /// <summary>

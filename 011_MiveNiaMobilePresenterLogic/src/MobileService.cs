@@ -44,7 +44,7 @@ namespace MiveNia.Mobile.PresenterLogic
 
                 if (_currentSqlProduct == SqlProduct.Unset)
                 {
-                    var intProduct = LocalSettingsController.GetInt(CURRENT_SQL_PRODUCT_TAG, 1); // defaults to 1
+                    var intProduct = LocalSettingsController.GetInt(CURRENT_SQL_PRODUCT_TAG, (int) SqlProduct.SP);
                     if (Enum.IsDefined(typeof(SqlProduct), intProduct))
                     {
                         _currentSqlProduct = (SqlProduct) intProduct;

@@ -7,11 +7,7 @@ using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic.EditLists.EditDefs;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
-using System.Collections.Generic;
-using MiveNia.Accessories;
 using MiveNia.Core;
-using MiveNia.Core.EditLists.EditDefs;
-using MiveNia.Core.Framework;
  
 
 namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers

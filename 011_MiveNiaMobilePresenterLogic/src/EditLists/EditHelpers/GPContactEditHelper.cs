@@ -9,10 +9,7 @@ using MiveNia.Core;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.EditLists.EditDefs;
 using MiveNia.Mobile.PresenterLogic.Misc;
-using System.Collections.Generic;
 using System.Linq;
-using MiveNia.Accessories;
-using MiveNia.Core;
 
 namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
 {

@@ -8,7 +8,6 @@ using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.Localization.Device.PCL;
 using MiveNia.Mobile.PresenterLogic.EditLists.EditDefs;
 using MiveNia.Mobile.PresenterLogic.Misc;
-using System.Collections.Generic;
 using System.Linq;
 using Utils = MiveNia.Core.Misc.Utils;
 

@@ -1,4 +1,3 @@
-using System.Xml.Serialization;
 namespace MiveNia.Mobile.PresenterLogic.AlleViaService {
     using System.CodeDom.Compiler;
     using System.Diagnostics;

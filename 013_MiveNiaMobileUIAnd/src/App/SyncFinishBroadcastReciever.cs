@@ -21,18 +21,18 @@ namespace MiveNia.Mobile.UI.And.App
 
         public override void OnReceive (Context context, Intent intent)
 		{
-            var intnt = new Intent(context, typeof(SyncNotificationActivity));
+            var notificationIntent = new Intent(context, typeof(SyncNotificationActivity));
             // A receiver's context is not an Activity, so Android requires the new-task flag to
             // start an activity from it; without it StartActivity throws.
-            intnt.AddFlags(ActivityFlags.NewTask);
+            notificationIntent.AddFlags(ActivityFlags.NewTask);
             // Missing flags are forwarded as false, and missing title or body text as null.
-            intnt.PutExtra("succeeded", intent.GetBooleanExtra("succeeded", false));
-            intnt.PutExtra("title_text", intent.GetStringExtra("title_text"));
-            intnt.PutExtra("body_text", intent.GetStringExtra("body_text"));
-            intnt.PutExtra("go_offline", intent.GetBooleanExtra("go_offline", false));
-            intnt.PutExtra("logoff", intent.GetBooleanExtra("logoff", false));
-            intnt.PutExtra("firstSync", intent.GetBooleanExtra("firstSync", false));
-            context.StartActivity(intnt);
+            notificationIntent.PutExtra("succeeded", intent.GetBooleanExtra("succeeded", false));
+            notificationIntent.PutExtra("title_text", intent.GetStringExtra("title_text"));
+            notificationIntent.PutExtra("body_text", intent.GetStringExtra("body_text"));
+            notificationIntent.PutExtra("go_offline", intent.GetBooleanExtra("go_offline", false));
+            notificationIntent.PutExtra("logoff", intent.GetBooleanExtra("logoff", false));
+            notificationIntent.PutExtra("firstSync", intent.GetBooleanExtra("firstSync", false));
+            context.StartActivity(notificationIntent);
 		}
     }
 }

@@ -233,17 +233,17 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
                 Orientation = Orientation.Vertical
             };
             LayoutInflater inflater = LayoutInflater.From(Activity);
-            View returnnItemNumView = inflater.Inflate(
+            View readOnlyItemNumView = inflater.Inflate(
                 layoutResId,
                 _llContent,
                 false);
 
-            returnnItemNumView.FindViewById<TextView>(Resource.Id.tvLabel).Text = ResourceStrings.ItemNumber;
+            readOnlyItemNumView.FindViewById<TextView>(Resource.Id.tvLabel).Text = ResourceStrings.ItemNumber;
             // Read-only variant: no editor action, search button or focus listener, so the item
             // number of a saved line cannot be changed here.
-            _itemNumTextView = returnnItemNumView.FindViewById<TextView>(Resource.Id.tvValueNonSelectable);
+            _itemNumTextView = readOnlyItemNumView.FindViewById<TextView>(Resource.Id.tvValueNonSelectable);
 
-            itemNumViewHolders.AddView(returnnItemNumView);
+            itemNumViewHolders.AddView(readOnlyItemNumView);
 
             View devider1 = new View(Activity);
             devider1.SetBackgroundColor(Color.Black);

@@ -60,9 +60,9 @@ namespace MiveNia.Mobile.UI.And.Activities.ItemScanning
 
             // A fresh holder per bind, so a recycled row's buttons act on its current position
             // rather than the one it was first inflated for.
-            ButtonClickHolder holderx = new ButtonClickHolder() {Pos = position, Txt = holder.TxtItemQty};
-            btnInc.Tag = holderx;
-            btnDec.Tag = holderx;
+            ButtonClickHolder clickHolder = new ButtonClickHolder() {Pos = position, Txt = holder.TxtItemQty};
+            btnInc.Tag = clickHolder;
+            btnDec.Tag = clickHolder;
 
             var scannedItemHolder = _parent.ScannedItems[_parent.ScannedItemKeys[position]];
 

@@ -487,8 +487,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
             intent.PutExtra("SHOULD_SHOW_MENU_TAG", false);
             // Inactive items are hidden except on return documents.
             intent.PutExtra("HIDE_INACTIVE_ITEMS", !Helper.FocusedSalesDoc.IsReturn);
-            var spacta = (Activity as SPFragmentActivity);
-            spacta.StartActivityForResult(intent, 15);
+            (Activity as SPFragmentActivity).StartActivityForResult(intent, 15);
             Loading = false;
         }
 

@@ -6,7 +6,7 @@ using MiveNia.Mobile.UI.And.Fragments.SalesDocuments;
 
 using MiveNia.Data.Ares.Data;
 using MiveNia.Data.Ares.ListContainers;
-using ListContainerss = MiveNia.Mobile.PresenterLogic.ListContainers;
+using PresenterListContainers = MiveNia.Mobile.PresenterLogic.ListContainers;
 
 using MiveNia.Mobile.Bus;
 
@@ -35,7 +35,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
         protected override void DefineListContainer()
         {
-            _listContainer = new ListContainerss.InventoryLookupDataPullerListContainer();
+            _listContainer = new PresenterListContainers.InventoryLookupDataPullerListContainer();
 
             // Creates the data-puller-loadable inventory container with no further init arguments.
             _listContainer.Init(null, null, false, LoadableMode.DataPullerLoadable);

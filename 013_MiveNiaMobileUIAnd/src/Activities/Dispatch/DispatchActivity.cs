@@ -19,8 +19,8 @@ namespace MiveNia.Mobile.UI.And.Activities.Dispatch
         LicenseNames = new[] { "SalesDocumentEntry", "CON_Dispatch" },
         SecuritySettingName = "Dispatch_Enabled",
         SlideMenuIconResourceID = Resource.Drawable.ic_Dispatch,
-        ListIconResourceID = 2131165432,
-        SelectedListIconResourceID = 2131165433,
+        ListIconResourceID = Resource.Drawable.dispatch_list_icon,
+        SelectedListIconResourceID = Resource.Drawable.dispatch_list_icon_selected,
         RequiresMiveNiaInstall = true
     )]
     [Activity(Label = "Dispatch", ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenLayout | ConfigChanges.ScreenSize | ConfigChanges.SmallestScreenSize)]

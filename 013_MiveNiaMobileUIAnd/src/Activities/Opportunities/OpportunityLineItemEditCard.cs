@@ -152,7 +152,7 @@ namespace MiveNia.Mobile.UI.And.Activities.Opportunities
 					case (int)OpportunityLineItemTabs.MainTab:
 						if (_isEditing)
 						{
-							AddTab(tab, 2131165379, MainFrag, "MainFrag");
+							AddTab(tab, Resource.Drawable.opportunity_line_tab_main, MainFrag, "MainFrag");
 						}
 						break;
 				}

@@ -58,9 +58,9 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
     [Module(
         Title = "SalesDocument",
         LicenseNames = new[] { "SalesDocumentEntry", "AlleVia", "SUB_Essentials" },
-        ListIconResourceID = 2131165410,
-        SlideMenuIconResourceID = 2131165410,
-        EditMenuIconResourceID = 2131165381
+        ListIconResourceID = Resource.Drawable.sales_doc_details,
+        SlideMenuIconResourceID = Resource.Drawable.sales_doc_details,
+        EditMenuIconResourceID = Resource.Drawable.sales_doc_edit_menu
         )]
     [Activity(
         Label = "Sales Document Card",
@@ -248,38 +248,38 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
                         break;
                     case TabManagerTab.TabType.Primary:
-                        AddTab(tab, 2131165410, this.DetailsFrag, nameof(this.DetailsFrag), this.LoadDetailsTabAsync);
+                        AddTab(tab, Resource.Drawable.sales_doc_details, this.DetailsFrag, nameof(this.DetailsFrag), this.LoadDetailsTabAsync);
                         break;
                     case TabManagerTab.TabType.Holds:
-                        AddTab(tab, 2131165392, this.HoldsFrag, nameof(this.HoldsFrag), this.LoadHoldsTabAsync);
+                        AddTab(tab, Resource.Drawable.sales_doc_tab_holds, this.HoldsFrag, nameof(this.HoldsFrag), this.LoadHoldsTabAsync);
                         break;
                     case TabManagerTab.TabType.AR:
-                        AddTab(tab, 2131165368, this.ARFrag, nameof(this.ARFrag), this.LoadARTabAsync);
+                        AddTab(tab, Resource.Drawable.sales_doc_tab_ar, this.ARFrag, nameof(this.ARFrag), this.LoadARTabAsync);
                         break;
                     case TabManagerTab.TabType.Audit:
                         // When offline, the audit tab appears only if audits are synced to the
                         // device. Without that, there would be nothing local to show.
                         if (!App.IsOffline || PermissionsController.GetSystemSetting("Should_Sync_Sales_Document_Audits", false))
-                            AddTab(tab, 2131165369, this.AuditFrag, nameof(this.AuditFrag), this.LoadAuditTabAsync);
+                            AddTab(tab, Resource.Drawable.sales_doc_tab_audit, this.AuditFrag, nameof(this.AuditFrag), this.LoadAuditTabAsync);
                         break;
                     case TabManagerTab.TabType.DocNotes:
-                        AddTab(tab, 2131165398, this.NotesFrag, nameof(this.NotesFrag), this.LoadNotesTabAsync);
+                        AddTab(tab, Resource.Drawable.sales_doc_notes, this.NotesFrag, nameof(this.NotesFrag), this.LoadNotesTabAsync);
                         break;
                     case TabManagerTab.TabType.Payments:
                         // Quotes cannot take payments, so they get no payments tab.
                         if (!this.DocType.Equals("QUOTE", StringComparison.OrdinalIgnoreCase))
-                            AddTab(tab, 2131165400, this.PaymentsFrag, nameof(this.PaymentsFrag), this.LoadPaymentsTabAsync);
+                            AddTab(tab, Resource.Drawable.sales_doc_payments, this.PaymentsFrag, nameof(this.PaymentsFrag), this.LoadPaymentsTabAsync);
                         break;
                     case TabManagerTab.TabType.Comments:
-                        AddTab(tab, 2131165398, this.CommentsFrag, nameof(this.CommentsFrag), this.LoadCommentsTabAsync);
+                        AddTab(tab, Resource.Drawable.sales_doc_notes, this.CommentsFrag, nameof(this.CommentsFrag), this.LoadCommentsTabAsync);
                         break;
                     case TabManagerTab.TabType.Interactions:
                         // The interactions tab needs any one of these licenses.
                         if (LicenseHandler.IsLicensedForModule("SalesDocumentEntry", "AlleVia", "SUB_CRM"))
-                            AddTab(tab, 2131165373, this.InteractFrag, nameof(this.InteractFrag), this.LoadInteractionTabAsync);
+                            AddTab(tab, Resource.Drawable.sales_doc_tab_interactions, this.InteractFrag, nameof(this.InteractFrag), this.LoadInteractionTabAsync);
                         break;
                     case TabManagerTab.TabType.Tracking:
-                        AddTab(tab, 2131165382, this.TrackingFrag, nameof(this.TrackingFrag), this.LoadTrackingTabAsync);
+                        AddTab(tab, Resource.Drawable.sales_doc_tracking_email, this.TrackingFrag, nameof(this.TrackingFrag), this.LoadTrackingTabAsync);
                         break;
                 }
             }
@@ -579,21 +579,21 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
             canTransfer        &= !MobileService.IsSyncing;
 
             if (canLaunchCustomer)
-                category.AddItem(ResourceControls.GoToCustomer, 2131165388, this.LaunchCustomerCard);
+                category.AddItem(ResourceControls.GoToCustomer, Resource.Drawable.sales_doc_action_go_to_customer, this.LaunchCustomerCard);
 
             if (canForward)
             {
-                category.AddItem(ResourceControls.Forward, 2131165384, this.LaunchForwardDoc);
+                category.AddItem(ResourceControls.Forward, Resource.Drawable.sales_doc_action_forward, this.LaunchForwardDoc);
             }
 
             if (canEmail)
             {
-                category.AddItem(ResourceControls.EmailReport, 2131165382, this.LaunchEmailReport);
+                category.AddItem(ResourceControls.EmailReport, Resource.Drawable.sales_doc_tracking_email, this.LaunchEmailReport);
             }
 
             if (canDelete)
             {
-                category.AddItem(ResourceControls.DeleteDoc, 2131165376, this.DeleteDocPrompt);
+                category.AddItem(ResourceControls.DeleteDoc, Resource.Drawable.sales_doc_action_delete, this.DeleteDocPrompt);
             }
 
             if (canSign)
@@ -606,36 +606,36 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
                 this.Loading = false;
 
                 if (this._cachedSigData == null)
-                    category.AddItem(ResourceControls.SignDoc, 2131165413, this.SignDocument);
+                    category.AddItem(ResourceControls.SignDoc, Resource.Drawable.sales_doc_action_sign, this.SignDocument);
                 else
-                    category.AddItem(ResourceControls.EditSignature, 2131165413, this.SignDocument);
+                    category.AddItem(ResourceControls.EditSignature, Resource.Drawable.sales_doc_action_sign, this.SignDocument);
             }
 
             if (canEnterPayment)
             {
-                category.AddItem(ResourceControls.MakePayment, 2131165400, () => this.LaunchPaymentEntry());
+                category.AddItem(ResourceControls.MakePayment, Resource.Drawable.sales_doc_payments, () => this.LaunchPaymentEntry());
             }
 
             if (canPrint)
             {
-                category.AddItem(ResourceControls.Print, 2131165402, async () => await this.PrintDocumentAsync());
+                category.AddItem(ResourceControls.Print, Resource.Drawable.sales_doc_action_print, async () => await this.PrintDocumentAsync());
             }
 
             if (canDownload)
             {
                 // Run on a worker thread without awaiting it. Any failures are reported inside the
                 // method.
-                category.AddItem(ResourceStrings.DownloadReport, 2131165410, () => Task.Run(() => { this.SaveReportLocallyAsync(); }));
+                category.AddItem(ResourceStrings.DownloadReport, Resource.Drawable.sales_doc_details, () => Task.Run(() => { this.SaveReportLocallyAsync(); }));
             }
 
             if (canAllocate)
             {
-                category.AddItem(ResourceControls.Allocate, 2131165422, async () => await this.AllocateAsync());
+                category.AddItem(ResourceControls.Allocate, Resource.Drawable.sales_doc_action_allocate, async () => await this.AllocateAsync());
             }
 
             if (canTransfer)
             {
-                category.AddItem(ResourceControls.Transfer, 2131165420, this.PromptToTransferQuote);
+                category.AddItem(ResourceControls.Transfer, Resource.Drawable.sales_doc_action_transfer, this.PromptToTransferQuote);
             }
 
             return category;
@@ -905,7 +905,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
         {
             if (App.IsDemo)
             {
-                return BitmapFactory.DecodeResource(this.Resources, 2131165472);
+                return BitmapFactory.DecodeResource(this.Resources, Resource.Drawable.demo_signature);
             }
 
             try

@@ -624,7 +624,7 @@ namespace MiveNia.Mobile.UI.And.Fragments
         public virtual List<MenuItemGroup> GetMenuCategories()
         {
             var group = new MenuItemGroup(ResourceControls.Actions);
-            group.AddItem(ResourceControls.Refresh, 2131165406, () => this.ListContainer.RefreshData(true));
+            group.AddItem(ResourceControls.Refresh, Resource.Drawable.list_action_refresh, () => this.ListContainer.RefreshData(true));
 
             foreach (var col in this.ListContainer.SortableColumns)
                 group.AddItem(col.DisplayName, SlideMenu.GetIdForSortColumn(col.IconType), () =>
@@ -634,7 +634,7 @@ namespace MiveNia.Mobile.UI.And.Fragments
                 });
 
             if (this.ListContainer.AllowsSearching)
-                group.AddItem(ResourceControls.Reset, 2131165408, () =>
+                group.AddItem(ResourceControls.Reset, Resource.Drawable.list_action_reset, () =>
                 {
                     this.ListContainer.Reset();
                     this.RecreateAdapter();

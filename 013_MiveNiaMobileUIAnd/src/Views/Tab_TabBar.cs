@@ -155,8 +155,8 @@ namespace MiveNia.Mobile.UI.And.Views
 		private TextView _lbl;
 		private ImageView _icon;
 		private int _icoResource;
-		private const int SEL_BG = 2131165489;
-		private const int USEL_BG = 2131165488;
+		private const int SEL_BG = Resource.Drawable.tab_bar_selected_background;
+		private const int USEL_BG = Resource.Drawable.tab_bar_unselected_background;
 
 		public bool IsAux { get; set; }
 

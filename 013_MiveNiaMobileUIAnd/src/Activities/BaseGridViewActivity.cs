@@ -46,7 +46,7 @@ namespace MiveNia.Mobile.UI.And.Activities {
             gridView.Id = AndroidUtils.GetViewId();
             // Width and height -1 mean match parent; weight 1 makes the grid take the space left
             // after header and footer.
-            gridView.LayoutParameters = new LinearLayout.LayoutParams(-1, -1) { Gravity = GravityFlags.Center, Weight = 1 };
+            gridView.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent) { Gravity = GravityFlags.Center, Weight = 1 };
             gridView.SetVerticalSpacing(AndroidUtils.dp_to_px(this, 5));
             gridView.SetHorizontalSpacing(AndroidUtils.dp_to_px(this, 5));
             // With -1 (auto-fit) columns and stretched width, the column count depends on screen
@@ -113,11 +113,11 @@ namespace MiveNia.Mobile.UI.And.Activities {
             var newRed = Color.Rgb(231, 141, 36);
 
             var relativeLayout = new RelativeLayout(this);
-            relativeLayout.LayoutParameters = new ViewGroup.LayoutParams(-1, AndroidUtils.dp_to_px(this, 40));
+            relativeLayout.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, AndroidUtils.dp_to_px(this, 40));
 
             // Running Total TextView
             _tvRunningTotal = new TextView(this);
-            var rtLayoutParams = new RelativeLayout.LayoutParams(-1, AndroidUtils.dp_to_px(this, 40));
+            var rtLayoutParams = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, AndroidUtils.dp_to_px(this, 40));
             rtLayoutParams.AddRule(LayoutRules.AlignParentLeft);
             rtLayoutParams.AddRule(LayoutRules.AlignParentTop);
             rtLayoutParams.AddRule(LayoutRules.AlignParentBottom);
@@ -162,7 +162,7 @@ namespace MiveNia.Mobile.UI.And.Activities {
 
             // Add Border
             var view = new View(this);
-            var ivParams = new RelativeLayout.LayoutParams(-1, 2);
+            var ivParams = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, 2);
             ivParams.AddRule(LayoutRules.AlignParentTop);
             view.LayoutParameters = ivParams;
             view.SetBackgroundColor(Color.DarkGray);

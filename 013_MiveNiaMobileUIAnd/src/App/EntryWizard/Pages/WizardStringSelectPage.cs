@@ -23,13 +23,13 @@ namespace MiveNia.Mobile.UI.And.App.EntryWizard.Pages {
         protected View HeaderView {
             get {
                 var l = new LinearLayout(Activity) {
-                    LayoutParameters = new AbsListView.LayoutParams(-1, -2),
+                    LayoutParameters = new AbsListView.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent),
                 };
                 l.SetGravity(GravityFlags.Center);
 
                 TextView t = new TextView(Activity);
                 t.Text = _header;
-                t.LayoutParameters = new LinearLayout.LayoutParams(-2, -2);
+                t.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
                 t.Gravity = GravityFlags.Center;
                 t.SetTextColor(Color.Black);
                 t.TextSize = AndroidUtils.dp_to_px(Activity, 14);

@@ -63,8 +63,8 @@ namespace MiveNia.Mobile.UI.And.Fragments.Accessories
         {
             // The -1 and -2 values are Android's MatchParent and WrapContent, so the scroll view
             // fills its parent and the column grows with its rows.
-            var scrollView = new ScrollView(Activity) { LayoutParameters = new ViewGroup.LayoutParams(-1, -1) };
-            var linearLayout = new LinearLayout(Activity) { LayoutParameters = new ViewGroup.LayoutParams(-1, -2), Orientation = Orientation.Vertical };
+            var scrollView = new ScrollView(Activity) { LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent) };
+            var linearLayout = new LinearLayout(Activity) { LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent), Orientation = Orientation.Vertical };
 
             _btnCompanionApp = BackgroundColorButton.GetButton(Activity, CompanionAppButtonText, OnCompanionAppTapped);
             linearLayout.AddView(_btnCompanionApp);

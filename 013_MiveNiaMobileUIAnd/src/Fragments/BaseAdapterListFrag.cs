@@ -73,7 +73,7 @@ namespace MiveNia.Mobile.UI.And.Fragments
             var root = new LinearLayout(Activity)
             {
                 Orientation = Orientation.Vertical,
-                LayoutParameters = new LinearLayout.LayoutParams(-1, -1)
+                LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent)
             };
 
             // The framework id lets ListFragment find this view as its list when the fragment uses
@@ -81,7 +81,7 @@ namespace MiveNia.Mobile.UI.And.Fragments
             var listView = new ListView(Activity)
             {
                 Id = Android.Resource.Id.List,
-                LayoutParameters = new LinearLayout.LayoutParams(-1, -1)
+                LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent)
             };
             listView.CacheColorHint = Color.White;
             listView.Divider = new ColorDrawable(Color.Black);
@@ -91,7 +91,7 @@ namespace MiveNia.Mobile.UI.And.Fragments
             {
                 Id = AndroidUtils.GetViewId(),
                 Orientation = Orientation.Vertical,
-                LayoutParameters = new LinearLayout.LayoutParams(-1, -2)
+                LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent)
             };
 
             _txtNoResultsFound = new TextView(Activity)

@@ -149,7 +149,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists
 
             View line = new View(Activity);
             line.SetBackgroundColor(Color.Black);
-            line.LayoutParameters = new ViewGroup.LayoutParams(-1, 1);
+            line.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, 1);
 
             stack.AddView(parent);
             stack.AddView(line);

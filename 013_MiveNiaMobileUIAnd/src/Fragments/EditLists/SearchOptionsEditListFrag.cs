@@ -87,12 +87,12 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists
             if (this._header == null)
             {
                 _header = new RelativeLayout(this.Activity);
-                _header.LayoutParameters = new ViewGroup.LayoutParams(-1, AndroidUtils.dp_to_px(this.Activity, 60));
+                _header.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, AndroidUtils.dp_to_px(this.Activity, 60));
                 _header.SetBackgroundColor(Color.White);
 
 
                 var linArea = new LinearLayout(this.Activity);
-                linArea.LayoutParameters = new ViewGroup.LayoutParams(-1, -1);
+                linArea.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
                 linArea.Orientation = Orientation.Horizontal;
                 linArea.SetGravity(GravityFlags.CenterVertical);
 
@@ -105,7 +105,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists
                 btnAccept.Click += this.OnAccept;
 
                 var vwLine = new View(this.Activity);
-                var rlp = new RelativeLayout.LayoutParams(-1, 2);
+                var rlp = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, 2);
                 rlp.AddRule(LayoutRules.AlignParentBottom);
                 vwLine.LayoutParameters = rlp;
                 vwLine.SetBackgroundColor(Color.DarkGray);

@@ -62,13 +62,13 @@ namespace MiveNia.Mobile.UI.And.Fragments.Generic
             var lytFrag = new LinearLayout(base.Activity)
             {
                 Orientation = Orientation.Vertical,
-                LayoutParameters = new LinearLayout.LayoutParams(-1, -1),
+                LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent),
             };
 
             var list = new ListView(this.Activity)
             {
                 Id = global::Android.Resource.Id.List,
-                LayoutParameters = new LinearLayout.LayoutParams(-1, -1),
+                LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent),
                 Divider = new ColorDrawable(global::Android.Graphics.Color.Black),
                 DividerHeight = 1,
             };
@@ -81,7 +81,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Generic
             {
                 Text = ResourceMessages.NoResultsFound,
                 Gravity = GravityFlags.Center,
-                LayoutParameters = new LinearLayout.LayoutParams(-1, -2)
+                LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent)
             };
             _txtNoResultsFound.SetTextColor(Color.Gray);
             // Top padding is one text height, which keeps the message away from the top edge.

@@ -92,7 +92,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Generic
             {
                 var txtMissingPermission = new TextView((global::Android.Content.Context)this.Activity)
                 {
-                    LayoutParameters = new ViewGroup.LayoutParams(-1, -2)
+                    LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent)
                 };
 
                 // With the permission, the only reason adding is blocked is being offline, so the

@@ -43,13 +43,13 @@ namespace MiveNia.Mobile.UI.And.Fragments.Generic
             var layout = new LinearLayout(Activity)
             {
                 Orientation = Orientation.Vertical,
-                LayoutParameters = new LinearLayout.LayoutParams(-1, -1)
+                LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent)
             };
 
             var list = new ListView(Activity)
             {
                 Id = Android.Resource.Id.List,
-                LayoutParameters = new LinearLayout.LayoutParams(-1, -1),
+                LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent),
                 Divider = new ColorDrawable(Color.Black),
                 DividerHeight = 1
             };
@@ -60,7 +60,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Generic
             {
                 Text = ResourceMessages.NoResultsFound,
                 Gravity = GravityFlags.Center,
-                LayoutParameters = new LinearLayout.LayoutParams(-1, -2)
+                LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent)
             };
             _txtNoResultsFound.SetTextColor(Color.Gray);
             _txtNoResultsFound.SetPadding(0, (int)_txtNoResultsFound.TextSize, 0, 0);

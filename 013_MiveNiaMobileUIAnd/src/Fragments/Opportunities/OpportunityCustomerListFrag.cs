@@ -131,7 +131,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Opportunities
         private View CreateHeaderView()
         {
             _headerLayout = new LinearLayout(Activity);
-            _headerLayout.LayoutParameters = new LinearLayout.LayoutParams(-1, -2);
+            _headerLayout.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
             // Each button takes weight 1 out of 2, so with both buttons present they split the
             // width evenly; width -1 and height -2 are match-parent and wrap-content.
             _headerLayout.WeightSum = 2;
@@ -148,7 +148,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Opportunities
             {
                 _btnCreate = BackgroundColorButton.GetButton(Activity, ResourceControls.CreateOpportunity,
                     AddNewOpportunity);
-                _btnCreate.LayoutParameters = new LinearLayout.LayoutParams(-1, -2, 1);
+                _btnCreate.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent, 1);
                 _headerLayout.AddView(_btnCreate);
             }
 
@@ -159,7 +159,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Opportunities
                     ? ResourceControls.AddLink
                     : ResourceControls.AddCustomerLink;
                 var btnNewLink = BackgroundColorButton.GetButton(Activity, title, AddLink);
-                btnNewLink.LayoutParameters = new LinearLayout.LayoutParams(-1, -2, 1);
+                btnNewLink.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent, 1);
                 _headerLayout.AddView(btnNewLink);
             }
 

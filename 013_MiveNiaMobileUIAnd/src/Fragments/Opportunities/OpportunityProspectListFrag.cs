@@ -93,7 +93,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Opportunities
         private View CreateHeaderView()
         {
             _headerLayout = new LinearLayout(Activity) { WeightSum = 2 };
-            _headerLayout.LayoutParameters = new LinearLayout.LayoutParams(-1, -2);
+            _headerLayout.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
             UpdateHeaderLayoutVisibility();
 
             if (CurrentDisplayType == DisplayType.FromProspect &&
@@ -101,7 +101,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Opportunities
             {
                 _btnCreate = BackgroundColorButton.GetButton(Activity, ResourceControls.CreateOpportunity,
                     (s, e) => RaiseUnlessSyncing(LaunchOpportunityEntry));
-                _btnCreate.LayoutParameters = new LinearLayout.LayoutParams(-1, -2, 1);
+                _btnCreate.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent, 1);
                 _headerLayout.AddView(_btnCreate);
             }
 
@@ -109,7 +109,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Opportunities
             {
                 var title = CurrentDisplayType == DisplayType.FromProspect ? ResourceControls.AddLink : ResourceControls.AddProspectLink;
                 var btnNewLink = BackgroundColorButton.GetButton(Activity, title, (s, e) => RaiseUnlessSyncing(LaunchLinkEntry));
-                btnNewLink.LayoutParameters = new LinearLayout.LayoutParams(-1, -2, 1);
+                btnNewLink.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent, 1);
                 _headerLayout.AddView(btnNewLink);
             }
 

@@ -80,7 +80,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.SalesDocuments
         {
             base.OnActivityCreated(bundle);
 
-            _headerLayout = new LinearLayout(Activity) { LayoutParameters = new LinearLayout.LayoutParams(-1, -2) };
+            _headerLayout = new LinearLayout(Activity) { LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent) };
             _headerLayout.AddView(BackgroundColorButton.GetButton(Activity, ResourceControls.AddHold, OnAddHoldClick));
             _headerLayout.Visibility = IsDocOpen ? ViewStates.Visible : ViewStates.Gone;
             Header.AddView(_headerLayout);

@@ -30,15 +30,15 @@ namespace MiveNia.Mobile.UI.And.Views
         public LoadingFrame(Context context, View contents, bool initial = false) : base(context)
         {
             // -1 is MatchParent and -2 is WrapContent.
-            LayoutParameters = new LayoutParams(-1, -1);
+            LayoutParameters = new LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
             _spinnerFrame = new FrameLayout(context)
             {
-                LayoutParameters = new LayoutParams(-1, -1) ,
+                LayoutParameters = new LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent) ,
             };
             _spinnerFrame.SetBackgroundColor(Color.White);
             _spinner = new ProgressBar(context)
             {
-                LayoutParameters = new LayoutParams(-2, -2, GravityFlags.Center)
+                LayoutParameters = new LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent, GravityFlags.Center)
             };
 
             _contents = contents;

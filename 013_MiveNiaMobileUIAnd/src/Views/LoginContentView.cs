@@ -54,7 +54,7 @@ namespace MiveNia.Mobile.UI.And.Views
 
             var dropDownRelativeLayout = new RelativeLayout(context)
             {
-                LayoutParameters = new ViewGroup.LayoutParams(-1, -2)
+                LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent)
             };
 
             _connectionDropDown = new ConnectionView(context, loginController, editCurrentConnection);
@@ -69,7 +69,7 @@ namespace MiveNia.Mobile.UI.And.Views
             {
                 Orientation = Orientation.Horizontal,
                 LayoutParameters = new LinearLayout.LayoutParams(
-                AndroidUtils.dp_to_px(context, 400), -2,
+                AndroidUtils.dp_to_px(context, 400), ViewGroup.LayoutParams.WrapContent,
                 weight: 1.0f)
             };
             innerLinearLayout.SetPadding(30, 15, 30, 15);
@@ -77,7 +77,7 @@ namespace MiveNia.Mobile.UI.And.Views
             _rememberMeSwitch = new Switch(context);
             _rememberMeSwitch.Text = ResourceStrings.RememberMe;
             _rememberMeSwitch.TextSize = AndroidUtils.IsTablet(context) ? 24 : 16;
-            _rememberMeSwitch.LayoutParameters = new ViewGroup.LayoutParams(-2, -2);
+            _rememberMeSwitch.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
             _rememberMeSwitch.TextOn = string.Empty;
             _rememberMeSwitch.TextOff = string.Empty;
             _rememberMeSwitch.SwitchPadding = 15;
@@ -107,7 +107,7 @@ namespace MiveNia.Mobile.UI.And.Views
             innerLinearLayout.AddView(emptyLayout);
             innerLinearLayout.AddView(_rememberMeSwitch);
 
-            var outerRelativeLayout = new RelativeLayout.LayoutParams(-2, -2);
+            var outerRelativeLayout = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
 
             var switchLayout = new RelativeLayout(context)
             {

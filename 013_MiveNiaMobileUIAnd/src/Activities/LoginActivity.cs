@@ -223,7 +223,7 @@ namespace MiveNia.Mobile.UI.And.Activities
         {
             //Android 31: https://developer.android.com/about/versions/12/behavior-changes-12#bluetooth-permissions
             //Add support to prompt for Bluetooth permission for devices above Android 12
-            if((int)Build.VERSION.SdkInt < 31 || PermissionUtils.AreAllPermissionsGranted(this, PermissionUtils.BluetoothPermissions))
+            if(Build.VERSION.SdkInt < BuildVersionCodes.S || PermissionUtils.AreAllPermissionsGranted(this, PermissionUtils.BluetoothPermissions))
             {
                 var bluetoothManager = GetSystemService(Context.BluetoothService) as BluetoothManager;
                 try
@@ -332,7 +332,7 @@ namespace MiveNia.Mobile.UI.And.Activities
         {
             base.OnStart();
             // Check request permissions for Android 12 Bluetooth behavior changes
-            if((int)Build.VERSION.SdkInt >= 31)
+            if(Build.VERSION.SdkInt >= BuildVersionCodes.S)
             {
                 PermissionUtils.RequestPermissionsIfNecessary(this, ResourceMessages.GPMobileBluetoothPermissionRationale, PermissionUtils.BluetoothPermissions, PermissionCallbacks.Bluetooth);
             }

@@ -807,7 +807,7 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
         private void LaunchPrintActivity()
         {
             Intent intent;
-            if ((int) Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 intent = new Intent(this, typeof(Printing.SalesDocNativeWifiPrintingActivity)); 
             }

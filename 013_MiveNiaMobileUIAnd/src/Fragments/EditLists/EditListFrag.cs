@@ -394,7 +394,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists
 
                     // API 28 and above decode through ImageDecoder; older releases fall back to
                     // MediaStore.Images.Media.GetBitmap on the same content URI.
-                    if ((int)Android.OS.Build.VERSION.SdkInt >= 28)
+                    if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.P)
                     {
                         returnedImage = ImageDecoder.DecodeBitmap(ImageDecoder.CreateSource(Activity.ContentResolver, selectedImage));
 

@@ -192,7 +192,7 @@ namespace MiveNia.Mobile.UI.And.Fragments
             {
                 // API 19 and above have EvaluateJavascript; older versions run the script through
                 // a javascript: URL instead.
-                if ((int)global::Android.OS.Build.VERSION.SdkInt >= 19)
+                if (global::Android.OS.Build.VERSION.SdkInt >= global::Android.OS.BuildVersionCodes.Kitkat)
                     _webView.EvaluateJavascript(javascript, null);
                 else
                     _webView.LoadUrl("javascript:" + javascript);

@@ -78,8 +78,8 @@ namespace MiveNia.Mobile.UI.And.Fragments.Generic
 
             var lytAddNote = new AddNoteView(Activity, AddNote, _keyboard);
 
-            var noteScrlLyt = new ScrollView((global::Android.Content.Context)this.Activity);
-            var sp = AndroidUtils.dp_to_px((global::Android.Content.Context)this.Activity, 10);
+            var noteScrlLyt = new ScrollView(Activity);
+            var sp = AndroidUtils.dp_to_px(Activity, 10);
 
             var txtNotes = new TitleLabel(Activity, _helper.GetValue(_noteColumn));
             txtNotes.Text = OfflineMappedUtils.StringToCRLFString(txtNotes.Text);
@@ -90,7 +90,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Generic
                 contents.AddView(lytAddNote);
             else
             {
-                var txtMissingPermission = new TextView((global::Android.Content.Context)this.Activity)
+                var txtMissingPermission = new TextView(Activity)
                 {
                     LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent)
                 };

@@ -42,7 +42,7 @@ namespace MiveNia.Mobile.UI.And.App
 				var dp = new DataPuller<T, U>(dpDefinition.Item1);
 				// A null filter is passed as a null string instead of being serialized; the
 				// starting value 0 goes to Init unchanged.
-				dp.Init((object)dpDefinition.Item2 == null ? (string) null : dpDefinition.Item2.Serialize(), sortBy, 0);
+				dp.Init(dpDefinition.Item2 == null ? null : dpDefinition.Item2.Serialize(), sortBy, 0);
 				// The error handler uses the most recent requesting activity and marshals to its UI
 				// thread, since the message can arrive off the UI thread.
 				dp.MessageUpdate += (mt, mesg, ex) =>

@@ -193,7 +193,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.EditLists
             // the last gets Done.
             var tabbables = _holders.Values.Where(h => h is ILinkableHolder).Cast<ILinkableHolder>().ToList();
             for (int i = 0; i < tabbables.Count; i++)
-                ((TextView)tabbables[i].TextValue).ImeOptions = (i < tabbables.Count - 1) ? ImeAction.Next : ImeAction.Done;
+                tabbables[i].TextValue.ImeOptions = (i < tabbables.Count - 1) ? ImeAction.Next : ImeAction.Done;
         }
 
         protected virtual void BuildHolders()

@@ -22,7 +22,7 @@ namespace MiveNia.Data.Ares.DB
         bool _isKey = false;
         bool _isIdentity = false;
         int _seq = 0;
-        string _peefDef = "";
+        string _peerDef = "";
         string _upgradeMessage = "";
         bool _isDevComparison;
 
@@ -119,7 +119,7 @@ namespace MiveNia.Data.Ares.DB
             CompareResult = ComparisonResult.NotCompared;
             if (peer == null)
             {
-                this._peefDef = "";
+                this._peerDef = "";
                 CompareResult = ComparisonResult.PeerMissing;
                 return;
             }
@@ -130,7 +130,7 @@ namespace MiveNia.Data.Ares.DB
             if (this.Length < c.Length)
                 _upgradeMessage = ResourceMessages.CannotShortenAColumnsLength;
 
-            _peefDef = c.SqlDefinition;
+            _peerDef = c.SqlDefinition;
             if (!isSame)
                 CompareResult = ComparisonResult.PeerDifferent;
 
@@ -151,7 +151,7 @@ namespace MiveNia.Data.Ares.DB
             this._isKey = col._isKey;
             this._isIdentity = col._isIdentity;
             this._seq = col._seq;
-            this._peefDef = col._peefDef;
+            this._peerDef = col._peerDef;
             this._upgradeMessage = col._upgradeMessage;
             this._isDevComparison = col._isDevComparison;
         }

@@ -137,7 +137,7 @@ namespace MiveNia.Data.Ares.Data
 
         public SqlWhere(string left, string sqlop, object right)
         {
-            _ls = new SqlWhere((object)left);
+            _ls = new SqlWhere(left);
             _op = sqlop;
             _rs = new SqlWhere(right);
         }

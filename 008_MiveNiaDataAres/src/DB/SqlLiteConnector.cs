@@ -814,7 +814,7 @@ namespace MiveNia.Data.Ares.DB
             object busObjList = Activator.CreateInstance(li._busObjListType);
             li._busObjListType.GetMethod("Load", new Type[] { typeof(SqlWhere) }).Invoke(busObjList, new object[] { li._sqlWhere });
 
-            DataTable dt = li._busObjListType.GetProperty("DataTable").GetValue(busObjList as object, null) as DataTable;
+            DataTable dt = li._busObjListType.GetProperty("DataTable").GetValue(busObjList, null) as DataTable;
             // The temporary table is renamed so it cannot share a name with the table it will be
             // copied into.
             dt.TableName += "_temp";

@@ -44,7 +44,7 @@ namespace MiveNia.Data.Ares.DB
                 {
                     // An existing object with the same name is reused, so its text chunks, which
                     // come as several rows per name, build up in a single instance.
-                    SqlObject sqlo = (SqlObject)this.GetNamedObject(name);
+                    SqlObject sqlo = this.GetNamedObject(name);
                     if (sqlo == null
                         && sqlo == null)
                     {
@@ -76,7 +76,7 @@ namespace MiveNia.Data.Ares.DB
                 string name = dr["name"].ToString();
                 if (this.SqlObjectNames.Count == 0 || this.SqlObjectNames.Contains(name))
                 {
-                    SqlObject sqlo = (SqlObject)this.GetNamedObject(name);
+                    SqlObject sqlo = this.GetNamedObject(name);
                     if (sqlo == null
                         && sqlo == null)
                     {

@@ -155,7 +155,7 @@ namespace MiveNia.Data.Ares.Data {
 		public void Add<T2>(T2 item) where T2 : T {
 			if ( item.DataRow.RowState == DataRowState.Detached ) {
 				DataTable.Rows.Add(item.DataRow);
-				if ( (item.DataRow as XDataRow).BusinessObj == item ) base.Add(item);
+				if ( item.DataRow.BusinessObj == item ) base.Add(item);
 			}
 			else {
 				base.Add(item);

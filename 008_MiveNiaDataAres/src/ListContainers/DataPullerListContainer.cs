@@ -67,7 +67,7 @@ namespace MiveNia.Data.Ares.ListContainers
         {
             // With no puller yet, an empty U is returned rather than null.
             if (this.DataPuller == null)
-                return (IEnumerable)Activator.CreateInstance<U>();
+                return Activator.CreateInstance<U>();
             return this.DataPuller.List;
         }
 

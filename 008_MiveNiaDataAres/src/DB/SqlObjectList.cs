@@ -45,8 +45,7 @@ namespace MiveNia.Data.Ares.DB
                     // An existing object with the same name is reused, so its text chunks, which
                     // come as several rows per name, build up in a single instance.
                     SqlObject sqlo = this.GetNamedObject(name);
-                    if (sqlo == null
-                        && sqlo == null)
+                    if (sqlo == null)
                     {
                         sqlo = new T();
                         this.Add(sqlo as T);
@@ -77,8 +76,7 @@ namespace MiveNia.Data.Ares.DB
                 if (this.SqlObjectNames.Count == 0 || this.SqlObjectNames.Contains(name))
                 {
                     SqlObject sqlo = this.GetNamedObject(name);
-                    if (sqlo == null
-                        && sqlo == null)
+                    if (sqlo == null)
                     {
                         sqlo = new T();
                         this.Add(sqlo as T);

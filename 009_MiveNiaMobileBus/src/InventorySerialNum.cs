@@ -298,9 +298,7 @@ namespace MiveNia.Mobile.Bus
 			{
 				get
 				{
-					XDataRow dr = _t.DataRow;
-					object o = dr[6];
-					return o;
+					return _t.DataRow[6];
 				}
 				set { _t.SetValue(6, value); }
 			}
@@ -309,9 +307,7 @@ namespace MiveNia.Mobile.Bus
 			{
 				get
 				{
-					XDataRow dr = _t.DataRow;
-					object o = dr[8];
-					return o;
+					return _t.DataRow[8];
 				}
 				set { _t.SetValue(8, value); }
 			}
@@ -320,9 +316,7 @@ namespace MiveNia.Mobile.Bus
 			{
 				get
 				{
-					XDataRow dr = _t.DataRow;
-					object o = dr[9];
-					return o;
+					return _t.DataRow[9];
 				}
 				set { _t.SetValue(9, value); }
 			}
@@ -331,9 +325,7 @@ namespace MiveNia.Mobile.Bus
 			{
 				get
 				{
-					XDataRow dr = _t.DataRow;
-					object o = dr[10];
-					return o;
+					return _t.DataRow[10];
 				}
 				set { _t.SetValue(10, value); }
 			}

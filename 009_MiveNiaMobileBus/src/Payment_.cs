@@ -1,3 +1,0 @@
-namespace MiveNia.Mobile.Bus
-{
-}

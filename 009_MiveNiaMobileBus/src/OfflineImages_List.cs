@@ -78,19 +78,19 @@ namespace MiveNia.Mobile.Bus
 		  // Filters the rows already loaded into this list in memory, not the database, so only
 		  // records brought in by an earlier Load can be found. The condition text is passed as a
 		  // DataTable filter expression.
-		  DataRow[] rs = this.DataTable.Select(((Object)w).ToString());
+		  DataRow[] rs = this.DataTable.Select(w.ToString());
 		  // Returns null when nothing matches; when several rows match, only the first is
 		  // returned.
 		  if (rs.Length == 0)
-				return (OfflineImages)null;
+				return null;
 		  return (rs[0] as XDataRow).BusinessObj as OfflineImages;
 		}
 		
 		public OfflineImages Find(SqlWhere w)
 		{
-		  DataRow[] rs = this.DataTable.Select(((Object)w).ToString());
+		  DataRow[] rs = this.DataTable.Select(w.ToString());
 		  if (rs.Length == 0)
-				return (OfflineImages)null;
+				return null;
 		  return (rs[0] as XDataRow).BusinessObj as OfflineImages;
 		} 
 #endregion

@@ -31,7 +31,7 @@ namespace MiveNia.Mobile.Bus
 			// index and reads the table's column defaults. _vals is created after Clear so it
 			// wraps the row in its final state.
 			_dataRow = _tempTable.NewRow();
-			((DataTable) this._tempTable).Rows.Add(_dataRow);				
+			_tempTable.Rows.Add(_dataRow);				
 
 			Clear();
 			_vals = NewTableVals();
@@ -157,28 +157,28 @@ namespace MiveNia.Mobile.Bus
 		#region Clear
 		public override void Clear()
 		{
-			((DataRow) this._dataRow)[0] = 0;
-			((DataRow) this._dataRow)[1] = string.Empty;
-			((DataRow) this._dataRow)[2] = string.Empty;
-			((DataRow) this._dataRow)[3] = 0;
-			((DataRow) this._dataRow)[4] = DateTime.Parse("1900/1/1");
-			((DataRow) this._dataRow)[5] = false;
-			((DataRow) this._dataRow)[6] = string.Empty;
-			((DataRow) this._dataRow)[7] = string.Empty;
-			((DataRow) this._dataRow)[8] = string.Empty;
-			((DataRow) this._dataRow)[9] = DateTime.Parse("1900/1/1");
-			((DataRow) this._dataRow)[10] = string.Empty;
-			((DataRow) this._dataRow)[11] = DateTime.Parse("1900/1/1");
-			((DataRow) this._dataRow)[12] = string.Empty;
-			((DataRow) this._dataRow)[13] = decimal.Zero;
-			((DataRow) this._dataRow)[14] = decimal.Zero;
-			((DataRow) this._dataRow)[15] = false;
-			((DataRow) this._dataRow)[16] = DateTime.Parse("1900/1/1");
+			_dataRow[0] = 0;
+			_dataRow[1] = string.Empty;
+			_dataRow[2] = string.Empty;
+			_dataRow[3] = 0;
+			_dataRow[4] = DateTime.Parse("1900/1/1");
+			_dataRow[5] = false;
+			_dataRow[6] = string.Empty;
+			_dataRow[7] = string.Empty;
+			_dataRow[8] = string.Empty;
+			_dataRow[9] = DateTime.Parse("1900/1/1");
+			_dataRow[10] = string.Empty;
+			_dataRow[11] = DateTime.Parse("1900/1/1");
+			_dataRow[12] = string.Empty;
+			_dataRow[13] = decimal.Zero;
+			_dataRow[14] = decimal.Zero;
+			_dataRow[15] = false;
+			_dataRow[16] = DateTime.Parse("1900/1/1");
 			// Columns from index 17 on are the user columns added after the fixed ones, and they
 			// are reset to their own defaults.
-			for (int i = 17; i < ((DataRow) this._dataRow).Table.Columns.Count; i++)
+			for (int i = 17; i < _dataRow.Table.Columns.Count; i++)
 			{
-				((DataRow) this._dataRow)[i] = ((DataRow) this._dataRow).Table.Columns[i].DefaultValue;
+				_dataRow[i] = _dataRow.Table.Columns[i].DefaultValue;
 			};
 			base.Clear();
 		}

@@ -151,12 +151,12 @@ namespace MiveNia.Mobile.Bus
 				
 				public TableVals Vals 
 				{
-					get { return _vals as TableVals; }
+					get { return _vals; }
 				}
 
 				public override BusinessObjVals BindingVals
 				{
-					get { return _vals as TableVals; }
+					get { return _vals; }
 				}
 			#endregion
    		 
@@ -231,20 +231,20 @@ namespace MiveNia.Mobile.Bus
 			/// </summary>
 			public override void Clear()
 			{
-				(_dataRow as DataRow)[0] = /*String*/ string.Empty;
-				(_dataRow as DataRow)[1] = /*String*/ string.Empty;
-				(_dataRow as DataRow)[2] = /*Int32*/ 0;
-				(_dataRow as DataRow)[3] = /*String*/ string.Empty;
-				(_dataRow as DataRow)[4] = /*Int32*/ 0;
-				(_dataRow as DataRow)[5] = /*Decimal*/ 0m;
-				(_dataRow as DataRow)[6] = /*Decimal*/ 0m;
-				(_dataRow as DataRow)[7] = /*Boolean*/false;
-				(_dataRow as DataRow)[8] = /*Int16*/ 0;
+				_dataRow[0] = /*String*/ string.Empty;
+				_dataRow[1] = /*String*/ string.Empty;
+				_dataRow[2] = /*Int32*/ 0;
+				_dataRow[3] = /*String*/ string.Empty;
+				_dataRow[4] = /*Int32*/ 0;
+				_dataRow[5] = /*Decimal*/ 0m;
+				_dataRow[6] = /*Decimal*/ 0m;
+				_dataRow[7] = /*Boolean*/false;
+				_dataRow[8] = /*Int16*/ 0;
 				
 				// Starts at 9 to skip the fixed columns reset above and gives each user column its
 				// table default.
-				for(int i = 9; i < (_dataRow as DataRow).Table.Columns.Count; i++)
-					(_dataRow as DataRow)[i] = (_dataRow as DataRow).Table.Columns[i].DefaultValue;
+				for(int i = 9; i < _dataRow.Table.Columns.Count; i++)
+					_dataRow[i] = _dataRow.Table.Columns[i].DefaultValue;
 				
 				// Called last, so the base class sees the row already holding its default values.
 				base.Clear();

@@ -336,7 +336,7 @@ namespace MiveNia.Mobile.Bus
 
 		public TableVals Vals
 		{
-			get { return (TableVals)_vals; }
+			get { return _vals; }
 		}
 
 		public override BusinessObjVals BindingVals

@@ -93,7 +93,7 @@ namespace MiveNia.Mobile.Bus
         public static DataConnector DataConnector { get { return _dataConnector; } set { _dataConnector = value; } }
         public static String TableName { get { return "SystemUserExtended"; } }
         public SystemUserExtended.TableVals Vals { get { return _vals; } }
-        public override BusinessObjVals BindingVals { get { return (BusinessObjVals)_vals; } }
+        public override BusinessObjVals BindingVals { get { return _vals; } }
         public override Dictionary<String, BusinessColumn> BusinessCols { get { return SystemUserExtended.Cols.AllColumns; } }
         public override Dictionary<String, BusinessColumn> KeyCols { get { return SystemUserExtended.Cols.KeyColumns; } }
         public override XDataTable NewTable() { return CreateNewTable(); }

@@ -55,7 +55,7 @@ namespace MiveNia.Mobile.Bus
 			// Clear writes defaults into it.
 			_tempTable = CreateNewTable();
 
-			_dataRow = (_tempTable as XDataTable).NewRow();
+			_dataRow = _tempTable.NewRow();
 			_tempTable.Rows.Add(_dataRow);
 			
 			Clear();

@@ -31,7 +31,7 @@ namespace MiveNia.Mobile.Bus
 			// Builds a private one-row table so this object has a row of its own. Clear and the
 			// Vals accessors need that row before OnNew runs.
 			_tempTable = CreateNewTable();
-			_dataRow = (_tempTable as XDataTable).NewRow();
+			_dataRow = _tempTable.NewRow();
 			_tempTable.Rows.Add(_dataRow);
 			this.Clear();
 			_vals = this.NewTableVals();

@@ -30,7 +30,7 @@ namespace MiveNia.Mobile.Bus
 			// Gives a new template its own one-row table. Clear sets the fixed defaults before
 			// OnNew runs.
 			_tempTable = CreateNewTable();
-			_dataRow = (_tempTable as XDataTable).NewRow();
+			_dataRow = _tempTable.NewRow();
 			_tempTable.Rows.Add(_dataRow);
 			this.Clear();
 			_vals = this.NewTableVals();

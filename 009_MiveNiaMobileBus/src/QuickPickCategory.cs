@@ -162,7 +162,7 @@ namespace MiveNia.Mobile.Bus
 		{ 
 			// Each new instance owns a private one-row table, so its values can be set before
 			// anything is loaded or saved.
-			var dt = _tempTable = CreateNewTable() as XDataTable;
+			var dt = _tempTable = CreateNewTable();
 			_dataRow = dt.NewRow();
 			dt.Rows.Add(_dataRow);
 			// Clear runs after the row is added, so the row holds the defaults before the value

@@ -444,7 +444,7 @@ namespace MiveNia.Mobile.Bus {
 			/// row.
 			/// </summary>
 			public TableVals(SalesDocumentInteraction t)
-				: base((BusinessObj)t)
+				: base(t)
 			{
 			}
 		#region Properties
@@ -556,7 +556,7 @@ namespace MiveNia.Mobile.Bus {
 	    public class TableNullableVals : BusinessObjVals
 	    {
 	        public TableNullableVals(SalesDocumentInteraction t)
-	            : base((BusinessObj)t)
+	            : base(t)
 	        {
 	        }
 		#region Nullable Properties

@@ -153,7 +153,7 @@ namespace MiveNia.Mobile.Bus{
 		/// </summary>
 		public String Doc_ID
 		{
-			get{ return (String) Vals.Doc_ID;}
+			get{ return Vals.Doc_ID;}
 			set{ Vals.Doc_ID = value; }
 		}
 		#endregion
@@ -166,7 +166,7 @@ namespace MiveNia.Mobile.Bus{
 		/// </summary>
 		public String Sales_Doc_Type
 		{
-			get{ return (String) Vals.Sales_Doc_Type;}
+			get{ return Vals.Sales_Doc_Type;}
 			set{ Vals.Sales_Doc_Type = value; }
 		}
 		#endregion
@@ -179,7 +179,7 @@ namespace MiveNia.Mobile.Bus{
 		/// </summary>
 		public bool Use_Manual_Fulfillment
 		{
-			get{ return (bool) Vals.Use_Manual_Fulfillment;}
+			get{ return Vals.Use_Manual_Fulfillment;}
 			set{ Vals.Use_Manual_Fulfillment = value; }
 		}
 		#endregion
@@ -192,7 +192,7 @@ namespace MiveNia.Mobile.Bus{
 		/// </summary>
 		public Int16 Allocate_By
 		{
-			get{ return (Int16) Vals.Allocate_By;}
+			get{ return Vals.Allocate_By;}
 			set{ Vals.Allocate_By = value; }
 		}
 		#endregion

@@ -128,7 +128,7 @@ namespace MiveNia.Mobile.Bus
             {
                 w = w.And(SalesDocumentSignature.Cols.Doc_Key, "=", Int32_Doc_Key);
             }
-            DataRow[] rows = ((DataTable)this.DataTable).Select(w.ToString());
+            DataRow[] rows = this.DataTable.Select(w.ToString());
             if(rows.Length == 0) return null;
             return (rows[0] as XDataRow).BusinessObj as SalesDocumentSignature;
         }
@@ -138,7 +138,7 @@ namespace MiveNia.Mobile.Bus
 		/// </summary>
 		public SalesDocumentSignature Find(SqlWhere w)
 		{
-            DataRow[] rows = ((DataTable)this.DataTable).Select(w.ToString());
+            DataRow[] rows = this.DataTable.Select(w.ToString());
             if(rows.Length == 0) return null;
             return (rows[0] as XDataRow).BusinessObj as SalesDocumentSignature;
 		}

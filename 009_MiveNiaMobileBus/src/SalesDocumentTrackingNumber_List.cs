@@ -112,7 +112,7 @@ namespace MiveNia.Mobile.Bus
             {
                 w = w.And(SalesDocumentTrackingNumber.Cols.Tracking_Number, "=", String_Tracking_Number);
             }
-            DataRow[] rows = ((DataTable)this.DataTable).Select(w.ToString());
+            DataRow[] rows = this.DataTable.Select(w.ToString());
             if(rows.Length == 0) return null;
             return (rows[0] as XDataRow).BusinessObj as SalesDocumentTrackingNumber;
         }
@@ -122,7 +122,7 @@ namespace MiveNia.Mobile.Bus
 		/// </summary>
 		public SalesDocumentTrackingNumber Find(SqlWhere w)
 		{
-            DataRow[] rows = ((DataTable)this.DataTable).Select(w.ToString());
+            DataRow[] rows = this.DataTable.Select(w.ToString());
             if(rows.Length == 0) return null;
             return (rows[0] as XDataRow).BusinessObj as SalesDocumentTrackingNumber;
 		}

@@ -89,7 +89,7 @@ namespace MiveNia.Mobile.Bus
 			}
 			if (String_Source != null) {
 				wClause = wClause.And(SalesLineItem.Cols.Source, "=", String_Source);
-			} var selectedRows = (this.DataTable as DataTable).Select(wClause.ToString());
+			} var selectedRows = this.DataTable.Select(wClause.ToString());
 			// Returns null rather than throwing when nothing matches; if several rows match, only
 			// the first is returned.
 			if (selectedRows.Length == 0) {
@@ -99,7 +99,7 @@ namespace MiveNia.Mobile.Bus
 		
 		public SalesLineItem Find(SqlWhere w) {
 			// Like the keyed Find, this only searches rows already loaded into this list.
-			var selectedRows = (this.DataTable as DataTable).Select(w.ToString());
+			var selectedRows = this.DataTable.Select(w.ToString());
 			if (selectedRows.Length == 0) {
 				return null;
 			}

@@ -349,21 +349,21 @@ namespace MiveNia.Mobile.Bus
 		/// </summary>
 		public override void Clear()
 		{
-			(_dataRow as XDataRow)[0] = 0;
-			(_dataRow as XDataRow)[1] = string.Empty;
-			(_dataRow as XDataRow)[2] = string.Empty;
-			(_dataRow as XDataRow)[3] = 0;
-			(_dataRow as XDataRow)[4] = string.Empty;
-			(_dataRow as XDataRow)[5] = new byte[0];
-			(_dataRow as XDataRow)[6] = false;
-			(_dataRow as XDataRow)[7] = false;
-			(_dataRow as XDataRow)[8] = string.Empty;
-			(_dataRow as XDataRow)[9] = new byte[0];
-			(_dataRow as XDataRow)[10] = string.Empty;
+			_dataRow[0] = 0;
+			_dataRow[1] = string.Empty;
+			_dataRow[2] = string.Empty;
+			_dataRow[3] = 0;
+			_dataRow[4] = string.Empty;
+			_dataRow[5] = new byte[0];
+			_dataRow[6] = false;
+			_dataRow[7] = false;
+			_dataRow[8] = string.Empty;
+			_dataRow[9] = new byte[0];
+			_dataRow[10] = string.Empty;
 			// User columns are reset to the defaults set on the table when it was created.
-			for (var i = 11; i < (_dataRow as XDataRow).Table.Columns.Count; i++)
+			for (var i = 11; i < _dataRow.Table.Columns.Count; i++)
 			{
-				(_dataRow as XDataRow)[i] = (_dataRow as XDataRow).Table.Columns[i].DefaultValue;
+				_dataRow[i] = _dataRow.Table.Columns[i].DefaultValue;
 			}
 			// The base reset runs after the row values have been written.
 			base.Clear();

@@ -74,7 +74,7 @@ namespace MiveNia.Mobile.Bus
         {
             // Reuses the table that already owns the row instead of building a new one, so the
             // user columns match those of the row.
-            _tempTable = ((System.Data.DataRow)dr).Table as XDataTable;
+            _tempTable = dr.Table as XDataTable;
             _dataRow = dr;
             // Back reference from the row to this object. Clear and OnNew are not called, so the
             // values already in the row are kept.
@@ -612,9 +612,9 @@ namespace MiveNia.Mobile.Bus
             // Positions 0 to 60 are the built-in columns reset above. Anything from 61 on is a
             // user column added by CreateNewTable and takes its own declared default. With no user
             // columns this loop does nothing.
-            for (int i = 61; i < ((System.Data.DataRow)_dataRow).Table.Columns.Count; i++)
+            for (int i = 61; i < _dataRow.Table.Columns.Count; i++)
             {
-                _dataRow[i] = ((System.Data.DataRow)_dataRow).Table.Columns[i].DefaultValue;
+                _dataRow[i] = _dataRow.Table.Columns[i].DefaultValue;
             }
             // Base state is reset after the row values are written.
             base.Clear();

@@ -166,23 +166,23 @@ namespace MiveNia.Mobile.Bus
 		/// </summary>
 		public override void Clear()
 		{
-            ((System.Data.DataRow)_dataRow)[0] = 0;
-            ((System.Data.DataRow)_dataRow)[1] = string.Empty;
-            ((System.Data.DataRow)_dataRow)[2] = string.Empty;
-            ((System.Data.DataRow)_dataRow)[3] = decimal.Zero;
-            ((System.Data.DataRow)_dataRow)[4] = 0;
-            ((System.Data.DataRow)_dataRow)[5] = DateTime.Parse("1900/1/1");
-            ((System.Data.DataRow)_dataRow)[6] = 0;
-            ((System.Data.DataRow)_dataRow)[7] = string.Empty;
-            ((System.Data.DataRow)_dataRow)[8] = false;
-            ((System.Data.DataRow)_dataRow)[9] = string.Empty;
-            ((System.Data.DataRow)_dataRow)[10] = string.Empty;
-            ((System.Data.DataRow)_dataRow)[11] = string.Empty;
-            ((System.Data.DataRow)_dataRow)[12] = decimal.Zero;
+            _dataRow[0] = 0;
+            _dataRow[1] = string.Empty;
+            _dataRow[2] = string.Empty;
+            _dataRow[3] = decimal.Zero;
+            _dataRow[4] = 0;
+            _dataRow[5] = DateTime.Parse("1900/1/1");
+            _dataRow[6] = 0;
+            _dataRow[7] = string.Empty;
+            _dataRow[8] = false;
+            _dataRow[9] = string.Empty;
+            _dataRow[10] = string.Empty;
+            _dataRow[11] = string.Empty;
+            _dataRow[12] = decimal.Zero;
 
-            for (int i = 13; i < ((System.Data.DataRow)_dataRow).Table.Columns.Count; i++)
+            for (int i = 13; i < _dataRow.Table.Columns.Count; i++)
             {
-                ((System.Data.DataRow)_dataRow)[i] = ((System.Data.DataRow)_dataRow).Table.Columns[i].DefaultValue;
+                _dataRow[i] = _dataRow.Table.Columns[i].DefaultValue;
             }
             
 			base.Clear();

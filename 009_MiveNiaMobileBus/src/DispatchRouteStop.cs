@@ -56,7 +56,7 @@ namespace MiveNia.Mobile.Bus
             // This wraps a row that already belongs to a table. No new row is created, Clear is
             // not called and OnNew is not raised, so the values already in the row stay as they
             // are.
-            _tempTable = ((DataRow)dr).Table as XDataTable;
+            _tempTable = dr.Table as XDataTable;
             _dataRow = dr;
             // Linking the row back to this object lets code that holds only the XDataRow reach its
             // business object.

@@ -56,7 +56,7 @@ namespace MiveNia.Mobile.Bus
 		{
 			// This row belongs to a table built elsewhere; no new row is created and Clear is not
 			// called, so the row keeps its loaded values.
-			_tempTable = ((DataRow)dr).Table as XDataTable;
+			_tempTable = dr.Table as XDataTable;
 			_dataRow = dr;
 			// Linking the row back to this object lets Find on the list return the business object
 			// from a selected row.

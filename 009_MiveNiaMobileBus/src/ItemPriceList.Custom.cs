@@ -78,7 +78,7 @@ namespace MiveNia.Mobile.Bus
         public ItemPriceList(XDataRow dr)
             : base("ItemPriceList")
         {
-            _tempTable = (dr as DataRow).Table as XDataTable;
+            _tempTable = dr.Table as XDataTable;
             _dataRow = dr;
             _dataRow.BusinessObj = this;
             _vals = NewTableVals();

@@ -20,7 +20,7 @@ namespace MiveNia.Mobile.Bus
 			// Built once on first read from the columns registered for this type, then cached; it
 			// is set back to null when the global connection changes, so the next read rebuilds it
 			// against the new database.
-			get { return Customer._userColumns ?? (Customer._userColumns = (Dictionary<string, BusinessColumn>)BusinessObj.GetUserColumns(typeof(Customer))); }
+			get { return Customer._userColumns ?? (Customer._userColumns = BusinessObj.GetUserColumns(typeof(Customer))); }
 			set { Customer._userColumns = value; }
 		}
 
@@ -67,7 +67,7 @@ namespace MiveNia.Mobile.Bus
 		{
 			// Customer_Num is the only key column, so every keyed load or save identifies a
 			// customer by its number alone.
-			get { return (Dictionary<String, BusinessColumn>)Customer.Cols.KeyColumns; }
+			get { return Customer.Cols.KeyColumns; }
 		}
 		/// <summary>
 		/// Runs once per app domain, before the first use of Customer, so DataConnector is never

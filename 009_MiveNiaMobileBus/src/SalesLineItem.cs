@@ -1645,7 +1645,7 @@ namespace MiveNia.Mobile.Bus
 			// Rounding uses the document's currency decimals, not the item's Item_Curr_Dec.
 			// Midpoints go away from zero, so 3 * 0.125 = 0.375 becomes 0.38 at 2 places. doc must
 			// not be null.
-			Vals.Extended_Price = decimal.Round((Vals.Quantity * (Vals.Unit_Price - Vals.Funct_Markdown_Amount)), (int) doc.Vals.Currency_Decimals, MidpointRounding.AwayFromZero);
+			Vals.Extended_Price = decimal.Round((Vals.Quantity * (Vals.Unit_Price - Vals.Funct_Markdown_Amount)), doc.Vals.Currency_Decimals, MidpointRounding.AwayFromZero);
         }
 
 		/// <summary>

@@ -477,8 +477,7 @@ namespace MiveNia.Data.Ares.DB
 			if (_keyColumns == null)
 			{
 				Type colsType = _busObjType.Assembly.GetType(_busObjType.FullName + "+Cols");
-				Dictionary<string, BusinessColumn> keyCols = colsType.GetProperty("KeyColumns", BindingFlags.Static | BindingFlags.Public).GetValue(null, null) as Dictionary<string, BusinessColumn>;
-				_keyColumns = keyCols;
+				_keyColumns = colsType.GetProperty("KeyColumns", BindingFlags.Static | BindingFlags.Public).GetValue(null, null) as Dictionary<string, BusinessColumn>;
 			}
 
 			return _keyColumns;
@@ -491,8 +490,7 @@ namespace MiveNia.Data.Ares.DB
 				// User columns come from a static UserColumns property on the business type
 				// itself, not on its "+Cols" type.
 				Type colsType = _busObjType.Assembly.GetType(_busObjType.FullName);
-				Dictionary<string, BusinessColumn> usrCols = colsType.GetProperty("UserColumns", BindingFlags.Static | BindingFlags.Public).GetValue(null, null) as Dictionary<string, BusinessColumn>;
-				_usrColumns = usrCols;
+				_usrColumns = colsType.GetProperty("UserColumns", BindingFlags.Static | BindingFlags.Public).GetValue(null, null) as Dictionary<string, BusinessColumn>;
 			}
 
 			return _usrColumns;

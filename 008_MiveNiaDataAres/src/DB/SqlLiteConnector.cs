@@ -484,8 +484,7 @@ namespace MiveNia.Data.Ares.DB
         {
             if (_keyColumns == null)
             {
-                Dictionary<string, BusinessColumn> cols = _busObjType.Assembly.GetType(_busObjType.FullName + "+Cols").GetProperty("KeyColumns", BindingFlags.Public | BindingFlags.Static).GetValue(null, null) as Dictionary<string, BusinessColumn>;
-                _keyColumns = cols;
+                _keyColumns = _busObjType.Assembly.GetType(_busObjType.FullName + "+Cols").GetProperty("KeyColumns", BindingFlags.Public | BindingFlags.Static).GetValue(null, null) as Dictionary<string, BusinessColumn>;
             }
             return _keyColumns;
         }
@@ -496,8 +495,7 @@ namespace MiveNia.Data.Ares.DB
             {
                 // UserColumns is read from the business type itself, not from its nested Cols
                 // type.
-                Dictionary<string, BusinessColumn> cols = _busObjType.Assembly.GetType(_busObjType.FullName).GetProperty("UserColumns", BindingFlags.Public | BindingFlags.Static).GetValue(null, null) as Dictionary<string, BusinessColumn>;
-                _usrColumns = cols;
+                _usrColumns = _busObjType.Assembly.GetType(_busObjType.FullName).GetProperty("UserColumns", BindingFlags.Public | BindingFlags.Static).GetValue(null, null) as Dictionary<string, BusinessColumn>;
             }
             return _usrColumns;
         }

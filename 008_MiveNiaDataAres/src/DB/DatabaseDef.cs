@@ -348,8 +348,7 @@ namespace MiveNia.Data.Ares.DB
         {
             try
             {
-                DatabaseDef dbDef = (DatabaseDef)Persistor.CreateFromXml(typeof(DatabaseDef), xml);
-                return dbDef;
+                return (DatabaseDef)Persistor.CreateFromXml(typeof(DatabaseDef), xml);
             }
             catch (InvalidOperationException)
             {

@@ -89,8 +89,7 @@ namespace MiveNia.Data.Ares.DB
         {
             try
             {
-                SqlDatabaseDef dbDef = (SqlDatabaseDef)Persistor.CreateFromXml(typeof(SqlDatabaseDef), xml);
-                return dbDef;
+                return (SqlDatabaseDef)Persistor.CreateFromXml(typeof(SqlDatabaseDef), xml);
             }
             catch (InvalidOperationException)
             {

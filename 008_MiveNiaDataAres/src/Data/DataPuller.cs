@@ -172,8 +172,7 @@ namespace MiveNia.Data.Ares.Data
 			{
                 Task<string> getDataTask = Task.Factory.StartNew(() =>
                 {
-                    var result = GetData(filter, sort, page, pos, chunkSize, cancellationToken);
-                    return result;
+                    return GetData(filter, sort, page, pos, chunkSize, cancellationToken);
                 }, cancellationToken);
                 await getDataTask;
 				return getDataTask.Result;

@@ -239,8 +239,7 @@ namespace MiveNia.Mobile.Bus {
 		/// </summary>
 		public override bool Load() {
 			SqlWhere w = new SqlWhere();
-			bool r = DataConnector.Load<SalesDocumentHold>(this, w, null);
-			return r;
+			return DataConnector.Load<SalesDocumentHold>(this, w, null);
 		}
 
 		public override bool Load(SqlWhere w) {
@@ -430,8 +429,7 @@ namespace MiveNia.Mobile.Bus {
 
 		public override int Load() {
 			SqlWhere w = new SqlWhere();
-			int r = SalesDocumentHold.DataConnector.Load<SalesDocumentHold>(this, w);
-			return r;
+			return SalesDocumentHold.DataConnector.Load<SalesDocumentHold>(this, w);
 		}
 
 		/// <summary>

@@ -596,8 +596,7 @@ namespace MiveNia.Mobile.Bus
             SqlWhere w = new SqlWhere();
             w = w.And(Location.Cols.Location, "=", Vals.Location);
 
-            string s = string.Format("{0},{1}", RowState, w);
-            return s;
+            return string.Format("{0},{1}", RowState, w);
 
         }
 

@@ -50,8 +50,7 @@ namespace MiveNia.Mobile.Bus
 		{
 			// The WHERE clause is empty, so every stored row is loaded.
 			var w = new SqlWhere();
-			var result = PurchaseLineSearch.DataConnector.Load<PurchaseLineSearch>(this, w);
-			return result;
+			return PurchaseLineSearch.DataConnector.Load<PurchaseLineSearch>(this, w);
 		}
 
 		/// <summary>
@@ -60,8 +59,7 @@ namespace MiveNia.Mobile.Bus
 		public override int Load(SqlWhere w, List<string> columns = null)
 		{
 			// If columns is null, no column restriction is passed on to the connector.
-			var result = PurchaseLineSearch.DataConnector.Load<PurchaseLineSearch>(this, w, columns);
-			return result;
+			return PurchaseLineSearch.DataConnector.Load<PurchaseLineSearch>(this, w, columns);
 		}
 
 		/// <summary>
@@ -85,8 +83,7 @@ namespace MiveNia.Mobile.Bus
 				w = w.And(PurchaseLineSearch.Cols.PO_Number, "=", String_PO_Number);
 			if (Int32_Line_Num != null)
 				w = w.And(PurchaseLineSearch.Cols.Line_Num, "=", Int32_Line_Num);
-			var result = PurchaseLineSearch.DataConnector.Load<PurchaseLineSearch>(this, w);
-			return result;
+			return PurchaseLineSearch.DataConnector.Load<PurchaseLineSearch>(this, w);
 		}
 
 		/// <summary>

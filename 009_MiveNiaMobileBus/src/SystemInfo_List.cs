@@ -76,8 +76,7 @@ namespace MiveNia.Mobile.Bus
                 return null;
             // The cast relies on each row having been wrapped through the XDataRow constructor,
             // which sets BusinessObj.
-            var obj = (drs[0] as XDataRow).BusinessObj as SystemInfo;
-            return obj;
+            return (drs[0] as XDataRow).BusinessObj as SystemInfo;
         }
 
         /// <summary>
@@ -89,8 +88,7 @@ namespace MiveNia.Mobile.Bus
             DataRow[] drs = this.DataTable.Select(w.ToString());
             if (drs.Length == 0)
                 return null;
-            var obj = (drs[0] as XDataRow).BusinessObj as SystemInfo;
-            return obj;
+            return (drs[0] as XDataRow).BusinessObj as SystemInfo;
         }
     }
 }

@@ -40,10 +40,9 @@ namespace MiveNia.Mobile.UI.And.App
                         (IDialogInterfaceOnClickListener)null,
                         delegate(object obj, DialogClickEventArgs clickArgs)
                         {
-                            // -1 is the dialog's positive button, so "Yes" switches to offline
-                            // mode and the sync icon in the host activity shows the offline
-                            // drawable.
-                            if (clickArgs.Which == -1)
+                            // "Yes" switches to offline mode and the sync icon in the host
+                            // activity shows the offline drawable.
+                            if (clickArgs.Which == (int)DialogButtonType.Positive)
                             {
                                 Core.Framework.App.IsOffline = true;
                                 // The context is cast to Activity here, so this branch expects the

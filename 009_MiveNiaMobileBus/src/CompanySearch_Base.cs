@@ -343,31 +343,30 @@ namespace MiveNia.Mobile.Bus
             public TableNullableVals(CompanySearch t) : base(t) { }
             
             /// <summary>
-            /// The indexes here run 0 to 3, while these fields sit at 1, 3, 4 and 5 in the table,
-            /// so each property reads and writes a different column than its name.
+            /// The indexes are the positions these fields have in the table: 1, 3, 4 and 5.
             /// </summary>
             public object Company_Name
-            {
-                get { return _t.DataRow[0]; }
-                set { _t.SetValue(0, value); }
-            }
-     
-            public object Historical
             {
                 get { return _t.DataRow[1]; }
                 set { _t.SetValue(1, value); }
             }
      
+            public object Historical
+            {
+                get { return _t.DataRow[3]; }
+                set { _t.SetValue(3, value); }
+            }
+     
             public object Sales_Person_ID
             {
-                get { return _t.DataRow[2]; }
-                set { _t.SetValue(2, value); }
+                get { return _t.DataRow[4]; }
+                set { _t.SetValue(4, value); }
             }
      
             public object Num_Contacts
             {
-                get { return _t.DataRow[3]; }
-                set { _t.SetValue(3, value); }
+                get { return _t.DataRow[5]; }
+                set { _t.SetValue(5, value); }
             }
         }
     }

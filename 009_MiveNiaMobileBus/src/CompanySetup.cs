@@ -593,153 +593,153 @@ namespace MiveNia.Mobile.Bus
 
 			public Object Currency
 			{
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0, value); }
-			}
-			public Object Next_Customer_Num
-			{
 				get { return _t.DataRow[1]; }
 				set { _t.SetValue(1, value); }
 			}
-			public Object Primary_Customer_Addr_Code
+			public Object Next_Customer_Num
 			{
 				get { return _t.DataRow[2]; }
 				set { _t.SetValue(2, value); }
 			}
-			public Object Default_Warehouse
+			public Object Primary_Customer_Addr_Code
 			{
 				get { return _t.DataRow[3]; }
 				set { _t.SetValue(3, value); }
 			}
-			public Object Default_Item_Class
+			public Object Default_Warehouse
 			{
 				get { return _t.DataRow[4]; }
 				set { _t.SetValue(4, value); }
 			}
-			public Object Default_Non_Inventory_Uofm
+			public Object Default_Item_Class
 			{
 				get { return _t.DataRow[5]; }
 				set { _t.SetValue(5, value); }
 			}
-			public Object Force_Upper_Case_Item_Numbers
+			public Object Default_Non_Inventory_Uofm
 			{
 				get { return _t.DataRow[6]; }
 				set { _t.SetValue(6, value); }
 			}
-			public Object Next_Vendor_Num
+			public Object Force_Upper_Case_Item_Numbers
 			{
 				get { return _t.DataRow[7]; }
 				set { _t.SetValue(7, value); }
 			}
-			public Object Primary_Vendor_Addr_Code
+			public Object Next_Vendor_Num
 			{
 				get { return _t.DataRow[8]; }
 				set { _t.SetValue(8, value); }
 			}
-			public Object Next_PO_Num
+			public Object Primary_Vendor_Addr_Code
 			{
 				get { return _t.DataRow[9]; }
 				set { _t.SetValue(9, value); }
 			}
-			public Object Next_Receipt_Num
+			public Object Next_PO_Num
 			{
 				get { return _t.DataRow[10]; }
 				set { _t.SetValue(10, value); }
 			}
-			public Object Company_Name
+			public Object Next_Receipt_Num
 			{
 				get { return _t.DataRow[11]; }
 				set { _t.SetValue(11, value); }
 			}
-			public Object Contact_Person
+			public Object Company_Name
 			{
 				get { return _t.DataRow[12]; }
 				set { _t.SetValue(12, value); }
 			}
-			public Object Street_Address
+			public Object Contact_Person
 			{
 				get { return _t.DataRow[13]; }
 				set { _t.SetValue(13, value); }
 			}
-			public Object City
+			public Object Street_Address
 			{
 				get { return _t.DataRow[14]; }
 				set { _t.SetValue(14, value); }
 			}
-			public Object State
+			public Object City
 			{
 				get { return _t.DataRow[15]; }
 				set { _t.SetValue(15, value); }
 			}
-			public Object Zip
+			public Object State
 			{
 				get { return _t.DataRow[16]; }
 				set { _t.SetValue(16, value); }
 			}
-			public Object Country
+			public Object Zip
 			{
 				get { return _t.DataRow[17]; }
 				set { _t.SetValue(17, value); }
 			}
-			public Object Phones
+			public Object Country
 			{
 				get { return _t.DataRow[18]; }
 				set { _t.SetValue(18, value); }
 			}
-			public Object Fax
+			public Object Phones
 			{
 				get { return _t.DataRow[19]; }
 				set { _t.SetValue(19, value); }
 			}
-			public Object Email
+			public Object Fax
 			{
 				get { return _t.DataRow[20]; }
 				set { _t.SetValue(20, value); }
 			}
-			public Object Web_Site
+			public Object Email
 			{
 				get { return _t.DataRow[21]; }
 				set { _t.SetValue(21, value); }
 			}
-			public Object QuickBooks_File
+			public Object Web_Site
 			{
 				get { return _t.DataRow[22]; }
 				set { _t.SetValue(22, value); }
 			}
-			public Object Last_Integration
+			public Object QuickBooks_File
 			{
 				get { return _t.DataRow[23]; }
 				set { _t.SetValue(23, value); }
 			}
-			public Object Integrated_On
+			public Object Last_Integration
 			{
 				get { return _t.DataRow[24]; }
 				set { _t.SetValue(24, value); }
 			}
-			public Object Integrated_By
+			public Object Integrated_On
 			{
 				get { return _t.DataRow[25]; }
 				set { _t.SetValue(25, value); }
 			}
-			public Object Integration_Updated
+			public Object Integrated_By
 			{
 				get { return _t.DataRow[26]; }
 				set { _t.SetValue(26, value); }
 			}
-			public Object Integration_User
-			{
-				get { return _t.DataRow[27]; }
-				set { _t.SetValue(27, value); }
-			}
-			public Object Company_Image
+			public Object Integration_Updated
 			{
 				get { return _t.DataRow[28]; }
 				set { _t.SetValue(28, value); }
 			}
-			public Object Currency_Dec
+			public Object Integration_User
 			{
 				get { return _t.DataRow[29]; }
 				set { _t.SetValue(29, value); }
+			}
+			public Object Company_Image
+			{
+				get { return _t.DataRow[30]; }
+				set { _t.SetValue(30, value); }
+			}
+			public Object Currency_Dec
+			{
+				get { return _t.DataRow[31]; }
+				set { _t.SetValue(31, value); }
 			}
 		}
 	}

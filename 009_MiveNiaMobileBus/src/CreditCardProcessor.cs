@@ -383,34 +383,34 @@ namespace MiveNia.Mobile.Bus
             /// </summary>
 		    public object CC_Processor_Name
             {
-                // These ordinals are one lower than the column positions in CreateNewTable: index
-                // 0 holds CC_Processor_ID, not CC_Processor_Name.
-                get { return _t.DataRow[0]; }
-                set { _t.SetValue(0, value);}
+                // These ordinals are the column positions in CreateNewTable: index 0 holds
+                // CC_Processor_ID, and CC_Processor_Name is 1.
+                get { return _t.DataRow[1]; }
+                set { _t.SetValue(1, value);}
             }
             /// <summary>
             /// CC_Processor_Type (nvarchar(50)) Nullable
             /// </summary>
 		    public object CC_Processor_Type
             {
-                get { return _t.DataRow[1]; }
-                set { _t.SetValue(1, value);}
+                get { return _t.DataRow[2]; }
+                set { _t.SetValue(2, value);}
             }
             /// <summary>
             /// Enabled (bit) Nullable
             /// </summary>
 		    public object Enabled
             {
-                get { return _t.DataRow[2]; }
-                set { _t.SetValue(2, value);}
+                get { return _t.DataRow[3]; }
+                set { _t.SetValue(3, value);}
             }
             /// <summary>
             /// IsDefault (bit) Nullable
             /// </summary>
 		    public object IsDefault
             {
-                get { return _t.DataRow[3]; }
-                set { _t.SetValue(3, value);}
+                get { return _t.DataRow[4]; }
+                set { _t.SetValue(4, value);}
             }
 		}
 

@@ -696,37 +696,13 @@ namespace MiveNia.Mobile.Bus
             /// </summary>
             public object CC_Type
             {
-                get { return this._t.DataRow[0]; }
-                set { this._t.SetValue(0, value); }
-            }
-            /// <summary>
-            /// No description available.
-            /// </summary>
-            public object CC_Number_Secure
-            {
-                get { return this._t.DataRow[1]; }
-                set { this._t.SetValue(1, value); }
-            }
-            /// <summary>
-            /// No description available.
-            /// </summary>
-            public object CC_Expiration_Date
-            {
-                get { return this._t.DataRow[2]; }
-                set { this._t.SetValue(2, value); }
-            }
-            /// <summary>
-            /// No description available.
-            /// </summary>
-            public object Cardholder_Name
-            {
                 get { return this._t.DataRow[3]; }
                 set { this._t.SetValue(3, value); }
             }
             /// <summary>
             /// No description available.
             /// </summary>
-            public object Cardholder_Street_Address
+            public object CC_Number_Secure
             {
                 get { return this._t.DataRow[4]; }
                 set { this._t.SetValue(4, value); }
@@ -734,7 +710,7 @@ namespace MiveNia.Mobile.Bus
             /// <summary>
             /// No description available.
             /// </summary>
-            public object Cardholder_City
+            public object CC_Expiration_Date
             {
                 get { return this._t.DataRow[5]; }
                 set { this._t.SetValue(5, value); }
@@ -742,7 +718,7 @@ namespace MiveNia.Mobile.Bus
             /// <summary>
             /// No description available.
             /// </summary>
-            public object Cardholder_State
+            public object Cardholder_Name
             {
                 get { return this._t.DataRow[6]; }
                 set { this._t.SetValue(6, value); }
@@ -750,7 +726,7 @@ namespace MiveNia.Mobile.Bus
             /// <summary>
             /// No description available.
             /// </summary>
-            public object Cardholder_Zip
+            public object Cardholder_Street_Address
             {
                 get { return this._t.DataRow[7]; }
                 set { this._t.SetValue(7, value); }
@@ -758,7 +734,7 @@ namespace MiveNia.Mobile.Bus
             /// <summary>
             /// No description available.
             /// </summary>
-            public object Cardholder_Country
+            public object Cardholder_City
             {
                 get { return this._t.DataRow[8]; }
                 set { this._t.SetValue(8, value); }
@@ -766,7 +742,7 @@ namespace MiveNia.Mobile.Bus
             /// <summary>
             /// No description available.
             /// </summary>
-            public object Cardholder_Country_Code
+            public object Cardholder_State
             {
                 get { return this._t.DataRow[9]; }
                 set { this._t.SetValue(9, value); }
@@ -774,7 +750,7 @@ namespace MiveNia.Mobile.Bus
             /// <summary>
             /// No description available.
             /// </summary>
-            public object Cardholder_Phones
+            public object Cardholder_Zip
             {
                 get { return this._t.DataRow[10]; }
                 set { this._t.SetValue(10, value); }
@@ -782,7 +758,7 @@ namespace MiveNia.Mobile.Bus
             /// <summary>
             /// No description available.
             /// </summary>
-            public object CC_Description
+            public object Cardholder_Country
             {
                 get { return this._t.DataRow[11]; }
                 set { this._t.SetValue(11, value); }
@@ -790,7 +766,7 @@ namespace MiveNia.Mobile.Bus
             /// <summary>
             /// No description available.
             /// </summary>
-            public object Created_On
+            public object Cardholder_Country_Code
             {
                 get { return this._t.DataRow[12]; }
                 set { this._t.SetValue(12, value); }
@@ -798,7 +774,7 @@ namespace MiveNia.Mobile.Bus
             /// <summary>
             /// No description available.
             /// </summary>
-            public object Created_By
+            public object Cardholder_Phones
             {
                 get { return this._t.DataRow[13]; }
                 set { this._t.SetValue(13, value); }
@@ -806,7 +782,7 @@ namespace MiveNia.Mobile.Bus
             /// <summary>
             /// No description available.
             /// </summary>
-            public object Changed_On
+            public object CC_Description
             {
                 get { return this._t.DataRow[14]; }
                 set { this._t.SetValue(14, value); }
@@ -814,7 +790,7 @@ namespace MiveNia.Mobile.Bus
             /// <summary>
             /// No description available.
             /// </summary>
-            public object Changed_By
+            public object Created_On
             {
                 get { return this._t.DataRow[15]; }
                 set { this._t.SetValue(15, value); }
@@ -822,7 +798,7 @@ namespace MiveNia.Mobile.Bus
             /// <summary>
             /// No description available.
             /// </summary>
-            public object Dtstamp
+            public object Created_By
             {
                 get { return this._t.DataRow[16]; }
                 set { this._t.SetValue(16, value); }
@@ -830,7 +806,7 @@ namespace MiveNia.Mobile.Bus
             /// <summary>
             /// No description available.
             /// </summary>
-            public object IsDefault
+            public object Changed_On
             {
                 get { return this._t.DataRow[17]; }
                 set { this._t.SetValue(17, value); }
@@ -838,7 +814,7 @@ namespace MiveNia.Mobile.Bus
             /// <summary>
             /// No description available.
             /// </summary>
-            public object Type
+            public object Changed_By
             {
                 get { return this._t.DataRow[18]; }
                 set { this._t.SetValue(18, value); }
@@ -846,7 +822,7 @@ namespace MiveNia.Mobile.Bus
             /// <summary>
             /// No description available.
             /// </summary>
-            public object TokenStorage
+            public object Dtstamp
             {
                 get { return this._t.DataRow[19]; }
                 set { this._t.SetValue(19, value); }
@@ -854,10 +830,34 @@ namespace MiveNia.Mobile.Bus
             /// <summary>
             /// No description available.
             /// </summary>
-            public object Card_Type
+            public object IsDefault
             {
                 get { return this._t.DataRow[20]; }
                 set { this._t.SetValue(20, value); }
+            }
+            /// <summary>
+            /// No description available.
+            /// </summary>
+            public object Type
+            {
+                get { return this._t.DataRow[21]; }
+                set { this._t.SetValue(21, value); }
+            }
+            /// <summary>
+            /// No description available.
+            /// </summary>
+            public object TokenStorage
+            {
+                get { return this._t.DataRow[22]; }
+                set { this._t.SetValue(22, value); }
+            }
+            /// <summary>
+            /// No description available.
+            /// </summary>
+            public object Card_Type
+            {
+                get { return this._t.DataRow[23]; }
+                set { this._t.SetValue(23, value); }
             }
         }
 

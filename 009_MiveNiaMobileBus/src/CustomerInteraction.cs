@@ -573,30 +573,6 @@ namespace MiveNia.Mobile.Bus
                 get
                 {
 
-                    return _t.DataRow[0];
-                }
-                set
-                {
-                    _t.SetValue(0, value);
-                }
-            }
-			public object Contact_Person
-            {
-                get
-                {
-
-                    return _t.DataRow[1];
-                }
-                set
-                {
-                    _t.SetValue(1, value);
-                }
-            }
-			public object Subject
-            {
-                get
-                {
-
                     return _t.DataRow[2];
                 }
                 set
@@ -604,7 +580,7 @@ namespace MiveNia.Mobile.Bus
                     _t.SetValue(2, value);
                 }
             }
-			public object Notes
+			public object Contact_Person
             {
                 get
                 {
@@ -616,7 +592,7 @@ namespace MiveNia.Mobile.Bus
                     _t.SetValue(3, value);
                 }
             }
-			public object Status
+			public object Subject
             {
                 get
                 {
@@ -628,7 +604,7 @@ namespace MiveNia.Mobile.Bus
                     _t.SetValue(4, value);
                 }
             }
-			public object Assigned_To
+			public object Notes
             {
                 get
                 {
@@ -640,7 +616,7 @@ namespace MiveNia.Mobile.Bus
                     _t.SetValue(5, value);
                 }
             }
-			public object Starts_On
+			public object Status
             {
                 get
                 {
@@ -652,7 +628,7 @@ namespace MiveNia.Mobile.Bus
                     _t.SetValue(6, value);
                 }
             }
-			public object Ends_On
+			public object Assigned_To
             {
                 get
                 {
@@ -664,7 +640,7 @@ namespace MiveNia.Mobile.Bus
                     _t.SetValue(7, value);
                 }
             }
-			public object Duration
+			public object Starts_On
             {
                 get
                 {
@@ -676,7 +652,7 @@ namespace MiveNia.Mobile.Bus
                     _t.SetValue(8, value);
                 }
             }
-			public object Is_Complete
+			public object Ends_On
             {
                 get
                 {
@@ -688,7 +664,7 @@ namespace MiveNia.Mobile.Bus
                     _t.SetValue(9, value);
                 }
             }
-			public object Completed_On
+			public object Duration
             {
                 get
                 {
@@ -700,7 +676,7 @@ namespace MiveNia.Mobile.Bus
                     _t.SetValue(10, value);
                 }
             }
-			public object Created_On
+			public object Is_Complete
             {
                 get
                 {
@@ -712,7 +688,7 @@ namespace MiveNia.Mobile.Bus
                     _t.SetValue(11, value);
                 }
             }
-			public object Created_By
+			public object Completed_On
             {
                 get
                 {
@@ -724,7 +700,7 @@ namespace MiveNia.Mobile.Bus
                     _t.SetValue(12, value);
                 }
             }
-			public object Updated_On
+			public object Created_On
             {
                 get
                 {
@@ -736,7 +712,7 @@ namespace MiveNia.Mobile.Bus
                     _t.SetValue(13, value);
                 }
             }
-			public object Updated_By
+			public object Created_By
             {
                 get
                 {
@@ -746,6 +722,30 @@ namespace MiveNia.Mobile.Bus
                 set
                 {
                     _t.SetValue(14, value);
+                }
+            }
+			public object Updated_On
+            {
+                get
+                {
+
+                    return _t.DataRow[15];
+                }
+                set
+                {
+                    _t.SetValue(15, value);
+                }
+            }
+			public object Updated_By
+            {
+                get
+                {
+
+                    return _t.DataRow[16];
+                }
+                set
+                {
+                    _t.SetValue(16, value);
                 }
             }
         }

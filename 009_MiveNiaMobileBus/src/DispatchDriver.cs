@@ -401,26 +401,26 @@ return string.Format("{0} {1}", Vals.First_Name, Vals.Last_Name);
 
 			public object First_Name
 			{
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0, value); }
+				get { return _t.DataRow[3]; }
+				set { _t.SetValue(3, value); }
 			}
 
 			public object Middle
 			{
-				get { return _t.DataRow[1]; }
-				set { _t.SetValue(1, value); }
+				get { return _t.DataRow[4]; }
+				set { _t.SetValue(4, value); }
 			}
 
 			public object Last_Name
 			{
-				get { return _t.DataRow[2]; }
-				set { _t.SetValue(2, value); }
+				get { return _t.DataRow[5]; }
+				set { _t.SetValue(5, value); }
 			}
 
 			public object Synced
 			{
-				get { return _t.DataRow[3]; }
-				set { _t.SetValue(3, value); }
+				get { return _t.DataRow[6]; }
+				set { _t.SetValue(6, value); }
 			}
 		}
 	}

@@ -172,44 +172,44 @@ namespace MiveNia.Mobile.Bus
 
 			public object Curr_Cost
 			{
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0, value); }
-			}
-
-			public object Price
-			{
-				get { return _t.DataRow[1]; }
-				set { _t.SetValue(1, value); }
-			}
-
-			public object Std_Cost
-			{
-				get { return _t.DataRow[2]; }
-				set { _t.SetValue(2, value); }
-			}
-
-			public object Qty_Base_UofM
-			{
-				get { return _t.DataRow[3]; }
-				set { _t.SetValue(3, value); }
-			}
-
-			public object From_Qty
-			{
 				get { return _t.DataRow[4]; }
 				set { _t.SetValue(4, value); }
 			}
 
-			public object To_Qty
+			public object Price
 			{
 				get { return _t.DataRow[5]; }
 				set { _t.SetValue(5, value); }
 			}
 
-			public object UofM_Price
+			public object Std_Cost
 			{
 				get { return _t.DataRow[6]; }
 				set { _t.SetValue(6, value); }
+			}
+
+			public object Qty_Base_UofM
+			{
+				get { return _t.DataRow[7]; }
+				set { _t.SetValue(7, value); }
+			}
+
+			public object From_Qty
+			{
+				get { return _t.DataRow[8]; }
+				set { _t.SetValue(8, value); }
+			}
+
+			public object To_Qty
+			{
+				get { return _t.DataRow[9]; }
+				set { _t.SetValue(9, value); }
+			}
+
+			public object UofM_Price
+			{
+				get { return _t.DataRow[10]; }
+				set { _t.SetValue(10, value); }
 			}
 		}
 

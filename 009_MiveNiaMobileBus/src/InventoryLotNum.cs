@@ -979,64 +979,64 @@ namespace MiveNia.Mobile.Bus
 			//Nullable Property for column Seq
 			public Object Seq
 			{
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0, value); }
+				get { return _t.DataRow[6]; }
+				set { _t.SetValue(6, value); }
 			}
 
 			//Nullable Property for column Serial_Lot_Rcpt_Seq_Num
 			public Object Serial_Lot_Rcpt_Seq_Num
 			{
-				get { return _t.DataRow[1]; }
-				set { _t.SetValue(1, value); }
+				get { return _t.DataRow[7]; }
+				set { _t.SetValue(7, value); }
 			}
 
 			//Nullable Property for column Qty
 			public Object Qty
 			{
-				get { return _t.DataRow[2]; }
-				set { _t.SetValue(2, value); }
+				get { return _t.DataRow[9]; }
+				set { _t.SetValue(9, value); }
 			}
 
 			//Nullable Property for column Qty_Available
 			public Object Qty_Available
 			{
-				get { return _t.DataRow[3]; }
-				set { _t.SetValue(3, value); }
+				get { return _t.DataRow[11]; }
+				set { _t.SetValue(11, value); }
 			}
 
 			//Nullable Property for column Lot_Attribute_1
 			public Object Lot_Attribute_1
 			{
-				get { return _t.DataRow[4]; }
-				set { _t.SetValue(4, value); }
+				get { return _t.DataRow[16]; }
+				set { _t.SetValue(16, value); }
 			}
 
 			//Nullable Property for column Lot_Attribute_2
 			public Object Lot_Attribute_2
 			{
-				get { return _t.DataRow[5]; }
-				set { _t.SetValue(5, value); }
+				get { return _t.DataRow[17]; }
+				set { _t.SetValue(17, value); }
 			}
 
 			//Nullable Property for column Lot_Attribute_3
 			public Object Lot_Attribute_3
 			{
-				get { return _t.DataRow[6]; }
-				set { _t.SetValue(6, value); }
+				get { return _t.DataRow[18]; }
+				set { _t.SetValue(18, value); }
 			}
 
 			//Nullable Property for column Lot_Attribute_4
 			public Object Lot_Attribute_4
 			{
-				get { return _t.DataRow[7]; }
-				set { _t.SetValue(7, value); }
+				get { return _t.DataRow[19]; }
+				set { _t.SetValue(19, value); }
 			}
 
 			//Nullable Property for column Lot_Attribute_5
 			public Object Lot_Attribute_5
 			{
-				get { return _t.DataRow[8]; }
-				set { _t.SetValue(8, value); }
+				get { return _t.DataRow[20]; }
+				set { _t.SetValue(20, value); }
 			}
 		}
 		#endregion

@@ -194,24 +194,23 @@ public class ItemListPrice : BusinessObj
 		public TableNullableVals(ItemListPrice t):base(t) { }
 
 		/// <summary>
-		/// These accessors read and write row positions 0, 1 and 2, which CreateNewTable gives to
-		/// Item_Number, Currency_ID and Currency_Index, not to the columns these properties are
-		/// named after.
+		/// These accessors read and write row positions 2, 3 and 4, which CreateNewTable gives to
+		/// the columns these properties are named after.
 		/// </summary>
 		public object Currency_Index
         {
-            get { return (object)_t.DataRow[0]; }
-            set { _t.SetValue(0, value); }
+            get { return (object)_t.DataRow[2]; }
+            set { _t.SetValue(2, value); }
         }
 		public object Decimal_Places
         {
-            get { return (object)_t.DataRow[1]; }
-            set { _t.SetValue(1, value); }
+            get { return (object)_t.DataRow[3]; }
+            set { _t.SetValue(3, value); }
         }
 		public object List_Price
         {
-            get { return (object)_t.DataRow[2]; }
-            set { _t.SetValue(2, value); }
+            get { return (object)_t.DataRow[4]; }
+            set { _t.SetValue(4, value); }
         }
 	}
 	public class Cols

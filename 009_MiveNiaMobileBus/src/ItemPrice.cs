@@ -671,11 +671,11 @@ namespace MiveNia.Mobile.Bus
 			{
 			   	get
 			   	{
-			   	   return _t.DataRow[0];
+			   	   return _t.DataRow[1];
 			   	}
 			   	set
 			   	{
-			   	   _t.SetValue(0, value);
+			   	   _t.SetValue(1, value);
 			   	}
 			}
 			
@@ -692,11 +692,11 @@ namespace MiveNia.Mobile.Bus
 			{
 			   	get
 			   	{
-			   	   return _t.DataRow[1];
+			   	   return _t.DataRow[2];
 			   	}
 			   	set
 			   	{
-			   	   _t.SetValue(1, value);
+			   	   _t.SetValue(2, value);
 			   	}
 			}
 			
@@ -711,11 +711,11 @@ namespace MiveNia.Mobile.Bus
 			{
 			   	get
 			   	{
-			   	   return _t.DataRow[2];
+			   	   return _t.DataRow[3];
 			   	}
 			   	set
 			   	{
-			   	   _t.SetValue(2, value);
+			   	   _t.SetValue(3, value);
 			   	}
 			}
 			
@@ -730,11 +730,11 @@ namespace MiveNia.Mobile.Bus
 			{
 			   	get
 			   	{
-			   	   return _t.DataRow[3];
+			   	   return _t.DataRow[4];
 			   	}
 			   	set
 			   	{
-			   	   _t.SetValue(3, value);
+			   	   _t.SetValue(4, value);
 			   	}
 			}
 			
@@ -752,11 +752,11 @@ namespace MiveNia.Mobile.Bus
 			{
 			   	get
 			   	{
-			   	   return _t.DataRow[4];
+			   	   return _t.DataRow[5];
 			   	}
 			   	set
 			   	{
-			   	   _t.SetValue(4, value);
+			   	   _t.SetValue(5, value);
 			   	}
 			}
 			
@@ -773,11 +773,11 @@ namespace MiveNia.Mobile.Bus
 			{
 			   	get
 			   	{
-			   	   return _t.DataRow[5];
+			   	   return _t.DataRow[6];
 			   	}
 			   	set
 			   	{
-			   	   _t.SetValue(5, value);
+			   	   _t.SetValue(6, value);
 			   	}
 			}
 			
@@ -792,11 +792,11 @@ namespace MiveNia.Mobile.Bus
 			{
 			   	get
 			   	{
-			   	   return _t.DataRow[6];
+			   	   return _t.DataRow[7];
 			   	}
 			   	set
 			   	{
-			   	   _t.SetValue(6, value);
+			   	   _t.SetValue(7, value);
 			   	}
 			}
 			
@@ -811,11 +811,11 @@ namespace MiveNia.Mobile.Bus
 			{
 			   	get
 			   	{
-			   	   return _t.DataRow[7];
+			   	   return _t.DataRow[8];
 			   	}
 			   	set
 			   	{
-			   	   _t.SetValue(7, value);
+			   	   _t.SetValue(8, value);
 			   	}
 			}
 			
@@ -830,11 +830,11 @@ namespace MiveNia.Mobile.Bus
 			{
 			   	get
 			   	{
-			   	   return _t.DataRow[8];
+			   	   return _t.DataRow[9];
 			   	}
 			   	set
 			   	{
-			   	   _t.SetValue(8, value);
+			   	   _t.SetValue(9, value);
 			   	}
 			}
 			
@@ -849,11 +849,11 @@ namespace MiveNia.Mobile.Bus
 			{
 			   	get
 			   	{
-			   	   return _t.DataRow[9];
+			   	   return _t.DataRow[10];
 			   	}
 			   	set
 			   	{
-			   	   _t.SetValue(9, value);
+			   	   _t.SetValue(10, value);
 			   	}
 			}
 			
@@ -868,11 +868,11 @@ namespace MiveNia.Mobile.Bus
 			{
 			   	get
 			   	{
-			   	   return _t.DataRow[10];
+			   	   return _t.DataRow[11];
 			   	}
 			   	set
 			   	{
-			   	   _t.SetValue(10, value);
+			   	   _t.SetValue(11, value);
 			   	}
 			}
 			
@@ -889,11 +889,11 @@ namespace MiveNia.Mobile.Bus
 			{
 			   	get
 			   	{
-			   	   return _t.DataRow[11];
+			   	   return _t.DataRow[12];
 			   	}
 			   	set
 			   	{
-			   	   _t.SetValue(11, value);
+			   	   _t.SetValue(12, value);
 			   	}
 			}
 			
@@ -908,11 +908,11 @@ namespace MiveNia.Mobile.Bus
 			{
 			   	get
 			   	{
-			   	   return _t.DataRow[12];
+			   	   return _t.DataRow[13];
 			   	}
 			   	set
 			   	{
-			   	   _t.SetValue(12, value);
+			   	   _t.SetValue(13, value);
 			   	}
 			}
 			#endregion

@@ -759,11 +759,11 @@ namespace MiveNia.Mobile.Bus
                 {
                     // This returns the raw stored object, so DBNull comes back unchanged rather
                     // than being replaced by a fallback.
-                    return _t.DataRow[0];
+                    return _t.DataRow[2];
                 }
                 // Setting goes through SetValue at the same position the getter reads, so a value
                 // written here is read back by the getter.
-                set { _t.SetValue(0, value); }
+                set { _t.SetValue(2, value); }
             }
 
             /// <summary>
@@ -773,9 +773,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[1];
+                    return _t.DataRow[3];
                 }
-                set { _t.SetValue(1, value); }
+                set { _t.SetValue(3, value); }
             }
 
             /// <summary>
@@ -785,9 +785,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[2];
+                    return _t.DataRow[4];
                 }
-                set { _t.SetValue(2, value); }
+                set { _t.SetValue(4, value); }
             }
 
             /// <summary>
@@ -797,9 +797,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[3];
+                    return _t.DataRow[5];
                 }
-                set { _t.SetValue(3, value); }
+                set { _t.SetValue(5, value); }
             }
 
             /// <summary>
@@ -809,9 +809,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[4];
+                    return _t.DataRow[6];
                 }
-                set { _t.SetValue(4, value); }
+                set { _t.SetValue(6, value); }
             }
 
             /// <summary>
@@ -821,9 +821,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[5];
+                    return _t.DataRow[7];
                 }
-                set { _t.SetValue(5, value); }
+                set { _t.SetValue(7, value); }
             }
 
             /// <summary>
@@ -833,9 +833,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[6];
+                    return _t.DataRow[8];
                 }
-                set { _t.SetValue(6, value); }
+                set { _t.SetValue(8, value); }
             }
 
             /// <summary>
@@ -845,9 +845,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[7];
+                    return _t.DataRow[9];
                 }
-                set { _t.SetValue(7, value); }
+                set { _t.SetValue(9, value); }
             }
 
             /// <summary>
@@ -857,9 +857,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[8];
+                    return _t.DataRow[10];
                 }
-                set { _t.SetValue(8, value); }
+                set { _t.SetValue(10, value); }
             }
 
             /// <summary>
@@ -869,9 +869,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[9];
+                    return _t.DataRow[11];
                 }
-                set { _t.SetValue(9, value); }
+                set { _t.SetValue(11, value); }
             }
 
             /// <summary>
@@ -881,9 +881,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[10];
+                    return _t.DataRow[12];
                 }
-                set { _t.SetValue(10, value); }
+                set { _t.SetValue(12, value); }
             }
 
             /// <summary>
@@ -893,9 +893,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[11];
+                    return _t.DataRow[13];
                 }
-                set { _t.SetValue(11, value); }
+                set { _t.SetValue(13, value); }
             }
 
             /// <summary>
@@ -905,9 +905,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[12];
+                    return _t.DataRow[14];
                 }
-                set { _t.SetValue(12, value); }
+                set { _t.SetValue(14, value); }
             }
 
             /// <summary>
@@ -917,9 +917,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[13];
+                    return _t.DataRow[15];
                 }
-                set { _t.SetValue(13, value); }
+                set { _t.SetValue(15, value); }
             }
 
             /// <summary>
@@ -929,9 +929,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[14];
+                    return _t.DataRow[16];
                 }
-                set { _t.SetValue(14, value); }
+                set { _t.SetValue(16, value); }
             }
 
             /// <summary>
@@ -941,9 +941,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[15];
+                    return _t.DataRow[17];
                 }
-                set { _t.SetValue(15, value); }
+                set { _t.SetValue(17, value); }
             }
 
             /// <summary>
@@ -953,9 +953,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[16];
+                    return _t.DataRow[18];
                 }
-                set { _t.SetValue(16, value); }
+                set { _t.SetValue(18, value); }
             }
 
             /// <summary>
@@ -965,9 +965,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[17];
+                    return _t.DataRow[19];
                 }
-                set { _t.SetValue(17, value); }
+                set { _t.SetValue(19, value); }
             }
 
             /// <summary>
@@ -977,9 +977,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[18];
+                    return _t.DataRow[20];
                 }
-                set { _t.SetValue(18, value); }
+                set { _t.SetValue(20, value); }
             }
 
             /// <summary>
@@ -989,9 +989,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[19];
+                    return _t.DataRow[21];
                 }
-                set { _t.SetValue(19, value); }
+                set { _t.SetValue(21, value); }
             }
 
             /// <summary>
@@ -1001,9 +1001,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[20];
+                    return _t.DataRow[22];
                 }
-                set { _t.SetValue(20, value); }
+                set { _t.SetValue(22, value); }
             }
 
             /// <summary>
@@ -1013,9 +1013,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[21];
+                    return _t.DataRow[23];
                 }
-                set { _t.SetValue(21, value); }
+                set { _t.SetValue(23, value); }
             }
 
             /// <summary>
@@ -1025,9 +1025,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[22];
+                    return _t.DataRow[24];
                 }
-                set { _t.SetValue(22, value); }
+                set { _t.SetValue(24, value); }
             }
 
             /// <summary>
@@ -1037,9 +1037,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[23];
+                    return _t.DataRow[25];
                 }
-                set { _t.SetValue(23, value); }
+                set { _t.SetValue(25, value); }
             }
 
             /// <summary>
@@ -1049,9 +1049,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[24];
+                    return _t.DataRow[26];
                 }
-                set { _t.SetValue(24, value); }
+                set { _t.SetValue(26, value); }
             }
 
             /// <summary>
@@ -1061,9 +1061,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[25];
+                    return _t.DataRow[27];
                 }
-                set { _t.SetValue(25, value); }
+                set { _t.SetValue(27, value); }
             }
 
             /// <summary>
@@ -1073,9 +1073,9 @@ namespace MiveNia.Mobile.Bus
             {
                 get
                 {
-                    return _t.DataRow[26];
+                    return _t.DataRow[28];
                 }
-                set { _t.SetValue(26, value); }
+                set { _t.SetValue(28, value); }
             }
 
         }

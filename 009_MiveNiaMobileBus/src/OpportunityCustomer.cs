@@ -765,56 +765,56 @@ namespace MiveNia.Mobile.Bus
         	 
 			public object Opportunity_Number
 			{
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0, value); }
-			}
-			
-			public object Opportunity_Description
-			{
 				get { return _t.DataRow[1]; }
 				set { _t.SetValue(1, value); }
 			}
 			
-			public object Expected_Close_Date
+			public object Opportunity_Description
 			{
 				get { return _t.DataRow[2]; }
 				set { _t.SetValue(2, value); }
 			}
 			
-			public object Customer_Name
-			{
-				get { return _t.DataRow[3]; }
-				set { _t.SetValue(3, value); }
-			}
-			
-			public object Historical
-			{
-				get { return _t.DataRow[4]; }
-				set { _t.SetValue(4, value); }
-			}
-			
-			public object Sales_Person_ID
+			public object Expected_Close_Date
 			{
 				get { return _t.DataRow[5]; }
 				set { _t.SetValue(5, value); }
 			}
 			
-			public object Sales_Territory
-			{
-				get { return _t.DataRow[6]; }
-				set { _t.SetValue(6, value); }
-			}
-			
-			public object Opportunity_Status
+			public object Customer_Name
 			{
 				get { return _t.DataRow[7]; }
 				set { _t.SetValue(7, value); }
 			}
 			
-			public object Total
+			public object Historical
 			{
 				get { return _t.DataRow[8]; }
 				set { _t.SetValue(8, value); }
+			}
+			
+			public object Sales_Person_ID
+			{
+				get { return _t.DataRow[9]; }
+				set { _t.SetValue(9, value); }
+			}
+			
+			public object Sales_Territory
+			{
+				get { return _t.DataRow[10]; }
+				set { _t.SetValue(10, value); }
+			}
+			
+			public object Opportunity_Status
+			{
+				get { return _t.DataRow[11]; }
+				set { _t.SetValue(11, value); }
+			}
+			
+			public object Total
+			{
+				get { return _t.DataRow[12]; }
+				set { _t.SetValue(12, value); }
 			}
 			#endregion
 		}

@@ -558,92 +558,92 @@ namespace MiveNia.Mobile.Bus
 		    public TableNullableVals(OpportunityInteraction t) : base(t) { } 
 		            public object Interaction_Type
             {
-                get { return _t.DataRow[0]; }
-                set { _t.SetValue(0, value); }
-            }
-            
-            public object Contact_Person
-            {
-                get { return _t.DataRow[1]; }
-                set { _t.SetValue(1, value); }
-            }
-            
-            public object Subject
-            {
                 get { return _t.DataRow[2]; }
                 set { _t.SetValue(2, value); }
             }
             
-            public object Notes
+            public object Contact_Person
             {
                 get { return _t.DataRow[3]; }
                 set { _t.SetValue(3, value); }
             }
             
-            public object Status
+            public object Subject
             {
                 get { return _t.DataRow[4]; }
                 set { _t.SetValue(4, value); }
             }
             
-            public object Assigned_To
+            public object Notes
             {
                 get { return _t.DataRow[5]; }
                 set { _t.SetValue(5, value); }
             }
             
-            public object Starts_On
+            public object Status
             {
                 get { return _t.DataRow[6]; }
                 set { _t.SetValue(6, value); }
             }
             
-            public object Ends_On
+            public object Assigned_To
             {
                 get { return _t.DataRow[7]; }
                 set { _t.SetValue(7, value); }
             }
             
-            public object Duration
+            public object Starts_On
             {
                 get { return _t.DataRow[8]; }
                 set { _t.SetValue(8, value); }
             }
             
-            public object Is_Complete
+            public object Ends_On
             {
                 get { return _t.DataRow[9]; }
                 set { _t.SetValue(9, value); }
             }
             
-            public object Completed_On
+            public object Duration
             {
                 get { return _t.DataRow[10]; }
                 set { _t.SetValue(10, value); }
             }
             
-            public object Created_On
+            public object Is_Complete
             {
                 get { return _t.DataRow[11]; }
                 set { _t.SetValue(11, value); }
             }
             
-            public object Created_By
+            public object Completed_On
             {
                 get { return _t.DataRow[12]; }
                 set { _t.SetValue(12, value); }
             }
             
-            public object Updated_On
+            public object Created_On
             {
                 get { return _t.DataRow[13]; }
                 set { _t.SetValue(13, value); }
             }
             
-            public object Updated_By
+            public object Created_By
             {
                 get { return _t.DataRow[14]; }
                 set { _t.SetValue(14, value); }
+            }
+            
+            public object Updated_On
+            {
+                get { return _t.DataRow[15]; }
+                set { _t.SetValue(15, value); }
+            }
+            
+            public object Updated_By
+            {
+                get { return _t.DataRow[16]; }
+                set { _t.SetValue(16, value); }
             }
             
 	    }

@@ -361,43 +361,43 @@ namespace MiveNia.Mobile.Bus
 			#region Column: Category_Name
 			public object Category_Name
 			{
-				get{ object o = _t.DataRow[0]; return o; }
-				set{ _t.SetValue(0, value);}
+				get{ object o = _t.DataRow[1]; return o; }
+				set{ _t.SetValue(1, value);}
 			}
 			#endregion
 			#region Column: Created_By
 			public object Created_By
 			{
-				get{ object o = _t.DataRow[1]; return o; }
-				set{ _t.SetValue(1, value);}
+				get{ object o = _t.DataRow[4]; return o; }
+				set{ _t.SetValue(4, value);}
 			}
 			#endregion
 			#region Column: Created_On
 			public object Created_On
 			{
-				get{ object o = _t.DataRow[2]; return o; }
-				set{ _t.SetValue(2, value);}
+				get{ object o = _t.DataRow[5]; return o; }
+				set{ _t.SetValue(5, value);}
 			}
 			#endregion
 			#region Column: Updated_By
 			public object Updated_By
 			{
-				get{ object o = _t.DataRow[3]; return o; }
-				set{ _t.SetValue(3, value);}
+				get{ object o = _t.DataRow[6]; return o; }
+				set{ _t.SetValue(6, value);}
 			}
 			#endregion
 			#region Column: Updated_On
 			public object Updated_On
 			{
-				get{ object o = _t.DataRow[4]; return o; }
-				set{ _t.SetValue(4, value);}
+				get{ object o = _t.DataRow[7]; return o; }
+				set{ _t.SetValue(7, value);}
 			}
 			#endregion
 			#region Column: Security_Group
 			public object Security_Group
 			{
-				get{ object o = _t.DataRow[5]; return o; }
-				set{ _t.SetValue(5, value);}
+				get{ object o = _t.DataRow[8]; return o; }
+				set{ _t.SetValue(8, value);}
 			}
 			#endregion
 		}

@@ -408,56 +408,56 @@ namespace MiveNia.Mobile.Bus
 
 			public object Item_Number
 			{
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0,value); }
-			}
-
-			public object Item_Name
-			{
-				get { return _t.DataRow[1]; }
-				set { _t.SetValue(1,value); }
-			}
-
-			public object Default_UOfM
-			{
 				get { return _t.DataRow[2]; }
 				set { _t.SetValue(2,value); }
 			}
 
-			public object UOfM_Schedule
+			public object Item_Name
 			{
 				get { return _t.DataRow[3]; }
 				set { _t.SetValue(3,value); }
 			}
 
-			public object Created_By
-			{
-				get { return _t.DataRow[4]; }
-				set { _t.SetValue(4,value); }
-			}
-
-			public object Created_On
+			public object Default_UOfM
 			{
 				get { return _t.DataRow[5]; }
 				set { _t.SetValue(5,value); }
 			}
 
-			public object Updated_By
+			public object UOfM_Schedule
 			{
 				get { return _t.DataRow[6]; }
 				set { _t.SetValue(6,value); }
 			}
 
+			public object Created_By
+			{
+				get { return _t.DataRow[8]; }
+				set { _t.SetValue(8,value); }
+			}
+
+			public object Created_On
+			{
+				get { return _t.DataRow[9]; }
+				set { _t.SetValue(9,value); }
+			}
+
+			public object Updated_By
+			{
+				get { return _t.DataRow[10]; }
+				set { _t.SetValue(10,value); }
+			}
+
 			public object Updated_On
 			{
-				get { return _t.DataRow[7]; }
-				set { _t.SetValue(7,value); }
+				get { return _t.DataRow[11]; }
+				set { _t.SetValue(11,value); }
 			}
 
 			public object Inactive
 			{
-				get { return _t.DataRow[8]; }
-				set { _t.SetValue(8,value); }
+				get { return _t.DataRow[12]; }
+				set { _t.SetValue(12,value); }
 			}
 		}
 		#endregion

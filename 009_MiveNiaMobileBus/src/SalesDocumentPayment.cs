@@ -577,194 +577,194 @@ namespace MiveNia.Mobile.Bus
   
 			public object Payment_Type
 			{
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0, value); }           
-			}
-  
-			public object Payment_Number
-			{
-				get { return _t.DataRow[1]; }
-				set { _t.SetValue(1, value); }           
-			}
-  
-			public object Customer_Num
-			{
-				get { return _t.DataRow[2]; }
-				set { _t.SetValue(2, value); }           
-			}
-  
-			public object Recv_Type
-			{
 				get { return _t.DataRow[3]; }
 				set { _t.SetValue(3, value); }           
 			}
   
-			public object Check_Book
+			public object Payment_Number
 			{
 				get { return _t.DataRow[4]; }
 				set { _t.SetValue(4, value); }           
 			}
   
-			public object Credit_Card_Name
+			public object Customer_Num
 			{
 				get { return _t.DataRow[5]; }
 				set { _t.SetValue(5, value); }           
 			}
   
-			public object Credit_Card_Number
+			public object Recv_Type
 			{
 				get { return _t.DataRow[6]; }
 				set { _t.SetValue(6, value); }           
 			}
   
-			public object Auth_Code
+			public object Check_Book
 			{
 				get { return _t.DataRow[7]; }
 				set { _t.SetValue(7, value); }           
 			}
   
-			public object Amount_Paid
+			public object Credit_Card_Name
 			{
 				get { return _t.DataRow[8]; }
 				set { _t.SetValue(8, value); }           
 			}
   
-			public object Doc_Date
+			public object Credit_Card_Number
 			{
 				get { return _t.DataRow[9]; }
 				set { _t.SetValue(9, value); }           
 			}
   
-			public object Expiration_Date
+			public object Auth_Code
 			{
 				get { return _t.DataRow[10]; }
 				set { _t.SetValue(10, value); }           
 			}
   
-			public object Currency_ID
+			public object Amount_Paid
 			{
 				get { return _t.DataRow[11]; }
 				set { _t.SetValue(11, value); }           
 			}
   
-			public object Is_Deleted
+			public object Doc_Date
 			{
 				get { return _t.DataRow[12]; }
 				set { _t.SetValue(12, value); }           
 			}
   
-			public object Posted_On
+			public object Expiration_Date
 			{
 				get { return _t.DataRow[13]; }
 				set { _t.SetValue(13, value); }           
 			}
   
-			public object CVV2
+			public object Currency_ID
 			{
 				get { return _t.DataRow[14]; }
 				set { _t.SetValue(14, value); }           
 			}
   
-			public object Transaction_Type
+			public object Is_Deleted
 			{
 				get { return _t.DataRow[15]; }
 				set { _t.SetValue(15, value); }           
 			}
   
-			public object Cardholder_Name
+			public object Posted_On
 			{
 				get { return _t.DataRow[16]; }
 				set { _t.SetValue(16, value); }           
 			}
   
-			public object Cardholder_Address_Line_1
+			public object CVV2
 			{
 				get { return _t.DataRow[17]; }
 				set { _t.SetValue(17, value); }           
 			}
   
-			public object Cardholder_Address_Line_2
+			public object Transaction_Type
 			{
 				get { return _t.DataRow[18]; }
 				set { _t.SetValue(18, value); }           
 			}
   
-			public object Cardholder_Address_Line_3
+			public object Cardholder_Name
 			{
 				get { return _t.DataRow[19]; }
 				set { _t.SetValue(19, value); }           
 			}
   
-			public object Cardholder_City
+			public object Cardholder_Address_Line_1
 			{
 				get { return _t.DataRow[20]; }
 				set { _t.SetValue(20, value); }           
 			}
   
-			public object Cardholder_State
+			public object Cardholder_Address_Line_2
 			{
 				get { return _t.DataRow[21]; }
 				set { _t.SetValue(21, value); }           
 			}
   
-			public object Cardholder_Zip
+			public object Cardholder_Address_Line_3
 			{
 				get { return _t.DataRow[22]; }
 				set { _t.SetValue(22, value); }           
 			}
   
-			public object Cardholder_Country
+			public object Cardholder_City
 			{
 				get { return _t.DataRow[23]; }
 				set { _t.SetValue(23, value); }           
 			}
   
-			public object Cardholder_Country_Code
+			public object Cardholder_State
 			{
 				get { return _t.DataRow[24]; }
 				set { _t.SetValue(24, value); }           
 			}
   
-			public object Address_Code
+			public object Cardholder_Zip
 			{
 				get { return _t.DataRow[25]; }
 				set { _t.SetValue(25, value); }           
 			}
   
-			public object ProcessorStatusData
+			public object Cardholder_Country
 			{
 				get { return _t.DataRow[26]; }
 				set { _t.SetValue(26, value); }           
 			}
   
-			public object Transaction_Time
+			public object Cardholder_Country_Code
 			{
 				get { return _t.DataRow[27]; }
 				set { _t.SetValue(27, value); }           
 			}
   
-			public object Secure_Card_Num
+			public object Address_Code
 			{
 				get { return _t.DataRow[28]; }
 				set { _t.SetValue(28, value); }           
 			}
   
-			public object Processor_Name
+			public object ProcessorStatusData
 			{
 				get { return _t.DataRow[29]; }
 				set { _t.SetValue(29, value); }           
 			}
   
-			public object Processing
+			public object Transaction_Time
 			{
 				get { return _t.DataRow[30]; }
 				set { _t.SetValue(30, value); }           
 			}
   
-			public object Transaction_Amount
+			public object Secure_Card_Num
 			{
 				get { return _t.DataRow[31]; }
 				set { _t.SetValue(31, value); }           
+			}
+  
+			public object Processor_Name
+			{
+				get { return _t.DataRow[32]; }
+				set { _t.SetValue(32, value); }           
+			}
+  
+			public object Processing
+			{
+				get { return _t.DataRow[33]; }
+				set { _t.SetValue(33, value); }           
+			}
+  
+			public object Transaction_Amount
+			{
+				get { return _t.DataRow[34]; }
+				set { _t.SetValue(34, value); }           
 			}
 		} 
 

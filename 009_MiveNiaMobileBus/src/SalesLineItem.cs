@@ -1034,99 +1034,11 @@ namespace MiveNia.Mobile.Bus
 			{
 				get
 				{
-					return _t.DataRow[0];
-				}
-				set { _t.SetValue(0, value); }
-			}
-			public object Extended_Price
-			{
-				get
-				{
-					return _t.DataRow[1];
-				}
-				set { _t.SetValue(1, value); }
-			}
-			public object Extended_Cost
-			{
-				get
-				{
-					return _t.DataRow[2];
-				}
-				set { _t.SetValue(2, value); }
-			}
-			public object Curr_Margin_Pct
-			{
-				get
-				{
-					return _t.DataRow[3];
-				}
-				set { _t.SetValue(3, value); }
-			}
-			public object Qty_Avail
-			{
-				get
-				{
-					return _t.DataRow[4];
-				}
-				set { _t.SetValue(4, value); }
-			}
-			public object Comment
-			{
-				get
-				{
-					return _t.DataRow[5];
-				}
-				set { _t.SetValue(5, value); }
-			}
-			public object Tax_Code
-			{
-				get
-				{
-					return _t.DataRow[6];
-				}
-				set { _t.SetValue(6, value); }
-			}
-			public object Tax_Schedule
-			{
-				get
-				{
-					return _t.DataRow[7];
-				}
-				set { _t.SetValue(7, value); }
-			}
-			public object Tax_Ammount
-			{
-				get
-				{
-					return _t.DataRow[8];
-				}
-				set { _t.SetValue(8, value); }
-			}
-			public object Seq
-			{
-				get
-				{
 					return _t.DataRow[9];
 				}
 				set { _t.SetValue(9, value); }
 			}
-			public object Item_ID
-			{
-				get
-				{
-					return _t.DataRow[10];
-				}
-				set { _t.SetValue(10, value); }
-			}
-			public object Ship_To_Address_Code
-			{
-				get
-				{
-					return _t.DataRow[11];
-				}
-				set { _t.SetValue(11, value); }
-			}
-			public object Contact_Person
+			public object Extended_Price
 			{
 				get
 				{
@@ -1134,15 +1046,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(12, value); }
 			}
-			public object Address_Line_1
-			{
-				get
-				{
-					return _t.DataRow[13];
-				}
-				set { _t.SetValue(13, value); }
-			}
-			public object Address_Line_2
+			public object Extended_Cost
 			{
 				get
 				{
@@ -1150,7 +1054,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(14, value); }
 			}
-			public object Address_Line_3
+			public object Curr_Margin_Pct
 			{
 				get
 				{
@@ -1158,111 +1062,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(15, value); }
 			}
-			public object City
-			{
-				get
-				{
-					return _t.DataRow[16];
-				}
-				set { _t.SetValue(16, value); }
-			}
-			public object State
-			{
-				get
-				{
-					return _t.DataRow[17];
-				}
-				set { _t.SetValue(17, value); }
-			}
-			public object Zip
-			{
-				get
-				{
-					return _t.DataRow[18];
-				}
-				set { _t.SetValue(18, value); }
-			}
-			public object Country
-			{
-				get
-				{
-					return _t.DataRow[19];
-				}
-				set { _t.SetValue(19, value); }
-			}
-			public object Country_Code
-			{
-				get
-				{
-					return _t.DataRow[20];
-				}
-				set { _t.SetValue(20, value); }
-			}
-			public object Phone_1
-			{
-				get
-				{
-					return _t.DataRow[21];
-				}
-				set { _t.SetValue(21, value); }
-			}
-			public object Phone_2
-			{
-				get
-				{
-					return _t.DataRow[22];
-				}
-				set { _t.SetValue(22, value); }
-			}
-			public object Phone_3
-			{
-				get
-				{
-					return _t.DataRow[23];
-				}
-				set { _t.SetValue(23, value); }
-			}
-			public object Item_Type
-			{
-				get
-				{
-					return _t.DataRow[24];
-				}
-				set { _t.SetValue(24, value); }
-			}
-			public object Qty_Returned
-			{
-				get
-				{
-					return _t.DataRow[25];
-				}
-				set { _t.SetValue(25, value); }
-			}
-			public object Qty_Shipped
-			{
-				get
-				{
-					return _t.DataRow[26];
-				}
-				set { _t.SetValue(26, value); }
-			}
-			public object Shipping_Method
-			{
-				get
-				{
-					return _t.DataRow[27];
-				}
-				set { _t.SetValue(27, value); }
-			}
-			public object Warehouse_Code
-			{
-				get
-				{
-					return _t.DataRow[28];
-				}
-				set { _t.SetValue(28, value); }
-			}
-			public object Sales_Person_ID
+			public object Qty_Avail
 			{
 				get
 				{
@@ -1270,7 +1070,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(29, value); }
 			}
-			public object Sales_Territory
+			public object Comment
 			{
 				get
 				{
@@ -1278,7 +1078,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(30, value); }
 			}
-			public object Markdown_Amount
+			public object Tax_Code
 			{
 				get
 				{
@@ -1286,7 +1086,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(31, value); }
 			}
-			public object Markdown_Pct
+			public object Tax_Schedule
 			{
 				get
 				{
@@ -1294,7 +1094,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(32, value); }
 			}
-			public object Price_Level
+			public object Tax_Ammount
 			{
 				get
 				{
@@ -1302,7 +1102,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(33, value); }
 			}
-			public object Item_Curr_Dec
+			public object Seq
 			{
 				get
 				{
@@ -1310,7 +1110,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(34, value); }
 			}
-			public object Item_Qty_Dec
+			public object Item_ID
 			{
 				get
 				{
@@ -1318,7 +1118,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(35, value); }
 			}
-			public object Temp_Line_Num
+			public object Ship_To_Address_Code
 			{
 				get
 				{
@@ -1326,7 +1126,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(36, value); }
 			}
-			public object Qty_Base_UofM
+			public object Contact_Person
 			{
 				get
 				{
@@ -1334,7 +1134,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(37, value); }
 			}
-			public object Allocation_ID
+			public object Address_Line_1
 			{
 				get
 				{
@@ -1342,7 +1142,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(38, value); }
 			}
-			public object Serial_Lot_Number
+			public object Address_Line_2
 			{
 				get
 				{
@@ -1350,7 +1150,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(39, value); }
 			}
-			public object Item_Generic_Description
+			public object Address_Line_3
 			{
 				get
 				{
@@ -1358,7 +1158,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(40, value); }
 			}
-			public object Qty_Remaining
+			public object City
 			{
 				get
 				{
@@ -1366,7 +1166,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(41, value); }
 			}
-			public object Price_Source
+			public object State
 			{
 				get
 				{
@@ -1374,7 +1174,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(42, value); }
 			}
-			public object Funct_Markdown_Amount
+			public object Zip
 			{
 				get
 				{
@@ -1382,7 +1182,7 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(43, value); }
 			}
-			public object Funct_Markdown_Pct
+			public object Country
 			{
 				get
 				{
@@ -1390,13 +1190,213 @@ namespace MiveNia.Mobile.Bus
 				}
 				set { _t.SetValue(44, value); }
 			}
-			public object Standard_Cost
+			public object Country_Code
 			{
 				get
 				{
 					return _t.DataRow[45];
 				}
 				set { _t.SetValue(45, value); }
+			}
+			public object Phone_1
+			{
+				get
+				{
+					return _t.DataRow[46];
+				}
+				set { _t.SetValue(46, value); }
+			}
+			public object Phone_2
+			{
+				get
+				{
+					return _t.DataRow[47];
+				}
+				set { _t.SetValue(47, value); }
+			}
+			public object Phone_3
+			{
+				get
+				{
+					return _t.DataRow[48];
+				}
+				set { _t.SetValue(48, value); }
+			}
+			public object Item_Type
+			{
+				get
+				{
+					return _t.DataRow[49];
+				}
+				set { _t.SetValue(49, value); }
+			}
+			public object Qty_Returned
+			{
+				get
+				{
+					return _t.DataRow[50];
+				}
+				set { _t.SetValue(50, value); }
+			}
+			public object Qty_Shipped
+			{
+				get
+				{
+					return _t.DataRow[51];
+				}
+				set { _t.SetValue(51, value); }
+			}
+			public object Shipping_Method
+			{
+				get
+				{
+					return _t.DataRow[52];
+				}
+				set { _t.SetValue(52, value); }
+			}
+			public object Warehouse_Code
+			{
+				get
+				{
+					return _t.DataRow[53];
+				}
+				set { _t.SetValue(53, value); }
+			}
+			public object Sales_Person_ID
+			{
+				get
+				{
+					return _t.DataRow[54];
+				}
+				set { _t.SetValue(54, value); }
+			}
+			public object Sales_Territory
+			{
+				get
+				{
+					return _t.DataRow[55];
+				}
+				set { _t.SetValue(55, value); }
+			}
+			public object Markdown_Amount
+			{
+				get
+				{
+					return _t.DataRow[56];
+				}
+				set { _t.SetValue(56, value); }
+			}
+			public object Markdown_Pct
+			{
+				get
+				{
+					return _t.DataRow[57];
+				}
+				set { _t.SetValue(57, value); }
+			}
+			public object Price_Level
+			{
+				get
+				{
+					return _t.DataRow[58];
+				}
+				set { _t.SetValue(58, value); }
+			}
+			public object Item_Curr_Dec
+			{
+				get
+				{
+					return _t.DataRow[59];
+				}
+				set { _t.SetValue(59, value); }
+			}
+			public object Item_Qty_Dec
+			{
+				get
+				{
+					return _t.DataRow[60];
+				}
+				set { _t.SetValue(60, value); }
+			}
+			public object Temp_Line_Num
+			{
+				get
+				{
+					return _t.DataRow[61];
+				}
+				set { _t.SetValue(61, value); }
+			}
+			public object Qty_Base_UofM
+			{
+				get
+				{
+					return _t.DataRow[62];
+				}
+				set { _t.SetValue(62, value); }
+			}
+			public object Allocation_ID
+			{
+				get
+				{
+					return _t.DataRow[63];
+				}
+				set { _t.SetValue(63, value); }
+			}
+			public object Serial_Lot_Number
+			{
+				get
+				{
+					return _t.DataRow[64];
+				}
+				set { _t.SetValue(64, value); }
+			}
+			public object Item_Generic_Description
+			{
+				get
+				{
+					return _t.DataRow[65];
+				}
+				set { _t.SetValue(65, value); }
+			}
+			public object Qty_Remaining
+			{
+				get
+				{
+					return _t.DataRow[66];
+				}
+				set { _t.SetValue(66, value); }
+			}
+			public object Price_Source
+			{
+				get
+				{
+					return _t.DataRow[67];
+				}
+				set { _t.SetValue(67, value); }
+			}
+			public object Funct_Markdown_Amount
+			{
+				get
+				{
+					return _t.DataRow[68];
+				}
+				set { _t.SetValue(68, value); }
+			}
+			public object Funct_Markdown_Pct
+			{
+				get
+				{
+					return _t.DataRow[69];
+				}
+				set { _t.SetValue(69, value); }
+			}
+			public object Standard_Cost
+			{
+				get
+				{
+					return _t.DataRow[70];
+				}
+				set { _t.SetValue(70, value); }
 			}
 		}
 		

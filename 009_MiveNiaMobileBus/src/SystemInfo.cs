@@ -271,13 +271,13 @@ namespace MiveNia.Mobile.Bus
             public TableNullableVals(SystemInfo t) : base(t) { }
             public object Site_Name
             {
-                get { return this._t.DataRow[0]; }
-                set { this._t.SetValue(0, value); }
+                get { return this._t.DataRow[1]; }
+                set { this._t.SetValue(1, value); }
             }
             public object SystemUser_Exists
             {
-                get { return this._t.DataRow[1]; }
-                set { this._t.SetValue(1, value); }
+                get { return this._t.DataRow[2]; }
+                set { this._t.SetValue(2, value); }
             }
         }
 

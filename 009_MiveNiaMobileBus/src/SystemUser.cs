@@ -711,19 +711,6 @@ namespace MiveNia.Mobile.Bus
 			{
 				get
 				{
-					return _t.DataRow[0];
-				}
-				set
-				{
-					_t.SetValue(0, value);
-				}
-			}
-									
-						
-			public object Salt
-			{
-				get
-				{
 					return _t.DataRow[1];
 				}
 				set
@@ -733,7 +720,7 @@ namespace MiveNia.Mobile.Bus
 			}
 									
 						
-			public object Display_Name
+			public object Salt
 			{
 				get
 				{
@@ -746,7 +733,7 @@ namespace MiveNia.Mobile.Bus
 			}
 									
 						
-			public object Email
+			public object Display_Name
 			{
 				get
 				{
@@ -759,7 +746,7 @@ namespace MiveNia.Mobile.Bus
 			}
 									
 						
-			public object Password_Updated
+			public object Email
 			{
 				get
 				{
@@ -772,7 +759,7 @@ namespace MiveNia.Mobile.Bus
 			}
 									
 						
-			public object Security_Group
+			public object Password_Updated
 			{
 				get
 				{
@@ -785,7 +772,7 @@ namespace MiveNia.Mobile.Bus
 			}
 									
 						
-			public object Locked
+			public object Security_Group
 			{
 				get
 				{
@@ -798,7 +785,7 @@ namespace MiveNia.Mobile.Bus
 			}
 									
 						
-			public object Date_Locked
+			public object Locked
 			{
 				get
 				{
@@ -811,7 +798,7 @@ namespace MiveNia.Mobile.Bus
 			}
 									
 						
-			public object Reset_Password_Next_Login
+			public object Date_Locked
 			{
 				get
 				{
@@ -824,7 +811,7 @@ namespace MiveNia.Mobile.Bus
 			}
 									
 						
-			public object Previous_Password_1
+			public object Reset_Password_Next_Login
 			{
 				get
 				{
@@ -837,7 +824,7 @@ namespace MiveNia.Mobile.Bus
 			}
 									
 						
-			public object Previous_Salt_1
+			public object Previous_Password_1
 			{
 				get
 				{
@@ -850,7 +837,7 @@ namespace MiveNia.Mobile.Bus
 			}
 									
 						
-			public object Previous_Password_2
+			public object Previous_Salt_1
 			{
 				get
 				{
@@ -863,7 +850,7 @@ namespace MiveNia.Mobile.Bus
 			}
 									
 						
-			public object Previous_Salt_2
+			public object Previous_Password_2
 			{
 				get
 				{
@@ -876,7 +863,7 @@ namespace MiveNia.Mobile.Bus
 			}
 									
 						
-			public object Previous_Password_3
+			public object Previous_Salt_2
 			{
 				get
 				{
@@ -889,7 +876,7 @@ namespace MiveNia.Mobile.Bus
 			}
 									
 						
-			public object Previous_Salt_3
+			public object Previous_Password_3
 			{
 				get
 				{
@@ -902,7 +889,7 @@ namespace MiveNia.Mobile.Bus
 			}
 									
 						
-			public object Previous_Password_4
+			public object Previous_Salt_3
 			{
 				get
 				{
@@ -915,7 +902,7 @@ namespace MiveNia.Mobile.Bus
 			}
 									
 						
-			public object Previous_Salt_4
+			public object Previous_Password_4
 			{
 				get
 				{
@@ -928,7 +915,7 @@ namespace MiveNia.Mobile.Bus
 			}
 									
 						
-			public object User_GUID
+			public object Previous_Salt_4
 			{
 				get
 				{
@@ -941,7 +928,7 @@ namespace MiveNia.Mobile.Bus
 			}
 									
 						
-			public object Warehouse
+			public object User_GUID
 			{
 				get
 				{
@@ -950,6 +937,19 @@ namespace MiveNia.Mobile.Bus
 				set
 				{
 					_t.SetValue(18, value);
+				}
+			}
+									
+						
+			public object Warehouse
+			{
+				get
+				{
+					return _t.DataRow[19];
+				}
+				set
+				{
+					_t.SetValue(19, value);
 				}
 			}
 						}	

@@ -179,38 +179,38 @@ namespace MiveNia.Mobile.Bus
             public TableNullableVals(SystemUserExtended t) : base(t) { }
             public Object Warehouse_GP
             {
-                get { return (Object)_t.DataRow[0]; }
-                set { _t.SetValue(0, value); }
-            }
-            public Object Warehouse_QB
-            {
                 get { return (Object)_t.DataRow[1]; }
                 set { _t.SetValue(1, value); }
             }
-            public Object Sales_Person_ID_GP
+            public Object Warehouse_QB
             {
                 get { return (Object)_t.DataRow[2]; }
                 set { _t.SetValue(2, value); }
             }
-            public Object Sales_Person_ID_QB
+            public Object Sales_Person_ID_GP
             {
                 get { return (Object)_t.DataRow[3]; }
                 set { _t.SetValue(3, value); }
             }
-            public Object Dispatch_Driver
+            public Object Sales_Person_ID_QB
             {
                 get { return (Object)_t.DataRow[4]; }
                 set { _t.SetValue(4, value); }
             }
-            public Object Dispatch_Vehicle
+            public Object Dispatch_Driver
             {
                 get { return (Object)_t.DataRow[5]; }
                 set { _t.SetValue(5, value); }
             }
-            public Object Credit_Card_Device_ID
+            public Object Dispatch_Vehicle
             {
                 get { return (Object)_t.DataRow[6]; }
                 set { _t.SetValue(6, value); }
+            }
+            public Object Credit_Card_Device_ID
+            {
+                get { return (Object)_t.DataRow[7]; }
+                set { _t.SetValue(7, value); }
             }
         }
 

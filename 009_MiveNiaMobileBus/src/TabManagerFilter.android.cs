@@ -617,26 +617,26 @@ namespace MiveNia.Mobile.Bus
 		
 			public Object Column_Name
 			{
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0, value); }
-			}
-			
-			public Object Value
-			{
-				get { return _t.DataRow[1]; }
-				set { _t.SetValue(1, value); }
-			}
-			
-			public Object Enabled
-			{
 				get { return _t.DataRow[2]; }
 				set { _t.SetValue(2, value); }
 			}
 			
+			public Object Value
+			{
+				get { return _t.DataRow[4]; }
+				set { _t.SetValue(4, value); }
+			}
+			
+			public Object Enabled
+			{
+				get { return _t.DataRow[5]; }
+				set { _t.SetValue(5, value); }
+			}
+			
 			public Object Column_Type
 			{
-				get { return _t.DataRow[3]; }
-				set { _t.SetValue(3, value); }
+				get { return _t.DataRow[6]; }
+				set { _t.SetValue(6, value); }
 			}
 		}
 

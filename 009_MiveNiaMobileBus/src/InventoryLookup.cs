@@ -467,80 +467,79 @@ namespace MiveNia.Mobile.Bus
             }
 
             /// <summary>
-            /// These indexes run from 0 to 11 in the order the properties are declared. They do not
-            /// follow the column positions used by CreateNewTable and TableVals.
+            /// These indexes follow the column positions used by CreateNewTable and TableVals.
             /// </summary>
             public object Description
-            {
-                get { return _t.DataRow[0]; }
-                set { _t.SetValue(0, value); }
-            }
-
-            public object Qty_Onhand
             {
                 get { return _t.DataRow[1]; }
                 set { _t.SetValue(1, value); }
             }
 
-            public object Qty_Allocated
-            {
-                get { return _t.DataRow[2]; }
-                set { _t.SetValue(2, value); }
-            }
-
-            public object Qty_Available
+            public object Qty_Onhand
             {
                 get { return _t.DataRow[3]; }
                 set { _t.SetValue(3, value); }
             }
 
-            public object Qty_Backordered
+            public object Qty_Allocated
             {
                 get { return _t.DataRow[4]; }
                 set { _t.SetValue(4, value); }
             }
 
-            public object Qty_Purchased
+            public object Qty_Available
             {
                 get { return _t.DataRow[5]; }
                 set { _t.SetValue(5, value); }
             }
 
-
-            public object List_Price
+            public object Qty_Backordered
             {
                 get { return _t.DataRow[6]; }
                 set { _t.SetValue(6, value); }
             }
 
-            public object Current_Cost
+            public object Qty_Purchased
             {
                 get { return _t.DataRow[7]; }
                 set { _t.SetValue(7, value); }
             }
 
-            public object Item_Class
-            {
-                get { return _t.DataRow[8]; }
-                set { _t.SetValue(8, value); }
-            }
 
-            public object Inactive
-            {
-                get { return _t.DataRow[9]; }
-                set { _t.SetValue(9, value); }
-            }
-
-            public object Short_Description
+            public object List_Price
             {
                 get { return _t.DataRow[10]; }
                 set { _t.SetValue(10, value); }
             }
 
-            public object Item_ID
+            public object Current_Cost
             {
                 get { return _t.DataRow[11]; }
                 set { _t.SetValue(11, value); }
+            }
+
+            public object Item_Class
+            {
+                get { return _t.DataRow[12]; }
+                set { _t.SetValue(12, value); }
+            }
+
+            public object Inactive
+            {
+                get { return _t.DataRow[13]; }
+                set { _t.SetValue(13, value); }
+            }
+
+            public object Short_Description
+            {
+                get { return _t.DataRow[14]; }
+                set { _t.SetValue(14, value); }
+            }
+
+            public object Item_ID
+            {
+                get { return _t.DataRow[15]; }
+                set { _t.SetValue(15, value); }
             }
         }
     }

@@ -889,152 +889,152 @@ namespace MiveNia.Mobile.Bus
             public Object Item_Note
             {
                 // This reads the row by ordinal position, the same way the setter below writes.
-                get { return _t.DataRow[0]; }
-                set { _t.SetValue(0, value); }
-            }
-
-            public Object Next_Expected_Receipt
-            {
-                get { return _t.DataRow[1]; }
-                set { _t.SetValue(1, value); }
-            }
-
-            public Object Standard_Cost
-            {
-                get { return _t.DataRow[2]; }
-                set { _t.SetValue(2, value); }
-            }
-
-            public Object Item_Blocked
-            {
-                get { return _t.DataRow[3]; }
-                set { _t.SetValue(3, value); }
-            }
-
-            public Object Can_Backorder
-            {
-                get { return _t.DataRow[4]; }
-                set { _t.SetValue(4, value); }
-            }
-
-            public Object Sales_Tax_Option
-            {
-                get { return _t.DataRow[5]; }
-                set { _t.SetValue(5, value); }
-            }
-
-            public Object Purchase_Tax_Option
-            {
-                get { return _t.DataRow[6]; }
-                set { _t.SetValue(6, value); }
-            }
-
-            public Object Changed_On
-            {
-                get { return _t.DataRow[7]; }
-                set { _t.SetValue(7, value); }
-            }
-
-            public Object ImagePath
-            {
-                get { return _t.DataRow[8]; }
-                set { _t.SetValue(8, value); }
-            }
-
-            public Object Item_Tracking_Option
-            {
-                get { return _t.DataRow[9]; }
-                set { _t.SetValue(9, value); }
-            }
-
-            public Object Tax_Code
-            {
-                get { return _t.DataRow[10]; }
-                set { _t.SetValue(10, value); }
-            }
-
-            public Object Tax_Schedule
-            {
-                get { return _t.DataRow[11]; }
-                set { _t.SetValue(11, value); }
-            }
-
-            public Object Item_ID
-            {
-                get { return _t.DataRow[12]; }
-                set { _t.SetValue(12, value); }
-            }
-
-            public Object Cost
-            {
-                get { return _t.DataRow[13]; }
-                set { _t.SetValue(13, value); }
-            }
-
-            public Object Average_Cost
-            {
-                get { return _t.DataRow[14]; }
-                set { _t.SetValue(14, value); }
-            }
-
-            public Object Inactive
-            {
-                get { return _t.DataRow[15]; }
-                set { _t.SetValue(15, value); }
-            }
-
-            public Object Item_Group
-            {
                 get { return _t.DataRow[16]; }
                 set { _t.SetValue(16, value); }
             }
 
-            public Object UDF_List_1
-            {
-                get { return _t.DataRow[17]; }
-                set { _t.SetValue(17, value); }
-            }
-
-            public Object UDF_List_2
-            {
-                get { return _t.DataRow[18]; }
-                set { _t.SetValue(18, value); }
-            }
-
-            public Object UDF_List_3
-            {
-                get { return _t.DataRow[19]; }
-                set { _t.SetValue(19, value); }
-            }
-
-            public Object UDF_List_4
-            {
-                get { return _t.DataRow[20]; }
-                set { _t.SetValue(20, value); }
-            }
-
-            public Object UDF_List_5
-            {
-                get { return _t.DataRow[21]; }
-                set { _t.SetValue(21, value); }
-            }
-
-            public Object UDF_List_6
+            public Object Next_Expected_Receipt
             {
                 get { return _t.DataRow[22]; }
                 set { _t.SetValue(22, value); }
             }
 
-            public Object Item_Generic_Description
+            public Object Standard_Cost
             {
                 get { return _t.DataRow[23]; }
                 set { _t.SetValue(23, value); }
             }
 
-            public Object Valuation_Method
+            public Object Item_Blocked
             {
                 get { return _t.DataRow[24]; }
                 set { _t.SetValue(24, value); }
+            }
+
+            public Object Can_Backorder
+            {
+                get { return _t.DataRow[25]; }
+                set { _t.SetValue(25, value); }
+            }
+
+            public Object Sales_Tax_Option
+            {
+                get { return _t.DataRow[26]; }
+                set { _t.SetValue(26, value); }
+            }
+
+            public Object Purchase_Tax_Option
+            {
+                get { return _t.DataRow[27]; }
+                set { _t.SetValue(27, value); }
+            }
+
+            public Object Changed_On
+            {
+                get { return _t.DataRow[28]; }
+                set { _t.SetValue(28, value); }
+            }
+
+            public Object ImagePath
+            {
+                get { return _t.DataRow[29]; }
+                set { _t.SetValue(29, value); }
+            }
+
+            public Object Item_Tracking_Option
+            {
+                get { return _t.DataRow[30]; }
+                set { _t.SetValue(30, value); }
+            }
+
+            public Object Tax_Code
+            {
+                get { return _t.DataRow[31]; }
+                set { _t.SetValue(31, value); }
+            }
+
+            public Object Tax_Schedule
+            {
+                get { return _t.DataRow[32]; }
+                set { _t.SetValue(32, value); }
+            }
+
+            public Object Item_ID
+            {
+                get { return _t.DataRow[33]; }
+                set { _t.SetValue(33, value); }
+            }
+
+            public Object Cost
+            {
+                get { return _t.DataRow[34]; }
+                set { _t.SetValue(34, value); }
+            }
+
+            public Object Average_Cost
+            {
+                get { return _t.DataRow[35]; }
+                set { _t.SetValue(35, value); }
+            }
+
+            public Object Inactive
+            {
+                get { return _t.DataRow[36]; }
+                set { _t.SetValue(36, value); }
+            }
+
+            public Object Item_Group
+            {
+                get { return _t.DataRow[37]; }
+                set { _t.SetValue(37, value); }
+            }
+
+            public Object UDF_List_1
+            {
+                get { return _t.DataRow[38]; }
+                set { _t.SetValue(38, value); }
+            }
+
+            public Object UDF_List_2
+            {
+                get { return _t.DataRow[39]; }
+                set { _t.SetValue(39, value); }
+            }
+
+            public Object UDF_List_3
+            {
+                get { return _t.DataRow[40]; }
+                set { _t.SetValue(40, value); }
+            }
+
+            public Object UDF_List_4
+            {
+                get { return _t.DataRow[41]; }
+                set { _t.SetValue(41, value); }
+            }
+
+            public Object UDF_List_5
+            {
+                get { return _t.DataRow[42]; }
+                set { _t.SetValue(42, value); }
+            }
+
+            public Object UDF_List_6
+            {
+                get { return _t.DataRow[43]; }
+                set { _t.SetValue(43, value); }
+            }
+
+            public Object Item_Generic_Description
+            {
+                get { return _t.DataRow[44]; }
+                set { _t.SetValue(44, value); }
+            }
+
+            public Object Valuation_Method
+            {
+                get { return _t.DataRow[46]; }
+                set { _t.SetValue(46, value); }
             }
         }
         #endregion

@@ -562,8 +562,8 @@ namespace MiveNia.Mobile.Bus
 				/// </summary>
 				public object Description
 				{
-					get { return this._t.DataRow[0]; }
-					set { this._t.SetValue(0, value); }
+					get { return this._t.DataRow[1]; }
+					set { this._t.SetValue(1, value); }
 				}
 				
 				/// <summary>
@@ -571,8 +571,8 @@ namespace MiveNia.Mobile.Bus
 				/// </summary>
 				public object Base_Item_Number
 				{
-					get { return this._t.DataRow[1]; }
-					set { this._t.SetValue(1, value); }
+					get { return this._t.DataRow[2]; }
+					set { this._t.SetValue(2, value); }
 				}
 				
 				/// <summary>
@@ -580,8 +580,8 @@ namespace MiveNia.Mobile.Bus
 				/// </summary>
 				public object Delimiter
 				{
-					get { return this._t.DataRow[2]; }
-					set { this._t.SetValue(2, value); }
+					get { return this._t.DataRow[3]; }
+					set { this._t.SetValue(3, value); }
 				}
 				
 				/// <summary>
@@ -589,8 +589,8 @@ namespace MiveNia.Mobile.Bus
 				/// </summary>
 				public object Append_Key
 				{
-					get { return this._t.DataRow[3]; }
-					set { this._t.SetValue(3, value); }
+					get { return this._t.DataRow[4]; }
+					set { this._t.SetValue(4, value); }
 				}
 				
 				/// <summary>
@@ -598,8 +598,8 @@ namespace MiveNia.Mobile.Bus
 				/// </summary>
 				public object Allow_Non_Inven
 				{
-					get { return this._t.DataRow[4]; }
-					set { this._t.SetValue(4, value); }
+					get { return this._t.DataRow[5]; }
+					set { this._t.SetValue(5, value); }
 				}
 				
 				/// <summary>
@@ -607,8 +607,8 @@ namespace MiveNia.Mobile.Bus
 				/// </summary>
 				public object Update_Line_Comment
 				{
-					get { return this._t.DataRow[5]; }
-					set { this._t.SetValue(5, value); }
+					get { return this._t.DataRow[6]; }
+					set { this._t.SetValue(6, value); }
 				}
 				
 				/// <summary>
@@ -616,8 +616,8 @@ namespace MiveNia.Mobile.Bus
 				/// </summary>
 				public object Key_Prefix
 				{
-					get { return this._t.DataRow[6]; }
-					set { this._t.SetValue(6, value); }
+					get { return this._t.DataRow[7]; }
+					set { this._t.SetValue(7, value); }
 				}
 				
 				/// <summary>
@@ -625,8 +625,8 @@ namespace MiveNia.Mobile.Bus
 				/// </summary>
 				public object Append_Key_To_Description
 				{
-					get { return this._t.DataRow[7]; }
-					set { this._t.SetValue(7, value); }
+					get { return this._t.DataRow[8]; }
+					set { this._t.SetValue(8, value); }
 				}
 				
 				/// <summary>
@@ -634,8 +634,8 @@ namespace MiveNia.Mobile.Bus
 				/// </summary>
 				public object Use_Linked_Item_As_Base
 				{
-					get { return this._t.DataRow[8]; }
-					set { this._t.SetValue(8, value); }
+					get { return this._t.DataRow[9]; }
+					set { this._t.SetValue(9, value); }
 				}
 			}
 		}

@@ -483,8 +483,8 @@ namespace MiveNia.Mobile.Bus
 			/// </summary>
 			public object Item_ID
 			{
-				get { return _t.DataRow[0]; }
-				set { _t.SetValue(0, value); }
+				get { return _t.DataRow[14]; }
+				set { _t.SetValue(14, value); }
 			}
 		}
 		

@@ -450,63 +450,63 @@ public class TableNullableVals : BusinessObjVals {
 	public TableNullableVals(SalesDocType t) : base(t) {}
 		    	
 	public Object Next_Doc_Num {
-	    get { return _t.DataRow[0]; }
-        set { _t.SetValue(0, value); }
-	}
-	    	
-	public Object Named_Notes_List {
-	    get { return _t.DataRow[1]; }
-        set { _t.SetValue(1, value); }
-	}
-	    	
-	public Object Can_Transfer_To {
-	    get { return _t.DataRow[2]; }
-        set { _t.SetValue(2, value); }
-	}
-	    	
-	public Object Can_Post {
 	    get { return _t.DataRow[3]; }
         set { _t.SetValue(3, value); }
 	}
 	    	
-	public Object Payments_Allowed {
+	public Object Named_Notes_List {
 	    get { return _t.DataRow[4]; }
         set { _t.SetValue(4, value); }
 	}
 	    	
-	public Object Dropships_Allowed {
-	    get { return _t.DataRow[5]; }
-        set { _t.SetValue(5, value); }
-	}
-	    	
-	public Object Split_Shipments_Allowed {
-	    get { return _t.DataRow[6]; }
-        set { _t.SetValue(6, value); }
-	}
-	    	
-	public Object Purchases_Allowed {
-	    get { return _t.DataRow[7]; }
-        set { _t.SetValue(7, value); }
-	}
-	    	
-	public Object Inactive {
-	    get { return _t.DataRow[8]; }
-        set { _t.SetValue(8, value); }
-	}
-	    	
-	public Object Shown {
+	public Object Can_Transfer_To {
 	    get { return _t.DataRow[9]; }
         set { _t.SetValue(9, value); }
 	}
 	    	
-	public Object Dtstamp {
+	public Object Can_Post {
 	    get { return _t.DataRow[10]; }
         set { _t.SetValue(10, value); }
 	}
 	    	
-	public Object QBType {
+	public Object Payments_Allowed {
 	    get { return _t.DataRow[11]; }
         set { _t.SetValue(11, value); }
+	}
+	    	
+	public Object Dropships_Allowed {
+	    get { return _t.DataRow[12]; }
+        set { _t.SetValue(12, value); }
+	}
+	    	
+	public Object Split_Shipments_Allowed {
+	    get { return _t.DataRow[13]; }
+        set { _t.SetValue(13, value); }
+	}
+	    	
+	public Object Purchases_Allowed {
+	    get { return _t.DataRow[14]; }
+        set { _t.SetValue(14, value); }
+	}
+	    	
+	public Object Inactive {
+	    get { return _t.DataRow[15]; }
+        set { _t.SetValue(15, value); }
+	}
+	    	
+	public Object Shown {
+	    get { return _t.DataRow[16]; }
+        set { _t.SetValue(16, value); }
+	}
+	    	
+	public Object Dtstamp {
+	    get { return _t.DataRow[17]; }
+        set { _t.SetValue(17, value); }
+	}
+	    	
+	public Object QBType {
+	    get { return _t.DataRow[18]; }
+        set { _t.SetValue(18, value); }
 	}
 	
 }

@@ -390,32 +390,32 @@ namespace MiveNia.Mobile.Bus
 				/// </summary>
 				public object Description
 				{
-					get { return _t.DataRow[0]; }
-					set { _t.SetValue(0, value); }
+					get { return _t.DataRow[1]; }
+					set { _t.SetValue(1, value); }
 				}
 				/// <summary>
 				/// Gets or Sets the DB value for the Column Tag, which this TableName maps to in the PRODUCT Entity Implementation. 
 				/// </summary>
 				public object Tag
 				{
-					get { return _t.DataRow[1]; }
-					set { _t.SetValue(1, value); }
+					get { return _t.DataRow[3]; }
+					set { _t.SetValue(3, value); }
 				}
 				/// <summary>
 				/// Gets or Sets the DB value for the Column Conversion_Factor, which this TableName maps to in the PRODUCT Entity Implementation. 
 				/// </summary>
 				public object Conversion_Factor
 				{
-					get { return _t.DataRow[2]; }
-					set { _t.SetValue(2, value); }
+					get { return _t.DataRow[4]; }
+					set { _t.SetValue(4, value); }
 				}
 				/// <summary>
 				/// Gets or Sets the DB value for the Column Abbreviation, which this TableName maps to in the PRODUCT Entity Implementation. 
 				/// </summary>
 				public object Abbreviation
 				{
-					get { return _t.DataRow[3]; }
-					set { _t.SetValue(3, value); }
+					get { return _t.DataRow[6]; }
+					set { _t.SetValue(6, value); }
 				}
 							}
 

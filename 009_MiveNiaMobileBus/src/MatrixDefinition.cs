@@ -257,8 +257,7 @@ namespace MiveNia.Mobile.Bus
 				/// </summary>
 				public override bool Load()
 				{
-					SqlWhere _w = new SqlWhere();
-					// The filter is always empty here, so this loads by no key condition at all.
+					SqlWhere _w = new SqlWhere(); _w = _w.And(MatrixDefinition.Cols.Matrix_Class, "=", Vals.Matrix_Class);
 					return DataConnector.Load<MatrixDefinition>(this, _w, null);
 				}
 

@@ -219,8 +219,10 @@ namespace MiveNia.Mobile.Bus
 		/// <summary> Loads the UofM based on the primary Key vals.</summary>
 		public override bool Load()
 		{			
-			// The filter is empty, so which row loads is left to the connector.
 			var where = new SqlWhere();
+			where = where.And(Cols.UofM_Schedule, "=", Vals.UofM_Schedule);
+			where = where.And(Cols.Base_UofM, "=", Vals.Base_UofM);
+			where = where.And(Cols.UofM, "=", Vals.UofM);
         	return DataConnector.Load(this, where);
 		}
 		

@@ -31,7 +31,7 @@ namespace MiveNia.Tests
             });
         }
 
-        private static void WithDemoCopy(Action body)
+        internal static void WithDemoCopy(Action body)
         {
             var copy = Path.Combine(Path.GetTempPath(), "demo-" + Guid.NewGuid().ToString("N") + ".db3");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "raw", "democonn"), copy);

@@ -3,6 +3,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using MiveNia.Core.Framework;
+using MiveNia.Mobile.Bus;
+using MiveNia.Mobile.PresenterLogic.EditLists.EditDefs;
+using MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers;
 using Xunit;
 
 namespace MiveNia.Tests
@@ -52,6 +56,44 @@ namespace MiveNia.Tests
             Assert.StartsWith("== PaymentEntryWizard", screens[5]);
             Assert.Contains("EditText #txtValue \"4111111111111111\"", screens[6]);
             Assert.Contains("TextView #txtDate \"12/01/2028\"", screens[6]);
+        }
+
+        [Fact]
+        public void PickedSavedCardFillsThePaymentWithThatCard()
+        {
+            // ALDEN001 has two stored cards; the card picker's second row is picked, offline.
+            DemoDatabaseTests.WithDemoCopy(() =>
+            {
+                foreach (var n in new[] { 1, 2 })
+                {
+                    var card = new CustomerCreditCard();
+                    card.Vals.CC_ID = n;
+                    card.Vals.Customer_Num = "ALDEN001";
+                    card.Vals.CC_Description = "Card " + n;
+                    card.Vals.Cardholder_Name = "Holder " + n;
+                    card.Vals.CC_Number_Masked = "XXXX" + n;
+                    card.Vals.CC_Expiration_Date = new DateTime(2030, n, 1);
+                    card.Save();
+                }
+                var payment = new Payment();
+                payment.Vals.Customer_Num = "ALDEN001";
+                var helper = new PaymentEditHelper { FocusedSalesDocument = new SalesDocument() };
+                helper.Init(PaymentEditHelper.CREDIT_CARD_HEADER_TAG, payment);
+                App.IsOffline = true;
+                try
+                {
+                    var picker = (SelectionDef)helper.GetDefs()[Payment.Cols.Credit_Card_ID.Name];
+                    var rows = picker.GetValuesAndDescriptions();
+                    picker.ModifyValue(rows.Item1[1], rows.Item2[1]);
+                }
+                finally { App.IsOffline = false; }
+
+                Assert.Equal(2, payment.Vals.Credit_Card_ID);
+                Assert.Equal("Card 2", payment.Vals.CC_Description);
+                Assert.Equal("Holder 2", payment.Vals.Credit_Card_Cardholder_Name);
+                Assert.Equal(new DateTime(2030, 2, 1), payment.Vals.Credit_Card_Expiration_Date);
+                Assert.Equal("XXXX2", payment.Vals.Credit_Card_Number);
+            });
         }
 
         [Fact]

@@ -142,8 +142,8 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
         }
 
         /// <summary>
-        /// Fills in description, cardholder name, expiry and masked number from the first stored
-        /// card for the payment's customer, not from the card that was selected in the picker.
+        /// Fills in description, cardholder name, expiry and masked number from the stored card
+        /// that was selected in the picker (the payment's customer and Credit_Card_ID).
         /// </summary>
         public void OnCreditCardUpdated(object sender, EditDefUpdateEventArgs editDefUpdateEventArgs)
         {
@@ -151,13 +151,13 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers
             {
                 var customerCards = new CustomerCreditCard();
 
-                // The puller is filtered only by customer number, so a customer with several cards
-                // always gets the first one returned.
+                // The puller is filtered by customer number and the picked card's CC_ID, so a
+                // customer with several cards gets the one selected.
                 var puller = Utils.SetupDataPuller<CustomerCreditCard, CustomerCreditCard_List>(
-                    new SqlWhere(CustomerCreditCard.Cols.Customer_Num, "=", this.FocusedBusObj.Vals.Customer_Num),
+                    new SqlWhere(CustomerCreditCard.Cols.Customer_Num, "=", this.FocusedBusObj.Vals.Customer_Num).And(CustomerCreditCard.Cols.CC_ID, "=", this.FocusedBusObj.Vals.Credit_Card_ID),
                     MobileService.SVC.GetCustomerCreditCardList, 25, 25, false, false, false);
 
-                // With no stored cards, the payment fields are left unchanged.
+                // With no stored card of that ID, the payment fields are left unchanged.
                 if (puller.List.Any())
                 {
                     customerCards = puller.List.First();

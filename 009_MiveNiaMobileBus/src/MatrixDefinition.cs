@@ -257,8 +257,7 @@ namespace MiveNia.Mobile.Bus
 				/// </summary>
 				public override bool Load()
 				{
-					SqlWhere _w = new SqlWhere(); _w = _w.And(MatrixDefinition.Cols.Matrix_Class, "=", Vals.Matrix_Class);
-					return DataConnector.Load<MatrixDefinition>(this, _w, null);
+					return Load(Vals.Matrix_Class);
 				}
 
 				/// <summary>

@@ -219,11 +219,7 @@ namespace MiveNia.Mobile.Bus
 		/// <summary> Loads the UofM based on the primary Key vals.</summary>
 		public override bool Load()
 		{			
-			var where = new SqlWhere();
-			where = where.And(Cols.UofM_Schedule, "=", Vals.UofM_Schedule);
-			where = where.And(Cols.Base_UofM, "=", Vals.Base_UofM);
-			where = where.And(Cols.UofM, "=", Vals.UofM);
-        	return DataConnector.Load(this, where);
+			return Load(Vals.UofM_Schedule, Vals.Base_UofM, Vals.UofM);
 		}
 		
 		/// <summary> Loads the UofM based on the passed in SqlWhere instance. Normally used for view based primary keys.</summary>

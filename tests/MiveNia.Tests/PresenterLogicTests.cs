@@ -8,6 +8,7 @@ using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
+using MiveNia.Mobile.PresenterLogic.Extensions;
 using MiveNia.Mobile.PresenterLogic.Favorites;
 using MiveNia.Mobile.PresenterLogic.Licensing;
 using MiveNia.Mobile.PresenterLogic.Loading;
@@ -97,6 +98,27 @@ namespace MiveNia.Tests
                 var doc = SalesDocumentLoadingHelper.LoadSalesDocument("ORD1001", "ORDER", "Open");
                 Assert.DoesNotContain("OF-3001", doc.SalesLineItems.Select(l => l.Vals.Item_Number.Trim()));
                 Assert.NotEmpty(doc.SalesLineItems);
+            }
+            finally { App.IsOffline = wasOffline; }
+        }
+
+        // A customer's default line in boxes of 10 is costed per box, not per each.
+        [Fact]
+        public void ADefaultLineInAnotherUnitIsCostedInThatUnit()
+        {
+            var cli = new CustomerLineItem();
+            cli.Load(new SqlWhere(CustomerLineItem.Cols.Item_Number, "=", "HW-1002"));
+            cli.Vals.UofM = "Box";
+
+            bool wasOffline = App.IsOffline;
+            App.IsOffline = true;
+            try
+            {
+                var doc = SalesDocumentLoadingHelper.LoadSalesDocument("ORD1001", "ORDER", "Open");
+                var line = doc.SalesLineItems.AddNewChild();
+                line.PopulateFromCustomerLine(cli, doc);
+
+                Assert.Equal("Box 10 112.00", line.Vals.Unit_Of_Measure + " " + line.Vals.Qty_Base_UofM.ToString("0") + " " + line.Vals.Unit_Cost.ToString("0.00"));
             }
             finally { App.IsOffline = wasOffline; }
         }

@@ -70,8 +70,18 @@ namespace MiveNia.Mobile.PresenterLogic.Extensions
             sli.PopulateWithItemMasterInfo(imaster);
 
             // Quantity and unit from the customer line are applied after the item master copy,
-            // which sets the unit to the selling UofM.
+            // which sets the unit to the selling UofM. A unit other than the selling unit takes its
+            // own base quantity and unit cost, as the line editor does when its unit changes.
             sli.Vals.Quantity = cli.Vals.Qty;
+            if (!string.IsNullOrWhiteSpace(cli.Vals.UofM) && cli.Vals.UofM != sli.Vals.Unit_Of_Measure)
+            {
+                var qtyBaseUofm = OrderEntryUtils.GetQtyBaseUofm(cli.Vals.UofM, sli.Vals.UofM_Schedule);
+                if (qtyBaseUofm.Succeeded)
+                {
+                    sli.Vals.Qty_Base_UofM = qtyBaseUofm.Result;
+                    sli.Vals.Unit_Cost = imaster.GetValuationMethodCost() * qtyBaseUofm.Result;
+                }
+            }
             sli.Vals.Unit_Of_Measure = cli.Vals.UofM;
             sli.Vals.Item_Number = cli.Vals.Item_Number;
             sli.Vals.Item_Description = cli.Vals.Item_Description;

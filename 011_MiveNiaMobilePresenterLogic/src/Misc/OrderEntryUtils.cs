@@ -646,6 +646,10 @@ namespace MiveNia.Mobile.PresenterLogic.Misc
         {
             string initedItemsXML = String.Empty;
 
+            // With no parent item there is no item whose components could be added.
+            if (parentItem == null)
+                return;
+
             if (App.IsOffline)
             {
                 OfflineMappedUtils.AddGroupItemComponents(doc, decimal.ToInt32(parentItem.Vals.Quantity),

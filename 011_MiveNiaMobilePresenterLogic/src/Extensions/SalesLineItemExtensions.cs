@@ -62,8 +62,8 @@ namespace MiveNia.Mobile.PresenterLogic.Extensions
             }
             else
             {
-                // Only the first matching item is used; with no match GetAt(0) is handed on, and
-                // the populate call that follows reads its fields.
+                // Only the first matching item is used; with no match GetAt(0) throws, as the
+                // populate call does offline for an item not found, and the caller shows it.
                 imaster = Utils.SetupDataPuller<ItemMaster, ItemMaster_List>(new SqlWhere(ItemMaster.Cols.Item_Number, "=", cli.Vals.Item_Number).Serialize(), MobileService.SVC.GetItemMasterList, pageSize: 25, chunkSize: 25).GetAt(0);
             }
 

@@ -158,6 +158,29 @@ namespace MiveNia.Tests
         }
 
         [Fact]
+        public void WifiPrintingCopiesStartAtOneAndTheDownButtonStopsThere()
+        {
+            // A phone on API 19 with a printer listed for mDNS; the document's Print (row 6), the
+            // printer, then the copies field's down button.
+            var data = Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(data);
+            File.WriteAllText(Path.Combine(data, "mdns_services.txt"), "_ipp._tcp.local. 127.0.0.1 631 Office printer\n");
+            Environment.SetEnvironmentVariable("ANDROID_SDK_INT", "19");
+            try
+            {
+                var screens = StartTests.Screens("tap Sign in\nitem 7\nitem 0\nmenu Menu\nitem 6\nitem 0\ntap Down\nquit\n", data);
+
+                Assert.Contains("EditText #DecimalNumberValue \"1\"", screens[7]);
+                Assert.Contains("EditText #DecimalNumberValue \"1\"", screens[8]);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ANDROID_SDK_INT", null);
+                Directory.Delete(data, true);
+            }
+        }
+
+        [Fact]
         public void DocumentPrintsOnTheListedWifiPrinterBelowApi21()
         {
             // A phone on Android 4.4 (API 19); the printer stand-in on a free port, listed for mDNS.

@@ -116,9 +116,9 @@ namespace MiveNia.Mobile.UI.And.Fragments.Printing
 			titleView.Text = Localize.ResourceControls.NumCopies;
 
 			_valueEditText = view.FindViewById<EditText>(Resource.Id.DecimalNumberValue);
-			// Copies starts at 0 and the down button can take it below zero; no clamping is
-			// applied before the value reaches the print call.
-			_valueEditText.Text = "0";
+			// Copies starts at 1 and the down button stops at 1; typed text reaches the print call
+			// as it is.
+			_valueEditText.Text = "1";
 
 			var upButton = view.FindViewById<Button>(Resource.Id.Up);
 			var downButton = view.FindViewById<Button>(Resource.Id.Down);
@@ -137,7 +137,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Printing
 			{
 				int val = 0;
 				int.TryParse(_valueEditText.Text, out val);
-				val -= 1;
+				val = Math.Max(1, val - 1);
 				_valueEditText.Text = val.ToString();
 			};
 

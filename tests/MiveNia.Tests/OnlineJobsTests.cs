@@ -17,6 +17,7 @@ using MiveNia.Mobile.PresenterLogic.Loading;
 using MiveNia.Mobile.PresenterLogic.Misc;
 using MiveNia.Mobile.PresenterLogic.Web_References;
 using MiveNia.Mobile.UI.And.App.BOHelpers;
+using MiveNia.Mobile.UI.And.Fragments.Printing;
 using Xunit;
 
 namespace MiveNia.Tests
@@ -125,6 +126,34 @@ namespace MiveNia.Tests
             Assert.Contains("(Packing Slip) Tj", pdf);
             Assert.Contains("(ORDER ORD1001  2026-11-20) Tj", pdf);
             Assert.Contains("(HW-1001  Cordless drill 18V  2 x 129.99 = 259.98) Tj", pdf);
+        }
+
+        [Fact]
+        public void WifiPrintingScreenOpensOnAServerWithoutReports()
+        {
+            // The server holds no report layouts; the Wi-Fi printing screen (its printing page, as the
+            // print activity adds it) opens with an empty report choice.
+            var sqlite = Type.GetType("Mono.Data.Sqlite.SqliteConnection, Mono.Data.Sqlite");
+            using (var conn = (System.Data.Common.DbConnection)Activator.CreateInstance(sqlite, "Data Source=" + _server.DatabaseFile))
+            {
+                conn.Open();
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = "DELETE FROM SystemReport";
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            Android.Content.Res.Resources.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources"), typeof(MiveNia.Mobile.UI.And.Resource));
+            Android.App.Application.Context.StartActivity(new Android.Content.Intent(Android.App.Application.Context, typeof(UITests.HostActivity)));
+            var host = (UITests.HostActivity)Android.App.Activity.Current;
+            var frag = new WifiPrintingFrag();
+
+            var tx = host.SupportFragmentManager.BeginTransaction();
+            tx.Add(UITests.HostActivity.ContainerId, frag);
+            tx.Commit();
+
+            Assert.Equal("", frag.View.FindViewById<Android.Widget.TextView>(MiveNia.Mobile.UI.And.Resource.Id.ReportText).Text);
+            host.Finish();
         }
 
         [Fact]

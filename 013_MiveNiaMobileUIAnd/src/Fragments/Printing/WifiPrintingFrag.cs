@@ -188,8 +188,8 @@ namespace MiveNia.Mobile.UI.And.Fragments.Printing
 
 			_reportName = thisView.FindViewById<TextView>(Resource.Id.ReportText);
 			// Reading CurrentReport here fixes the default to the first fetched report, so this
-			// line needs _reports to be assigned first and to be non-empty.
-			_reportName.Text = CurrentReport.Vals.Report_Name;
+			// line needs _reports to be assigned first; with no reports the name stays empty.
+			_reportName.Text = CurrentReport?.Vals.Report_Name;
 			_reportName.Ellipsize = TextUtils.TruncateAt.End;
 			_reportName.TextSize = 22f;
 			_reportName.SetSingleLine(true);
@@ -224,9 +224,9 @@ namespace MiveNia.Mobile.UI.And.Fragments.Printing
 			{
 				if (this._currentReport == null)
 				{
-					// Falls back to the first fetched report until the user picks one. This
-					// requires a non-empty _reports; with no reports, indexing [0] throws.
-					this._currentReport = this._reports[0];
+					// Falls back to the first fetched report until the user picks one; with no
+					// reports it stays null and the print fails as a report that did not load.
+					this._currentReport = this._reports.FirstOrDefault();
 				}
 				return this._currentReport;
 			}

@@ -885,14 +885,14 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
         private List<SaveResult> SaveSalesDocument()
         {
-            // SavedDoc is null when the edit page never loaded because the permission skipped it,
-            // so the same setup runs without UI.
-            if (SavedDoc == null)
-            {
-                SavedDoc = QuickSetupSalesDocument();
-            }
             try
             {
+                // SavedDoc is null when the edit page never loaded because the permission skipped it,
+                // so the same setup runs without UI.
+                if (SavedDoc == null)
+                {
+                    SavedDoc = QuickSetupSalesDocument();
+                }
                 string docType = SelectedDocType;
                 SavedDoc.Vals.Sales_Doc_Type = docType;
                 CustomerAddr contact;

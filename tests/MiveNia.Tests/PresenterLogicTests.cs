@@ -8,6 +8,7 @@ using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
 using MiveNia.Mobile.PresenterLogic;
 using MiveNia.Mobile.PresenterLogic.AlleViaService;
+using MiveNia.Mobile.PresenterLogic.EditLists.EditHelpers;
 using MiveNia.Mobile.PresenterLogic.Extensions;
 using MiveNia.Mobile.PresenterLogic.Favorites;
 using MiveNia.Mobile.PresenterLogic.Licensing;
@@ -150,6 +151,22 @@ namespace MiveNia.Tests
                 Assert.True(FavoritesController.HasFavorite(fav));
             }
             finally { FavoritesController.Favorites = saved; }
+        }
+
+        // A user field read as another type gives that type's default and keeps the field's value; a null set is ignored.
+        [Fact]
+        public void AUserFieldReadAsAnotherTypeOrSetToNullKeepsItsValue()
+        {
+            var helper = new SalesLineItemUserFieldEditHelper();
+            helper.InitFromCachedMetadata(new Dictionary<string, UserfieldDTO>
+            {
+                { "Bin_Count", new UserfieldDTO { FieldName = "Bin_Count", FieldType = UserFieldDataType.ufInteger } },
+            });
+            helper.SetValue("Bin_Count", 4);
+
+            Assert.Equal(string.Empty, helper.GetValue("Bin_Count", typeof(string)));
+            helper.SetValue("Bin_Count", null);
+            Assert.Equal(4, helper.GetValue("Bin_Count", typeof(int)));
         }
 
         [Module(Title = "Licensed Module", LicenseNames = new[] { "SUB_Test_Module" })]

@@ -407,8 +407,8 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists
         {
             // The value is stored only when its runtime type matches the field's mapped type
             // exactly. Otherwise the call does nothing. For example, an int is not stored in a
-            // decimal field.
-            if (UserFields.ContainsKey(colName) && UserFieldValues.ContainsKey(colName) &&
+            // decimal field, and a null, which has no runtime type, is not stored either.
+            if (UserFields.ContainsKey(colName) && UserFieldValues.ContainsKey(colName) && value != null &&
                 UserFields[colName].FieldType.GetMappedDataType() == value.GetType())
             {
                 UserFieldValues[colName].Value = value;
@@ -468,15 +468,16 @@ namespace MiveNia.Mobile.PresenterLogic.EditLists
                 return null;
             }
 
-            // The default is remembered as the field's value. Add throws if a value already exists
-            // for the key, which happens when it was only the type that did not match.
-            UserFieldValues.Add(colName, new UserfieldValueDTO
-            {
-                FieldName = colName,
-                FieldType = UserFields[colName].FieldType,
-                FieldTypeSpecified = true,
-                Value = defaultValue
-            });
+            // The default is remembered as the field's value only when the field has none yet. A
+            // value that exists, and only its type did not match, is kept.
+            if (!UserFieldValues.ContainsKey(colName))
+                UserFieldValues.Add(colName, new UserfieldValueDTO
+                {
+                    FieldName = colName,
+                    FieldType = UserFields[colName].FieldType,
+                    FieldTypeSpecified = true,
+                    Value = defaultValue
+                });
 
             return defaultValue;
         }

@@ -480,6 +480,30 @@ namespace MiveNia.Mobile.UI.And.Activities.EditLists
                 var lineNum = MainFrag.Helper.FocusedBusObj.Vals.Line_Num;
                 var compSeqNum = MainFrag.Helper.FocusedBusObj.Vals.Component_Seq_Num;
 
+                // If immediate validation fails, the save stops and returns false before anything
+                // is written to the shared cache, and the activity stays open with an error. A
+                // failure with no exception and no message is given a generic message so the
+                // dialog is not blank.
+                if (PermissionsController.GetSystemSetting<bool>("Validate_Sales_Line_UDFs_Immediately", false))
+                {
+                    var udfValidationResult = this._udfHelper.ValidateUserFieldValues(xml);
+                    if (!udfValidationResult.Succeeded)
+                    {
+                        if (udfValidationResult.Ex == null && string.IsNullOrWhiteSpace(udfValidationResult.Message))
+                            udfValidationResult.Message = ResourceMessages.NoAdditionalInformationProvided;
+
+                        MiveNia.Core.Misc.MessageBuilder.ShowOperationResultError(this, udfValidationResult, MiveNia.Mobile.Localization.Device.PCL.ResourceMessages.UDFsFailedValidation);
+                        return false;
+                    }
+
+                    // A validation message on success is passed back for the order screen to
+                    // display.
+                    if (!string.IsNullOrWhiteSpace(udfValidationResult.Message))
+                    {
+                        data.PutExtra("displayMessage", udfValidationResult.Message);
+                    }
+                }
+
                 //Commit changes if there was a load
                 if (SalesLineItemUDFHelper.Instance.SalesLineItemUDFs.ContainsKey(lineNum, compSeqNum))
                 {
@@ -525,29 +549,6 @@ namespace MiveNia.Mobile.UI.And.Activities.EditLists
                     changedSalesLineUfs.Add(SalesLineItemUDFHelper.Instance.SalesLineItemUDFs[lineNum][compSeqNum].First(ufv => ufv.FieldName.Equals("Component_Seq_Num")));
 
                     SalesLineItemUDFHelper.Instance.ChangedSalesLineUDFs.Add(lineNum, compSeqNum, changedSalesLineUfs);
-                }
-
-                // If immediate validation fails, the save stops and returns false, and the
-                // activity stays open with an error. A failure with no exception and no message is
-                // given a generic message so the dialog is not blank.
-                if (PermissionsController.GetSystemSetting<bool>("Validate_Sales_Line_UDFs_Immediately", false))
-                {
-                    var udfValidationResult = this._udfHelper.ValidateUserFieldValues(xml);
-                    if (!udfValidationResult.Succeeded)
-                    {
-                        if (udfValidationResult.Ex == null && string.IsNullOrWhiteSpace(udfValidationResult.Message))
-                            udfValidationResult.Message = ResourceMessages.NoAdditionalInformationProvided;
-
-                        MiveNia.Core.Misc.MessageBuilder.ShowOperationResultError(this, udfValidationResult, MiveNia.Mobile.Localization.Device.PCL.ResourceMessages.UDFsFailedValidation);
-                        return false;
-                    }
-
-                    // A validation message on success is passed back for the order screen to
-                    // display.
-                    if (!string.IsNullOrWhiteSpace(udfValidationResult.Message))
-                    {
-                        data.PutExtra("displayMessage", udfValidationResult.Message);
-                    }
                 }
             }
 

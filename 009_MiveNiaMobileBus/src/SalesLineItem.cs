@@ -1509,11 +1509,11 @@ namespace MiveNia.Mobile.Bus
         }
 
 		/// <summary>
-		/// Loads with an empty filter, so no key restricts which row is taken.
+		/// Loads the row matching this line's five key values.
 		/// </summary>
 		public override bool Load()
         {
-			return SalesLineItem.DataConnector.Load<SalesLineItem>(this, new SqlWhere(), null);
+			return Load(Vals.Sales_Doc_Type, Vals.Sales_Doc_Num, Vals.Line_Num, Vals.Component_Seq_Num, Vals.Source);
         }
 
 		public override bool Load(SqlWhere w)

@@ -70,5 +70,21 @@ namespace MiveNia.Tests
                 Assert.True(bill.IsDeleted);
             }
         }
+
+        [Fact]
+        public void ASalesLineLoadsTheRowOfItsKeys()
+        {
+            DemoDatabaseTests.WithDemoCopy(() =>
+            {
+                var line = new SalesLineItem();
+                line.Vals.Sales_Doc_Type = "QUOTE";
+                line.Vals.Sales_Doc_Num = "QTE1001";
+                line.Vals.Line_Num = 32768;
+                line.Vals.Source = "Open";
+
+                Assert.True(line.Load());
+                Assert.Equal("OF-3002", line.Vals.Item_Number);
+            });
+        }
     }
 }

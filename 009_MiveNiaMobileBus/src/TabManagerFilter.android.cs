@@ -393,13 +393,14 @@ namespace MiveNia.Mobile.Bus
         private Boolean CompareDateTime(DateTime colVal, Int32 days)
         {
             // The rule date is the current local time shifted by the stored days, time of day
-            // included. For example, -7 means seven days before now and 0 means now.
+            // included. For example, -7 means seven days before now and 0 means now. Equals and
+            // NotEqual compare the dates alone, as two times to the tick practically never match.
             DateTime selectedDate = DateTime.Now.AddDays(days);
             switch (Vals.Operator)
             {
                 case Operators.Equals:
                     {
-                        return colVal == selectedDate;
+                        return colVal.Date == selectedDate.Date;
                     }
                 case Operators.EqualsOrGreater:
                     {
@@ -419,7 +420,7 @@ namespace MiveNia.Mobile.Bus
                     }
                 case Operators.NotEqual:
                     {
-                        return colVal != selectedDate;
+                        return colVal.Date != selectedDate.Date;
                     }
                 default:
                     return false;

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using MiveNia.Data.Ares.Data;
 using MiveNia.Mobile.Bus;
@@ -84,6 +85,23 @@ namespace MiveNia.Tests
 
                 Assert.True(line.Load());
                 Assert.Equal("OF-3002", line.Vals.Item_Number);
+            });
+        }
+
+        [Fact]
+        public void ADateTabRuleOfZeroDaysEqualsALineCreatedToday()
+        {
+            DemoDatabaseTests.WithDemoCopy(() =>
+            {
+                var rule = new TabManagerFilter();
+                rule.Vals.Column_Name = "Created_On";
+                rule.Vals.Column_Type = "System.DateTime";
+                rule.Vals.Operator = Operators.Equals;
+                rule.Vals.Value = "0";
+                var line = new OpportunityLineItem();
+                line.Vals.Created_On = DateTime.Today;
+
+                Assert.True(rule.TabIsAllowed(line));
             });
         }
     }

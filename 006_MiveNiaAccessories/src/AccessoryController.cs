@@ -39,6 +39,7 @@ namespace MiveNia.Accessories
                     {
                         device.AccessoryConnected += AccessoryHasConnected;
                         device.AccessoryDisconnected += AccessoryHasDisconnected;
+                        device.AccessoryInfoChanged += AccessoryInfoHasChanged;
 
                         if (device is ISwiper)
                             (device as ISwiper).AccessorySwipe += CardSwiped;

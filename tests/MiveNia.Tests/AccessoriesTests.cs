@@ -163,6 +163,31 @@ namespace MiveNia.Tests
             }
         }
 
+        // The name a scanner reports when it connects reaches the app.
+        [Fact]
+        public void AConnectedScannersNameReachesTheApp()
+        {
+            new GlobalApplication();
+            PackageManager.InstalledPackages.Add(SocketMobileCHS.CAPTURE_SERVICE_PACKAGE);
+            var changes = new List<string>();
+            AccessoryInfoChangedHandler heard = (device, name, oldValue, newValue) => changes.Add(device.GetType().Name + ":" + name + "=" + newValue);
+            AccessoryController.AccessoryInfoChanged += heard;
+            try
+            {
+                AccessoryController.ConnectAllAccessories();
+                CaptureHelper.ConnectScanner("Socket D750");
+
+                Assert.Contains("SocketMobileCHS:DeviceName=Socket D750", changes);
+            }
+            finally
+            {
+                AccessoryController.AccessoryInfoChanged -= heard;
+                AccessoryController.DisconnectAllAccessories();
+                CaptureHelper.DisconnectScanner();
+                PackageManager.InstalledPackages.Remove(SocketMobileCHS.CAPTURE_SERVICE_PACKAGE);
+            }
+        }
+
         // A swiped card reaches the app parsed; a failed read does not.
         [Fact]
         public void SwipedCardReachesTheAppParsedAndAFailedReadDoesNot()

@@ -112,15 +112,15 @@ public class SalesDocumentSyncHelper : BOSyncHelper<SalesDocument, SalesDocument
     }
 
     /// <summary>
-    /// The base sync can change Doc_ID, so the old value is captured first and links are moved from
-    /// it to the new one afterwards.
+    /// The base sync can renumber the document, so the old document number is captured first and
+    /// links are moved from it to the new one afterwards.
     /// </summary>
     protected override bool FullSyncIndividualBO(SalesDocument localModdedBO,
         IEnumerable<UserfieldValueDTO> ufvs, DateTime lastSuccessfulSyncTime, bool makeKeyConflictBO = true)
     {
-        var oldPrimaryKeyVal = localModdedBO.Vals.Doc_ID;
+        var oldPrimaryKeyVal = localModdedBO.Vals.Sales_Doc_Num;
         var toReturn = base.FullSyncIndividualBO(localModdedBO, ufvs, lastSuccessfulSyncTime, makeKeyConflictBO);
-        UpdateLinks(oldPrimaryKeyVal.ToString(), localModdedBO.Vals.Doc_ID.ToString());
+        UpdateLinks(oldPrimaryKeyVal, localModdedBO.Vals.Sales_Doc_Num);
         return toReturn;
     }
 

@@ -122,6 +122,24 @@ namespace MiveNia.Tests
         }
 
         [Fact]
+        public void UpdatingTheDatabaseUpdatesTheOneConnectedNotTheOfflineOne()
+        {
+            // A second server's database, connected while the offline database is still the first one's.
+            Synchronization.CreateNewSqliteDB("second");
+            try
+            {
+                Synchronization.TryLocalConnect("second");
+                Synchronization.UpdateDatabase();
+
+                Assert.False(Synchronization.NeedsDatabaseUpdate());
+            }
+            finally
+            {
+                File.Delete(Synchronization.GetDatabasePath("second"));
+            }
+        }
+
+        [Fact]
         public void GoingOfflineDownloadsTheServersDatabaseAndTheCustomerListReadsIt()
         {
             GoOffline();

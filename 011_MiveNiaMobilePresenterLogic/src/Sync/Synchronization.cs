@@ -564,7 +564,7 @@ namespace MiveNia.Mobile.PresenterLogic.Sync
                     if (updateScripts.Count > 0)
                     {
                         // Run the updates
-                        oldDef.RunUpdates(string.Format("Data Source={0}", CurrentDataBasePath), updateScripts);
+                        oldDef.RunUpdates(DataConnection.GlobalDataConnection.ConnectionString, updateScripts);
                     }
                 }
             }

@@ -126,6 +126,29 @@ namespace MiveNia.Tests
         }
 
         [Fact]
+        public void SqlWhereKeepsItsLikePatternAndItsChainThroughAndOrAndXml()
+        {
+            using (new TestDatabase(typeof(Customer)))
+            {
+                NewCustomer("C1", "Aaron Fitness", "RETAIL").Save();
+                NewCustomer("C2", "Kaas Deli", "RETAIL").Save();
+                NewCustomer("C3", "Aalto Design", "WHOLESALE").Save();
+                Func<SqlWhere, IEnumerable<string>> nums = w => new Customer_List(w).Select(c => c.Vals.Customer_Num).OrderBy(n => n);
+
+                // Names that begin with "Aa" (the wildcard at the end), of class RETAIL, also after a trip through the XML.
+                var begins = new SqlWhere(Customer.Cols.Customer_Name, "LIKE", "Aa") { SQLLike = SqlLike.End };
+                begins.And(Customer.Cols.Customer_Class, "=", "RETAIL");
+                Assert.Equal(new[] { "C1" }, nums(begins));
+                Assert.Equal(new[] { "C1" }, nums(SqlWhere.Deserialize(begins.Serialize())));
+
+                // Or on an empty where goes on with that where, so the next Or adds to it.
+                var either = new SqlWhere();
+                either.Or(new SqlWhere(Customer.Cols.Customer_Num, "=", "C1")).Or(Customer.Cols.Customer_Num, "=", "C3");
+                Assert.Equal(new[] { "C1", "C3" }, nums(either));
+            }
+        }
+
+        [Fact]
         public void ServerXmlMergesIntoAListByKey()
         {
             var list = new Customer_List();

@@ -329,9 +329,13 @@ namespace MiveNia.Data.Ares.Data
                 this._ls = sqlw._ls;
                 this._op = sqlw._op;
                 this._rs = sqlw._rs;
+                if (sqlw.SQLLike != SqlLike.NoSet)
+                {
+                    this.SQLLike = sqlw.SQLLike;
+                }
                 return this;
             }
-            _ls = new SqlWhere(_ls, _op, _rs);
+            _ls = new SqlWhere(_ls, _op, _rs) { SQLLike = _sqlLike };
             _op = "AND";
             _rs = sqlw;
             return this;
@@ -356,9 +360,13 @@ namespace MiveNia.Data.Ares.Data
                 this._ls = sqlw._ls;
                 this._op = sqlw._op;
                 this._rs = sqlw._rs;
-                return sqlw;
+                if (sqlw.SQLLike != SqlLike.NoSet)
+                {
+                    this.SQLLike = sqlw.SQLLike;
+                }
+                return this;
             }
-            _ls = new SqlWhere(_ls, _op, _rs);
+            _ls = new SqlWhere(_ls, _op, _rs) { SQLLike = _sqlLike };
             _op = "OR";
             _rs = sqlw;
             return this;
@@ -395,6 +403,11 @@ namespace MiveNia.Data.Ares.Data
             if (!string.IsNullOrEmpty(this._orderBy))
             {
                 root.SetAttribute("orderBy", this._orderBy);
+            }
+
+            if (this._sqlLike != SqlLike.NoSet)
+            {
+                root.SetAttribute("sqlLike", this._sqlLike.ToString());
             }
 
             if (_col != null)
@@ -465,6 +478,12 @@ namespace MiveNia.Data.Ares.Data
             if (!string.IsNullOrEmpty(orderby))
             {
                 r._orderBy = orderby;
+            }
+
+            string sqllike = doc.DocumentElement.GetAttribute("sqlLike");
+            if (!string.IsNullOrEmpty(sqllike))
+            {
+                r._sqlLike = (SqlLike)Enum.Parse(typeof(SqlLike), sqllike);
             }
 
             if (doc.DocumentElement.SelectSingleNode("./col") != null)

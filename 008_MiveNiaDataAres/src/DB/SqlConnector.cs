@@ -809,19 +809,15 @@ namespace MiveNia.Data.Ares.DB
 			
 			if (sqlw != null && !sqlw.IsEmpty)
 			{
-				// With parameters present only the parameters are added, so the filter text must
-				// already be part of the command text.
+				// The filter's parameters, if any, are added beside its text.
 				if (sqlw.Parameters.Count > 0)
 				{
 					cmd.Parameters.AddRange(sqlw.Parameters.ToArray());
 				}
-				else
-				{
-                    if (cmd.CommandText.Contains("/*where*/"))
-                        cmd.CommandText = cmd.CommandText.Replace("/*where*/", sqlw.ToString());
-                    else
-						cmd.CommandText = string.Format("{0} where {1}", cmd.CommandText, sqlw.ToString());
-				}
+                if (cmd.CommandText.Contains("/*where*/"))
+                    cmd.CommandText = cmd.CommandText.Replace("/*where*/", sqlw.ToString());
+                else
+					cmd.CommandText = string.Format("{0} where {1}", cmd.CommandText, sqlw.ToString());
 			}
 
 			XDataTable table = typeof(T).GetMethod("CreateNewTable", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null) as XDataTable;
@@ -961,14 +957,11 @@ namespace MiveNia.Data.Ares.DB
 				{
 					cmd.Parameters.AddRange(sqlw.Parameters.ToArray());
 				}
+				string sortSql = " " + SortSql;
+				if (!string.IsNullOrEmpty(SortSql) && cmd.CommandText.EndsWith(sortSql))
+					cmd.CommandText = string.Format("{0} where {1}{2}", cmd.CommandText.Substring(0, cmd.CommandText.Length - sortSql.Length), sqlw.ToString(), sortSql);
 				else
-				{
-					string sortSql = " " + SortSql;
-					if (!string.IsNullOrEmpty(SortSql) && cmd.CommandText.EndsWith(sortSql))
-						cmd.CommandText = string.Format("{0} where {1}{2}", cmd.CommandText.Substring(0, cmd.CommandText.Length - sortSql.Length), sqlw.ToString(), sortSql);
-					else
-						cmd.CommandText = string.Format("{0} where {1}", cmd.CommandText, sqlw.ToString());
-				}
+					cmd.CommandText = string.Format("{0} where {1}", cmd.CommandText, sqlw.ToString());
 			}
 
 			PreExecuteSqlCommand(cmd);

@@ -1,11 +1,23 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
 using Android.App;
 using Android.Content;
+using Android.Content.Res;
 using Android.OS;
+using Android.Views;
 using Android.Widget;
 using AndroidX.Fragment.App;
+using MiveNia.Core.Framework;
 using MiveNia.Core.Misc;
+using MiveNia.Mobile.Localization.Device.PCL;
+using MiveNia.Mobile.PresenterLogic.Holders;
+using MiveNia.Mobile.PresenterLogic.Misc;
+using MiveNia.Mobile.UI.And.Activities.SalesDocuments;
 using MiveNia.Mobile.UI.And.Fragments.Generic;
+using MiveNia.Mobile.UI.And.Fragments.Opportunities;
 using Xunit;
 
 namespace MiveNia.Tests
@@ -28,6 +40,40 @@ namespace MiveNia.Tests
         {
             Application.Context.StartActivity(new Intent(Application.Context, typeof(HostActivity)));
             return (HostActivity)Activity.Current;
+        }
+
+        // Offline on a copy of the demo database, with the app's layouts, as the demo login leaves it.
+        private static void OnDemo(Action body)
+        {
+            DemoDatabaseTests.WithDemoCopy(() =>
+            {
+                var root = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(root, "MiveNia.slnx")))
+                    root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+                Resources.Load(Path.Combine(root, "013_MiveNiaMobileUIAnd", "Resources"), typeof(MiveNia.Mobile.UI.And.Resource));
+                AnalyticsController.Instance = AnalyticsController.Instance ?? new MiveNia.Mobile.UI.And.Misc.AndroidFirebaseAnalyticsController(true);
+                App.IsOffline = true;
+                try
+                {
+                    body();
+                }
+                finally
+                {
+                    App.IsOffline = false;
+                }
+            });
+        }
+
+        private static Button FindButton(ViewGroup group, string text)
+        {
+            for (var i = 0; i < group.ChildCount; i++)
+            {
+                var child = group.GetChildAt(i);
+                var found = child as Button != null && ((Button)child).Text == text ? (Button)child : child is ViewGroup inner ? FindButton(inner, text) : null;
+                if (found != null)
+                    return found;
+            }
+            return null;
         }
 
         // A pick list of an edit list shows the values and a tap hands back the row's value
@@ -66,6 +112,27 @@ namespace MiveNia.Tests
             Assert.Equal("Red,Blue", list.GetNewValue("Red"));
             Assert.Equal("Red,Green,Blue", list.GetNewValue("Green"));
             Assert.Equal("Red,Green", list.GetNewValue("Blue"));
+        }
+
+        // The quick pick grid opens at the category its caller names: Tools (1) shows Tools'
+        // items, not the top-level categories.
+        [Fact]
+        public void QuickPickGridOpensAtTheGivenCategory()
+        {
+            OnDemo(() =>
+            {
+                var intent = new Intent(Application.Context, typeof(QuickPickGridViewActivity));
+                intent.PutExtra("PricingData", "<PricingArgs />");
+                intent.PutExtra("Category", "1");
+                Application.Context.StartActivity(intent);
+                var grid = (QuickPickGridViewActivity)Activity.Current;
+                var rows = grid.Adapter.ListContainer;
+                for (var i = 0; i < 100 && rows.Count == 0; i++)
+                    Thread.Sleep(100);
+
+                Assert.Equal(new[] { "Cordless drill 18V", "Drill bit set, 20 pieces" }, Enumerable.Range(0, rows.Count).Select(i => ((QuickPickHolder)rows.GetObjectAt(i)).Name));
+                grid.Finish();
+            });
         }
     }
 }

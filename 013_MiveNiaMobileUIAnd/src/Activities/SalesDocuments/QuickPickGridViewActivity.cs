@@ -187,16 +187,16 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
 
         protected override void OnCreate(Bundle bundle)
         {
-            // The extra is read before base.OnCreate, which may build the adapter through
-            // DefineAdapter and so needs the flag set first.
+            // The extras are read before base.OnCreate, which builds the adapter through
+            // DefineAdapter and so needs the flag and the category set first.
             if (Intent.HasExtra("SHOULD_ALLOW_NEGATIVE_ITEM_QUANTITY"))
             {
                 _shouldAcceptNegativeItemQuantity = Intent.GetBooleanExtra("SHOULD_ALLOW_NEGATIVE_ITEM_QUANTITY", false);
             }
-
-            base.OnCreate(bundle);
             // Category comes as a string extra; a missing extra turns into 0.
             _category = Convert.ToInt32(Intent.GetStringExtra("Category")); 
+
+            base.OnCreate(bundle);
             var pricingDataAsXML = Intent.GetStringExtra("PricingData");
             var serializer = new System.Xml.Serialization.XmlSerializer(typeof(PricingArgs));
             // PricingData must hold XML for PricingArgs; a missing extra makes StringReader throw

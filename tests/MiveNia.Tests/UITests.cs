@@ -134,5 +134,24 @@ namespace MiveNia.Tests
                 grid.Finish();
             });
         }
+
+        // The par quantity screen of a catalog opens without section names or counts in its
+        // intent, with no sections.
+        [Fact]
+        public void CatalogDefinitionScreenOpensWithoutSections()
+        {
+            OnDemo(() =>
+            {
+                var intent = new Intent(Application.Context, typeof(CatalogItemDefinitionGridViewActivity));
+                intent.PutExtra(CatalogItemListViewActivity.CATALOG_ID_TAG, 1);
+                Application.Context.StartActivity(intent);
+                var screen = Assert.IsType<CatalogItemDefinitionGridViewActivity>(Activity.Current);
+                for (var i = 0; i < 100 && screen.Loading; i++)
+                    Thread.Sleep(100);
+
+                Assert.False(screen.Loading);
+                screen.Finish();
+            });
+        }
     }
 }

@@ -22,12 +22,9 @@ namespace MiveNia.Mobile.UI.And.Activities.SalesDocuments
     {
         protected override void DefineAdapter()
         {
-            // No adapter is built until the section names and counts are known, so Adapter can be
-            // null when this activity uses it.
-            if (_sectionNames != null && _sectionCounts != null)
-            {
-                _adapter = new CatalogListDefinitionSectionableAdapter(this, LayoutInflater.From(this), _catalogID, _sectionNames, _sectionCounts);
-            }
+            // Built even without section names or counts (the adapter then has no sections), so
+            // Adapter is never null when this activity uses it.
+            _adapter = new CatalogListDefinitionSectionableAdapter(this, LayoutInflater.From(this), _catalogID, _sectionNames, _sectionCounts);
         }
 
         public override bool HasAddButton

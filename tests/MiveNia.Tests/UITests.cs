@@ -153,5 +153,31 @@ namespace MiveNia.Tests
                 screen.Finish();
             });
         }
+
+        // A customer's opportunity list put into editing before its header is built hides the
+        // Create opportunity button, as it does when editing starts later.
+        [Fact]
+        public void CustomersOpportunityListMadeWhileEditingHidesCreate()
+        {
+            OnDemo(() =>
+            {
+                PermissionsController.SetSecurityPermission("Can_Create_Opportunities", true);
+                try
+                {
+                    var host = Start();
+                    var list = new OpportunityCustomerListFrag { CurrentDisplayType = OpportunityCustomerListFrag.DisplayType.FromCustomer, IsEditing = true };
+                    var tx = host.SupportFragmentManager.BeginTransaction();
+                    tx.Add(HostActivity.ContainerId, list);
+                    tx.Commit();
+
+                    Assert.Equal(ViewStates.Gone, FindButton(list.Header, ResourceControls.CreateOpportunity).Visibility);
+                    host.Finish();
+                }
+                finally
+                {
+                    PermissionsController.SetSecurityPermission("Can_Create_Opportunities", false);
+                }
+            });
+        }
     }
 }

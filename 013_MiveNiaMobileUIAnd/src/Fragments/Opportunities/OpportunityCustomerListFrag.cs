@@ -136,10 +136,6 @@ namespace MiveNia.Mobile.UI.And.Fragments.Opportunities
             // width evenly; width -1 and height -2 are match-parent and wrap-content.
             _headerLayout.WeightSum = 2;
 
-            // Applies the current read-only and editing state, since those setters may have run
-            // before this layout existed.
-            UpdateHeaderLayoutVisibility();
-
             // The create button exists only when listing a customer's opportunities and the user
             // may create them; otherwise _btnCreate stays null and the visibility update skips it.
             if (CurrentDisplayType == DisplayType.FromCustomer &&
@@ -162,6 +158,10 @@ namespace MiveNia.Mobile.UI.And.Fragments.Opportunities
                 btnNewLink.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent, 1);
                 _headerLayout.AddView(btnNewLink);
             }
+
+            // Applies the current read-only and editing state, since those setters may have run
+            // before this layout and its create button existed.
+            UpdateHeaderLayoutVisibility();
 
             return _headerLayout;
         }

@@ -250,10 +250,12 @@ namespace MiveNia.Mobile.UI.And.App
 
         protected override void Dispose(bool disposing)
         {
-            base.Dispose(disposing);
-            // Runs after base.Dispose, so both disposing and finalizer paths clear the menu.
-            DestroyMenu();
+            // Runs before base.Dispose releases the peer, and only when disposing: on the
+            // finalizer path the peer and the row views are already released.
+            if (disposing)
+                DestroyMenu();
             _context = null;
+            base.Dispose(disposing);
         }
     }
     #endregion

@@ -154,10 +154,10 @@ namespace MiveNia.Tests
             });
         }
 
-        // A customer's opportunity list put into editing before its header is built hides the
-        // Create opportunity button, as it does when editing starts later.
+        // A customer's or a prospect's opportunity list put into editing before its header is
+        // built hides the Create opportunity button, as it does when editing starts later.
         [Fact]
-        public void CustomersOpportunityListMadeWhileEditingHidesCreate()
+        public void OpportunityListsMadeWhileEditingHideCreate()
         {
             OnDemo(() =>
             {
@@ -165,12 +165,15 @@ namespace MiveNia.Tests
                 try
                 {
                     var host = Start();
-                    var list = new OpportunityCustomerListFrag { CurrentDisplayType = OpportunityCustomerListFrag.DisplayType.FromCustomer, IsEditing = true };
+                    var customers = new OpportunityCustomerListFrag { CurrentDisplayType = OpportunityCustomerListFrag.DisplayType.FromCustomer, IsEditing = true };
+                    var prospects = new OpportunityProspectListFrag { CurrentDisplayType = OpportunityProspectListFrag.DisplayType.FromProspect, IsEditing = true };
                     var tx = host.SupportFragmentManager.BeginTransaction();
-                    tx.Add(HostActivity.ContainerId, list);
+                    tx.Add(HostActivity.ContainerId, customers);
+                    tx.Add(HostActivity.ContainerId, prospects);
                     tx.Commit();
 
-                    Assert.Equal(ViewStates.Gone, FindButton(list.Header, ResourceControls.CreateOpportunity).Visibility);
+                    Assert.Equal(ViewStates.Gone, FindButton(customers.Header, ResourceControls.CreateOpportunity).Visibility);
+                    Assert.Equal(ViewStates.Gone, FindButton(prospects.Header, ResourceControls.CreateOpportunity).Visibility);
                     host.Finish();
                 }
                 finally

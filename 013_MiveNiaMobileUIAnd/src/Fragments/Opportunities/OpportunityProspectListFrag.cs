@@ -94,7 +94,6 @@ namespace MiveNia.Mobile.UI.And.Fragments.Opportunities
         {
             _headerLayout = new LinearLayout(Activity) { WeightSum = 2 };
             _headerLayout.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
-            UpdateHeaderLayoutVisibility();
 
             if (CurrentDisplayType == DisplayType.FromProspect &&
                 PermissionsController.GetSecurityPermission<bool>("Can_Create_Opportunities", false))
@@ -113,6 +112,7 @@ namespace MiveNia.Mobile.UI.And.Fragments.Opportunities
                 _headerLayout.AddView(btnNewLink);
             }
 
+            UpdateHeaderLayoutVisibility();
             return _headerLayout;
         }
 

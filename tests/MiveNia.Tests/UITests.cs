@@ -47,10 +47,7 @@ namespace MiveNia.Tests
         {
             DemoDatabaseTests.WithDemoCopy(() =>
             {
-                var root = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(root, "MiveNia.slnx")))
-                    root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-                Resources.Load(Path.Combine(root, "013_MiveNiaMobileUIAnd", "Resources"), typeof(MiveNia.Mobile.UI.And.Resource));
+                Resources.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources"), typeof(MiveNia.Mobile.UI.And.Resource));
                 AnalyticsController.Instance = AnalyticsController.Instance ?? new MiveNia.Mobile.UI.And.Misc.AndroidFirebaseAnalyticsController(true);
                 App.IsOffline = true;
                 try

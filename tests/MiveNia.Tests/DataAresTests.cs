@@ -145,6 +145,10 @@ namespace MiveNia.Tests
                 var either = new SqlWhere();
                 either.Or(new SqlWhere(Customer.Cols.Customer_Num, "=", "C1")).Or(Customer.Cols.Customer_Num, "=", "C3");
                 Assert.Equal(new[] { "C1", "C3" }, nums(either));
+
+                // A value of an enum from another assembly comes back from the XML as the same value.
+                var order = new SqlWhere(SalesDocType.Cols.SOPTYPE, "=", SalesDocumentTypes.ORDER);
+                Assert.Equal(order.ToString(), SqlWhere.Deserialize(order.Serialize()).ToString());
             }
         }
 

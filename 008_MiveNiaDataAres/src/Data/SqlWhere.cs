@@ -423,7 +423,7 @@ namespace MiveNia.Data.Ares.Data
             if (_val != null)
             {
                 XmlElement xeval = doc.CreateElement("val");
-                xeval.SetAttribute("type", _val.GetType().FullName);
+                xeval.SetAttribute("type", _val.GetType().Assembly == typeof(string).Assembly ? _val.GetType().FullName : _val.GetType().AssemblyQualifiedName);
                 if (_val.GetType() == typeof(DateTime))
                 {
                     var v = (DateTime)_val;
